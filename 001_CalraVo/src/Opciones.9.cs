@@ -1,0 +1,7 @@
+namespace CalraVo
+{
+    // CLASE: Opciones
+    public partial class Opciones
+    {
+    }
+}

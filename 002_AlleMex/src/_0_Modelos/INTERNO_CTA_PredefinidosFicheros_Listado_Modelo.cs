@@ -1,0 +1,30 @@
+using Selsaro_Aplicacion.General;
+using BrireRio;
+using System;
+
+namespace AlleMex._0_Modelos
+{
+    public class INTERNO_CTA_PredefinidosFicheros_Listado_Modelo : CTA_PredefinidosFicheros
+    {
+        #region Postcarga
+        /// <summary>
+        /// Codes that Funciones.IsNumeric rejects read as 0. Only codes it accepts reach
+        /// Int64.Parse.
+        /// </summary>
+        public Int64 codigo_Long
+        {
+            get
+            {
+                Int64 Salida = 0;
+
+                if (Funciones.IsNumeric(this.codigo))
+                {
+                    Salida = Int64.Parse(this.codigo);
+                }
+
+                return Salida;
+            }
+        }
+        #endregion
+    }
+}

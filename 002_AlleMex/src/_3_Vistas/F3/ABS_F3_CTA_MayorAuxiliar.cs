@@ -1,0 +1,54 @@
+using Selsaro_Aplicacion.General;
+
+namespace AlleMex._3_Vistas.F3
+{
+    /// <summary>
+    /// Field-name descriptor for auxiliary accounts. Unlike the account descriptor, it returns an
+    /// empty year field. The four named fields must match the record's columns exactly.
+    /// </summary>
+    public class ABS_F3_CTA_MayorAuxiliar : ABS_F3
+    {
+        public override string NOMBRE_CAMPO_CODIGO()
+        {
+            return "codigo";
+        }
+
+        public override string NOMBRE_CAMPO_DESCRIPCION()
+        {
+            return "descripcion";
+        }
+
+        public override string NOMBRE_CAMPO_FECHABORRADO()
+        {
+            return "fechaBorrado";
+        }
+
+        public override string NOMBRE_CAMPO_ID()
+        {
+            return "id";
+        }
+
+        /// <summary>
+        /// Returns an empty string, unlike the account descriptor's "idEjercicio_Baja".
+        /// </summary>
+        public override string NOMBRE_CAMPO_IDEJERCICIO_BAJA()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_1()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_2()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_3()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using Selsaro_Aplicacion.General;
+
+namespace AlleMex._3_Vistas.F3
+{
+    /// <summary>
+    /// Field-name descriptor for predefined-entry headers. It is public, unlike most of its
+    /// predefined siblings. The four named fields must match the record's columns exactly.
+    /// </summary>
+    public class ABS_F3_CTA_PredefinidosCabeceras : ABS_F3
+    {
+        public override string NOMBRE_CAMPO_CODIGO()
+        {
+            return "codigo";
+        }
+
+        public override string NOMBRE_CAMPO_DESCRIPCION()
+        {
+            return "descripcion";
+        }
+
+        public override string NOMBRE_CAMPO_FECHABORRADO()
+        {
+            return "fechaBorrado";
+        }
+
+        public override string NOMBRE_CAMPO_ID()
+        {
+            return "id";
+        }
+
+        /// <summary>
+        /// Returns an empty string instead of a field name, as for the three auxiliary fields that
+        /// follow.
+        /// </summary>
+        public override string NOMBRE_CAMPO_IDEJERCICIO_BAJA()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_1()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_2()
+        {
+            return "";
+        }
+
+        public override string NOMBRE_CAMPO_DATOSAUXILIARES_3()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace BrireRio {
+    using System;
+    
+    /// <summary>
+    /// Archived modifier on a set-menu item. It carries idSeccionMenu as well as linea and
+    /// lineaCaracteristica to place it.
+    /// </summary>
+    public class HPVH_Tickets_Lineas_Escandallos_Caracteristicas
+    {
+        public long id { get; set; }
+        public long idTicketLineaEscandallo { get; set; }
+        public long numero { get; set; }
+        public long idEmpresa { get; set; }
+        public long idTerminal { get; set; }
+        public long idSala { get; set; }
+        public System.DateTime fechaHora { get; set; }
+        public int linea { get; set; }
+        public long idSeccionMenu { get; set; }
+        public long idIngrediente { get; set; }
+        public int lineaCaracteristica { get; set; }
+        /// <summary>
+        /// Nullable like the line-level modifier. idIngrediente is always required.
+        /// </summary>
+        public Nullable<long> idCaracteristica { get; set; }
+        public string conMasMenosSin { get; set; }
+        public string guid { get; set; }
+    
+        public virtual HPV_Caracteristicas HPV_Caracteristicas { get; set; }
+        public virtual HPV_Ingredientes HPV_Ingredientes { get; set; }
+        public virtual HPV_Salas HPV_Salas { get; set; }
+        public virtual HPV_SeccionesMenu HPV_SeccionesMenu { get; set; }
+        public virtual HPVH_Tickets_Lineas_Escandallos HPVH_Tickets_Lineas_Escandallos { get; set; }
+        public virtual HPV_Terminales HPV_Terminales { get; set; }
+        public virtual GEN_Empresas GEN_Empresas { get; set; }
+    }
+}

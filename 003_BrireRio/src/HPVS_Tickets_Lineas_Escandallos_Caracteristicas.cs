@@ -1,0 +1,33 @@
+#pragma warning disable 1591
+
+namespace BrireRio
+{
+    using System;
+    
+    public partial class HPVS_Tickets_Lineas_Escandallos_Caracteristicas
+    {
+        public long numero { get; set; }
+        public long idEmpresa { get; set; }
+        public long idTerminal { get; set; }
+        public long idSala { get; set; }
+        public System.DateTime fechaHora { get; set; }
+        public int linea { get; set; }
+        public long idSeccionMenu { get; set; }
+        /// <summary>
+        /// Ingredient and modifier line extend the set-menu item key, one row per modifier.
+        /// </summary>
+        public long idIngrediente { get; set; }
+        public int lineaCaracteristica { get; set; }
+        public Nullable<long> idCaracteristica { get; set; }
+        public string conMasMenosSin { get; set; }
+        public string guid { get; set; }
+    
+        public virtual HPV_Caracteristicas HPV_Caracteristicas { get; set; }
+        public virtual HPV_Ingredientes HPV_Ingredientes { get; set; }
+        public virtual HPV_Salas HPV_Salas { get; set; }
+        public virtual HPV_SeccionesMenu HPV_SeccionesMenu { get; set; }
+        public virtual HPVS_Tickets_Lineas_Escandallos HPVS_Tickets_Lineas_Escandallos { get; set; }
+        public virtual HPV_Terminales HPV_Terminales { get; set; }
+        public virtual GEN_Empresas GEN_Empresas { get; set; }
+    }
+}

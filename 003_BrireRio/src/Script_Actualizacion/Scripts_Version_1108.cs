@@ -1,0 +1,35 @@
+using System;
+
+namespace BrireRio.Script_Actualizacion
+{
+    /// <summary>
+    /// Clase con los script necesario para actualizar la versión 1.1.0.8.
+    /// El campo G_INT_TIPO indica si es un script de estructura u de información. 0->Estructura, 1->Información.
+    /// </summary>
+    public class Scripts_Version_1108
+    {
+        /// <summary>
+        /// Inicializar objeto de la clase de scripts.
+        /// </summary>
+        public Scripts_Version_1108()
+        { }
+
+        /// <summary>
+        /// Versión a actualizar.
+        /// </summary>
+        public static Version G_VRS_VERSION = new Version("1.1.0.8");
+
+        /// <summary>
+        /// Código de la versión. El número se compone por V.ven.rev.comp. Ej: 0.99.99.99
+        /// </summary>
+        public static long G_LNG_VERSION = 1108;
+        /// <summary>
+        /// Tipo de script a ejecutar, 0-> Estructura de la base de datos, 1->Inserción de datos.
+        /// </summary>
+        public static int G_INT_TIPO = 0;
+        /// <summary>
+        /// Script de actualización, si se quieren ejecutar varias sentencias separarlas por ; (punto y coma).
+        /// </summary>
+        public static string G_STR_SCRIPT = "IF not exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'GEN_MONEDAHISTORICO' ) BEGIN INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_MONEDAHISTORICO','Historico de moneda','Historico de moneda','Historico de moneda','Historico de moneda', null) INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_MONEDAHISTORICO','Selsaro_General','Historico de moneda',0,GETDATE()) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('GEN_MONEDAHISTORICO',1, NULL,'GEN_MONEDA',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('GEN_MONEDAHISTORICO',2, NULL,'GEN_MONEDA',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('GEN_MONEDAHISTORICO',4, NULL,'GEN_MONEDA',1)  END IF not exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'MAE_CUENTABANCARIA_PROVEEDOR' ) BEGIN INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_CUENTABANCARIA_PROVEEDOR','Cuentas Bancarias','Cuenta Bancaria','Cuentas Bancarias','Cuenta Bancaria', null) INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_CUENTABANCARIA_PROVEEDOR','Selsaro_Maestros','Cuentas Bancarias',0,GETDATE()) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',1, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',2, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',3, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',4, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',6, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',8, NULL,'MAE_PROVEEDOR',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',9, NULL,'MAE_PROVEEDOR',1)  END IF not exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'MAE_CUENTABANCARIA_EMPLEADO' ) BEGIN INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_CUENTABANCARIA_EMPLEADO','Cuentas Bancarias','Cuenta Bancaria','Cuentas Bancarias','Cuenta Bancaria', null) INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_CUENTABANCARIA_EMPLEADO','Selsaro_Maestros','Cuentas Bancarias',0,GETDATE()) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',1, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',2, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',3, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',4, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',6, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',8, NULL,'MAE_EMPLEADO',1) INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_EMPLEADO',9, NULL,'MAE_EMPLEADO',1)  END IF exists ( SELECT * FROM PRV_Opcion_Objeto_Permiso WHERE opcion = 'MAE_CUENTABANCARIA_SOCIO' and idPermiso=9 ) BEGIN UPDATE PRV_Opcion_Objeto_Permiso SET opcionPadre='RALVAVEL_SOCIO' WHERE opcion='MAE_CUENTABANCARIA_SOCIO' and idPermiso=9  END IF exists ( SELECT * FROM PRV_Opcion_Objeto_Permiso WHERE opcion = 'MAE_CUENTABANCARIA_CLIENTE' and idPermiso=9 ) BEGIN UPDATE PRV_Opcion_Objeto_Permiso SET opcionPadre='MAE_CLIENTE' WHERE opcion='MAE_CUENTABANCARIA_CLIENTE' and idPermiso=9  END IF exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'COM_SOLICITUDOFERTATRAZABILIDAD' ) BEGIN  DELETE FROM PRV_Opcion_Objeto_Permiso  WHERE opcion = 'COM_SOLICITUDOFERTATRAZABILIDAD'  DELETE FROM PRV_Opciones WHERE opcion = 'COM_SOLICITUDOFERTATRAZABILIDAD'  DELETE FROM PRV_OpcionesDetalle WHERE opcion = 'COM_SOLICITUDOFERTATRAZABILIDAD' END IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='sinRepeticion' AND TABLE_NAME = 'MAE_AgrupacionesArticulosCabeceras' ) BEGIN  ALTER TABLE [MAE_AgrupacionesArticulosCabeceras]ADD[sinRepeticion] bit NULL  END IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='sinRepeticion' AND TABLE_NAME = 'MAE_AgrupacionesClientesCabeceras' ) BEGIN  ALTER TABLE [MAE_AgrupacionesClientesCabeceras]ADD[sinRepeticion] bit NULL  END IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='sinRepeticion' AND TABLE_NAME = 'MAE_AgrupacionesProveedoresCabeceras' ) BEGIN  ALTER TABLE [MAE_AgrupacionesProveedoresCabeceras]ADD[sinRepeticion] bit NULL  END ";
+    }
+}

@@ -1,0 +1,50 @@
+using Selsaro_Aplicacion;
+using Selsaro_Aplicacion.Paths;
+using System;
+using System.Data.SqlClient;
+
+namespace BrireRio.Script_Actualizacion
+{
+    /// <summary>
+    /// Upgrade script for 1.1.1.1. The opening balance moves from the PRE_SaldosIniciales table
+    /// onto each MAE_Tesorerias row, as saldoInicial and fechaSaldo. The old table is dropped
+    /// without copying its rows, so any balances stored there are lost.
+    /// </summary>
+    public class Scripts_Version_1111
+    {
+        public Scripts_Version_1111()
+        {
+
+        }
+        public static Version G_VRS_VERSION = new Version("1.1.1.1");
+        public static Int64 G_LNG_VERSION = 1111;
+        public static int G_INT_TIPO = 0;
+        public static string G_STR_SCRIPT = @"IF not exists
+                     (
+                     SELECT *
+                     FROM INFORMATION_SCHEMA.COLUMNS
+                     WHERE COLUMN_NAME='saldoInicial' AND TABLE_NAME = 'MAE_Tesorerias'
+                     )
+                     BEGIN
+                     ALTER TABLE [MAE_Tesorerias]ADD[saldoInicial] decimal (18,4) NULL
+                     END
+IF not exists
+                     (
+                     SELECT *
+                     FROM INFORMATION_SCHEMA.COLUMNS
+                     WHERE COLUMN_NAME='fechaSaldo' AND TABLE_NAME = 'MAE_Tesorerias'
+                     )
+                     BEGIN
+                     ALTER TABLE [MAE_Tesorerias]ADD[fechaSaldo] datetime NULL
+                     END
+IF exists
+                     (
+                     SELECT *
+                     FROM INFORMATION_SCHEMA.TABLES
+                     WHERE TABLE_NAME = 'PRE_SaldosIniciales'
+                     )
+                     BEGIN
+                     DROP TABLE PRE_SaldosIniciales
+                     END ";
+    }
+}

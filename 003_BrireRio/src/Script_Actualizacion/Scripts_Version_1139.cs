@@ -1,0 +1,140 @@
+using System;
+
+namespace BrireRio.Script_Actualizacion
+{
+    public class Scripts_Version_1139
+    {
+
+        /// <summary>
+        /// Holds no state. The static fields carry everything the upgrade runner reads.
+        /// </summary>
+        public Scripts_Version_1139()
+        {
+        }
+
+        // Ruta Version 
+        public static Version G_VRS_VERSION = new Version("1.1.3.9");
+        public static long G_LNG_VERSION = 1139;
+
+        //Indica que scrip se ejecutara 1: Solo para la BD seleccionada / 2: Scrip de toda la aplicación
+        public static int G_INT_TIPO = 0;
+
+        //Script a ejecutar
+        public static String G_STR_SCRIPT = " IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasLineas_Detalles'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasLineas_Detalles END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasLineas_Trazabilidad'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasLineas_Trazabilidad END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasLineas_TarifasPromociones'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasLineas_TarifasPromociones END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasLineas'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasLineas END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasCabecera_Resumen'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasCabecera_Resumen END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasCabecera_Anexos'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasCabecera_Anexos END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_EntradasMercanciasCabecera'"
+                                         + "  ) BEGIN DROP TABLE COM_EntradasMercanciasCabecera END"
+
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasLineas_Detalles'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasLineas_Detalles END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasLineas_TarifasPromociones'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasLineas_TarifasPromociones END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasLineas'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasLineas END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasCabecera_Resumen'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasCabecera_Resumen END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasCabecera_Anexos'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasCabecera_Anexos END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_SolicitudesOfertasCabecera'"
+                                         + "  ) BEGIN DROP TABLE COM_SolicitudesOfertasCabecera END"
+                                         
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraLineas_Detalles'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraLineas_Detalles END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraLineas_TarifasPromociones'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraLineas_TarifasPromociones END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraLineas'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraLineas END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraCabecera_Resumen'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraCabecera_Resumen END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraCabecera_Anexos'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraCabecera_Anexos END"
+                                         + "  IF exists"
+                                         + "  ("
+                                         + "  SELECT *"
+                                         + "  FROM INFORMATION_SCHEMA.TABLES"
+                                         + "  WHERE TABLE_NAME = 'COM_PedidosCompraCabecera'"
+                                         + "  ) BEGIN DROP TABLE COM_PedidosCompraCabecera END ";
+    }
+}
