@@ -1,0 +1,14 @@
+// Stand-in for the host application's Selsaro_Aplicacion.General.Variables: the global settings
+// and constants of the host. This file holds the session and connection values the host sets.
+namespace Selsaro_Aplicacion.General
+{
+    public static partial class Variables
+    {
+        #region Conexion
+        public static string G_STR_CONEXION_SERVIDOR = "";
+        public static string G_STR_CONEXION_BASEDATOS = "";
+        public static string G_STR_CONEXION_USUARIO = "";
+        public static string G_STR_CONEXION_CLAVE = "";
+        #endregion
+    }
+}
