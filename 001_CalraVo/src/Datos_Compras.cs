@@ -6,23 +6,13 @@ using System.Windows.Forms;
 
 using Selsaro_Aplicacion.Modelos_Volcado;
 using Selsaro_Aplicacion.Modelos_Generales;
-using Selsaro_Aplicacion.Modelos_Existencias;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.Modelos_Proveedores;
-using Selsaro_Aplicacion.Modelos_Compras;
-using Selsaro_Aplicacion.Modelos_Contabilidad;
 
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos.BBDD_Selsaro;
-using Selsaro_Aplicacion.Opciones_Pantallas;
-using Selsaro_Aplicacion.BBDD;
-using Selsaro_Aplicacion.Encapsulado_Objetos;
 
 using BrireRio;
 using Selsaro_Formularios;
-using Selsaro_General._0_Modelos;
-using Selsaro_General._1_Datos;
 
 using CalraVo;
 using CalraVo._0_Modelos;

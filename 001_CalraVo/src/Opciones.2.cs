@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Compras;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using CalraVo._3_Vistas.Listados;
 using Selsaro_Formularios;

@@ -10,7 +10,6 @@ using Selsaro_Aplicacion;
 using CalraVo._3_Vistas;
 using Selsaro_Controles;
 using BrireRio;
-using BrireRio.Contabilidad;
 using Selsaro_Formularios;
 using Selsaro_General;
 using Selsaro_Aplicacion.General;

@@ -5,15 +5,8 @@ using System.Windows.Forms;
 using Selsaro_Formularios;
 using Selsaro_Controles;
 using Selsaro_General;
-using Selsaro_Formularios.File;
-using Selsaro_Controles.Interno;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.File;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Administrar;
-using Conexiones.Tablas;
-using Conexiones.Vistas;
-using Conexiones.Paquetes;
 
 namespace CalraVo{
     public partial class Opciones {

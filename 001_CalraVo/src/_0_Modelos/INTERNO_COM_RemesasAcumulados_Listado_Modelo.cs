@@ -1,12 +1,8 @@
 using System;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Operativa;
 using CalraVo.General;
-using CalraVo.Operativa;
-using CalraVo.Properties;
 using Selsaro_Controles;
 using BrireRio;
-using Selsaro_Formularios.Operativa;
 using System.Collections.Generic;
 namespace CalraVo._0_Modelos
 {

@@ -1,5 +1,3 @@
-using Selsaro_Aplicacion.Operativa;
-using CalraVo.Operativa;
 
 namespace CalraVo._0_Modelos
 {

@@ -8,7 +8,7 @@ namespace CalraVo._0_Modelos
     /// and bank-account values to the entity, set from outside this class, plus display texts
     /// derived from the entity's code fields. Nothing in this class reads the database.
     /// </summary>
-    public class INTERNO_COM_RemesasLinea_Listado_Modelo : BrireRio.COM_RemesasLinea, CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML
+    public class INTERNO_COM_RemesasLinea_Listado_Modelo : BrireRio.COM_RemesasLinea, IExportableXML
     {
         public decimal Importe
         {
@@ -462,18 +462,18 @@ namespace CalraVo._0_Modelos
         /// without adding a second visible copy on the class. The setters write straight into the
         /// entity, so a change made through the interface changes the entity itself.
         /// </summary>
-        long CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.id { get => base.id; set => base.id = value; }
-        int CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.tipoPago { get => base.tipoPago; set => base.tipoPago = value; }
-        int? CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.tipoCheque { get => base.tipoCheque; set => base.tipoCheque = value; }
-        int? CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.prioridad { get => base.prioridad; set => base.prioridad = value; }
-        int? CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.cruzado { get => base.cruzado; set => base.cruzado = value; }
-        int? CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.carta { get => base.carta; set => base.carta = value; }
-        int? CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.tipoEntrega { get => base.tipoEntrega; set => base.tipoEntrega = value; }
+        long IExportableXML.id { get => base.id; set => base.id = value; }
+        int IExportableXML.tipoPago { get => base.tipoPago; set => base.tipoPago = value; }
+        int? IExportableXML.tipoCheque { get => base.tipoCheque; set => base.tipoCheque = value; }
+        int? IExportableXML.prioridad { get => base.prioridad; set => base.prioridad = value; }
+        int? IExportableXML.cruzado { get => base.cruzado; set => base.cruzado = value; }
+        int? IExportableXML.carta { get => base.carta; set => base.carta = value; }
+        int? IExportableXML.tipoEntrega { get => base.tipoEntrega; set => base.tipoEntrega = value; }
         /// <summary>
         /// concepto has only a getter here, so the exporter can read it but cannot change it
         /// through this interface.
         /// </summary>
-        string CalraVo._4_Herramientas.ImportacionYExportacion.IExportableXML.concepto { get => base.concepto; }
+        string IExportableXML.concepto { get => base.concepto; }
         #endregion IExportableXML
     }
 }

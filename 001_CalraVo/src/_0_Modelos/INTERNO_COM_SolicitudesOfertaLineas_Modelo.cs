@@ -4,7 +4,6 @@ using System.Linq;
 using BrireRio;
 using Selsaro_Formularios;
 
-using Selsaro_Aplicacion.MAE_Articulos;
 
 using Selsaro_Aplicacion.General;
 using System.Data.Entity;

@@ -1,7 +1,6 @@
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_Aplicacion.Modelos_Volcado;
-using Selsaro_Componentes;
 using Selsaro_Formularios;
 using BrireRio;
 using System;
@@ -9,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Reflection;
-using Selsaro_Aplicacion.Formularios;
 using System.Data.SqlClient;
 using System.Data;
 using Selsaro_Aplicacion.General;

@@ -1,16 +1,12 @@
 using System;
 using System.Linq;
 using BrireRio;
-using BrireRio.Clases.DTO;
-using Selsaro_Controles.Controles;
 using System.Data.Entity;
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
-using BrireRio.Clases.DAO;
 using System.Transactions;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Data.SqlClient;
-using Selsaro_Aplicacion.Herencia.Capas.Comun;
 
 namespace CalraVo._1_Datos
 {

@@ -9,8 +9,6 @@ using System.Threading;
 using Selsaro_Aplicacion.Modelos_Generales;
 using Selsaro_General;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Administrar_Tablas_Mantenimientos;
-using Selsaro_Aplicacion.Modelos_Existencias;
 
 namespace CalraVo._1_Datos
 {

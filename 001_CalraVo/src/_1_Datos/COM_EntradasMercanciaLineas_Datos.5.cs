@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.Datos.Entity_Framework.Common;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using CalraVo._0_Modelos;

@@ -1,5 +1,4 @@
 #region Librerias
-using Selsaro_Aplicacion.Data;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using BrireRio;

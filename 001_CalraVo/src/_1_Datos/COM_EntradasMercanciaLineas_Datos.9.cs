@@ -6,10 +6,8 @@ using Selsaro_Aplicacion.Calculos;
 using Selsaro_Aplicacion.Herencia.Capas;
 using CalraVo._0_Modelos;
 using BrireRio;
-using Selsaro_Aplicacion.Herencia.Interfaces;
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
-using Selsaro_Aplicacion.Herencia.Comunes;
 using System.Reflection;
 using System.Threading;
 

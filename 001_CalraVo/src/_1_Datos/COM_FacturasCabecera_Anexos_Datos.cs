@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Selsaro_Aplicacion.General;
 using System.Threading;
-using Selsaro_Aplicacion.General.Helpers;
 namespace CalraVo._1_Datos
 {
     /// <summary>

@@ -14,7 +14,6 @@ using System.Reflection;
 using BrireRio;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Threading;
-using Selsaro_Aplicacion.Modelos_Compras;
 using Selsaro_Aplicacion.Modelos_Generales;
 using Selsaro_General;
 

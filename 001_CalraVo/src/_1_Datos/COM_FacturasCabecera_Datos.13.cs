@@ -1,11 +1,9 @@
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Modelos_Compras;
 using Selsaro_Aplicacion.Modelos_Volcado;
 using BrireRio;
 using Selsaro_General;
-using Selsaro_General._0_Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

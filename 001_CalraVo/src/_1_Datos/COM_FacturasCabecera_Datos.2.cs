@@ -8,7 +8,6 @@ using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_Aplicacion.General;
 using System.Data.Entity.Core.Objects;
 using BrireRio;
-using Selsaro_Aplicacion.Modelos_Compras;
 using Selsaro_General;
 
 

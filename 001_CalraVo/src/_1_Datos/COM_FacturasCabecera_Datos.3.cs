@@ -2,7 +2,6 @@
 
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Modelos_Compras;
 using CalraVo._0_Modelos;
 using BrireRio;
 using Selsaro_General;

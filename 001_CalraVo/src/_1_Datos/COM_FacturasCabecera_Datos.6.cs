@@ -5,15 +5,12 @@ using Selsaro_Aplicacion.General;
 using BrireRio;
 using System.Data.Entity;
 using System.Data.SqlClient;
-using Selsaro_Aplicacion.Datos;
 using CalraVo._0_Modelos;
-using CalraVo._3_Interfaces;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Windows.Forms;
 using Selsaro_General;
 using System.Reflection;
 using System.Threading;
-using Selsaro_Aplicacion.Herencia.BBDD;
 
 namespace CalraVo._1_Datos
 {

@@ -1,7 +1,5 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Herencia.DataBase;
-using Selsaro_Aplicacion.Modelos_Contabilidad;
 using BrireRio;
 using System.Collections.Generic;
 using System.Linq;

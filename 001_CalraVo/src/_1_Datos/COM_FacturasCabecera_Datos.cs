@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Selsaro_Aplicacion.Herencia.Capas;
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Compras;
 using BrireRio;
 using Selsaro_General;
 

@@ -6,9 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Datos.SentenciasSQL_CSharp;
 using BrireRio;
-using Selsaro_Aplicacion.Datos;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace CalraVo._1_Datos

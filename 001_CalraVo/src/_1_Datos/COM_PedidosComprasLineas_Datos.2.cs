@@ -8,14 +8,12 @@ using System.Data.SqlClient;
 using System.Data.Entity;
 using BrireRio;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Orm;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Threading;
 
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._2_Negocio;
 
 namespace CalraVo._1_Datos
 {

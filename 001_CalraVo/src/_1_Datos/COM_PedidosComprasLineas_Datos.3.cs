@@ -4,7 +4,6 @@ using Selsaro_Aplicacion.General;
 
 using BrireRio;
 
-using Selsaro_Formularios.Utilidades;
 
 using Selsaro_General;
 

@@ -1,9 +1,7 @@
 using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
-using Selsaro_Controles.Modelos;
 using BrireRio;
 using Selsaro_General;
-using Selsaro_Aplicacion.Handling;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using ClosedXML.Excel;
-using Selsaro_Aplicacion.Controles.Enumerados;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_Aplicacion.Modelos_Volcado;

@@ -8,7 +8,6 @@ using Selsaro_General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using CalraVo._0_Modelos;
 using System.Data.SqlClient;
-using Selsaro_General.Datos;
 
 namespace CalraVo._1_Datos
 {

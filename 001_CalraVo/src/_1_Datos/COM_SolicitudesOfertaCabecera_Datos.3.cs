@@ -2,7 +2,6 @@ namespace CalraVo._1_Datos
 {
     using Selsaro_Aplicacion.General;
     using Selsaro_Aplicacion.Herencia.Capas;
-    using CalraVo._3_Modelo;
     using BrireRio;
     using Selsaro_General;
     using System;

@@ -4,7 +4,6 @@ using System.Linq;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Data.SqlClient;
 using BrireRio;
-using Selsaro_Aplicacion.Herencia.Modelos;
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
 using CalraVo._0_Modelos;

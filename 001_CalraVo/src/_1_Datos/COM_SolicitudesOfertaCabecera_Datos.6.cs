@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CalraVo._0_Modelos;
-using Selsaro_Aplicacion.Utilidades.Query;
-using Selsaro_Aplicacion.Utilidades;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Data.Entity;

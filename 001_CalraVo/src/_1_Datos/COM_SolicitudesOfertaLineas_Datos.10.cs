@@ -1,7 +1,6 @@
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Herencia.Capas;
 using CalraVo._0_Modelos;
-using CalraVo._2_Logica;
 using BrireRio;
 using Selsaro_General;
 using Microsoft.CSharp.RuntimeBinder;

@@ -4,12 +4,8 @@ using System.Threading;
 using Selsaro_Aplicacion.General;
 using BrireRio;
 using System.Data.Entity;
-using BrireRio.Entidades;
 using System.Data.SqlClient;
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Estructuras;
-using CalraVo._1_Datos.Herencias;
-using Selsaro_Aplicacion.NuevasEstructuras;
 
 namespace CalraVo._1_Datos
 {

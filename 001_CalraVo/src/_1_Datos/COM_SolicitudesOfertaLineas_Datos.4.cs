@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System;
 using Selsaro_Aplicacion.General;
 using System.Data.Entity.Infrastructure;
-using Selsaro_Aplicacion.Herencia.Interfaces;
 using System.Transactions;
 
 namespace CalraVo._1_Datos

@@ -7,7 +7,6 @@ using Selsaro_Aplicacion.General;
 using CalraVo._3_Vistas.Controladoras;
 using BrireRio;
 using Selsaro_Formularios;
-using Selsaro_Formularios.Controladoras;
 using Selsaro_General;
 
 namespace CalraVo._3_Vistas

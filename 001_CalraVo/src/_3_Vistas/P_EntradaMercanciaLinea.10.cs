@@ -5,17 +5,9 @@ using System.Drawing;
 
 using Selsaro_Aplicacion;
 using Selsaro_Controles;
-using Selsaro_Aplicacion.Control;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Peticiones;
-using Selsaro_Aplicacion.General.Personalizacion;
-using Selsaro_Aplicacion.General.Programa;
-using Selsaro_Aplicacion.General.Programa.Clases;
-using Selsaro_Aplicacion.General.Colores;
-using Selsaro_Aplicacion.General.Estructuras;
 using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.General.Variables;
-using Selsaro_Aplicacion.General.Exportaciones;
 using Selsaro_Formularios;
 
 using BrireRio;

@@ -1,8 +1,6 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Lineas;
 using CalraVo._3_Vistas.Controladoras;
 using BrireRio;
-using BrireRio.Lineas;
 using Selsaro_Formularios;
 using System;
 using System.Data;

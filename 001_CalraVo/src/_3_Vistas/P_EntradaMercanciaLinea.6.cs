@@ -1,7 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos;
 using CalraVo._3_Vistas.Controladoras;
-using CalraVo._4_AccesoDatos;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2,16 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Dnd;
 using Selsaro_Formularios;
 using Selsaro_Controles;
 using Selsaro_General;
-using Selsaro_Formularios.ProcesosIncidencia;
-using BrireRio.ModeloSELSARO;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.DocumentosCompras;
 using System.Data.Entity;
-using Selsaro_General.Indicadores;
 
 namespace CalraVo._3_Vistas
 {

@@ -13,25 +13,16 @@ using System.Windows.Forms;
 
 using Selsaro_Aplicacion;
 
-using Selsaro_Aplicacion.BaseDatos;
-using Selsaro_Aplicacion.BaseDatos.Funciones;
 using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.General.Funciones;
 using Selsaro_Aplicacion.General.Imagenes;
-using Selsaro_Aplicacion.Operativa;
-using Selsaro_Aplicacion.Presentacion;
-using Selsaro_Aplicacion.Presentacion.Colores;
-using Selsaro_Aplicacion.Presentacion.Fechas;
-using Selsaro_Aplicacion.Presentacion.Ventanas;
 
 using Selsaro_Controles;
 
 using Selsaro_Formularios;
 
 using Selsaro_General;
-using Selsaro_General.Maestra;
 
-using Selsaro_General.Maestra.DatosMaestro;
 using System.Data.Entity;
 
 #endregion Librerias controles
@@ -39,10 +30,6 @@ using System.Data.Entity;
 #region Librerias propias
 
 using CalraVo._3_Vistas.Listados;
-using CalraVo.Configuradores;
-using CalraVo.F2_Datos.DTD;
-using CalraVo.F2_Datos.DTD.DatosProceso;
-using CalraVo.N_Actualizacion;
 
 #endregion Librerias propias
 

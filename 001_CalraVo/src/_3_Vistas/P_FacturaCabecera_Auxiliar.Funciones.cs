@@ -1,11 +1,9 @@
 using ClosedXML.Excel;
 using Selsaro_Aplicacion.General;
-using CalraVo._1_Clases._4_Datos.Listados;
 using CalraVo._3_Vistas.Controladoras;
 using Selsaro_Controles;
 using BrireRio;
 using Selsaro_Formularios;
-using Selsaro_General.Controladores.Standard_Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,9 +1,7 @@
 #region Using Directives
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Irpf;
 using CalraVo._3_Vistas.Controladoras;
-using CalraVo._3_Vistas.Controladoras.ModeloCartera;
 using Selsaro_Controles;
 using Selsaro_Controles.ControlesAuxiliares;
 using BrireRio;

@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using CalraVo._3_Vista_Listados.Listados;
 using CalraVo._3_Vistas.Controladoras;
 using BrireRio;
 using Selsaro_Formularios;

@@ -1,6 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos;
-using Selsaro_Aplicacion.Modelos.EF;
 using System;
 using System.Data;
 using System.Drawing;

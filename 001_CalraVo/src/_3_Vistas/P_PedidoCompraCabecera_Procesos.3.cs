@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using CalraVo._3_Vistas.Controladoras;
-using CalraVo._3_Vistas.Modelos;
 using Selsaro_Controles;
 using Selsaro_Formularios;
 using System;

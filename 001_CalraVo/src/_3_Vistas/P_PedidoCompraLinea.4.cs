@@ -7,7 +7,6 @@ using Selsaro_Formularios;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Selsaro_Aplicacion.Controladoras;
 using Selsaro_Controles;
 using Selsaro_General;
 using static Selsaro_Aplicacion.General.Enumerados;

@@ -5,15 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
 using CalraVo._3_Vistas.Controladoras;
-using CalraVo.Properties;
 using Selsaro_Controles;
-using Selsaro_Entity;
 using Selsaro_Formularios;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Entity.Personalizada;
-using Selsaro_Aplicacion.Modelos;
-using Selsaro_Aplicacion.General.Datos_Tablas;
-using Selsaro_Aplicacion.General.Modelos;
 
 namespace CalraVo._3_Vistas
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Selsaro_Controles;
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Documentos;
-using Selsaro_Aplicacion.General.Documentos.Funcionalidades_Calculos;
 using BrireRio;
 using CalraVo._3_Vistas.Controladoras;
 

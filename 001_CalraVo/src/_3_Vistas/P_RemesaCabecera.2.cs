@@ -1,8 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Controles;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.Modelos_Vistas;
-using Selsaro_Aplicacion.Visualizacion.ListViewEx;
 using CalraVo._3_Vistas.Controladoras;
 using Selsaro_Controles;
 using BrireRio;

@@ -6,7 +6,6 @@ using BrireRio;
 using Selsaro_General;
 using Selsaro_Formularios;
 using CalraVo._3_Vistas.Controladoras;
-using Selsaro_Aplicacion.Clases;
 using Selsaro_Controles;
 using System.Data.Entity.Validation;
 using System.Data.SqlClient;

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using _2_Controladora = CalraVo._2_Controladora;
 using System.Data;
 using CalraVo.General;
-using Selsaro_Aplicacion._1_Modelo._4_TomaDatos;
 using BrireRio;
 
 namespace CalraVo._3_Vistas

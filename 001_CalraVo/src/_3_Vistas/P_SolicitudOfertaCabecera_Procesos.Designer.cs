@@ -1,8 +1,6 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.General.Imagenes;
-using CalraVo._1_Controladores;
-using CalraVo._4_Modelos;
 using Selsaro_Formularios;
 
 namespace CalraVo._3_Vistas {

@@ -1,9 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.LibreriaMetodos;
-using Selsaro_Aplicacion.LibreriaMetodos.Objetos;
-using Selsaro_Aplicacion.LibreriaMetodos.Textos;
 using CalraVo._3_Vistas.Controladoras;
-using CalraVo._4_Modelos.Compras;
 using Selsaro_Controles;
 using Selsaro_Formularios;
 using Selsaro_General;

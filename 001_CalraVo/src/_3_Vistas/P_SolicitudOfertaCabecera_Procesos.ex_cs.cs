@@ -1,11 +1,6 @@
 using Selsaro_Controles;
-using Selsaro_Aplicacion.General.BaseDatos;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Funciones_Generales;
-using BrireRio.EF;
 using Selsaro_Formularios;
-using Selsaro_Formularios.ComprobarTablaSQLIntegridad;
-using CalraVo._3_Vistas.Clases_Modelos;
 using CalraVo._3_Vistas.Controladoras;
 using System;
 using System.Data.SqlClient;

@@ -6,11 +6,8 @@ using Selsaro_Formularios;
 using Selsaro_Aplicacion.General;
 using Selsaro_Controles;
 using CalraVo._3_Vistas.Controladoras;
-using Selsaro_Aplicacion.ListadoMaestroRelaciones;
 using System.Data.SqlClient;
 using System.Data.Entity;
-using CalraVo._2_Modelos;
-using Selsaro_Aplicacion.Mantenimientos;
 
 namespace CalraVo._3_Vistas
 {

@@ -1,7 +1,5 @@
 using Selsaro_Aplicacion.General;
-using CalraVo.Modelos;
 using Selsaro_Formularios;
-using BrireRio.BaseDatos;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -9,7 +7,6 @@ using System.Threading.Tasks;
 using static Selsaro_Aplicacion.General.Enumerados;
 using static Selsaro_Aplicacion.General.Variables;
 using System.Windows.Forms;
-using Selsaro_Aplicacion.Funcionalidades;
 
 namespace CalraVo._3_Vistas
 {

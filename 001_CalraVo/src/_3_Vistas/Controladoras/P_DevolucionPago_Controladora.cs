@@ -9,7 +9,6 @@ using System.Globalization;
 using Selsaro_Formularios;
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
-using Selsaro_General.Formularios.F3;
 using Selsaro_Aplicacion;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;

@@ -7,16 +7,12 @@ using System.Transactions;
 
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_Aplicacion.Reflection;
-using Selsaro_Aplicacion.ImportarExportar;
 
 using BrireRio;
-using BrireRio.Datos;
 
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using CalraVo._3_Vistas;
-using CalraVo._3_Vistas.Formularios;
 using CalraVo._3_Vistas.Controladoras;
 using CalraVo._3_Vistas.Listados;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
-using CalraVo._2_Datos;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

@@ -12,7 +12,6 @@ using Selsaro_Formularios;
 using Selsaro_General;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._2_Negocio;
 using CalraVo._3_Vistas;
 using Selsaro_Aplicacion;
 using Selsaro_Controles;

@@ -3,8 +3,6 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.General.Enumerados;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._3_Vistas.Eventos;
-using Selsaro_Controles.LINQ;
 using BrireRio;
 using Selsaro_Formularios;
 using Selsaro_General;

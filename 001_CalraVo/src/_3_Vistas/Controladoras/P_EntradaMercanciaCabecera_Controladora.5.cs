@@ -2,7 +2,6 @@ using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using BrireRio;
-using BrireRio.Context;
 using Selsaro_Formularios;
 using Selsaro_General;
 using System;

@@ -10,10 +10,7 @@ namespace CalraVo._3_Vistas.Controladoras
     using CalraVo._0_Modelos;
     using CalraVo._1_Datos;
     using System.Windows.Forms;
-    using CalraVo._3_Vistas.Auxiliares;
     using System.ComponentModel;
-    using Selsaro_Aplicacion.Controles;
-    using Selsaro_Aplicacion.Templates.Controles;
 
     public partial class P_EntradaMercanciaCabecera_Controladora
     {

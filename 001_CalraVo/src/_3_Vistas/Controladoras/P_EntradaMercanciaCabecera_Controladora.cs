@@ -1,6 +1,5 @@
 using ClosedXML.Excel;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.WinFormNetAm;
 using CalraVo;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
@@ -15,13 +14,10 @@ using System.Windows.Forms;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.Modelos_Generales;
 using BrireRio;
-using Selsaro_Aplicacion.Constantes;
-using Selsaro_Aplicacion.Calculos.Articulos;
 using CalraVo._3_Vistas.Listados;
 using static CalraVo._3_Vistas.P_EntradaMercanciaCabecera;
 using static Selsaro_Aplicacion.General.Variables;
 using static Selsaro_Aplicacion.General.Control_Errores;
-using Selsaro_Aplicacion.Auxiliar;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

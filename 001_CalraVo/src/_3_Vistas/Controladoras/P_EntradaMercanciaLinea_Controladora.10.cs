@@ -1,9 +1,5 @@
-using Selsaro_Aplicacion.Calculos.Monedas;
-using Selsaro_Aplicacion.Calculos.Unidades;
-using Selsaro_Aplicacion.Calculos.Varios;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Traduccion;
 using Selsaro_Aplicacion.Visualizacion;
 using CalraVo._3_Vistas.Listados;
 using CalraVo._3_Vistas.ListadosSeleccion;

@@ -1,7 +1,6 @@
 using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
 using CalraVo._3_Vistas.Listados;
-using Selsaro_Controles.Clases;
 using Selsaro_Formularios;
 using System;
 using System.Collections.Generic;

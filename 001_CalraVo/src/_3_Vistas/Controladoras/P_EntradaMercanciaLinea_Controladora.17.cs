@@ -4,7 +4,6 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Generales;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using Selsaro_Controles.Componentes;
 using BrireRio;
 using Selsaro_Formularios;
 using System;

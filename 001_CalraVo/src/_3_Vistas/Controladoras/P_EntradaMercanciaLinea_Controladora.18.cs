@@ -14,14 +14,12 @@ using BrireRio;
 using ClosedXML.Excel;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Seguridad;
 using Selsaro_Aplicacion.Visualizacion;
 
 
 
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._2_Negocio;
 using CalraVo._3_Vistas.Listados;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -8,7 +8,6 @@ using Selsaro_Aplicacion.Calculos.VentasCompras;
 
 using BrireRio;
 
-using Selsaro_Controles.UserControl;
 using System.Reflection;
 
 namespace CalraVo._3_Vistas.Controladoras

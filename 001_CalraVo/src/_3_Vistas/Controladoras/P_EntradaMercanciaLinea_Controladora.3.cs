@@ -12,10 +12,7 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using INT = CalraVo._0_Modelos;
 using MODELOS = Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Formularios.Funciones.OwnerDraw;
 using Ext_ImageButton = Selsaro_Controles.Button_Imagenes.ImageButton;
-using Selsaro_Aplicacion.Calculos.VentasCompras.Modelos_Entrada;
-using Selsaro_Aplicacion.Calculos.VentasCompras.Modelos_Salida;
 #endregion
 
 namespace CalraVo._3_Vistas.Controladoras

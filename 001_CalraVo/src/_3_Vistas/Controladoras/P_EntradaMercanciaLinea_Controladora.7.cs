@@ -5,20 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using Selsaro_Formularios;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Parecidos;
 using System.Data;
 using System.Collections.Generic;
 using Selsaro_Aplicacion.Modelos_Generales;
 using CalraVo._0_Modelos;
-using CalraVo._2_Datos;
 using Selsaro_Aplicacion.General.Enumerados;
 using BrireRio;
-using BrireRio.T_Auxiliar;
-using Selsaro_Aplicacion.Modelos_Maestros;
 using CalraVo.General;
 using System.Reflection;
 using System.Transactions;
-using BrireRio.T_Auxiliar.Mis_Vistas;
 #endregion
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -4,14 +4,9 @@ using System.Linq;
 using System.Threading;
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Procesos;
 using Selsaro_Controles;
 using Selsaro_Formularios;
-using Selsaro_Formularios.Listados;
 using Selsaro_General;
-using Selsaro_General.Formularios;
-using Selsaro_General.Formularios.Listados;
-using Selsaro_Controles.EXFControles;
 using BrireRio;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -8,7 +8,6 @@ using Selsaro_Controles;
 using Selsaro_General;
 
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.Formularios;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

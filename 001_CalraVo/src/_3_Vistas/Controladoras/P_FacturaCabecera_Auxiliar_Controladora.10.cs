@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles;
 using Selsaro_Formularios;
-using Selsaro_Controles.Nuevo;
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
 using BrireRio;

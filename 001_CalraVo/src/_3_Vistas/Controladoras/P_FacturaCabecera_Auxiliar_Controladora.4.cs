@@ -1,20 +1,13 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Generales;
 using Selsaro_Aplicacion.Modelos_Generales;
-using Selsaro_Aplicacion.Modelos_Mantenimientos_Filtros;
-using Selsaro_Aplicacion.Modelos_Mantenimientos_Valores;
 using CalraVo._0_Modelos;
 using CalraVo.Datos;
-using CalraVo._2_Funciones;
 using Selsaro_Controles;
 using Selsaro_General;
-using Selsaro_General.Datos.Entidades;
-using Selsaro_General.Entidades;
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using BrireRio;
 using Selsaro_Formularios;
-using Selsaro_Formularios.P_Listado;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -22,10 +15,6 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
 using static Selsaro_Aplicacion.General.Selsaro_RichTextBox_ConBotones.Evento;
-using Selsaro_Aplicacion.Generales.Componentes.TPV_SelecArticulo;
-using Selsaro_Aplicacion.Generales.TPV_Lineas;
-using Selsaro_Aplicacion.Modelos;
-using Selsaro_Formularios.RPT;
 
 
 namespace CalraVo._3_Vistas.Controladoras

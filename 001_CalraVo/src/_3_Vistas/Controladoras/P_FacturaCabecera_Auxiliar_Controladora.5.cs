@@ -1,12 +1,8 @@
 using System;
 using Selsaro_Formularios;
-using CalraVo._8_ClasesNoTablas;
-using Selsaro_Controles.ControlesSelsaro;
 using System.ComponentModel;
 using Selsaro_Aplicacion.General;
 using BrireRio;
-using Selsaro_General.Database.Tablas;
-using Selsaro_General.Database;
 using Selsaro_General;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Threading;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Controles.Datos;
 using BrireRio;
 using Selsaro_Formularios;
 using CalraVo._0_Modelos;

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Log;
 
 using CalraVo.General;
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.ControlesPersonalizados_FueraPaneles;
 using CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles;
 
 using BrireRio;

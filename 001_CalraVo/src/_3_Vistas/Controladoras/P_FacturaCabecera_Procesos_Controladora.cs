@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Transactions;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Compras;
 using CalraVo._0_Modelos;
 using Selsaro_Formularios;
 using CalraVo._1_Datos;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.EntityFramework;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

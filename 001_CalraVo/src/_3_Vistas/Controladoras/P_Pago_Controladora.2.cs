@@ -13,8 +13,6 @@ using _Datos = CalraVo._1_Datos;
 using _Vista = CalraVo._3_Vistas;
 using Selsaro_Formularios;
 using System.Reflection;
-using Selsaro_Aplicacion.Seguridad;
-using Selsaro_Aplicacion.TraduccionTextos;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

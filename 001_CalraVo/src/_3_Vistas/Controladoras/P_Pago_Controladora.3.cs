@@ -6,19 +6,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Informes;
-using Selsaro_Aplicacion.Modelos;
-using Selsaro_Aplicacion.Modelos_Informes.DAO;
-using Selsaro_Aplicacion.Modelos_Informes.Modelos_Plantillas;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.Modelos_Plantillas;
-using CalraVo._Funciones_Extendidas._Iconos;
 using Selsaro_Controles;
-using Selsaro_Controles.Controles;
 using BrireRio;
-using BrireRio.Object_Context;
-using BrireRio.Object_Datos;
-using BrireRio.Object_Modelos;
 using Selsaro_Formularios;
 
 #endregion

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Transactions;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.SQL;
 using System.Data.SqlTypes;
 using CalraVo._1_Datos;
 using BrireRio;
@@ -16,7 +15,6 @@ using System.Globalization;
 using Selsaro_Controles;
 using System.Data.Common;
 using CalraVo._3_Vistas;
-using CalraVo._2_LogicaNegocio;
 using CalraVo._0_Modelos;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -2,7 +2,6 @@ using ClosedXML.Excel;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Generales;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using CalraVo._3_Vistas.Formularios;
 using Selsaro_Controles;
 using BrireRio;
 using Selsaro_Formularios;

@@ -1,5 +1,4 @@
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.Edicion;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Visualizacion;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BrireRio;
 using Selsaro_Aplicacion.General;
-using Selsaro_Controles.Tablas;
 using Selsaro_Aplicacion.Calculos;
-using Selsaro_General.Exportar;
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.Modelos_Generales;
@@ -15,22 +13,12 @@ using Selsaro_General;
 using static Selsaro_General.Datos_Generales;
 using static Selsaro_Aplicacion.General.Variables;
 using System.Collections.Generic;
-using Selsaro_Aplicacion.General.Eventargs;
 using CalraVo._1_Datos;
-using Selsaro_Traspasos_Validaciones;
 using System.Transactions;
 using System.Linq;
-using Selsaro_Aplicacion.General.Sesiones;
 using Selsaro_Aplicacion.General.Mensajes;
 using CalraVo._3_Vistas.Listados;
 using System.Reflection;
-using Selsaro_Controles.Controles;
-using Selsaro_Configuracion.Sesiones;
-using Selsaro_Traspasos_Validaciones.ValidarDatos.Comunes;
-using Selsaro_Aplicacion.Contabilidad;
-using Selsaro_Modificaciones_Listados;
-using Selsaro_Aplicacion.General.Eventos;
-using Selsaro_Configuracion;
 
 namespace CalraVo._3_Vistas.Controladoras
 { 

@@ -12,7 +12,6 @@ using Selsaro_Formularios;
 
 using CalraVo._1_Datos;
 using CalraVo._0_Modelos;
-using Selsaro_Aplicacion.General.Documentos;
 using BrireRio;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -1,10 +1,8 @@
 using Selsaro_Aplicacion.General;
 using System;
-using CalraVo._3_Vistas.Controladoras.Procesos.Auxiliares;
 using System.Windows.Forms;
 using BrireRio;
 using System.Transactions;
-using Selsaro_Controles.Forms;
 using System.Reflection;
 using CalraVo._1_Datos;
 using CalraVo._0_Modelos;

@@ -20,7 +20,6 @@ using Selsaro_General;
 
 //---------------------------------------------------
 
-using CalraVo._3_Vistas.Formularios;
 
 using CalraVo._0_Modelos;
 

@@ -1,6 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelo;
-using CalraVo._2_Logica.Gestores;
 using CalraVo._3_Vistas;
 using CalraVo._3_Vistas.Controladoras;
 using CalraVo._3_Vistas.Listados;

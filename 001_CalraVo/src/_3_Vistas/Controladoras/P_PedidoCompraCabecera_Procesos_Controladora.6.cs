@@ -1,12 +1,6 @@
 using ClosedXML.Excel;
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.MessageBox;
-using CalraVo._3_Vistas.Entidades;
-using CalraVo._3_Vistas.Formularios.HijosP;
-using CalraVo._3_Vistas.Formularios.Procesos;
-using CalraVo.Exe;
-using CalraVo.Exe.Recursos_Interno;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,8 +7,6 @@ using System.ComponentModel;
 using System.Transactions;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Formularios.General;
-using CalraVo._2_Modelos;
 using CalraVo._3_Vistas.Listados;
 using Selsaro_Controles;
 

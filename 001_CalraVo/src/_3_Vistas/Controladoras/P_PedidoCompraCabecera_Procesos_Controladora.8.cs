@@ -12,18 +12,7 @@ using System.Threading;
 
 #region mios
 using Selsaro_Aplicacion.General;
-using BrireRio.EF;
-using CalraVo._3_Vistas.Formularios;
 using CalraVo._3_Vistas.Listados;
-using CalraVo._3_Vistas.Listados.Maestros;
-using CalraVo._3_Vistas.Tablas.Maestros;
-using Selsaro_Aplicacion.Excel;
-using BrireRio.EF.MetodosExtension;
-using Selsaro_Aplicacion.Documentos.Clases;
-using Selsaro_Aplicacion.Mail;
-using Selsaro_Aplicacion.Documentos.Clases.Abstract;
-using Selsaro_Controles.Controles;
-using BrireRio.EF.Funciones;
 using System.Data.Entity;
 #endregion
 

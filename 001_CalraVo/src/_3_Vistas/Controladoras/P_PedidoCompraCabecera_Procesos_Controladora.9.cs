@@ -6,12 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
 using CalraVo._3_Vistas.Listados;
-using CalraVo._3_Vistas.Formularios;
-using CalraVo._3_Vistas.Mantenimientos;
 using Selsaro_Controles;
-using Selsaro_Entity;
 using Selsaro_Formularios;
-using CalraVo._2_Modelos;
 using System.Data.Entity.Validation;
 using System.Data.Entity.Infrastructure;
 

@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Seguridad;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using CalraVo;
 using CalraVo._0_Modelos;
@@ -13,7 +12,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 using Selsaro_Aplicacion.Visualizacion;
-using CalraVo._1_Maestros;
 using static Selsaro_Aplicacion.General.Variables;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -9,7 +9,6 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Calculos;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.Modelos_Generales;
-using Selsaro_Aplicacion.QueryList;
 using Selsaro_Aplicacion.Visualizacion;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;

@@ -12,8 +12,6 @@ using CalraVo.General;
 using CalraVo._1_Datos;
 using Selsaro_Aplicacion.General;
 using BrireRio;
-using Selsaro_Aplicacion.Entity_Framework;
-using Selsaro_Formularios.Fechas.Periodos;
 using CalraVo._3_Vistas;
 
 

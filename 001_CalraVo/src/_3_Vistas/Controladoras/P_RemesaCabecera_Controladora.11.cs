@@ -1,8 +1,6 @@
 using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._2_Nexo;
-using CalraVo._3_Vistas._1_Vistas;
 using CalraVo.General;
 using BrireRio;
 using Selsaro_Formularios;

@@ -7,21 +7,7 @@ using System.Transactions;
 using Selsaro_Aplicacion.General;
 using SelsaroDB = BrireRio;
 
-using CalraVo._3_Vistas.Impresiones;
-using CalraVo._6_BBDD.Compras_F;
-using CalraVo._6_BBDD.Contabilidad_F;
-using CalraVo._6_BBDD.General_F;
-using CalraVo._6_BBDD.Pagos_F;
-using CalraVo._6_BBDD.Tesoreria_F;
-using CalraVo._6_BBDD.EntityFramework;
-using CalraVo._7_ObjetoNegocio;
 using Selsaro_Formularios;
-using Selsaro_Formularios.Correo;
-using Selsaro_Formularios.Externos.Almacen;
-using Selsaro_Formularios.Externos.Contabilidad;
-using Selsaro_Formularios.Externos.Empresas;
-using Selsaro_Formularios.Externos.EntradasFactura;
-using Selsaro_Formularios.Externos.Usuarios;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

@@ -9,7 +9,6 @@ using ClosedXML.Excel;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles;
-using CalraVo._3_Vistas.Opciones;
 using Selsaro_Formularios;
 using Selsaro_General;
 using Selsaro_Aplicacion.General;

@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using CalraVo._3_Vistas.Listados;
-using CalraVo._Recursos;
-using BrireRio.StoredProcedures;
 using System.Transactions;
 using System.Reflection;
 using System.Data.SqlClient;

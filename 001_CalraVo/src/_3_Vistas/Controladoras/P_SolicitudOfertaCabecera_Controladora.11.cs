@@ -2,8 +2,6 @@ using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.Filtros;
-using CalraVo._3_Vistas.Filtros.FicherosExcel;
 using Selsaro_Formularios;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,10 +1,8 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Generales;
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.Detalles;
 using BrireRio;
 using Selsaro_General;
-using Selsaro_Formularios.General;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -10,13 +10,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Selsaro_Aplicacion.DataGridViewCellModel;
-using Selsaro_Aplicacion.DT_filtros;
-using CalraVo._2_Logica;
-using CalraVo._3_Vistas.Formularios;
-using CalraVo._3_Vistas.ListadosMetro;
-using CalraVo._3_Vistas.ListadosMetro_Contenido;
-using Selsaro_Controles.DataGridViewCell;
 using Selsaro_Formularios;
 namespace CalraVo._3_Vistas.Controladoras
 {

@@ -9,23 +9,14 @@ using System.Windows.Forms;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Generales;
-using Selsaro_Aplicacion.Peticiones_Datos;
-using Selsaro_Aplicacion.Peticiones_Datos.ImportarCSV;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
-using CalraVo._2_Clases;
 using CalraVo._3_Vistas;
-using CalraVo._3_Vistas.CamposPersonalizados;
-using CalraVo._3_Vistas.Florantes;
 using CalraVo._3_Vistas.Listados;
-using CalraVo._5_Funciones;
 using Selsaro_Controles;
 using BrireRio;
 using Selsaro_Formularios;
 using Selsaro_General;
-using Selsaro_General.Busquedas;
-using Selsaro_General.Open_XML;
-using Selsaro_General.Open_XML.Generar;
 using G_ENUM_VALIDACIONFECHAS_TIPOCIERRE = Selsaro_Aplicacion.General.Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE;
 
 namespace CalraVo._3_Vistas.Controladoras

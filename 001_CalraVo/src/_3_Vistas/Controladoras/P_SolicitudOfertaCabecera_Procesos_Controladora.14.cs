@@ -14,25 +14,14 @@ using System.Globalization;
 
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Datos;
-using Selsaro_Aplicacion.Enumerados;
 using CalraVo._0_Modelos;
-using CalraVo._3_Vistas.Modelos;
 using BrireRio;
 using Selsaro_Aplicacion.Calculos;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
-using Selsaro_Aplicacion.Calculos.Importadores;
 using Selsaro_Controles;
-using Selsaro_Aplicacion.Datos.Integracion;
-using Selsaro_Aplicacion.Datos.Representacion;
-using Selsaro_Aplicacion.Datos.Servidores;
 
 using CalraVo;
 using Selsaro_General;
-using Selsaro_General.ModelosTemporales;
-using Selsaro_General.Integracion;
-using Selsaro_General.Servidores;
-using Selsaro_General.Sistemas;
 using System.Collections.Concurrent;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using CalraVo._3_Vistas.Formularios;
 using BrireRio;
 using Selsaro_General;
 using System;

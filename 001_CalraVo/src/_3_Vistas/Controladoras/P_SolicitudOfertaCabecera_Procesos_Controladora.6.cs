@@ -8,15 +8,11 @@ using System.Windows.Forms;
 
 using System.ComponentModel;
 using System.Threading;
-using CalraVo.Models;
-using CalraVo.DataSets;
 using MODELO = CalraVo.P_SolicitudOfertaCabecera_Procesos_Modelo;
 
 using Selsaro_Aplicacion.General;
 
-using CalraVo._3_Vistas.Formularios;
 using CalraVo._3_Vistas.Listados;
-using CalraVo._3_Vistas.Configuracion_Opciones;
 
 using System.Reflection;
 

@@ -1,14 +1,9 @@
-using CalraVo._3_Vistas.Modelos;
 using System;
 using System.Data.Entity;
 using System.Linq;
 using ClosedXML.Excel;
 using System.Windows.Forms;
-using Selsaro_Aplicacion.Comun;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos;
-using Selsaro_Aplicacion.Comun_Controladoras;
-using Selsaro_Aplicacion.Controladoras.Listados;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

@@ -10,8 +10,6 @@ using Selsaro_Formularios;
 using CalraVo._0_Modelos;
 using System.Transactions;
 using System.Threading;
-using Selsaro_Controles.StandarControlsAugmented;
-using Selsaro_Aplicacion.Calculos.General;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
-using Selsaro_Aplicacion.Calculos.Generico;
 using CalraVo._0_Modelos;
 using Selsaro_Formularios;
 using System.Windows.Forms;
-using Selsaro_Formularios.Preguntas;
 using System.Data.Entity;
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Selsaro_Aplicacion.Idiomas;
 using Selsaro_Aplicacion.Visualizacion;
 using Selsaro_Controles;
 using BrireRio;
 using Selsaro_Formularios;
-using Selsaro_General.Mensajes;
 
 namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.Frameworks.Extensiones;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_Aplicacion.Visualizacion;
 using BrireRio;
-using BrireRio.Frameworks.Comunes;
 using System.Windows.Forms;
 
 namespace CalraVo._3_Vistas.Listados

@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.Modelos_Tablas;
 using System.Collections.Generic;
 using Modelos_Listado_Filtros = Selsaro_Aplicacion.Modelos_Listado_Filtros;
 

@@ -2,11 +2,9 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using BrireRio;
-using Selsaro_Aplicacion.Modelos_Analitica_Generacion;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Windows.Forms;
-using Selsaro_Formularios.Mantenimientos;
 using Selsaro_General;
 
 namespace CalraVo._3_Vistas.Listados

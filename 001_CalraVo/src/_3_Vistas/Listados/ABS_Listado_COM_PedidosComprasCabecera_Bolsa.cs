@@ -1,9 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Misc.Parametros;
-using Selsaro_Aplicacion.Misc.Parametros_Consultas;
-using Selsaro_Aplicacion.Misc.Resultados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using CalraVo._4_Datos.Entidades;
 using System.Collections.Generic;
 using static Selsaro_Aplicacion.General.Enumerados;
 

@@ -1,8 +1,6 @@
-using Selsaro_Aplicacion.Excepciones;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos;
 using Selsaro_Aplicacion.Visualizacion;
 using Selsaro_General;
 

@@ -1,7 +1,6 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_Controles.mdls;
 using Selsaro_General;
 using System.Collections.Generic;
 

@@ -1,12 +1,8 @@
 using Selsaro_Aplicacion.General;
 using System.Collections.Generic;
 using System.Linq;
-using Selsaro_Controles.Extensiones;
-using Selsaro_Controles.Listados.ListadoCards;
-using Selsaro_Controles.Listados.ListadoFichas;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_General.VariablesDinamicas;
 
 namespace CalraVo._3_Vistas.Listados
 {

@@ -1,13 +1,7 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.SistemaEntidades;
-using Selsaro_Aplicacion.Utilidades;
-using Selsaro_Aplicacion.Validadores;
 using Selsaro_Controles;
 using BrireRio;
-using Selsaro_Formularios.Mantenimientos;
-using Selsaro_Formularios.Mantenimientos.Listados;
 using System;
 using System.Collections.Generic;
 

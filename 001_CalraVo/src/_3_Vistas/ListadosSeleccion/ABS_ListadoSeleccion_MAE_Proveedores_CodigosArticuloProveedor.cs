@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
-using Selsaro_General.G;
 using System.Collections.Generic;
 
 namespace CalraVo._3_Vistas.ListadosSeleccion

@@ -1,0 +1,165 @@
+// Stand-in for the host's Selsaro_Aplicacion.General models that the modules build and read (code/description pairs,
+// the values a data call returns, the parent-option filters of a listing, the session user and values, option details).
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Selsaro_Aplicacion.General
+{
+    public partial class INTERNO_CodigoDescripcion_Modelo
+    {
+        public string Codigo { get; set; }
+        public string Descripcion { get; set; }
+        public INTERNO_CodigoDescripcion_Modelo() { }
+        public INTERNO_CodigoDescripcion_Modelo(string _str_Codigo, string _str_Descripcion)
+        {
+            Codigo = _str_Codigo;
+            Descripcion = _str_Descripcion;
+        }
+        public override string ToString() { return Descripcion; }
+    }
+
+    /// <summary>Registro identificado por id con su descripción (p. ej. los ficheros de predefinidos).</summary>
+    public partial class INTERNO_IdDescripcion_Modelo
+    {
+        public long Id { get; set; }
+        public string Descripcion { get; set; }
+        public INTERNO_IdDescripcion_Modelo(long _lng_Id, string _str_Descripcion)
+        {
+            Id = _lng_Id;
+            Descripcion = _str_Descripcion;
+        }
+    }
+
+    /// <summary>Resultado de una operación de datos: si fue bien, el mensaje, el id o ids tratados y los objetos devueltos.</summary>
+    public partial class INTERNO_ValorDevuelto_Modelo
+    {
+        public bool TodoCorrecto { get; set; }
+        public string Mensaje { get; set; }
+        public Enumerados.G_ENUM_TIPOACCION TipoAccion { get; set; }
+        public long Id { get; set; }
+        public List<long> Listado_Id { get; set; }
+        public object Objeto { get; set; }
+        public object Objeto_Auxiliar_1 { get; set; }
+        public object Objeto_Auxiliar_2 { get; set; }
+        public object Objeto_Auxiliar_3 { get; set; }
+        public object Valor_Anterior { get; set; }
+    }
+
+    /// <summary>Filtro que una opción padre impone a un listado: campo y valor (y un valor auxiliar).</summary>
+    public partial class INTERNO_Filtro_OpcionPadre_Modelo
+    {
+        public string NOMBRE_CAMPO { get; set; }
+        public long VALOR { get; set; }
+        public object VALOR_AUXILIAR { get; set; }
+        public INTERNO_Filtro_OpcionPadre_Modelo() { }
+        public INTERNO_Filtro_OpcionPadre_Modelo(string _str_NombreCampo, long _lng_Valor)
+        {
+            NOMBRE_CAMPO = _str_NombreCampo;
+            VALOR = _lng_Valor;
+        }
+        public INTERNO_Filtro_OpcionPadre_Modelo(string _str_NombreCampo, long _lng_Valor, object _obj_ValorAuxiliar) : this(_str_NombreCampo, _lng_Valor)
+        {
+            VALOR_AUXILIAR = _obj_ValorAuxiliar;
+        }
+    }
+
+    /// <summary>Filtro de usuario sobre un campo de un listado.</summary>
+    public partial class INTERNO_Filtro_Modelo
+    {
+        public string NOMBRE_CAMPO { get; set; }
+        public string CONDICION { get; set; }
+        public object VALOR { get; set; }
+    }
+
+    /// <summary>Usuario que ha iniciado la sesión; empleado_Asociado es su fila de MAE_Empleados (o null).</summary>
+    public partial class INTERNO_UsuarioValidado_Modelo
+    {
+        public long id { get; set; }
+        public string codigo { get; set; }
+        public string nombre { get; set; }
+        public dynamic empleado_Asociado { get; set; }
+    }
+
+    /// <summary>Valores de la sesión: empresa, ejercicio activo (fila de GEN_EjerciciosActivos_Empresa) y control (fila de GEN_Control).</summary>
+    public partial class INTERNO_ValoresGenerales_Modelo
+    {
+        public long lng_idEmpresa { get; set; }
+        public dynamic EjercicioActivo { get; set; }
+        public dynamic Control { get; set; }
+    }
+
+    /// <summary>Configuración guardada de una pantalla o listado (columnas, anchos, orden, pestaña activa).</summary>
+    public partial class INTERNO_ConfiguracionPantalla_Modelo
+    {
+        public string LISTADO_COLUMNASAMOSTRAR { get; set; }
+        public string LISTADO_COLUMNAS_ANCHO { get; set; }
+        public string LISTADO_COLUMNAS_ORDEN { get; set; }
+        public string LISTADO_ORDEN_DIRECCION_PORDEFECTO { get; set; }
+        public string LISTADO_ORDEN_COLUMNA_PORDEFECTO { get; set; }
+        public int CENTROINFORMACION_Ancho { get; set; }
+        public int P_TAB_ACTIVO { get; set; }
+    }
+
+    /// <summary>Detalle de una opción (PRV_OpcionesDetalle) con la librería que la sirve (PRV_Opciones.libreria).</summary>
+    public partial class INTERNO_OpcionesDetalle_Modelo
+    {
+        public int g_int_ID_INTERNO_GENERICO { get; set; }
+        public string opcion { get; set; }
+        public string nombreLibreria { get; set; }
+        public string descripcion_TituloListado { get; set; }
+        public string descripcion_TituloMantenimiento { get; set; }
+        public string descripcion_Plural { get; set; }
+        public string descripcion_Singular { get; set; }
+        public string camposMostrar_TituloMantenimiento { get; set; }
+    }
+
+    /// <summary>Entrada del árbol secundario de un listado (pantallas relacionadas con el registro seleccionado).</summary>
+    public partial class INTERNO_ArbolSecundarioSeleccion_Modelo
+    {
+        public string Descripcion { get; set; }
+        public Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES Identificador { get; set; }
+        public INTERNO_ArbolSecundarioSeleccion_Modelo() { }
+        public INTERNO_ArbolSecundarioSeleccion_Modelo(string _str_Descripcion, Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES _enm_Identificador)
+        {
+            Descripcion = _str_Descripcion;
+            Identificador = _enm_Identificador;
+        }
+    }
+
+    /// <summary>Elemento de un ComboBox: identificador, texto y objeto auxiliar.</summary>
+    public partial class INTERNO_ComboBox_Modelo
+    {
+        public object Identificador { get; set; }
+        public string Descripcion { get; set; }
+        public object ObjetoAuxiliar_1 { get; set; }
+        public INTERNO_ComboBox_Modelo(object _obj_Identificador, string _str_Descripcion) { Identificador = _obj_Identificador; Descripcion = _str_Descripcion; }
+        public INTERNO_ComboBox_Modelo(object _obj_Identificador, string _str_Descripcion, object _obj_Auxiliar) : this(_obj_Identificador, _str_Descripcion) { ObjetoAuxiliar_1 = _obj_Auxiliar; }
+        public override string ToString() { return Descripcion; }
+    }
+
+    /// <summary>Barra superior del host que muestra el nombre de la pantalla activa y la descripción de su registro.</summary>
+    public partial class Selsaro_MenuSuperior : MenuStrip
+    {
+        private readonly Dictionary<string, string> g_dct_Descripciones = new Dictionary<string, string>();
+        private readonly ToolStripLabel g_tsl_NombrePantalla = new ToolStripLabel();
+
+        public Selsaro_MenuSuperior()
+        {
+            Items.Add(g_tsl_NombrePantalla);
+        }
+
+        public void Add_Texto_NombrePantalla_Descripciones(string _str_Pantalla, string _str_Descripcion)
+        {
+            g_dct_Descripciones[_str_Pantalla] = _str_Descripcion;
+            Update_Texto_NombrePantalla(_str_Pantalla);
+        }
+
+        public void Update_Texto_NombrePantalla(string _str_Pantalla)
+        {
+            string str_Descripcion;
+            g_tsl_NombrePantalla.Text = g_dct_Descripciones.TryGetValue(_str_Pantalla, out str_Descripcion) && !string.IsNullOrEmpty(str_Descripcion)
+                ? _str_Pantalla + " - " + str_Descripcion : _str_Pantalla;
+        }
+    }
+}
