@@ -1,0 +1,29 @@
+// Stand-in for the ERP's host program (not in the repository): reads its settings, sets them in
+// Variables, checks the connection through BrireRio's Conexion and shows its main window.
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+using BrireRio;
+using Selsaro_Aplicacion.General;
+
+namespace Selsaro_Host
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] _arr_Argumentos)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Variables.G_STR_CONEXION_SERVIDOR = ConfigurationManager.AppSettings["Servidor"];
+            Variables.G_STR_CONEXION_BASEDATOS = ConfigurationManager.AppSettings["BaseDatos"];
+            Variables.G_STR_CONEXION_USUARIO = ConfigurationManager.AppSettings["UsuarioSQL"];
+            Variables.G_STR_CONEXION_CLAVE = ConfigurationManager.AppSettings["ClaveSQL"];
+
+            Boolean _bol_Conectado = Conexion.ComprobarConexion(Variables.G_STR_CONEXION_SERVIDOR, Variables.G_STR_CONEXION_BASEDATOS,
+                                                                Variables.G_STR_CONEXION_USUARIO, Variables.G_STR_CONEXION_CLAVE);
+            Application.Run(new P_Principal(_bol_Conectado));
+        }
+    }
+}
