@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Threading;
 
 namespace BrireRio

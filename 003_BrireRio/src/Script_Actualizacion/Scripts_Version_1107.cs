@@ -1,5 +1,4 @@
 using System;
-using Selsaro_Aplicacion.Clase;
 
 namespace BrireRio.Script_Actualizacion
 {

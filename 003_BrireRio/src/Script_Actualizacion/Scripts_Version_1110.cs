@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Paths;
 using System;
 using System.Data.SqlClient;
 

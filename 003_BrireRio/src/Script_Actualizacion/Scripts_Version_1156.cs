@@ -1,4 +1,3 @@
-using BrireRio.Models;
 using System;
 
 namespace BrireRio.Script_Actualizacion

@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.Librerias.CadenaDatos;
 
 namespace BrireRio.Script_Actualizacion
 {

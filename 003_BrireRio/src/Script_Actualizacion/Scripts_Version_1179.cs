@@ -1,9 +1,3 @@
-using BrireRio.Servicios;
-using Servicios;
-using Servicios.Aplicacion;
-using Servicios.Financiero;
-using Servicios.Nomina;
-using Servicios.ProduccionBodega;
 using System;
 using System.Data.SqlClient;
 

@@ -1,6 +1,3 @@
-using Selsaro_Aplicacion.Codigo.B;
-using Selsaro_Aplicacion.Codigo.C;
-using Selsaro_Aplicacion.Codigo.C.Selsaro;
 using System;
 using System.Data.Entity;
 

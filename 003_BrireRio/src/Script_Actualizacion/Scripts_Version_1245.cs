@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion;
-using BrireRio.DataContextSelsaro;
 using System;
 
 namespace BrireRio.Script_Actualizacion

@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.GlobalGenerico;
 
 using System;
 using System.Data.Entity;

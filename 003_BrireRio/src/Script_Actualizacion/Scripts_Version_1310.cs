@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Selsaro_Aplicacion;
-using BrireRio.Excepciones;
 
 namespace BrireRio.Script_Actualizacion
 {

@@ -1,11 +1,7 @@
 using System;
 using System.Data.Entity;
-using BrireRio.Modelo;
-using Selsaro_Aplicacion.Librerias_Genericas;
 using Selsaro_Aplicacion;
 using System.Data.SqlClient;
-using BrireRio.Auxiliar;
-using BrireRio.Extensiones;
 
 namespace BrireRio.Script_Actualizacion
 {

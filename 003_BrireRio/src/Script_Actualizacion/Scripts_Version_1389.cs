@@ -1,10 +1,7 @@
-using Selsaro_Aplicacion.Clases;
-using Selsaro_Aplicacion.Enumerados;
 
 using System;
 namespace BrireRio.Script_Actualizacion
 {
-    using DescriptorEntidadesOpcion;
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;

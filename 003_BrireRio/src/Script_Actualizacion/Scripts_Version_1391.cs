@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.Scripts_Actualizacion;
 using System;
 
 namespace BrireRio.Script_Actualizacion

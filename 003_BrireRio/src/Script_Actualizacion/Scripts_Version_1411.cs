@@ -1,4 +1,3 @@
-using BrireRio.Base;
 using System;
 
 namespace BrireRio.Script_Actualizacion

@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.Class_Aplicacion;
 using System;
 
 namespace BrireRio.Script_Actualizacion

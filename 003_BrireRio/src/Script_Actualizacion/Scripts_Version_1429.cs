@@ -1,5 +1,4 @@
 using BrireRio.Script_Actualizacion;
-using BrireRio.Script_Actualizacion.DTOs;
 using System;
 using System.Data.SqlClient;
 

@@ -1,5 +1,3 @@
-using BrireRio.Clases;
-using BrireRio.Entidades;
 using System;
 
 namespace BrireRio.Script_Actualizacion

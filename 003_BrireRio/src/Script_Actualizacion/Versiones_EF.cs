@@ -1482,7 +1482,11 @@ namespace BrireRio.Script_Actualizacion
                     Scripts_Version_1406.G_LNG_VERSION,
                     Scripts_Version_1406.G_STR_SCRIPT,
                     Scripts_Version_1406.G_INT_TIPO));
-                // The numbering skips 1407, so 1408 is at index 282.
+                G_LST_VERSIONES_EF.Add(new INTERNO_Versiones_EF_Modelo(
+                    Scripts_Version_1407.G_VRS_VERSION,
+                    Scripts_Version_1407.G_LNG_VERSION,
+                    Scripts_Version_1407.G_STR_SCRIPT,
+                    Scripts_Version_1407.G_INT_TIPO));
                 G_LST_VERSIONES_EF.Add(new INTERNO_Versiones_EF_Modelo(
                     Scripts_Version_1408.G_VRS_VERSION,
                     Scripts_Version_1408.G_LNG_VERSION,
@@ -1623,7 +1627,7 @@ namespace BrireRio.Script_Actualizacion
                     Scripts_Version_1435.G_LNG_VERSION,
                     Scripts_Version_1435.G_STR_SCRIPT,
                     Scripts_Version_1435.G_INT_TIPO));
-                // The numbering skips 1436, so 1437 is at index 310.
+                // The numbering skips 1436, so 1437 is at index 311.
                 G_LST_VERSIONES_EF.Add(new INTERNO_Versiones_EF_Modelo(
                     Scripts_Version_1437.G_VRS_VERSION,
                     Scripts_Version_1437.G_LNG_VERSION,
@@ -1634,7 +1638,7 @@ namespace BrireRio.Script_Actualizacion
                     Scripts_Version_1438.G_LNG_VERSION,
                     Scripts_Version_1438.G_STR_SCRIPT,
                     Scripts_Version_1438.G_INT_TIPO));
-                // This is the last Add, at index 312, giving 313 entries when nothing throws. A
+                // This is the last Add, at index 313, giving 314 entries when nothing throws. A
                 // newer version is appended after this call and still inside the try, so it is
                 // ordered after 1439 and its failures are logged rather than thrown.
                 G_LST_VERSIONES_EF.Add(new INTERNO_Versiones_EF_Modelo(

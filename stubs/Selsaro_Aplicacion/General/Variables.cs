@@ -9,6 +9,11 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_CONEXION_BASEDATOS = "";
         public static string G_STR_CONEXION_USUARIO = "";
         public static string G_STR_CONEXION_CLAVE = "";
+
+        // Resultados de Conexion.Existe_BaseDatos.
+        public const int G_INT_CONEXIONBASEDATOS_VALIDACION_ERROR = 0;
+        public const int G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_SINBASEDATOS = 1;
+        public const int G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_CONBASEDATOS = 2;
         #endregion
     }
 }
