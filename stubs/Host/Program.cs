@@ -21,8 +21,17 @@ namespace Selsaro_Host
             Variables.G_STR_CONEXION_USUARIO = ConfigurationManager.AppSettings["UsuarioSQL"];
             Variables.G_STR_CONEXION_CLAVE = ConfigurationManager.AppSettings["ClaveSQL"];
 
+            // Como el programa real: si el servidor responde y la base de datos no existe, se crea con su esquema.
+            int _int_Estado = Conexion.Existe_BaseDatos(Variables.G_STR_CONEXION_SERVIDOR, Variables.G_STR_CONEXION_BASEDATOS,
+                                                        Variables.G_STR_CONEXION_USUARIO, Variables.G_STR_CONEXION_CLAVE);
+            if (_int_Estado == Variables.G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_SINBASEDATOS)
+            {
+                Conexion.BaseDatos_Crear();
+                Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
+            }
             Boolean _bol_Conectado = Conexion.ComprobarConexion(Variables.G_STR_CONEXION_SERVIDOR, Variables.G_STR_CONEXION_BASEDATOS,
                                                                 Variables.G_STR_CONEXION_USUARIO, Variables.G_STR_CONEXION_CLAVE);
+            if (_bol_Conectado) Sesion.Iniciar(ConfigurationManager.AppSettings["Usuario"], ConfigurationManager.AppSettings["Empresa"], ConfigurationManager.AppSettings["Ejercicio"]);
             Application.Run(new P_Principal(_bol_Conectado));
         }
     }
