@@ -6,19 +6,25 @@ namespace CalraVo._1_Datos
     /// Data layer for incoming goods receipt headers. Query results are kept in instance fields, so
     /// each call overwrites what the previous call on the same instance left there.
     /// </summary>
-    public class COM_EntradasMercanciaCabecera_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
+    public partial class COM_EntradasMercanciaCabecera_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
         #region GLOBALES PARA TODA LA CLASE
         /// <summary>
         /// Holds the result of the last ConsultaRellenar_Listado_Secundario call. It is rebuilt on
         /// every call.
         /// </summary>
+        // Declarado también en COM_EntradasMercanciaCabecera_Datos.8.cs, que es la copia que se compila.
+#if false
         private System.Collections.Generic.List<_0_Modelos.INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo_LISTADOSECUNDARIO;
+#endif
         /// <summary>
         /// Holds the result of the last ConsultaRellenar_F3 call. It is null when nothing matched,
         /// and the Obtener_F3 methods return null in that case.
         /// </summary>
+        // Declarado también en COM_EntradasMercanciaCabecera_Datos.8.cs, que es la copia que se compila.
+#if false
         private _0_Modelos.INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo_F3;
+#endif
         #endregion
 
         #region LISTADO SECUNDARIO

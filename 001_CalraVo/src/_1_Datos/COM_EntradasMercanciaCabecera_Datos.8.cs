@@ -193,7 +193,7 @@ namespace CalraVo._1_Datos
         /// instance is created.
         /// </summary>
         private static int g_int_TotalHilos_Obtener = 10;
-        private object g_dnm_Modelo_Obtener = null;
+        private dynamic g_dnm_Modelo_Obtener = null;
         /// <summary>
         /// One flag per worker slot, all false at construction.
         /// </summary>

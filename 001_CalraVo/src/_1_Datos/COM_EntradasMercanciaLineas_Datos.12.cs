@@ -5,7 +5,7 @@ using Selsaro_Aplicacion.Herencia.Capas;
 
 namespace CalraVo._1_Datos
 {
-    public class COM_EntradasMercanciaLineas_Datos : ABS_Datos
+    public partial class COM_EntradasMercanciaLineas_Datos : ABS_Datos
     {
         #region Insertar
         /// <summary>

@@ -561,7 +561,7 @@ namespace CalraVo._1_Datos
         #region ObtenerModelo
 
         private INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo g_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_F3 = null;
-        private Object g_dnm_Modelo_Obtener = null;
+        private dynamic g_dnm_Modelo_Obtener = null;
         /// <summary>
         /// The full model is loaded in 14 parallel steps, and there is one completion flag per
         /// step.
@@ -573,7 +573,7 @@ namespace CalraVo._1_Datos
 
         #region ObtenerModeloArticuloEnPromocion
 
-        private Object g_dnm_Modelo_ArticuloEnPromocion = null;
+        private dynamic g_dnm_Modelo_ArticuloEnPromocion = null;
         /// <summary>
         /// The promotional item model is loaded in 11 parallel steps, with one flag per step.
         /// </summary>

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace CalraVo._1_Datos
 {
-    public class COM_FacturasCabecera_Datos : ABS_Datos
+    public partial class COM_FacturasCabecera_Datos : ABS_Datos
     {
         /// <summary>
         /// Returns the ids of the undeleted purchase invoices of the selected company and its

@@ -202,7 +202,7 @@ namespace CalraVo._1_Datos
         private List<INTERNO_COM_FacturasCabecera_Listado_Modelo> g_lst_INTERNO_COM_FacturasCabecera_Listado_Modelo_Modelo_LISTADOSECUNDARIO = null;
         private INTERNO_COM_FacturasCabecera_Listado_Modelo g_mdl_INTERNO_COM_FacturasCabecera_Listado_Modelo_F3 = null;
 
-        private object g_dnm_Modelo_Obtener = null;
+        private dynamic g_dnm_Modelo_Obtener = null;
         /// <summary>
         /// Each thread count fixes the size of the matching completion-flag array, with one flag
         /// per worker thread. The arrays are sized when the instance is created, so a count changed

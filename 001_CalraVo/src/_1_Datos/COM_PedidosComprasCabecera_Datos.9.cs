@@ -374,7 +374,7 @@ namespace CalraVo._1_Datos
         private static int g_int_TotalHilos_ListadoSecundario = 1;
         bool[] g_bol_Hilos_Terminados_ListadoSecundario = new bool[g_int_TotalHilos_ListadoSecundario];
         // Grupo 6 (en Orden) Modelo Obtener_Por
-        Object g_dnm_Modelo_Obtener = null;
+        dynamic g_dnm_Modelo_Obtener = null;
         /// <summary>
         /// Obtener splits its work across 12 threads, so its completion array has 12 flags. All
         /// other groups use a single thread.

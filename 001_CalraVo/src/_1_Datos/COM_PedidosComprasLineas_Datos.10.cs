@@ -12,21 +12,30 @@ namespace CalraVo._1_Datos
    /// before returning. Results are kept in instance fields, so one instance should not be shared
    /// by concurrent callers.
    /// </summary>
-   public class COM_PedidosComprasLineas_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
+   public partial class COM_PedidosComprasLineas_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
         /// <summary>
         /// Source rows for the background helpers. Each element is read through dynamic and must
         /// expose idArticulo and idTipoCompraVenta, boxed as long. It must be assigned before
         /// either helper starts.
         /// </summary>
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private List<object> g_lst_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_Porids;
+#endif
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private List<BrireRio.MAE_Articulos> g_lst_MAE_Articulos_Porids;
+#endif
         /// <summary>
         /// Completion flags for the background helpers. Index 1 is set by the article helper and
         /// index 2 by the purchase/sale type helper. The array must have at least three slots
         /// before they run.
         /// </summary>
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private bool[] g_bol_Hilos_Terminados_Porids;
+#endif
         /// <summary>
         /// Loads the articles referenced by the source rows through a masters library that is
         /// resolved at runtime, then stores them in g_lst_MAE_Articulos_Porids.
@@ -61,7 +70,10 @@ namespace CalraVo._1_Datos
                 this.g_bol_Hilos_Terminados_Porids[1]=true;
             }
         }
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private List< BrireRio.GEN_TiposCompraVenta> g_lst_GEN_TiposCompraVenta_Porids;
+#endif
         /// <summary>
         /// Loads the purchase/sale types referenced by the source rows into
         /// g_lst_GEN_TiposCompraVenta_Porids. Its error handling and flag rules match the article
@@ -85,7 +97,10 @@ namespace CalraVo._1_Datos
                 this.g_bol_Hilos_Terminados_Porids[2]=true;
             }
         }
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private BrireRio.COM_PedidosComprasLineas g_mdl_COM_PedidosComprasLineas;
+#endif
         /// <summary>
         /// Obtiene el modelo por id
         /// </summary>
@@ -148,7 +163,10 @@ namespace CalraVo._1_Datos
                 conexion.Dispose();
             }
         }
+        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+#if false
         private List< BrireRio.COM_PedidosComprasLineas> g_lst_COM_PedidosComprasLineas;
+#endif
         /// <summary>
         /// Obtiene el modelo listado por ids pedido compra cabecera
         /// </summary>

@@ -133,7 +133,7 @@ namespace CalraVo._1_Datos
 
         #region OBTENER
 
-        private object g_dnm_Modelo_Obtener = null;
+        private dynamic g_dnm_Modelo_Obtener = null;
         /// <summary>
         /// Thirteen completion flags for the Obtener load. Changing the count changes the array
         /// size, because the array is sized from this field at construction.

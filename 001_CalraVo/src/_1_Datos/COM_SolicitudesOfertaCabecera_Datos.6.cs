@@ -453,7 +453,7 @@ namespace CalraVo._1_Datos
 
         private bool[] g_bol_Hilos_Terminados_ListadoSecundario = new bool[g_int_TotalHilos_ListadoSecundario];
 
-        private object g_dnm_Modelo_Obtener;
+        private dynamic g_dnm_Modelo_Obtener;
 
         /// <summary>
         /// Nine entries, one flag per slot in g_bol_Hilos_Terminados_Obtener.

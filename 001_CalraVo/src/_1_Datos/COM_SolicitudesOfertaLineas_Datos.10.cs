@@ -37,7 +37,7 @@ namespace CalraVo._1_Datos
         /// Declared as object rather than a typed model, so the member is resolved at run time and
         /// a wrong member name fails only when it is used.
         /// </summary>
-        object g_dnm_Modelo_Obtener = null;
+        dynamic g_dnm_Modelo_Obtener = null;
         private bool[] g_bol_Hilos_Terminados_Obtener = new bool[g_int_TotalHilos_Obtener];
 
         private static int g_int_TotalHilos_Obtener_EnPromocion = 10;

@@ -1,4 +1,4 @@
-using Selsaro_Aplicacion.Herencia.Capas;
+﻿using Selsaro_Aplicacion.Herencia.Capas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,23 +18,37 @@ namespace CalraVo._1_Datos
     /// with packaging and item records filled in on two background threads. The primary listing and
     /// F3 lookups return null.
     /// </summary>
-    public class COM_SolicitudesOfertaLineas_Datos : ABS_Datos
+    public partial class COM_SolicitudesOfertaLineas_Datos : ABS_Datos
     {
         //Listado Secundario
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private List<INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo> g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_SECUNDARIO;
+#endif
 
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private List<MAE_Embalajes> g_lst_MAE_Embalajes_ListadoSecundario;
+#endif
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private List<Int64> g_lst_Embalajes_ListadoSecundario;
+#endif
 
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private List<MAE_Articulos> g_lst_MAE_Articulos_ListadoSecundario;
+#endif
 
         //Variables para control hilos Listado Secundario
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private Boolean[] g_bol_Hilos_Terminados_ListadoSecundario;
-        /// <summary>
-        /// This static count bounds the flag reset loop. It is shared across instances and is not
-        /// assigned in this class.
-        /// </summary>
+#endif
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+#if false
         private static int g_int_TotalHilos_ListadoSecundario;
+#endif
 
         #region OBTENER Listado
         public override List<object> Obtener_Listado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<String> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)

@@ -18,7 +18,7 @@ using System.Transactions;
 
 namespace CalraVo._3_Vistas.Controladoras
 {
-    public class P_EntradaMercanciaLinea_Controladora
+    public partial class P_EntradaMercanciaLinea_Controladora
     {
         #region Funciones y métodos
         /// <summary>

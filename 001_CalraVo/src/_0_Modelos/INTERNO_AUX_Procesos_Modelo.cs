@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using BrireRio;
+
+namespace CalraVo._0_Modelos
+{
+    /// <summary>
+    /// Fila de AUX_Procesos rellenada por Database.SqlQuery: cada propiedad es una columna
+    /// (alias) de la SELECT de su clase de datos, con el tipo de la columna de la tabla.
+    /// </summary>
+    public partial class INTERNO_AUX_Procesos_Modelo
+    {
+        public long Id { get; set; }
+        public long? IdEmpresa { get; set; }
+        public string Estado { get; set; }
+        public long Codigo_Long { get; set; }
+        public DateTime Fecha { get; set; }
+        public decimal Total_Consulta { get; set; }
+        public long? IdPredefinidoCabecera { get; set; }
+        public string Codigo_String { get; set; }
+        public long? IdPredefinidoCabecera_Abono { get; set; }
+        public int Situacion { get; set; }
+        public long? IdRemesaLinea { get; set; }
+    }
+}
