@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Herencia.Capas;
 using BrireRio;
 using Selsaro_General;

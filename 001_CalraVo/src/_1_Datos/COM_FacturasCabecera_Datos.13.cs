@@ -457,7 +457,7 @@ namespace CalraVo._1_Datos
 
         #region METODOS QUE SE USA PARA ESPECIFICAR ALGO
 
-        private COM_FacturasCabecera_Modelo[] g_lst_COM_FacturasCabecera_Modelo_XML = null;
+        private INTERNO_COM_FacturasCabecera_Modelo[] g_lst_COM_FacturasCabecera_Modelo_XML = null;
         private INTERNO_COM_FacturasCabecera_Volcado_Modelo[] g_lst_INTERNO_COM_FacturasCabecera_Volcado_Modelo_Modelo_XML = null;
 
         #endregion

@@ -10,9 +10,8 @@ namespace CalraVo._1_Datos
     using Aplicacion = Selsaro_Aplicacion;
     using General = Selsaro_General;
     using Clases = BrireRio;
-    using Enumeradores = Selsaro_Aplicacion.General.Enumeradores;
-    using Modelos_Compras = Selsaro_Aplicacion.Modelos_Compras;
-    using Modelos_Contabilidad = Selsaro_Aplicacion.Modelos_Contabilidad;
+    using Modelos_Compras = CalraVo._0_Modelos;
+    using Modelos_Contabilidad = Selsaro_Aplicacion.General;
     #endregion
     public partial class COM_FacturasCabecera_Datos : Aplicacion.Herencia.Capas.ABS_Datos
     {

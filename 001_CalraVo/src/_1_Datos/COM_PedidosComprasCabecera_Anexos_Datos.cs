@@ -5,7 +5,7 @@ namespace CalraVo._1_Datos
     using System.Collections.Generic;
     using System.Linq;
     using Selsaro_Aplicacion.General;
-    using Selsaro_Aplicacion.General.Enumerados;
+    using static Selsaro_Aplicacion.General.Enumerados;
     using BrireRio;
 
 

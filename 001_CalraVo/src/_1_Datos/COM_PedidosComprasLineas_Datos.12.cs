@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using static CalraVo._0_Modelos.COM_PedidosComprasLineas_Modelo;
 using System.Data.Entity;
 
 namespace CalraVo._1_Datos

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient; 
 using Selsaro_Aplicacion.General;
 using BrireRio;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using System.Data.Entity.Core.Objects;
 using Selsaro_General;
 

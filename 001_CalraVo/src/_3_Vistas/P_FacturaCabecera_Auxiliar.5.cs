@@ -15,7 +15,7 @@ using Selsaro_Aplicacion;
 
 using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.General.Funciones;
-using Selsaro_Aplicacion.General.Imagenes;
+using static Selsaro_Aplicacion.General.Imagenes;
 
 using Selsaro_Controles;
 

@@ -1,6 +1,6 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Imagenes;
+using static Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Imagenes;
 using Selsaro_Formularios;
 
 namespace CalraVo._3_Vistas {

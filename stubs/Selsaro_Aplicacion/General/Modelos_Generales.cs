@@ -81,14 +81,6 @@ namespace Selsaro_Aplicacion.General
         public dynamic empleado_Asociado { get; set; }
     }
 
-    /// <summary>Valores de la sesión: empresa, ejercicio activo (fila de GEN_EjerciciosActivos_Empresa) y control (fila de GEN_Control).</summary>
-    public partial class INTERNO_ValoresGenerales_Modelo
-    {
-        public long lng_idEmpresa { get; set; }
-        public dynamic EjercicioActivo { get; set; }
-        public dynamic Control { get; set; }
-    }
-
     /// <summary>Configuración guardada de una pantalla o listado (columnas, anchos, orden, pestaña activa).</summary>
     public partial class INTERNO_ConfiguracionPantalla_Modelo
     {
@@ -161,5 +153,31 @@ namespace Selsaro_Aplicacion.General
             g_tsl_NombrePantalla.Text = g_dct_Descripciones.TryGetValue(_str_Pantalla, out str_Descripcion) && !string.IsNullOrEmpty(str_Descripcion)
                 ? _str_Pantalla + " - " + str_Descripcion : _str_Pantalla;
         }
+    }
+}
+
+namespace Selsaro_Aplicacion.General
+{
+    /// <summary>Cambio de un campo de un registro que la pantalla de origen aplica a su listado (id, campo, valor nuevo).</summary>
+    public partial class INTERNO_ActualizarCampoListadoGeneral_Modelo
+    {
+        public long Id { get; set; }
+        public string Campo { get; set; }
+        public object Valor { get; set; }
+        public INTERNO_ActualizarCampoListadoGeneral_Modelo(long _lng_Id, string _str_Campo, object _obj_Valor)
+        {
+            Id = _lng_Id;
+            Campo = _str_Campo;
+            Valor = _obj_Valor;
+        }
+    }
+}
+
+namespace Selsaro_Aplicacion.Modelos_Listado_Filtros
+{
+    /// <summary>Clave (id) de un registro de un listado.</summary>
+    public partial class INTERNO_Listado_CamposClave_Modelo
+    {
+        public long ID { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using BrireRio;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace CalraVo._3_Vistas.Controladoras
 {

@@ -5,7 +5,7 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using BrireRio;
 using Selsaro_General;
 

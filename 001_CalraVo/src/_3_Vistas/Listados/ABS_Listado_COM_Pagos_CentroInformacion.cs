@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 
 namespace CalraVo._3_Vistas.Listados

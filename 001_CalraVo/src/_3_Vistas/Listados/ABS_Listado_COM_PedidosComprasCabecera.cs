@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion;
 
 namespace CalraVo._3_Vistas.Listados

@@ -2,7 +2,7 @@
 
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_Aplicacion.Visualizacion;
 
