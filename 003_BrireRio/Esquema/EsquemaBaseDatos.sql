@@ -1,6 +1,8 @@
 -- Esquema de la base de datos: una tabla por clase de entidad de BrireRio (columnas y tipos de la clase;
 -- longitudes y precisiones de los scripts de actualización que las declaran) y las filas base de las
 -- opciones de CalraVo y AlleMex, tal como las insertan los scripts de actualización.
+-- Al final, las opciones que despachan los Opciones de CalraVo y AlleMex y que son anteriores al
+-- primer script de actualización (sin INSERT en ellos): una fila de PRV_Opciones y de PRV_OpcionesDetalle.
 -- Se ejecuta con Conexion.Ejecutar_Script, un lote tras otro.
 CREATE TABLE [AGD_Citas] (
     [id] bigint IDENTITY(1,1) PRIMARY KEY,
@@ -6875,4 +6877,67 @@ INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mos
 INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('COM_DEVOLUCIONPAGO_BOLSA',3,NULL,'COM_DEVOLUCIONPAGO',1)
 INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('COM_DEVOLUCIONPAGO_BOLSA',4,NULL,'COM_DEVOLUCIONPAGO',1)
 INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('COM_DEVOLUCIONPAGO_BOLSA',7,NULL,'COM_DEVOLUCIONPAGO',1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('COM_SOLICITUDOFERTACABECERA','Solicitudes de oferta','Solicitud de oferta','Solicitudes de oferta','Solicitud de oferta','numeroDocumento,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('COM_SOLICITUDOFERTACABECERA','CalraVo','Solicitudes de oferta',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('COM_SOLICITUDOFERTALINEA','Lineas de solicitudes de oferta','Linea de solicitud de oferta','Lineas de solicitudes de oferta','Linea de solicitud de oferta',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('COM_SOLICITUDOFERTALINEA','CalraVo','Linea de solicitud de oferta',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_PROVEEDOR','Proveedores','Proveedor','Proveedores','Proveedor',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_PROVEEDOR','Selsaro_Maestros','Proveedores',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_MAYOR','Cuentas de mayor','Cuenta de mayor','Cuentas de mayor','Cuenta de mayor','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_MAYOR','AlleMex','Cuentas de mayor',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_MAYORAUXILIAR','Cuentas auxiliares','Cuenta auxiliar','Cuentas auxiliares','Cuenta auxiliar','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_MAYORAUXILIAR','AlleMex','Cuentas auxiliares',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_DIARIOCABECERA','Asientos','Asiento','Asientos','Asiento',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_DIARIOCABECERA','AlleMex','Asientos',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_CONCEPTO','Conceptos','Concepto','Conceptos','Concepto','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_CONCEPTO','AlleMex','Conceptos',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_CLAVEANALITICA','Claves analíticas','Clave analítica','Claves analíticas','Clave analítica','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_CLAVEANALITICA','AlleMex','Claves analíticas',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_DEPARTAMENTO','Departamentos','Departamento','Departamentos','Departamento','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_DEPARTAMENTO','AlleMex','Departamentos',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_INMOVILIZADOS','Inmovilizados','Inmovilizado','Inmovilizados','Inmovilizado','numeroOrden,concepto')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_INMOVILIZADOS','AlleMex','Inmovilizados',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_INMOVILIZADOSMOTIVOSBAJA','Motivos de baja','Motivo de baja','Motivos de baja','Motivo de baja','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_INMOVILIZADOSMOTIVOSBAJA','AlleMex','Motivos de baja',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_AMORTIZACIONESCABECERA','Amortizaciones','Amortización','Amortizaciones','Amortización','numeroDocumento')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_AMORTIZACIONESCABECERA','AlleMex','Amortizaciones',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOCABECERA','Predefinidos','Predefinido','Predefinidos','Predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOCABECERA','AlleMex','Predefinidos',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOAUXILIAR','Auxiliares de predefinidos','Auxiliar de predefinido','Auxiliares de predefinidos','Auxiliar de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOAUXILIAR','AlleMex','Auxiliares de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOCONCEPTO','Conceptos de predefinidos','Concepto de predefinido','Conceptos de predefinidos','Concepto de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOCONCEPTO','AlleMex','Conceptos de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOCUENTA','Cuentas de predefinidos','Cuenta de predefinido','Cuentas de predefinidos','Cuenta de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOCUENTA','AlleMex','Cuentas de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOENTIDAD','Entidades de predefinidos','Entidad de predefinido','Entidades de predefinidos','Entidad de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOENTIDAD','AlleMex','Entidades de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOFECHA','Fechas de predefinidos','Fecha de predefinido','Fechas de predefinidos','Fecha de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOFECHA','AlleMex','Fechas de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOFICHERO','Ficheros de predefinidos','Fichero de predefinido','Ficheros de predefinidos','Fichero de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOFICHERO','AlleMex','Ficheros de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOIMPORTE','Importes de predefinidos','Importe de predefinido','Importes de predefinidos','Importe de predefinido','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOIMPORTE','AlleMex','Importes de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_VOLCADOCABECERA','Volcados','Volcado','Volcados','Volcado',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_VOLCADOCABECERA','AlleMex','Volcados',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
