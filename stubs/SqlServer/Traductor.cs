@@ -24,7 +24,16 @@ sealed class Traductor
     }
 
     #region Identificadores y literales
-    public static string Ident(string nombre) => "\"" + nombre.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
+    public static string Ident(string nombre) => "\"" + NombrePg(nombre).Replace("\"", "\"\"") + "\"";
+
+    /// <summary>Lower case; a name longer than PostgreSQL's 63 bytes is cut and given a hash of the whole name, so that long names stay distinct.</summary>
+    public static string NombrePg(string nombre)
+    {
+        string n = nombre.ToLowerInvariant();
+        if (Encoding.UTF8.GetByteCount(n) <= 63) return n;
+        string hash = Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(Encoding.UTF8.GetBytes(n)))[..10].ToLowerInvariant();
+        return n[..Math.Min(n.Length, 50)] + "_" + hash;
+    }
 
     public static string Literal(object v)
     {
