@@ -6,7 +6,7 @@ namespace SqlServer;
 
 static class Preparacion
 {
-    const string Version = "ss-2";
+    const string Version = "ss-3";
 
     static readonly string[] Sentencias =
     {
@@ -22,6 +22,13 @@ static class Preparacion
         "CREATE OPERATOR <> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = ss_int_ne_bool, COMMUTATOR = <>, NEGATOR = =)",
         // 1 and 0 go into bit columns (INSERT ... VALUES (1), SET activo = 0, DEFAULT ((0)))
         "UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype",
+        // texts of the tables compare without case (and with accents), as with SQL Server's usual collation
+        "CREATE COLLATION IF NOT EXISTS ss_ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false)",
+        // datetime + days
+        "CREATE OR REPLACE FUNCTION ss_ts_mas_int(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$SELECT $1 + $2 * interval '1 day'$$",
+        "CREATE OR REPLACE FUNCTION ss_ts_menos_int(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$SELECT $1 - $2 * interval '1 day'$$",
+        "CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = ss_ts_mas_int)",
+        "CREATE OPERATOR - (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = ss_ts_menos_int)",
         // string + string
         "CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat)",
         // SUM keeps the type of its argument, as on SQL Server (PostgreSQL widens bigint to numeric)
