@@ -6,7 +6,7 @@ namespace SqlServer;
 
 static class Preparacion
 {
-    const string Version = "ss-3";
+    const string Version = "ss-4";
 
     static readonly string[] Sentencias =
     {
@@ -20,6 +20,15 @@ static class Preparacion
         "CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = ss_int_eq_bool, COMMUTATOR = =, NEGATOR = <>)",
         "CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = ss_bool_ne_int, COMMUTATOR = <>, NEGATOR = =)",
         "CREATE OPERATOR <> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = ss_int_ne_bool, COMMUTATOR = <>, NEGATOR = =)",
+        // a text compared with a number is read as a number, as on SQL Server
+        "CREATE OR REPLACE FUNCTION ss_text_eq_int8(text, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1::bigint = $2'",
+        "CREATE OR REPLACE FUNCTION ss_int8_eq_text(bigint, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = $2::bigint'",
+        "CREATE OR REPLACE FUNCTION ss_text_ne_int8(text, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1::bigint <> $2'",
+        "CREATE OR REPLACE FUNCTION ss_int8_ne_text(bigint, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> $2::bigint'",
+        "CREATE OPERATOR = (LEFTARG = text, RIGHTARG = bigint, FUNCTION = ss_text_eq_int8, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR = (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_eq_text, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR <> (LEFTARG = text, RIGHTARG = bigint, FUNCTION = ss_text_ne_int8, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OPERATOR <> (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_ne_text, COMMUTATOR = <>, NEGATOR = =)",
         // 1 and 0 go into bit columns (INSERT ... VALUES (1), SET activo = 0, DEFAULT ((0)))
         "UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype",
         // texts of the tables compare without case (and with accents), as with SQL Server's usual collation
