@@ -282,7 +282,7 @@ sealed class Traductor
             case "scope_identity": return "lastval()";
             case "db_name": return "current_database()";
             case "dateadd":
-                return "(" + T(p[2]) + " + (" + T(p[1]) + ") * interval '1 " + ParteFecha(p[0]) + "')";
+                return "(CAST(" + T(p[2]) + " AS timestamp) + (" + T(p[1]) + ") * interval '1 " + ParteFecha(p[0]) + "')";
             case "datediff":
             {
                 string parte = ParteFecha(p[0]);
@@ -303,7 +303,12 @@ sealed class Traductor
 
     static string ParteFecha(ScalarExpression e)
     {
-        string t = e is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value : e.ToString();
+        string t = e switch
+        {
+            ColumnReferenceExpression c when c.MultiPartIdentifier != null => c.MultiPartIdentifier.Identifiers.Last().Value,
+            Literal l => l.Value,
+            _ => string.Concat(Enumerable.Range(e.FirstTokenIndex, Math.Max(0, e.LastTokenIndex - e.FirstTokenIndex + 1)).Select(i => e.ScriptTokenStream[i].Text)),
+        };
         switch (t.ToLowerInvariant())
         {
             case "year": case "yy": case "yyyy": return "year";
