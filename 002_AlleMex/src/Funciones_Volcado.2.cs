@@ -6,7 +6,6 @@ using System.Linq;
 using Selsaro_Aplicacion.General;
 using BrireRio;
 using AlleMex;
-using AlleMex._0_Datos;
 using AlleMex._0_Modelos;
 using System.Transactions;
 #endregion

@@ -3,17 +3,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Transactions;
 
-using Selsaro_Controles.Customs;
 using ClosedXML.Excel;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Estructuras;
 using Selsaro_Aplicacion.Modelos_Volcado;
-using AlleMex._0_Formularios;
 using Modelos = BrireRio;
 using BrireRio;
 using CalraVo;
 using CalraVo._0_Modelos;
-using CalraVo._0_INTERNO_Modelos;
 
 namespace AlleMex
 {

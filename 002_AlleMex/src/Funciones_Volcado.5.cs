@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using AlleMex._0_Modelos;
-using AlleMex._9_Extensiones;
 using BrireRio;
 using System;
 using System.Collections.Generic;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using Selsaro_Aplicacion.Modelos_Volcado;
-using Selsaro_Aplicacion.Enumerados;
 using AlleMex._0_Modelos;
 using BrireRio;
 using CalraVo;
 using CalraVo._0_Modelos;
-using Selsaro_Aplicacion;
 
 namespace AlleMex
 {

@@ -1,6 +1,5 @@
 using System;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Sincronizacion;
 using BrireRio;
 using Selsaro_Formularios;
 using Selsaro_General;

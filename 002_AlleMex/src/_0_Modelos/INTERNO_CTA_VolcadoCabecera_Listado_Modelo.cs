@@ -1,7 +1,6 @@
 using System;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.UI;
 
 using BrireRio;
 

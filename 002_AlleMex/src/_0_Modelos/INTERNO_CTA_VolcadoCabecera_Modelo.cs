@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Selsaro_Aplicacion.LibreriaClases;
-using Selsaro_Aplicacion.UI;
 using Selsaro_Aplicacion.General;
 
 using BrireRio;

@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_MantenimientoSimple;
 using BrireRio;
 using System;
 using System.Collections.Generic;

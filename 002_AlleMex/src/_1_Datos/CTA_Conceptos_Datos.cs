@@ -7,7 +7,6 @@ using Selsaro_Aplicacion.General;
 using AlleMex._0_Modelos;
 using Selsaro_General;
 using BrireRio;
-using Selsaro_Aplicacion.Modelos_MantenimientoSimple;
 using System.Transactions;
 using System.Data.Entity;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Herencia;
 using BrireRio;
 
 namespace AlleMex._1_Datos

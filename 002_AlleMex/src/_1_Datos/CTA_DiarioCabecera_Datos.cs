@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using BrireRio.Codigo;
 using System.Windows.Forms;
 using System.Threading;
 using Selsaro_Aplicacion.General;

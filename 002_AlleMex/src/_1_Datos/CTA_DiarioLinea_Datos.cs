@@ -7,7 +7,6 @@ namespace AlleMex._1_Datos
     using System.Data.SqlClient;
     using BrireRio;
     using Selsaro_Aplicacion.General;
-    using Selsaro_Aplicacion.Modelos_Contabilidad;
     using Selsaro_General;
     using AlleMex._0_Modelos;
     using Selsaro_Aplicacion.Modelos_Informes;

@@ -5,11 +5,9 @@ using System.Data.Entity;
 using BrireRio;
 using System.Threading;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Funciones_Listados;
 using System.Data.SqlClient;
 
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Herencia.Capas.Datos;
 using Selsaro_General;
 using AlleMex._0_Modelos;
 

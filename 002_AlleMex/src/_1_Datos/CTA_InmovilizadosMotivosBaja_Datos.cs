@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_MantenimientoSimple;
 using BrireRio;
 using System.Data.SqlClient;
 using System.Transactions;

@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
-using Selsaro_Aplicacion.Modelos_MantenimientoSimple;
 using AlleMex._0_Modelos;
 using BrireRio;
 using Selsaro_General;

@@ -8,9 +8,7 @@ using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Capas;
 using System.Transactions;
 using BrireRio;
-using Selsaro_Aplicacion;
 using System.Threading;
-using Selsaro_Formularios._Controles;
 using Selsaro_General;
 using AlleMex._0_Modelos;
 

@@ -5,14 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_General;
-using Selsaro_Aplicacion.Herencia.Formularios;
 using System.Windows.Forms;
 
 
 using Selsaro_Formularios;
-using Selsaro_Aplicacion.Herencia.Componentes;
-using Selsaro_General.Commons;
-using Selsaro_General.Commons.Controls;
 using AlleMex._0_Modelos;
 using BrireRio;
 

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
-using Selsaro_Aplicacion.Herencia.Contratos;
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_Aplicacion.General;
 using BrireRio;
-using Selsaro_Aplicacion.Herencia.Datos;
-using Selsaro_Aplicacion.Aplicacion;
 using AlleMex._0_Modelos;
 using Selsaro_General;
 

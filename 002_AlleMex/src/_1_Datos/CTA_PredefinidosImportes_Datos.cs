@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BrireRio;
 using Selsaro_Aplicacion.Herencia.Capas;
-using BrireRio.General;
 using Selsaro_Aplicacion.General;
 using AlleMex;
 using AlleMex._0_Modelos;

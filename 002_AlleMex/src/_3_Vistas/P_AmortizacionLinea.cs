@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Visualizacion;
 using AlleMex._3_Vistas.Controladoras;

@@ -1,9 +1,3 @@
-using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Configuracion;
-using Selsaro_Aplicacion.General.Imagenes;
-using AlleMex._2_Controladores;
-using BrireRio.Entity_Models;
-using BrireRio.SP_Models;
 using Selsaro_Formularios;
 using System;
 using System.Data.Entity;

@@ -1,17 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Funciones;
-using Selsaro_Controles.Excel;
-using Selsaro_Controles.Grid;
-using Selsaro_Controles.TabControls;
-using Selsaro_Controles.Utiles;
-using AlleMex._1_Logica;
-using AlleMex._5_Diseño;
-using AlleMex._7_Datos;
-using AlleMex._9_Controles;
 using Selsaro_Formularios;
-using Selsaro_Formularios.PopUps;
-using Selsaro_Formularios.PopUps.Avanzado;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using System.Transactions;
 
 using Selsaro_Formularios;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Controles;
 
-using AlleMex._4_Controladoras;
-using AlleMex._10_ModelosINTERNOS;
 
 namespace AlleMex._3_Vistas
 {

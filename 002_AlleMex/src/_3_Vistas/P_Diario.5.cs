@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using BrireRio.Modelos;
 using Selsaro_Formularios;
 using Selsaro_Controles;
 using Selsaro_General;

@@ -1,6 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Imagenes;
-using AlleMex._0_General;
 using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;
 using Selsaro_Formularios;

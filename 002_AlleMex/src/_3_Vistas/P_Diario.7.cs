@@ -1,6 +1,4 @@
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Serializacion;
 using Selsaro_General;
 using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;

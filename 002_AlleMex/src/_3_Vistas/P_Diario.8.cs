@@ -1,6 +1,4 @@
 using Selsaro_Aplicacion.General;
-using AlleMex._4_Controladoras;
-using AlleMex._5_DatosModelos;
 using Selsaro_Formularios;
 using Selsaro_General;
 using System;

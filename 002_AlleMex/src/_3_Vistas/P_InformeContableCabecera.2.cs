@@ -7,7 +7,6 @@ using System.Data;
 using Selsaro_Aplicacion.General;
 using AlleMex._0_Modelos;
 using AlleMex._3_Vistas.Controladoras;
-using Selsaro_Aplicacion.Controles_ComboBox;
 using CalraVo._0_Modelos;
 using BrireRio;
 using Selsaro_Formularios;

@@ -5,13 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Selsaro_General.Utilidades_Directorio;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Listas;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 
-using CalraVo.Generales;
 
 using BrireRio;
 

@@ -6,14 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Imagenes;
-using Selsaro_Aplicacion.General.Instancias;
-using Selsaro_Aplicacion.General.Funciones;
 using Selsaro_Formularios;
 using Selsaro_Controles;
-using AlleMex._2_ModuloDialogo.P_InformesContables.P_InformesContablesLineas;
-using AlleMex._2_ModuloDialogo.P_InformesContables.P_InformesContablesDesgloses;
-using AlleMex._2_ModuloDialogo.P_InformesContables.P_InformesContablesAcumulado;
 
 namespace AlleMex._3_Vistas
 {

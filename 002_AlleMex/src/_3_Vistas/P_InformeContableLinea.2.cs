@@ -5,21 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Selsaro_Formularios;
-using Selsaro_Aplicacion.General.Enumerados;
 using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;
-using Selsaro_Aplicacion.Contabilidad;
-using Selsaro_Aplicacion.General.Mensajes;
-using BrireRio.Model;
-using Selsaro_Aplicacion.General.Mensajes.Props;
-using Selsaro_Aplicacion.General.Modelos.Listados;
 using static Selsaro_Aplicacion.General.Imagenes;
 using System.Transactions;
-using Selsaro_Aplicacion.Utilidades.QuerysBBDD;
-using Selsaro_Aplicacion.Utilidades;
-using Selsaro_Aplicacion.General.Enumerados.Utilidades;
-using Selsaro_Formularios.Utilidades;
-using Selsaro_Aplicacion.Utilidades.Basedatos;
 
 namespace AlleMex._3_Vistas
 {

@@ -1,6 +1,5 @@
 #region USING
 
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Formularios;
 using System;

@@ -1,4 +1,3 @@
-using Selsaro_Aplicacion.Funciones_Comunes;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using AlleMex._0_Modelos;

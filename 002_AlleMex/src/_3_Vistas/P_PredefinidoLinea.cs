@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Visualizacion;
 using AlleMex._0_Modelos;

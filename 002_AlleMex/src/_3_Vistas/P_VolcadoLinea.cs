@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using AlleMex.Properties;
 using BrireRio;
 using Selsaro_General;
 using System;

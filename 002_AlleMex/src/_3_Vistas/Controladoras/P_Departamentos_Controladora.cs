@@ -12,11 +12,9 @@ using textbox = System.Windows.Forms.TextBox;
 using button = System.Windows.Forms.Button;
 using datagridview = System.Windows.Forms.DataGridView;
 using System.Data;
-using Selsaro_Aplicacion;
 using System.Drawing;
 using System.Transactions;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_Aplicacion.Sincronizacion;
 using AlleMex._3_Vistas.ControlesPersonalizados_DentroPaneles;
 
 namespace AlleMex._3_Vistas.Controladoras

@@ -6,7 +6,6 @@ using Selsaro_Aplicacion.General;
 using BrireRio;
 using AlleMex._0_Modelos;
 using AlleMex;
-using Selsaro_Aplicacion;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;

@@ -12,7 +12,6 @@ using System.Linq.Expressions;
 using Selsaro_Aplicacion.General;
 using AlleMex._0_Modelos;
 using AlleMex._3_Vistas.Listados;
-using AlleMex._2_Modelo_Datos;
 
 namespace AlleMex._3_Vistas.Controladoras
 {

@@ -1,6 +1,5 @@
 using Selsaro_Aplicacion.General;
 using BrireRio;
-using Selsaro_Controles.Generales;
 using Selsaro_Formularios;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using AlleMex._0_Modelos;
 using AlleMex._1_Datos;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Selsaro_Aplicacion;
 using Selsaro_Formularios;
 using Selsaro_Controles;
 using Selsaro_Aplicacion.General;

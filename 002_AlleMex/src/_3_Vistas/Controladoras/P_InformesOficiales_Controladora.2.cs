@@ -212,19 +212,19 @@ namespace AlleMex._3_Vistas.Controladoras
                         // Types are set explicitly so Excel stores numbers and dates as values it
                         // can sort and add up, and account codes as text so any leading zeros
                         // stay.
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas).SetValue(lng_numeroAsiento).SetDataType(XLCellValues.Number);
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Fecha).SetValue(linea.fecha).SetDataType(XLCellValues.DateTime);
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Cuenta).SetValue(str_Cuenta).SetDataType(XLCellValues.Text);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas).SetValue(lng_numeroAsiento).SetDataType(XLDataType.Number);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Fecha).SetValue(linea.fecha).SetDataType(XLDataType.DateTime);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Cuenta).SetValue(str_Cuenta).SetDataType(XLDataType.Text);
 
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Descripcion).SetValue(linea.cuentaDescripcion).SetDataType(XLCellValues.Text);
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Concepto).SetValue(linea.concepto).SetDataType(XLCellValues.Text);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Descripcion).SetValue(linea.cuentaDescripcion).SetDataType(XLDataType.Text);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_Concepto).SetValue(linea.concepto).SetDataType(XLDataType.Text);
 
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteDebe).SetValue(linea.importeDebe).SetDataType(XLCellValues.Number);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteDebe).SetValue(linea.importeDebe).SetDataType(XLDataType.Number);
                         worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteDebe).Style.NumberFormat.Format = "0.00";
 
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_DH).SetValue("A").SetDataType(XLCellValues.Text);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_DH).SetValue("A").SetDataType(XLDataType.Text);
 
-                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteHaber).SetValue(linea.importeHaber).SetDataType(XLCellValues.Number);
+                        worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteHaber).SetValue(linea.importeHaber).SetDataType(XLDataType.Number);
                         worksheet.Cell(i_posicionFilas, i_posicionColumnas_ImporteHaber).Style.NumberFormat.Format = "0.00";
 
                         i_posicionFilas++;

@@ -195,23 +195,23 @@ namespace AlleMex._3_Vistas.Controladoras
                             if (Str_Cuenta_Codigo_Aux.Trim().Length > 0)
                             {
                                 //TOTAL
-                                ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("TOTAL").SetDataType(XLCellValues.Text);
-                                ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteTotalDebe).SetDataType(XLCellValues.Number);
+                                ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("TOTAL").SetDataType(XLDataType.Text);
+                                ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteTotalDebe).SetDataType(XLDataType.Number);
                                 ws.Cell(rowIndex, Posicion_Col_Debe).Style.NumberFormat.Format = "0.00";
-                                ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteTotalHaber).SetDataType(XLCellValues.Number);
+                                ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteTotalHaber).SetDataType(XLDataType.Number);
                                 ws.Cell(rowIndex, Posicion_Col_Haber).Style.NumberFormat.Format = "0.00";
-                                ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLCellValues.Number);
+                                ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLDataType.Number);
                                 ws.Cell(rowIndex, Posicion_Col_Saldo).Style.NumberFormat.Format = "0.00";
                                 rowIndex++;
                             }
 
-                            ws.Cell(rowIndex, colIndex).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.cuentaCodigo).SetDataType(XLCellValues.Text);
-                            ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.cuentaDescripcion).SetDataType(XLCellValues.Text);
+                            ws.Cell(rowIndex, colIndex).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.cuentaCodigo).SetDataType(XLDataType.Text);
+                            ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.cuentaDescripcion).SetDataType(XLDataType.Text);
                             rowIndex++;
 
 
                             //SALDO
-                            ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("Saldo anterior").SetDataType(XLCellValues.Text);
+                            ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("Saldo anterior").SetDataType(XLDataType.Text);
 
                             decimal ImporteDebe_Anterior = 0;
                             decimal ImporteHaber_Anterior = 0;
@@ -234,11 +234,11 @@ namespace AlleMex._3_Vistas.Controladoras
                                 }
                             }
 
-                            ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteDebe_Anterior).SetDataType(XLCellValues.Number);
+                            ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteDebe_Anterior).SetDataType(XLDataType.Number);
                             ws.Cell(rowIndex, Posicion_Col_Debe).Style.NumberFormat.Format = "0.00";
-                            ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteHaber_Anterior).SetDataType(XLCellValues.Number);
+                            ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteHaber_Anterior).SetDataType(XLDataType.Number);
                             ws.Cell(rowIndex, Posicion_Col_Haber).Style.NumberFormat.Format = "0.00";
-                            ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteSaldo_Anterior).SetDataType(XLCellValues.Number);
+                            ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteSaldo_Anterior).SetDataType(XLDataType.Number);
                             ws.Cell(rowIndex, Posicion_Col_Saldo).Style.NumberFormat.Format = "0.00";
 
 
@@ -260,17 +260,17 @@ namespace AlleMex._3_Vistas.Controladoras
                         // 50.00 and haber 0 shows 430.00.
                         ImporteTotalSaldo = ImporteTotalSaldo + (mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeDebe - mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeHaber);
 
-                        ws.Cell(rowIndex, Posicion_Col_Asiento).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.numeroAsiento).SetDataType(XLCellValues.Number);
+                        ws.Cell(rowIndex, Posicion_Col_Asiento).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.numeroAsiento).SetDataType(XLDataType.Number);
                         // The cell is typed as a date, but no number format is applied here, so
                         // how it displays depends on the cell's default date format.
-                        ws.Cell(rowIndex, Posicion_Col_Fecha).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.fecha).SetDataType(XLCellValues.DateTime);
-                        ws.Cell(rowIndex, Posicion_Col_Concepto).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.concepto).SetDataType(XLCellValues.Text);
+                        ws.Cell(rowIndex, Posicion_Col_Fecha).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.fecha).SetDataType(XLDataType.DateTime);
+                        ws.Cell(rowIndex, Posicion_Col_Concepto).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.concepto).SetDataType(XLDataType.Text);
 
-                        ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeDebe).SetDataType(XLCellValues.Number);
+                        ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeDebe).SetDataType(XLDataType.Number);
                         ws.Cell(rowIndex, Posicion_Col_Debe).Style.NumberFormat.Format = "0.00";
-                        ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeHaber).SetDataType(XLCellValues.Number);
+                        ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(mdl_INTERNO_InformeOficial_LibroMayor_Modelo.importeHaber).SetDataType(XLDataType.Number);
                         ws.Cell(rowIndex, Posicion_Col_Haber).Style.NumberFormat.Format = "0.00";
-                        ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLCellValues.Number);
+                        ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLDataType.Number);
                         ws.Cell(rowIndex, Posicion_Col_Saldo).Style.NumberFormat.Format = "0.00";
 
                         // The debit and credit totals are accumulated after the row is written,
@@ -283,12 +283,12 @@ namespace AlleMex._3_Vistas.Controladoras
                     }
 
                     //TOTAL
-                    ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("TOTAL").SetDataType(XLCellValues.Text);
-                    ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteTotalDebe).SetDataType(XLCellValues.Number);
+                    ws.Cell(rowIndex, Posicion_Col_Cuenta).SetValue("TOTAL").SetDataType(XLDataType.Text);
+                    ws.Cell(rowIndex, Posicion_Col_Debe).SetValue(ImporteTotalDebe).SetDataType(XLDataType.Number);
                     ws.Cell(rowIndex, Posicion_Col_Debe).Style.NumberFormat.Format = "0.00";
-                    ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteTotalHaber).SetDataType(XLCellValues.Number);
+                    ws.Cell(rowIndex, Posicion_Col_Haber).SetValue(ImporteTotalHaber).SetDataType(XLDataType.Number);
                     ws.Cell(rowIndex, Posicion_Col_Haber).Style.NumberFormat.Format = "0.00";
-                    ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLCellValues.Number);
+                    ws.Cell(rowIndex, Posicion_Col_Saldo).SetValue(ImporteTotalSaldo).SetDataType(XLDataType.Number);
                     ws.Cell(rowIndex, Posicion_Col_Saldo).Style.NumberFormat.Format = "0.00";
 
                     rowIndex++;

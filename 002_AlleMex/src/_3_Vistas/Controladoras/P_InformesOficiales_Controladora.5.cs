@@ -5,11 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Informes;
 
-using Selsaro_Controles.Clases;
 
 using BrireRio;
 using Selsaro_Formularios;

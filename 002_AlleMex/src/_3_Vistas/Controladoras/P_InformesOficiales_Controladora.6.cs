@@ -373,17 +373,17 @@ namespace AlleMex._3_Vistas.Controladoras
 
                         // The account code is stored as text so that codes such as "4300001" stay
                         // exactly as typed and are not turned into numbers by Excel.
-                        xws_Listado.Cell(int_Fila, int_Columna_A).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.cuentaCodigo).SetDataType(XLCellValues.Text);
-                        xws_Listado.Cell(int_Fila, int_Columna_B).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.cuentaDescripcion).SetDataType(XLCellValues.Text);
-                        xws_Listado.Cell(int_Fila, int_Columna_C).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.apertura_D).SetDataType(XLCellValues.Number);
+                        xws_Listado.Cell(int_Fila, int_Columna_A).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.cuentaCodigo).SetDataType(XLDataType.Text);
+                        xws_Listado.Cell(int_Fila, int_Columna_B).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.cuentaDescripcion).SetDataType(XLDataType.Text);
+                        xws_Listado.Cell(int_Fila, int_Columna_C).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.apertura_D).SetDataType(XLDataType.Number);
                         xws_Listado.Cell(int_Fila, int_Columna_C).Style.NumberFormat.Format = "0.00";
-                        xws_Listado.Cell(int_Fila, int_Columna_D).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.apertura_H).SetDataType(XLCellValues.Number);
+                        xws_Listado.Cell(int_Fila, int_Columna_D).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.apertura_H).SetDataType(XLDataType.Number);
                         xws_Listado.Cell(int_Fila, int_Columna_D).Style.NumberFormat.Format = "0.00";
-                        xws_Listado.Cell(int_Fila, int_Columna_E).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.periodo_D).SetDataType(XLCellValues.Number);
+                        xws_Listado.Cell(int_Fila, int_Columna_E).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.periodo_D).SetDataType(XLDataType.Number);
                         xws_Listado.Cell(int_Fila, int_Columna_E).Style.NumberFormat.Format = "0.00";
-                        xws_Listado.Cell(int_Fila, int_Columna_F).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.periodo_H).SetDataType(XLCellValues.Number);
+                        xws_Listado.Cell(int_Fila, int_Columna_F).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.periodo_H).SetDataType(XLDataType.Number);
                         xws_Listado.Cell(int_Fila, int_Columna_F).Style.NumberFormat.Format = "0.00";
-                        xws_Listado.Cell(int_Fila, int_Columna_G).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.saldo).SetDataType(XLCellValues.Number);
+                        xws_Listado.Cell(int_Fila, int_Columna_G).SetValue(mdl_INTERNO_InformeOficial_BalancesSumasYSaldos_Modelo.saldo).SetDataType(XLDataType.Number);
                         xws_Listado.Cell(int_Fila, int_Columna_G).Style.NumberFormat.Format = "0.00";
 
                         // Each row adds into the running group subtotal only after it has been

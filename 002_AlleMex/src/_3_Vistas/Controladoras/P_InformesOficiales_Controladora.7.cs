@@ -1,7 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Listados;
 using Selsaro_Aplicacion.Modelos_Informes;
-using AlleMex._4_General;
 using BrireRio;
 using Selsaro_Formularios;
 using Selsaro_General;

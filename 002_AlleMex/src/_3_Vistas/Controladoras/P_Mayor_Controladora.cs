@@ -1,5 +1,4 @@
 using Selsaro_General;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.General;
 using AlleMex._1_Datos;
 using BrireRio;

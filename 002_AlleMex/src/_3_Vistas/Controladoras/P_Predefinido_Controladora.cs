@@ -1,8 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Configuraciones;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Propiedades;
-using Selsaro_Aplicacion.Logica;
 using AlleMex._0_Modelos;
 using AlleMex._1_Datos;
 using AlleMex._3_Vistas.Listados;

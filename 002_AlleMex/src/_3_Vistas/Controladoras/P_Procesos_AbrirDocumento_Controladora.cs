@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Transactions;
 using System.Windows.Forms;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Modelos_Volcado;
 using AlleMex._1_Datos;
 

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Transactions;
 using System.Windows.Forms;
-using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Modelos_Volcado;
 
 namespace AlleMex._3_Vistas.Controladoras

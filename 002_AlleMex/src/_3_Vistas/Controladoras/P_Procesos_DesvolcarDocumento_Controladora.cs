@@ -11,9 +11,7 @@ using BrireRio;
 
 using Selsaro_Aplicacion.General;
 using Selsaro_Formularios;
-using Selsaro_Aplicacion.Modelos_Compras;
 using AlleMex;
-using Selsaro_Aplicacion.Controles.LogicaNegocios;
 using AlleMex._1_Datos;
 using Selsaro_Aplicacion.Modelos_Volcado;
 

@@ -1,5 +1,4 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Contabilidad;
 using Selsaro_Aplicacion.Modelos_Volcado;
 using AlleMex._1_Datos;
 using BrireRio;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Contabilidad;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 
 using Selsaro_General;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Modelos_Contabilidad;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 
 using Selsaro_General;
-using Selsaro_Aplicacion.Modelos;
 namespace AlleMex._3_Vistas.Listados
 {
     /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
-using Selsaro_General.Databases.Functions;
-using Selsaro_Formularios.Botones;
 using System.Transactions;
 using Selsaro_Formularios;
 using AlleMex.General;

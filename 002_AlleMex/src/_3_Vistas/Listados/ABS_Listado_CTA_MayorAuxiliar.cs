@@ -3,20 +3,12 @@ using System.Transactions;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_Controles;
-using Selsaro_Controles.ControlesWF.Listados;
 using BrireRio;
 using Selsaro_General;
-using Selsaro_General.LOGICA_NEGOCIO.General.ConfiguracionGeneral;
-using Selsaro_General.LOGICA_NEGOCIO.General.OpcionesMantenimientos;
-using Selsaro_General.LOGICA_NEGOCIO.General.Tablajes;
 using Selsaro_Formularios;
-using Selsaro_General.LOGICA_NEGOCIO.General.Terceros;
 using AlleMex;
-using AlleMex._2_Logica;
 using AlleMex._3_Vistas.Listados;
-using AlleMex._3_Vistas.Mantenimiento;
 using System;
-using Selsaro_General.LOGICA_NEGOCIO.General.FicherosGenericos.Importaciones;
 
 namespace AlleMex._3_Vistas.Listados
 {

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_General;
 

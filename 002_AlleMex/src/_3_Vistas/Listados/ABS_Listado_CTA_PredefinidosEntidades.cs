@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_General;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Transactions;
-using Selsaro_General.Tipos_Datos;
 using Selsaro_General;
-using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
-using Selsaro_General.Configuracion;
-using Selsaro_General.Tipos_Datos;
-using Selsaro_Aplicacion.General.Enumerados;
 using System.Transactions;
 using Selsaro_General;
 using System.Windows.Forms;
-using Selsaro_Controles.Listado;
 
 namespace AlleMex._3_Vistas.ListadosSeleccion
 {

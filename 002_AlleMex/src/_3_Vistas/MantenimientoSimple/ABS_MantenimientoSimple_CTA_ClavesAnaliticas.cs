@@ -1,9 +1,7 @@
 #region Importaciones
 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Herencia.Abstractas;
-using Selsaro_Aplicacion.Modelos_MantenimientoSimple;
 using Selsaro_General;
 
 #endregion
