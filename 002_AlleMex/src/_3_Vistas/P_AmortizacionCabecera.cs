@@ -745,8 +745,6 @@ namespace AlleMex._3_Vistas
         }
         #endregion OPERATIVA RECARGAR DATOS LISTADO LINEAS
 
-        #endregion
-
         #region OPERATIVA PAGINACIÓN
 
         protected void ctu_Paginacion_Primera_Click(object sender, EventArgs e)

@@ -16,20 +16,8 @@ namespace AlleMex._3_Vistas
     {
         #region " P_InformeContableLinea "
 
-        #region " Atributos de nivel de clase "
-        /// <summary>
-        /// Controladora de esta ventana.
-        /// </summary>
-        private P_InformeContableLinea_Controladora g_obj_Controladora;
-
-        //Configuración de las pantallas.
-        private Selsaro_Aplicacion.General.INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO;
-        #endregion
-
         #region " Controles de sistema "
         #region " Pestaña Acumulado "
-        private Selsaro_Controles.Selsaro_Button ex_btn_P_InformeContableLinea_Acumulado_Filtros;
-        private Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_InformeContableLinea_Acumulado;
         #endregion
 
         #endregion
