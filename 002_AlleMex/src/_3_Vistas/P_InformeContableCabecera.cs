@@ -8,12 +8,254 @@ using AlleMex._0_Modelos;
 using AlleMex._3_Vistas.Controladoras;
 using System.Windows.Forms;
 using Selsaro_General;
+using BrireRio;
 using static Selsaro_Aplicacion.General.Mensajes;
 
 namespace AlleMex._3_Vistas
 {
     public partial class P_InformeContableCabecera : P_Base_Mantenimientos
     {
+        #region DECLARACION VARIABLES
+
+        private System.ComponentModel.IContainer components = null;
+        private P_InformeContableCabecera_Controladora g_obj_Controladora;
+        private bool g_bol_ConstructorPantalla_Terminado_Correctamente = true;
+        public PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle = null;
+        internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo = null;
+        public Funciones_Paginador g_obj_Funciones_Paginador;
+        private Timer g_timer_Paginar = new Timer();
+        private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESLINEA = null;
+        private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE = null;
+        private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO = null;
+
+        #endregion
+
+        #region PROPIEDADES
+
+        internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Lineas => ex_pgb_InformeContableCabecera_BarraProgreso_Lineas;
+        internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Desglose => ex_pgb_InformeContableCabecera_BarraProgreso_Desglose;
+        internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Acumulado => ex_pgb_InformeContableCabecera_BarraProgreso_Acumulado;
+        internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Lineas => ex_dgv_P_InformeContableCabecera_Lineas;
+        internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Desglose => ex_dgv_P_InformeContableCabecera_Desglose;
+        internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Acumulado => ex_dgv_P_InformeContableCabecera_Acumulado;
+        internal Selsaro_Controles.Selsaro_Label Selsaro_Label_Codigo => ex_lbl_P_InformeContableCabecera_Codigo;
+        internal Selsaro_Controles.Selsaro_Label Selsaro_Label_Descripcion => ex_lbl_P_InformeContableCabecera_Descripcion;
+        internal Selsaro_Controles.Selsaro_Paginador Selsaro_Paginador_InformeContableCabecera => ex_Paginador;
+        internal Selsaro_Controles.Selsaro_TextBox Selsaro_TextBox_Codigo => ex_txt_P_InformeContableCabecera_Codigo;
+        internal Selsaro_Controles.Selsaro_TextBox Selsaro_TextBox_Descripcion => ex_txt_P_InformeContableCabecera_Descripcion;
+
+        #endregion
+
+        #region CONSTRUCTOR Y EVENTOS DE PANTALLA
+
+        public P_InformeContableCabecera(INTERNO_ValoresGenerales_Modelo _mdl_INTERNO_ValoresGenerales_Modelo, DateTime _dtt_FechaTrabajo, INTERNO_OpcionesDetalle_Modelo _mdl_INTERNO_OpcionesDetalle_Modelo)
+        {
+            InitializeComponent();
+            try
+            {
+                Selsaro_Aplicacion.Visualizacion.Repintar.Empezar(this);
+                CheckForIllegalCrossThreadCalls = false;
+                P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;
+                P_Base_FechaTrabajo = _dtt_FechaTrabajo;
+                g_obj_Controladora = new P_InformeContableCabecera_Controladora(this);
+                g_mdl_PRV_OpcionesDetalle = _mdl_INTERNO_OpcionesDetalle_Modelo;
+                g_lst_INTERNO_Permisos_Modelo = Datos_Generales.Permisos_Buscar(g_mdl_PRV_OpcionesDetalle.opcion);
+                ex_btn_P_InformeContableCabecera_Borrar.Selsaro_Button_Bloqueable = false;
+                ex_btn_P_InformeContableCabecera_Grabar.Selsaro_Button_Bloqueable = false;
+                if (P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.MODIFICAR, false) == false)
+                {
+                    Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
+                }
+                P_Base_TituloPantalla = g_mdl_PRV_OpcionesDetalle.descripcion_TituloMantenimiento;
+                //CONFIGURACIÓN GUARDADA DE LOS TRES LISTADOS
+                if (Variables.G_DCT_CONFIGURACIONPANTALLA != null && Variables.G_DCT_CONFIGURACIONPANTALLA.Count > 0)
+                {
+                    if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_LINEAS.NOMBRELISTADO_ALMACENARCONFIGURACION()))
+                        g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESLINEA = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_LINEAS.NOMBRELISTADO_ALMACENARCONFIGURACION()];
+                    if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_DESGLOSE.NOMBRELISTADO_ALMACENARCONFIGURACION()))
+                        g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_DESGLOSE.NOMBRELISTADO_ALMACENARCONFIGURACION()];
+                    if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_ACUMULADO.NOMBRELISTADO_ALMACENARCONFIGURACION()))
+                        g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_ACUMULADO.NOMBRELISTADO_ALMACENARCONFIGURACION()];
+                }
+                if (P_Base_ValoresGenerales != null)
+                {
+                    try
+                    {
+                        P_Base_Mantenimientos_InformacionEmpresaSeleccionada = P_Base_ValoresGenerales.str_Empresa_Descripcion + " - (" + P_Base_FechaTrabajo.ToString("dd/MM/yyyy") + ")";
+                    }
+                    catch (Exception ex)
+                    {
+                        Control_Errores.Errores_Log("", ex, "P_InformeContableCabecera/P_InformeContableCabecera");
+                    }
+                }
+                g_obj_Funciones_Paginador = new Funciones_Paginador();
+                Enabled = false;
+            }
+            catch (Control_Errores)
+            {
+                g_bol_ConstructorPantalla_Terminado_Correctamente = false;
+            }
+            catch (Exception ex)
+            {
+                g_bol_ConstructorPantalla_Terminado_Correctamente = false;
+                Control_Errores.Errores_Log("", ex, "P_InformeContableCabecera/P_InformeContableCabecera");
+            }
+            finally
+            {
+                Enabled = true;
+            }
+        }
+
+        private void P_InformeContableCabecera_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                g_timer_Paginar.Interval = 1000;
+                g_timer_Paginar.Tick += (s, ee) =>
+                {
+                    g_timer_Paginar.Stop();
+                    try
+                    {
+                        g_obj_Controladora.RecargarDatos();
+                    }
+                    catch (Control_Errores)
+                    {
+                        Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA());
+                        Salir_P_Base();
+                    }
+                };
+                CrearColumnas_Listado_Lineas();
+                CrearColumnas_Listado_Desglose();
+                CrearColumnas_Listado_Acumulado();
+            }
+            catch (Exception ex)
+            {
+                Control_Errores.Errores_Log(ex.Message, ex, "P_InformeContableCabecera/P_InformeContableCabecera_Load");
+                g_bol_ConstructorPantalla_Terminado_Correctamente = false;
+            }
+        }
+
+        private void P_InformeContableCabecera_Shown(object sender, EventArgs e)
+        {
+            try
+            {
+                if (g_bol_ConstructorPantalla_Terminado_Correctamente)
+                {
+                    if (P_Base_TipoAperturaPantalla == 0)
+                    {
+                        P_Base_TituloPantalla = P_Base_TituloPantalla + "- Añadir";
+                        ActivarBotones(false);
+                        g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial = false;
+                        Funciones.Poner_Foco_Objeto(this, ex_txt_P_InformeContableCabecera_Codigo);
+                        g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial = true;
+                    }
+                    else
+                    {
+                        ActivarBotones(true);
+                        if (P_Base_PantallaOrigen != null && P_Base_PantallaOrigen.P_Base_Objetos_Filtrados != null && P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Count > 0)
+                        {
+                            g_obj_Funciones_Paginador.Listado_ARecorrer(P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.ToList(), 1);
+                            Selsaro_Paginador_InformeContableCabecera.PaginasTotales = g_obj_Funciones_Paginador.Numero_Paginas_Totales;
+                        }
+                        else
+                        {
+                            Selsaro_Paginador_InformeContableCabecera.Visible = false;
+                        }
+                        g_obj_Controladora.RecargarDatos();
+                    }
+                }
+                else
+                {
+                    Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA());
+                    Salir_P_Base();
+                }
+            }
+            catch (Control_Errores)
+            {
+                Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA());
+                Salir_P_Base();
+            }
+            catch (Exception ex)
+            {
+                Control_Errores.Errores_Log(ex.Message, ex, "P_InformeContableCabecera/P_InformeContableCabecera_Shown");
+                Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA());
+                Salir_P_Base();
+            }
+        }
+
+        public void ActivarBotones(bool _bol_Activar)
+        {
+            if (Selsaro_Paginador_InformeContableCabecera.Visible)
+            {
+                Selsaro_Paginador_InformeContableCabecera.Visible = _bol_Activar;
+            }
+            if (ex_btn_P_InformeContableCabecera_Borrar.Enabled)
+            {
+                ex_btn_P_InformeContableCabecera_Borrar.Enabled = _bol_Activar;
+            }
+        }
+
+        private void ex_btn_P_InformeContableCabecera_Grabar_Click(object sender, EventArgs e)
+        {
+            Grabar();
+        }
+
+        private void Grabar()
+        {
+            if ((P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.GUARDAR, true)) || (P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.MODIFICAR, true)))
+            {
+                g_obj_Controladora.GrabarDatos();
+            }
+        }
+
+        private void ex_btn_P_InformeContableCabecera_Borrar_Click(object sender, EventArgs e)
+        {
+            Borrar();
+        }
+
+        private void Borrar()
+        {
+            if (Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.BORRAR, true))
+            {
+                g_obj_Controladora.BorrarDatos();
+            }
+        }
+
+        private void ex_btn_P_InformeContableCabecera_BuscarCodigoSiguiente_Click(object sender, EventArgs e)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = g_obj_Controladora.Buscar_CodigoSiguiente();
+            if (!mdl_ValorDevuelto.TodoCorrecto)
+            {
+                Mensajes.MostrarMensaje(mdl_ValorDevuelto.Mensaje);
+            }
+        }
+
+        /// <summary>
+        /// Avisos de las pantallas hijas: { opción, id } de la línea, del desglose o del acumulado grabado o borrado.
+        /// </summary>
+        public override void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
+        {
+            if (_obj != null)
+            {
+                List<object> lst_ObjetosLanzados = (List<object>)_obj;
+                string str_NombreOpcion = (string)lst_ObjetosLanzados[0];
+                if (str_NombreOpcion.Equals(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEA))
+                {
+                    g_obj_Controladora.Actualizar_UltimosRegistrosModificados_Listado_Lineas((long)lst_ObjetosLanzados[1]);
+                }
+                else if (str_NombreOpcion.Equals(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE))
+                {
+                    g_obj_Controladora.Actualizar_UltimosRegistrosModificados_Listado_Desglose((long)lst_ObjetosLanzados[1]);
+                }
+                else if (str_NombreOpcion.Equals(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEAACUMULADO))
+                {
+                    g_obj_Controladora.Actualizar_UltimosRegistrosModificados_Listado_Acumulado((long)lst_ObjetosLanzados[1]);
+                }
+            }
+        }
+
+        #endregion
+
         #region EVENTOS BARRA: Ver_Linea()
 
         /// <summary>
