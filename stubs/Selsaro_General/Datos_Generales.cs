@@ -137,6 +137,16 @@ namespace Selsaro_General
         }
         public static GEN_Delegaciones GEN_Delegaciones_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_Delegaciones>(_lng_id); }
         public static GEN_ImpuestosCabecera GEN_ImpuestosCabecera_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_ImpuestosCabecera>(_lng_id); }
+        /// <summary>Cabecera de impuestos por id; _bol_Lineas carga también sus líneas (GEN_ImpuestosLineas).</summary>
+        public static GEN_ImpuestosCabecera GEN_ImpuestosCabecera_Obtener_Modelo_Por_Id_Aux_1(long _lng_id, bool _bol_Lineas)
+        {
+            using (Selsaro_Entities dbc = Nueva_Conexion())
+            {
+                IQueryable<GEN_ImpuestosCabecera> qry = dbc.GEN_ImpuestosCabecera.AsNoTracking();
+                if (_bol_Lineas) qry = qry.Include(m => m.GEN_ImpuestosLineas);
+                return qry.FirstOrDefault(m => m.id == _lng_id);
+            }
+        }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id); }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long? _lng_id) { return _lng_id.HasValue ? Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id.Value) : null; }
         public static List<GEN_ImpuestosTipos> GEN_ImpuestosTipos_Obtener_Modelo_Listado_Por_Ids(IEnumerable _lst_ids) { return Obtener_Por_Ids<GEN_ImpuestosTipos>(_lst_ids); }
@@ -193,7 +203,7 @@ namespace Selsaro_General
         /// una baja una fila con el registro; en una modificación una fila por cada campo cuyo valor cambió, con el valor
         /// anterior y el nuevo. Usuario y fecha/hora de la sesión.
         /// </summary>
-        public static void USR_Trazabilidad_Grabar(Type _typ_Tabla, object _mdl_Anterior, object _mdl_Nuevo, Enumerados.G_ENUM_TIPOACCION _enm_TipoAccion, Selsaro_Entities _obj_Selsaro_Entities)
+        public static void USR_Trazabilidad_Grabar(Type _typ_Tabla, object _mdl_Anterior, object _mdl_Nuevo, Enumerados.G_ENUM_TIPOACCION _enm_TipoAccion, Selsaro_Entities conexion)
         {
             object obj_Registro = _mdl_Nuevo ?? _mdl_Anterior;
             if (obj_Registro == null) return;
@@ -223,7 +233,7 @@ namespace Selsaro_General
             }
             foreach (Tuple<string, string, string> tpl in lst_Cambios)
             {
-                _obj_Selsaro_Entities.Database.ExecuteSqlCommand(
+                conexion.Database.ExecuteSqlCommand(
                     "INSERT INTO USR_Trazabilidad (idUsuario,campo,tabla,tipoAccion,clave_Modificado,clave_Modificado_Texto,fechaHora,textoViejo,textoNuevo) " +
                     "VALUES (@idUsuario,@campo,@tabla,@tipoAccion,@clave,@claveTexto,@fechaHora,@textoViejo,@textoNuevo)",
                     new SqlParameter("@idUsuario", lng_idUsuario), new SqlParameter("@campo", tpl.Item1), new SqlParameter("@tabla", _typ_Tabla.Name),

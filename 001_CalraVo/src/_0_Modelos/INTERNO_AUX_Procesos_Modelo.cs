@@ -21,5 +21,11 @@ namespace CalraVo._0_Modelos
         public long? IdPredefinidoCabecera_Abono { get; set; }
         public int Situacion { get; set; }
         public long? IdRemesaLinea { get; set; }
+        public bool TieneLineas { get; set; }
+        public bool TieneLineasResumen { get; set; }
+        public bool TieneDevoluciones { get; set; }
+        public bool TienePagos { get; set; }
+        public decimal Total { get; set; }
+        public List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> Lineas_EntradasMercancia { get; set; }
     }
 }

@@ -49,5 +49,6 @@ namespace CalraVo._0_Modelos
         public DateTime FacturaCabecera_Fecha { get; set; }
         public decimal? Pago_Importe { get; set; }
         public long? Pago_Codigo { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }

@@ -61,5 +61,6 @@ namespace CalraVo._0_Modelos
         public string ClaveAnalitica_Codigo { get; set; }
         public string ClaveAnalitica_Descripcion { get; set; }
         public DateTime? ClaveAnalitica_FechaBorrado { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }

@@ -62,5 +62,6 @@ namespace CalraVo._0_Modelos
         public decimal? total_impuesto { get; set; }
         public decimal? total_recargo { get; set; }
         public bool Bolsa { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace CalraVo._0_Modelos
         public decimal cantidad { get; set; }
         public decimal? segundaUnidad_cantidad { get; set; }
         public DateTime? fechaBorrado { get; set; }
-        public long idEmbalaje { get; set; }
+        public long? idEmbalaje { get; set; }
         public long? idEmbalajeRelacional { get; set; }
 
         public MAE_Articulos_Trazabilidad Articulos_Trazabilidad_Modelo { get; set; }

@@ -88,5 +88,6 @@ namespace CalraVo._0_Modelos
         public string Concepto_Codigo { get; set; }
         public string Concepto_Descripcion { get; set; }
         public DateTime? Concepto_FechaBorrado { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }

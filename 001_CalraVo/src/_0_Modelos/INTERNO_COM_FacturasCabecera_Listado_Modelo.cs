@@ -90,5 +90,11 @@ namespace CalraVo._0_Modelos
         public string Concepto_Codigo { get; set; }
         public string Concepto_Descripcion { get; set; }
         public DateTime? Concepto_FechaBorrado { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
+        public decimal? Importe_Vencimientos { get; set; }
+        public decimal? Importe_Pagos { get; set; }
+        public decimal? Importe_Devoluciones { get; set; }
+        /// <summary>Lo que queda por pagar: vencimientos menos pagos más devoluciones.</summary>
+        public decimal Importe_Pendiente { get { return (Importe_Vencimientos ?? 0) - (Importe_Pagos ?? 0) + (Importe_Devoluciones ?? 0); } }
     }
 }

@@ -49,5 +49,6 @@ namespace CalraVo._0_Modelos
         public DateTime? FacturaCabecera_Empresa_FechaBorrado { get; set; }
         public string FacturaCabecera_NumeroFactura { get; set; }
         public DateTime FacturaCabecera_Fecha { get; set; }
+        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }

@@ -300,7 +300,7 @@ namespace CalraVo._1_Datos
                 // The row is read before deleting so the trace entry can record what was removed.
                 // When no row is found, nothing is deleted or traced, yet the result still reports
                 // success with Id set to the requested id.
-                COM_FacturasCabecera v_mdl_COM_FacturasCabecera = Obtener_Modelo_Por_Id(_lng_id, false);
+                COM_FacturasCabecera v_mdl_COM_FacturasCabecera = Obtener_Modelo_Por_Id(_lng_id, false, false, false);
 
                 if (v_mdl_COM_FacturasCabecera != null)
                 {

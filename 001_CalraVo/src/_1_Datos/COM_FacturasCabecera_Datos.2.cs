@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Transactions;
 using Selsaro_Aplicacion.Herencia.Capas;
+using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
 using System.Data.Entity.Core.Objects;
 using BrireRio;

@@ -195,7 +195,7 @@ namespace CalraVo._1_Datos
                             lng_idEmpleado = mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
                         }
 
-                        else if (mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(nameof(COM_FacturasCabecera.idEjercicio)))
+                        else if (mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("idEjercicio"))
                         {
                             // A fiscal-year option becomes a date range on the invoice date, not a
                             // match on an id column.

@@ -16,7 +16,7 @@ namespace CalraVo._1_Datos {
                 //Creamos el obj de log pero no añadimos datos
                 BrireRio.COM_PedidosComprasCabecera v_ModelLog = new BrireRio.COM_PedidosComprasCabecera();
                 //Comprobamos si lo va a dar de alta o a actualizar
-                BrireRio.COM_PedidosComprasCabecera v_ModelConsulta_ResultadoSelect = Obtener_Modelo_Por_Id(v_ModelInterno.id, borrarSession: false);
+                BrireRio.COM_PedidosComprasCabecera v_ModelConsulta_ResultadoSelect = Obtener_Modelo_Por_Id(v_ModelInterno.id, false);
                 // A null result means no row exists for this id, so the header is inserted. A
                 // found row is always rewritten in full, not field by field.
                 if (v_ModelConsulta_ResultadoSelect != null) {

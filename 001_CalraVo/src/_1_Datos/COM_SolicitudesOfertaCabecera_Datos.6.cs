@@ -252,10 +252,9 @@ namespace CalraVo._1_Datos
 				str_Sql += "(numeroDocumento,descripcion,idDelegacion,idEmpresa,fecha,guid,estado,idProveedor,idMoneda,idImpuestoCabecera,descuentoProntoPago,descuentoFinalFactura,idEmpleado,idPedidoCompraCabecera,recargo,situacion,fechaBorrado,observaciones,total,total_baseImponible,total_bruto,total_descuentoFinalFactura,total_descuentoProntoPago,total_impuesto,total_recargo )";
 				str_Sql += " " + " OUTPUT INSERTED.id VALUES " + " " + " ";
 				str_Sql += " ( @numeroDocumento,@descripcion,@idDelegacion,@idEmpresa,@fecha,@guid,@estado,@idProveedor,@idMoneda,@idImpuestoCabecera,@descuentoProntoPago,@descuentoFinalFactura,@idEmpleado,@idPedidoCompraCabecera,@recargo,@situacion,@fechaBorrado,@observaciones,@total,@total_baseImponible,@total_bruto,@total_descuentoFinalFactura,@total_descuentoProntoPago,@total_impuesto,@total_recargo ) ";
-				// The array holds 25 parameters, one per column in the list above, with a size of
-				// 26 declared. Null strings and empty nullables are sent as DBNull.Value so that
-				// the columns store NULL.
-				object[] parameters = new object[26]
+				// The array holds 25 parameters, one per column in the list above. Null strings and
+				// empty nullables are sent as DBNull.Value so that the columns store NULL.
+				object[] parameters = new object[25]
 				{
 					new SqlParameter("@numeroDocumento", _mdl_COM_SolicitudesOfertaCabecera.numeroDocumento),
 					new SqlParameter("@descripcion", _mdl_COM_SolicitudesOfertaCabecera.descripcion),
@@ -349,7 +348,7 @@ namespace CalraVo._1_Datos
 				// The current row is read before the delete so the traceability record can store
 				// the values it had. If no row has this id, nothing is deleted or marked, but the
 				// id is still returned.
-				COM_SolicitudesOfertaCabecera cOM_SolicitudesOfertaCabecera = Obtener_Modelo_Por_Id(_lng_id);
+				COM_SolicitudesOfertaCabecera cOM_SolicitudesOfertaCabecera = Obtener_Modelo_Por_Id(_lng_id, false, false, false, false, false);
 				if (cOM_SolicitudesOfertaCabecera != null)
 				{
 					try

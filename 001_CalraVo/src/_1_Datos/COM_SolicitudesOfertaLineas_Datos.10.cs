@@ -60,7 +60,7 @@ namespace CalraVo._1_Datos
         /// listing groups.
         /// </summary>
         private static int g_int_TotalHilos_Porids = 2;
-        private List<object> g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_Porids = null;
+        private List<dynamic> g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_Porids = null;
         private List<MAE_Embalajes> g_lst_MAE_Embalajes_Porids = null;
         private List<long> g_lst_Embalajes_Porids = null;
         private List<MAE_Articulos> g_lst_MAE_Articulos_Porids = null;

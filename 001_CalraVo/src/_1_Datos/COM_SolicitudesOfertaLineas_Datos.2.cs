@@ -6,6 +6,7 @@ using BrireRio;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using Selsaro_Aplicacion.Herencia.Capas;
+using CalraVo._0_Modelos;
 
 namespace CalraVo._1_Datos
 {

@@ -135,7 +135,8 @@ namespace Selsaro_Aplicacion.General
             NADA,
             COMPROBAR_USACT_USUUACT,
             NO_COMPROBAR,
-            CONDICIONANTE_INICIAL
+            CONDICIONANTE_INICIAL,
+            Diferente
         }
         public enum G_ENUM_MANTENIMIENTOS_TIPO
         {
@@ -320,7 +321,8 @@ namespace Selsaro_Aplicacion.General
             TipoAccion2,
             TipoAccion3,
             BUSCAR,
-            NUEVO
+            NUEVO,
+            CREAR
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {

@@ -46,6 +46,7 @@ namespace Selsaro_Aplicacion.General
             switch (_enm_Condicionante)
             {
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.WHERE_SINALIAS:
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.DATOS_DENTRO_DEL_INTERVALO:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.AND:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.AND_FINAL:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.IN_AND:
@@ -60,6 +61,16 @@ namespace Selsaro_Aplicacion.General
         public static void CopiarPropiedadesObjetos(object _obj_Origen, object _obj_Destino)
         {
             CopiarPropiedadesObjetos(_obj_Origen, _obj_Destino, true, true);
+        }
+
+        public static void CopiarPropiedadesObjetos<TOrigen, TDestino>(TOrigen _obj_Origen, TDestino _obj_Destino)
+        {
+            CopiarPropiedadesObjetos((object)_obj_Origen, (object)_obj_Destino, true, true);
+        }
+
+        public static void CopiarPropiedadesObjetos<TOrigen, TDestino>(TOrigen _obj_Origen, TDestino _obj_Destino, bool _bol_CopiarRelaciones, bool _bol_CopiarColecciones)
+        {
+            CopiarPropiedadesObjetos((object)_obj_Origen, (object)_obj_Destino, _bol_CopiarRelaciones, _bol_CopiarColecciones);
         }
 
         public static void CopiarPropiedadesObjetos(object _obj_Origen, object _obj_Destino, bool _bol_CopiarRelaciones)

@@ -14,7 +14,7 @@ namespace Selsaro_Aplicacion.General
         public long Factura_Id { get; set; }
         public string Factura_Numero { get; set; }
         public DateTime Factura_Fecha { get; set; }
-        public decimal Factura_Importe { get; set; }
+        public decimal? Factura_Importe { get; set; }
         public long? Vencimiento_Id { get; set; }
         public long? Vencimiento_Numero { get; set; }
         public DateTime? Vencimiento_Fecha { get; set; }

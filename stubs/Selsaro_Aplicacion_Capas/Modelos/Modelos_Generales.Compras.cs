@@ -217,3 +217,16 @@ namespace Selsaro_Aplicacion.Modelos_Listado_Filtros
         public string AUXILIAR_1 { get; set; }
     }
 }
+
+namespace Selsaro_Aplicacion.General
+{
+    /// <summary>Vencimiento de una factura con lo pagado y devuelto: lo pendiente es el importe menos los pagos más las devoluciones.</summary>
+    public partial class AUX_Vencimientos_Importes_Modelo
+    {
+        public long IdVencimento { get; set; }
+        public decimal Importe { get; set; }
+        public decimal? Importe_Pagos { get; set; }
+        public decimal? Importe_Devoluciones { get; set; }
+        public decimal Importe_Pendiente { get { return Importe - (Importe_Pagos ?? 0) + (Importe_Devoluciones ?? 0); } }
+    }
+}

@@ -1,0 +1,510 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.SqlClient;
+using System.Linq;
+using BrireRio;
+using CalraVo._0_Modelos;
+using Selsaro_Aplicacion.General;
+using Selsaro_Aplicacion.Herencia.Capas;
+using Selsaro_General;
+
+namespace CalraVo._1_Datos
+{
+    /// <summary>
+    /// Acceso a datos de los vencimientos de las facturas de compra (COM_Vencimientos): listado con lo pagado y devuelto,
+    /// búsqueda F3 por código, lectura, grabación y borrado lógico, y las consultas que usan facturas, pagos, remesas y
+    /// procesos.
+    /// </summary>
+    public class COM_Vencimientos_Datos : ABS_Datos
+    {
+        #region Variables Globales
+        public List<INTERNO_COM_Vencimientos_Listado_Modelo> g_lst_INTERNO_COM_Vencimientos_Listado_Modelo = new List<INTERNO_COM_Vencimientos_Listado_Modelo>();
+        private List<INTERNO_COM_Vencimientos_Listado_Modelo> g_lst_INTERNO_COM_Vencimientos_Listado_Modelo_F3 = new List<INTERNO_COM_Vencimientos_Listado_Modelo>();
+        #endregion
+
+        #region Listado
+        public override List<object> Obtener_Listado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            List<object> lst_Modelo = null;
+            using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+            {
+                try
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    ConsultaRellenar_Listado(obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_Vencimientos).Name), _lst_CamposConRelacionABuscar, -1, null, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+                    if (g_lst_INTERNO_COM_Vencimientos_Listado_Modelo != null && g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Count > 0)
+                    {
+                        lst_Modelo = g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Cast<object>().ToList();
+                    }
+                }
+                catch (Control_Errores)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Listado", true);
+                }
+            }
+            return lst_Modelo;
+        }
+
+        public override object Obtener_RegistroListado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo, long _lng_id, List<long> _lst_ids)
+        {
+            object lst_Retorno = null;
+            using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+            {
+                try
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    ConsultaRellenar_Listado(obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_Vencimientos).Name), _lst_CamposConRelacionABuscar, _lng_id, _lst_ids, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+                    if (g_lst_INTERNO_COM_Vencimientos_Listado_Modelo != null && g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Count > 0)
+                    {
+                        lst_Retorno = g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Cast<object>().ToList();
+                    }
+                }
+                catch (Control_Errores)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_RegistroListado", true);
+                }
+            }
+            return lst_Retorno;
+        }
+
+        /// <summary>
+        /// Cada vencimiento con la suma de sus pagos y de las devoluciones de esos pagos, la factura, el proveedor, la empresa
+        /// y, si se piden, la tesorería y el empleado. Bolsa dice si el vencimiento está en la bolsa del usuario. Se filtra por
+        /// la empresa (y las que comparten la tabla), por id o ids, y por los filtros de la opción padre (idFacturaCabecera,
+        /// idProveedor, idEjercicio: la fecha de la factura dentro de la temporada del ejercicio).
+        /// </summary>
+        protected override void ConsultaRellenar_Listado(Selsaro_Entities _obj_Selsaro_Entities, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<long> _lst_idEmpresasRelacionadas, List<string> _lst_CamposConRelacionABuscar, long _lng_id, List<long> _lst_ids, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            try
+            {
+                List<string> lst_Campos = _lst_CamposConRelacionABuscar ?? new List<string>();
+                List<SqlParameter> lst_Parametros = new List<SqlParameter>();
+                string str_Where = " COM_Vencimientos.fechaBorrado IS NULL AND ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" +
+                    (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? " OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionadas) + ")" : "") + " )";
+                lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
+                if (_lng_id > -1)
+                {
+                    str_Where += " AND COM_Vencimientos.id=@id";
+                    lst_Parametros.Add(new SqlParameter("@id", _lng_id));
+                }
+                if (_lst_ids != null && _lst_ids.Count > 0)
+                {
+                    str_Where += " AND COM_Vencimientos.id IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")";
+                }
+                if (_lst_INTERNO_Filtro_OpcionPadre_Modelo != null)
+                {
+                    foreach (INTERNO_Filtro_OpcionPadre_Modelo mdl_Filtro in _lst_INTERNO_Filtro_OpcionPadre_Modelo)
+                    {
+                        string str_Parametro = "@filtro" + lst_Parametros.Count;
+                        if (mdl_Filtro.NOMBRE_CAMPO.Equals(nameof(COM_Vencimientos.idFacturaCabecera)))
+                        {
+                            str_Where += " AND COM_Vencimientos.idFacturaCabecera=" + str_Parametro;
+                            lst_Parametros.Add(new SqlParameter(str_Parametro, mdl_Filtro.VALOR));
+                        }
+                        else if (mdl_Filtro.NOMBRE_CAMPO.Equals("idProveedor") || mdl_Filtro.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_MAE_PROVEEDOR))
+                        {
+                            str_Where += " AND Obj_COM_FacturasCabecera.idProveedor=" + str_Parametro;
+                            lst_Parametros.Add(new SqlParameter(str_Parametro, mdl_Filtro.VALOR));
+                        }
+                        else if (mdl_Filtro.NOMBRE_CAMPO.Equals("idEjercicio"))
+                        {
+                            GEN_EjerciciosActivos_Empresa mdl_Ejercicio = Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Por_Id(mdl_Filtro.VALOR);
+                            if (mdl_Ejercicio != null)
+                            {
+                                str_Where += " AND Obj_COM_FacturasCabecera.fecha >= " + str_Parametro + "i AND Obj_COM_FacturasCabecera.fecha <= " + str_Parametro + "f";
+                                lst_Parametros.Add(new SqlParameter(str_Parametro + "i", mdl_Ejercicio.temporadaFechaInicio));
+                                lst_Parametros.Add(new SqlParameter(str_Parametro + "f", mdl_Ejercicio.temporadaFechaFin));
+                            }
+                        }
+                    }
+                }
+
+                string str_ConsultaSql = " SELECT " +
+                    " id = COM_Vencimientos.id," +
+                    " codigo = COM_Vencimientos.codigo," +
+                    " observaciones = COM_Vencimientos.observaciones," +
+                    " idFacturaCabecera = COM_Vencimientos.idFacturaCabecera," +
+                    " importe = COM_Vencimientos.importe," +
+                    " fechaVencimiento = COM_Vencimientos.fechaVencimiento," +
+                    " fechaBorrado = COM_Vencimientos.fechaBorrado," +
+                    " Importe_Pagos = SUM(CASE WHEN (NOT COM_Pagos.importe IS NULL) THEN COM_Pagos.importe ELSE convert(decimal,0) END)," +
+                    " Importe_Devoluciones = SUM(CASE WHEN (NOT COM_DevolucionesPagos.importe IS NULL) THEN COM_DevolucionesPagos.importe ELSE convert(decimal,0) END)," +
+                    " Bolsa = (CASE WHEN MAX(COM_Vencimientos_Bolsa_Filtrado.id) > -1 THEN convert(bit,1) ELSE convert(bit,0) END)," +
+                    " estado = COM_Vencimientos.estado," +
+                    " idTesoreria = COM_Vencimientos.idTesoreria," +
+                    " idProveedor = Obj_COM_FacturasCabecera.idProveedor," +
+                    " idEmpleado = Obj_COM_FacturasCabecera.idEmpleado," +
+                    " idEmpresa = Obj_COM_FacturasCabecera.idEmpresa," +
+                    (lst_Campos.Contains("Tesoreria") ?
+                        " Tesoreria_Codigo = MAE_Tesorerias.codigo, Tesoreria_Descripcion = MAE_Tesorerias.descripcion, Tesoreria_FechaBorrado = MAE_Tesorerias.fechaBorrado," :
+                        " Tesoreria_Codigo = '', Tesoreria_Descripcion = '', Tesoreria_FechaBorrado = NULL,") +
+                    (lst_Campos.Contains("FacturaCabecera_Empleado") ?
+                        " FacturaCabecera_Empleado_Codigo = MAE_Empleados.codigo, FacturaCabecera_Empleado_RazonSocial = MAE_Empleados.nombre, FacturaCabecera_Empleado_FechaBorrado = MAE_Empleados.fechaBorrado," :
+                        " FacturaCabecera_Empleado_Codigo = '', FacturaCabecera_Empleado_RazonSocial = '', FacturaCabecera_Empleado_FechaBorrado = NULL,") +
+                    " FacturaCabecera_Proveedor_Codigo = MAE_Proveedores.codigo," +
+                    " FacturaCabecera_Proveedor_RazonSocial = MAE_Proveedores.razonSocial," +
+                    " FacturaCabecera_Proveedor_FechaBorrado = MAE_Proveedores.fechaBorrado," +
+                    " FacturaCabecera_Empresa_Codigo = GEN_Empresas.codigo," +
+                    " FacturaCabecera_Empresa_Descripcion = GEN_Empresas.descripcion," +
+                    " FacturaCabecera_Empresa_FechaBorrado = GEN_Empresas.fechaBorrado," +
+                    " FacturaCabecera_NumeroFactura = Obj_COM_FacturasCabecera.numeroFactura," +
+                    " FacturaCabecera_Fecha = Obj_COM_FacturasCabecera.fecha" +
+                    " FROM COM_Vencimientos" +
+                    " INNER JOIN COM_FacturasCabecera AS Obj_COM_FacturasCabecera ON Obj_COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera" +
+                    " LEFT JOIN COM_Pagos ON COM_Vencimientos.id = COM_Pagos.idVencimiento AND COM_Pagos.fechaBorrado IS NULL" +
+                    " LEFT JOIN COM_DevolucionesPagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago AND COM_DevolucionesPagos.fechaBorrado IS NULL" +
+                    " LEFT JOIN MAE_Proveedores ON Obj_COM_FacturasCabecera.idProveedor = MAE_Proveedores.id" +
+                    " LEFT JOIN GEN_Empresas ON Obj_COM_FacturasCabecera.idEmpresa = GEN_Empresas.id" +
+                    " LEFT JOIN ( SELECT COM_Vencimientos_Bolsa.id, COM_Vencimientos_Bolsa.idVencimiento FROM COM_Vencimientos_Bolsa WHERE COM_Vencimientos_Bolsa.idUsuario=@idUsuario ) AS COM_Vencimientos_Bolsa_Filtrado ON COM_Vencimientos_Bolsa_Filtrado.idVencimiento = COM_Vencimientos.id" +
+                    (lst_Campos.Contains("Tesoreria") ? " LEFT JOIN MAE_Tesorerias ON COM_Vencimientos.idTesoreria = MAE_Tesorerias.id" : "") +
+                    (lst_Campos.Contains("FacturaCabecera_Empleado") ? " LEFT JOIN MAE_Empleados ON Obj_COM_FacturasCabecera.idEmpleado = MAE_Empleados.id" : "") +
+                    " WHERE " + str_Where +
+                    " GROUP BY COM_Vencimientos.id, COM_Vencimientos.codigo, COM_Vencimientos.observaciones, COM_Vencimientos.idFacturaCabecera, COM_Vencimientos.importe," +
+                    " COM_Vencimientos.fechaVencimiento, COM_Vencimientos.fechaBorrado, COM_Vencimientos.estado, COM_Vencimientos.idTesoreria," +
+                    " Obj_COM_FacturasCabecera.idProveedor, Obj_COM_FacturasCabecera.idEmpleado, Obj_COM_FacturasCabecera.idEmpresa, Obj_COM_FacturasCabecera.numeroFactura, Obj_COM_FacturasCabecera.fecha," +
+                    (lst_Campos.Contains("Tesoreria") ? " MAE_Tesorerias.codigo, MAE_Tesorerias.descripcion, MAE_Tesorerias.fechaBorrado," : "") +
+                    (lst_Campos.Contains("FacturaCabecera_Empleado") ? " MAE_Empleados.codigo, MAE_Empleados.nombre, MAE_Empleados.fechaBorrado," : "") +
+                    " MAE_Proveedores.codigo, MAE_Proveedores.razonSocial, MAE_Proveedores.fechaBorrado, GEN_Empresas.codigo, GEN_Empresas.descripcion, GEN_Empresas.fechaBorrado";
+                lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+
+                g_lst_INTERNO_COM_Vencimientos_Listado_Modelo = _obj_Selsaro_Entities.Database.SqlQuery<INTERNO_COM_Vencimientos_Listado_Modelo>(str_ConsultaSql, lst_Parametros.ToArray()).ToList();
+                if (g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Count > 0)
+                {
+                    Agregar_Ejercicios(_lng_idEmpresaSeleccionada, g_lst_INTERNO_COM_Vencimientos_Listado_Modelo);
+                }
+            }
+            catch (Control_Errores)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/ConsultaRellenar_Listado", true);
+            }
+        }
+
+        /// <summary>A cada fila, el ejercicio de la empresa cuya temporada contiene la fecha de la factura.</summary>
+        private void Agregar_Ejercicios(long _lng_idEmpresaSeleccionada, List<INTERNO_COM_Vencimientos_Listado_Modelo> _lst_Modelo)
+        {
+            List<GEN_EjerciciosActivos_Empresa> lst_GEN_EjerciciosActivos_Empresa = Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Listado_Por_Empresa(_lng_idEmpresaSeleccionada);
+            if (lst_GEN_EjerciciosActivos_Empresa == null) return;
+            foreach (INTERNO_COM_Vencimientos_Listado_Modelo mdl in _lst_Modelo)
+            {
+                mdl.Ejercicios_Empresa = lst_GEN_EjerciciosActivos_Empresa.Where(m => m.temporadaFechaFin >= mdl.FacturaCabecera_Fecha && m.temporadaFechaInicio <= mdl.FacturaCabecera_Fecha).FirstOrDefault();
+            }
+        }
+        #endregion
+
+        #region F3
+        public override object Obtener_F3(string _str_filtro, string _str_CampoBusqueda, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+            {
+                try
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    ConsultaRellenar_F3(obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_Vencimientos).Name), _str_CampoBusqueda, _str_filtro, -1, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+                    return g_lst_INTERNO_COM_Vencimientos_Listado_Modelo_F3.FirstOrDefault();
+                }
+                catch (Control_Errores)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_F3", true);
+                }
+            }
+        }
+
+        public override object Obtener_F3_PorId(long _lng_id, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+            {
+                try
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    ConsultaRellenar_F3(obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_Vencimientos).Name), null, null, _lng_id, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+                    return g_lst_INTERNO_COM_Vencimientos_Listado_Modelo_F3.FirstOrDefault();
+                }
+                catch (Control_Errores)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_F3_PorId", true);
+                }
+            }
+        }
+
+        /// <summary>El vencimiento de la empresa por código (el campo de búsqueda del F3) o por id.</summary>
+        protected override void ConsultaRellenar_F3(Selsaro_Entities _obj_Selsaro_Entities, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<long> _lst_idEmpresasRelacionadas, string _str_CampoBusqueda, string _str_Filtro, long _lng_id, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            g_lst_INTERNO_COM_Vencimientos_Listado_Modelo_F3 = new List<INTERNO_COM_Vencimientos_Listado_Modelo>();
+            long lng_Codigo = -1;
+            if (_lng_id < 0 && !long.TryParse(_str_Filtro, out lng_Codigo)) return;
+            ConsultaRellenar_Listado(_obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, _lst_idEmpresasRelacionadas, new List<string>(), _lng_id, null, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+            g_lst_INTERNO_COM_Vencimientos_Listado_Modelo_F3 = _lng_id > -1 ? g_lst_INTERNO_COM_Vencimientos_Listado_Modelo : g_lst_INTERNO_COM_Vencimientos_Listado_Modelo.Where(m => m.codigo == lng_Codigo).ToList();
+        }
+        #endregion
+
+        #region Obtener
+        /// <summary>El vencimiento (no borrado) con su tesorería y sus pagos.</summary>
+        public override dynamic Obtener(long _lng_id)
+        {
+            return Obtener_Modelo_Por_Id(_lng_id, true);
+        }
+
+        /// <summary>El vencimiento por id; _bol_Cargar_Relaciones carga también su tesorería y sus pagos.</summary>
+        public COM_Vencimientos Obtener_Modelo_Por_Id(long _lng_id, bool _bol_Cargar_Relaciones)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
+                    if (_bol_Cargar_Relaciones)
+                    {
+                        qry = qry.Include(m => m.MAE_Tesorerias).Include(m => m.COM_Pagos);
+                    }
+                    return qry.FirstOrDefault(m => m.id == _lng_id && m.fechaBorrado == null);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Modelo_Por_Id", true);
+            }
+        }
+
+        /// <summary>El vencimiento con la suma de sus pagos y devoluciones (no borrados).</summary>
+        public INTERNO_COM_Vencimientos_Modelo Obtener_Auxiliar(long _lng_id)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    string str_SQL = " SELECT COM_Vencimientos.id, COM_Vencimientos.codigo, COM_Vencimientos.observaciones, COM_Vencimientos.idFacturaCabecera," +
+                        " COM_Vencimientos.importe, COM_Vencimientos.fechaVencimiento, COM_Vencimientos.idTesoreria, COM_Vencimientos.estado, COM_Vencimientos.fechaBorrado," +
+                        " Importe_Pagos = (SELECT SUM(COM_Pagos.importe) FROM COM_Pagos WHERE COM_Pagos.idVencimiento = COM_Vencimientos.id AND COM_Pagos.fechaBorrado IS NULL)," +
+                        " Importe_Devoluciones = (SELECT SUM(COM_DevolucionesPagos.importe) FROM COM_DevolucionesPagos INNER JOIN COM_Pagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago" +
+                        " WHERE COM_Pagos.idVencimiento = COM_Vencimientos.id AND COM_Pagos.fechaBorrado IS NULL AND COM_DevolucionesPagos.fechaBorrado IS NULL)" +
+                        " FROM COM_Vencimientos WHERE COM_Vencimientos.id=@id AND COM_Vencimientos.fechaBorrado IS NULL";
+                    return obj_Selsaro_Entities.Database.SqlQuery<INTERNO_COM_Vencimientos_Modelo>(str_SQL, new SqlParameter("@id", _lng_id)).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Auxiliar", true);
+            }
+        }
+
+        /// <summary>Estado de contabilidad del vencimiento, leído de la base de datos.</summary>
+        public string Obtener_Estado(long _lng_id)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    return obj_Selsaro_Entities.Database.SqlQuery<string>("SELECT estado FROM COM_Vencimientos WHERE id=@id", new SqlParameter("@id", _lng_id)).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Estado", true);
+            }
+        }
+
+        /// <summary>Vencimientos (no borrados) de los ids; _bol_Cargar_Relaciones carga también su tesorería.</summary>
+        public List<COM_Vencimientos> Obtener_ModeloListado_Por_Ids(List<long> _lst_ids, bool _bol_Cargar_Relaciones)
+        {
+            if (_lst_ids == null || _lst_ids.Count == 0) return new List<COM_Vencimientos>();
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
+                    if (_bol_Cargar_Relaciones) qry = qry.Include(m => m.MAE_Tesorerias);
+                    return qry.Where(m => _lst_ids.Contains(m.id) && m.fechaBorrado == null).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_ModeloListado_Por_Ids", true);
+            }
+        }
+
+        /// <summary>Vencimientos (no borrados) de una factura, por fecha; _bol_Cargar_Relaciones carga también su tesorería.</summary>
+        public static List<COM_Vencimientos> Obtener_ModeloListado_Por_IdFacturaCabecera(long _lng_idFacturaCabecera, bool _bol_Cargar_Relaciones)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
+                    if (_bol_Cargar_Relaciones) qry = qry.Include(m => m.MAE_Tesorerias);
+                    return qry.Where(m => m.idFacturaCabecera == _lng_idFacturaCabecera && m.fechaBorrado == null).OrderBy(m => m.fechaVencimiento).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_ModeloListado_Por_IdFacturaCabecera", true);
+            }
+        }
+
+        /// <summary>Importe, pagos y devoluciones de cada vencimiento (no borrado) de la factura.</summary>
+        public List<AUX_Vencimientos_Importes_Modelo> Obtener_ImportesTotales_Por_FacturaCabecera(long _lng_idFacturaCabecera)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    string str_SQL = " SELECT IdVencimento = COM_Vencimientos.id, Importe = COM_Vencimientos.importe," +
+                        " Importe_Pagos = (SELECT SUM(COM_Pagos.importe) FROM COM_Pagos WHERE COM_Pagos.idVencimiento = COM_Vencimientos.id AND COM_Pagos.fechaBorrado IS NULL)," +
+                        " Importe_Devoluciones = (SELECT SUM(COM_DevolucionesPagos.importe) FROM COM_DevolucionesPagos INNER JOIN COM_Pagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago" +
+                        " WHERE COM_Pagos.idVencimiento = COM_Vencimientos.id AND COM_Pagos.fechaBorrado IS NULL AND COM_DevolucionesPagos.fechaBorrado IS NULL)" +
+                        " FROM COM_Vencimientos WHERE COM_Vencimientos.idFacturaCabecera=@idFacturaCabecera AND COM_Vencimientos.fechaBorrado IS NULL ORDER BY COM_Vencimientos.fechaVencimiento";
+                    return obj_Selsaro_Entities.Database.SqlQuery<AUX_Vencimientos_Importes_Modelo>(str_SQL, new SqlParameter("@idFacturaCabecera", _lng_idFacturaCabecera)).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_ImportesTotales_Por_FacturaCabecera", true);
+            }
+        }
+
+        /// <summary>Vencimientos para los procesos: los de la bolsa del usuario o los de los ids.</summary>
+        public List<INTERNO_AUX_Procesos_Modelo> Obtener_Procesos_LISTADO(List<long> _lst_id, bool _bol_Bolsa)
+        {
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    string str_SQL = " SELECT Id=COM_Vencimientos.id, IdEmpresa=COM_FacturasCabecera.idEmpresa, Estado=COM_Vencimientos.estado, Codigo_Long=COM_Vencimientos.codigo," +
+                        " Fecha=COM_Vencimientos.fechaVencimiento, Total_Consulta=COM_Vencimientos.importe" +
+                        " FROM COM_Vencimientos INNER JOIN COM_FacturasCabecera ON COM_Vencimientos.idFacturaCabecera=COM_FacturasCabecera.id";
+                    List<SqlParameter> lst_Parametros = new List<SqlParameter>();
+                    if (_bol_Bolsa)
+                    {
+                        str_SQL += " INNER JOIN COM_Vencimientos_Bolsa ON COM_Vencimientos_Bolsa.idVencimiento=COM_Vencimientos.id WHERE COM_Vencimientos_Bolsa.idUsuario=@idUsuario AND COM_Vencimientos.fechaBorrado IS NULL";
+                        lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+                    }
+                    else if (_lst_id != null && _lst_id.Count > 0)
+                    {
+                        str_SQL += " WHERE COM_Vencimientos.id IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_id) + ") AND COM_Vencimientos.fechaBorrado IS NULL";
+                    }
+                    else
+                    {
+                        return new List<INTERNO_AUX_Procesos_Modelo>();
+                    }
+                    return obj_Selsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(str_SQL, lst_Parametros.ToArray()).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Procesos_LISTADO", true);
+            }
+        }
+        #endregion
+
+        #region Grabar / Borrar
+        /// <summary>Da de alta (id menor que 1) o modifica el vencimiento y anota el cambio en la trazabilidad.</summary>
+        public override INTERNO_ValorDevuelto_Modelo Grabar(object _mdl_obj)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo { TodoCorrecto = true };
+            COM_Vencimientos mdl_Vencimiento = (COM_Vencimientos)_mdl_obj;
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    COM_Vencimientos mdl_Anterior = mdl_Vencimiento.id > 0 ? Obtener_Modelo_Por_Id(mdl_Vencimiento.id, false) : null;
+                    Func<SqlParameter[]> fnc_Parametros = () => new[]
+                    {
+                        new SqlParameter("@id", mdl_Vencimiento.id),
+                        new SqlParameter("@codigo", mdl_Vencimiento.codigo),
+                        new SqlParameter("@observaciones", (object)mdl_Vencimiento.observaciones ?? DBNull.Value),
+                        new SqlParameter("@idFacturaCabecera", mdl_Vencimiento.idFacturaCabecera),
+                        new SqlParameter("@importe", mdl_Vencimiento.importe),
+                        new SqlParameter("@fechaVencimiento", mdl_Vencimiento.fechaVencimiento),
+                        new SqlParameter("@idTesoreria", (object)mdl_Vencimiento.idTesoreria ?? DBNull.Value),
+                        new SqlParameter("@estado", (object)mdl_Vencimiento.estado ?? Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO)
+                    };
+                    if (mdl_Anterior == null)
+                    {
+                        mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Insertar;
+                        mdl_Vencimiento.id = obj_Selsaro_Entities.Database.SqlQuery<long>(
+                            "INSERT INTO COM_Vencimientos (codigo,observaciones,idFacturaCabecera,importe,fechaVencimiento,idTesoreria,estado) OUTPUT INSERTED.id " +
+                            "VALUES (@codigo,@observaciones,@idFacturaCabecera,@importe,@fechaVencimiento,@idTesoreria,@estado)", fnc_Parametros()).Single();
+                    }
+                    else
+                    {
+                        mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Modificar;
+                        obj_Selsaro_Entities.Database.ExecuteSqlCommand(
+                            "UPDATE COM_Vencimientos SET codigo=@codigo, observaciones=@observaciones, idFacturaCabecera=@idFacturaCabecera, importe=@importe, " +
+                            "fechaVencimiento=@fechaVencimiento, idTesoreria=@idTesoreria, estado=@estado WHERE id=@id", fnc_Parametros());
+                    }
+                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(COM_Vencimientos), mdl_Anterior, mdl_Vencimiento, mdl_ValorDevuelto.TipoAccion, obj_Selsaro_Entities);
+                    mdl_ValorDevuelto.Id = mdl_Vencimiento.id;
+                    mdl_ValorDevuelto.Objeto = mdl_Vencimiento;
+                }
+            }
+            catch (Exception ex)
+            {
+                mdl_ValorDevuelto.TodoCorrecto = false;
+                mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+                Control_Errores.Errores_Log("", ex, "COM_Vencimientos_Datos/Grabar");
+            }
+            return mdl_ValorDevuelto;
+        }
+
+        /// <summary>
+        /// Borrado lógico (fechaBorrado) del vencimiento y de su línea en las bolsas; no se borra si tiene pagos (no borrados).
+        /// </summary>
+        public override INTERNO_ValorDevuelto_Modelo Borrar(long _lng_id)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo { TodoCorrecto = true, Id = _lng_id, TipoAccion = Enumerados.G_ENUM_TIPOACCION.Borrar };
+            try
+            {
+                using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
+                {
+                    int int_Pagos = obj_Selsaro_Entities.Database.SqlQuery<int>("SELECT COUNT(*) FROM COM_Pagos WHERE idVencimiento=@id AND fechaBorrado IS NULL", new SqlParameter("@id", _lng_id)).Single();
+                    if (int_Pagos > 0)
+                    {
+                        mdl_ValorDevuelto.TodoCorrecto = false;
+                        mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_NOSEPUEDEBORRAR_DATOSRELACIONADOS(Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_PAGO)?.descripcion_Plural);
+                        return mdl_ValorDevuelto;
+                    }
+                    COM_Vencimientos mdl_Anterior = Obtener_Modelo_Por_Id(_lng_id, false);
+                    obj_Selsaro_Entities.Database.ExecuteSqlCommand("UPDATE COM_Vencimientos SET fechaBorrado=@fecha WHERE id=@id; DELETE FROM COM_Vencimientos_Bolsa WHERE idVencimiento=@id",
+                        new SqlParameter("@fecha", DateTime.Now), new SqlParameter("@id", _lng_id));
+                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(COM_Vencimientos), mdl_Anterior, null, Enumerados.G_ENUM_TIPOACCION.Borrar, obj_Selsaro_Entities);
+                }
+            }
+            catch (Exception ex)
+            {
+                mdl_ValorDevuelto.TodoCorrecto = false;
+                mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_BORRARDATOSPANTALLA();
+                Control_Errores.Errores_Log("", ex, "COM_Vencimientos_Datos/Borrar");
+            }
+            return mdl_ValorDevuelto;
+        }
+
+        public override INTERNO_ValorDevuelto_Modelo Borrar(object _mdl_obj)
+        {
+            return Borrar(((COM_Vencimientos)_mdl_obj).id);
+        }
+        #endregion
+    }
+}
