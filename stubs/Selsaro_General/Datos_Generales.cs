@@ -113,16 +113,7 @@ namespace Selsaro_General
         /// <summary>Detalle de la opción (PRV_OpcionesDetalle) con la librería que la sirve (PRV_Opciones.libreria).</summary>
         public static INTERNO_OpcionesDetalle_Modelo PRV_Opciones_Buscar_Detalles(string _str_Opcion)
         {
-            using (Selsaro_Entities dbc = Nueva_Conexion())
-            {
-                return dbc.Database.SqlQuery<INTERNO_OpcionesDetalle_Modelo>(
-                    "SELECT g_int_ID_INTERNO_GENERICO=0, opcion=PRV_Opciones.opcion, nombreLibreria=PRV_Opciones.libreria, " +
-                    "descripcion_TituloListado=PRV_OpcionesDetalle.descripcion_TituloListado, descripcion_TituloMantenimiento=PRV_OpcionesDetalle.descripcion_TituloMantenimiento, " +
-                    "descripcion_Plural=PRV_OpcionesDetalle.descripcion_Plural, descripcion_Singular=PRV_OpcionesDetalle.descripcion_Singular, " +
-                    "camposMostrar_TituloMantenimiento=PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento " +
-                    "FROM PRV_Opciones LEFT JOIN PRV_OpcionesDetalle ON PRV_OpcionesDetalle.opcion=PRV_Opciones.opcion WHERE PRV_Opciones.opcion=@opcion",
-                    new SqlParameter("@opcion", _str_Opcion)).FirstOrDefault();
-            }
+            return Consultas_Opciones.Buscar_Detalles(_str_Opcion);
         }
         #endregion
 

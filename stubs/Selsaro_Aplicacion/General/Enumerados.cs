@@ -16,7 +16,9 @@ namespace Selsaro_Aplicacion.General
             IDPROVEEDOR,
             proveedor_id,
             ENUM_ARBOLSECUNDARIO_IDENTIFICADORES_PROVEEDOR,
-            idProveedor
+            idProveedor,
+            IDENTIFICADORPROVEEDOR,
+            PROVEEDOR
         }
         public enum G_ENUM_BOTONESPERMISOS
         {
@@ -175,7 +177,14 @@ namespace Selsaro_Aplicacion.General
             Listado,
             ALTA,
             VISUALIZACION,
-            BAJA
+            BAJA,
+            AÑADIR,
+            Consulta,
+            ELIMINAR,
+            Eliminar,
+            MODIFICACION,
+            Nuevo,
+            VALIDACION
         }
         public enum G_ENUM_PERMISOSACCIONES
         {
@@ -681,7 +690,53 @@ namespace Selsaro_Aplicacion.General
             Fechas,
             Entero_Largo,
             Rellenar,
-            Condicion
+            Condicion,
+            BOLSA,
+            CampoCompletoSql,
+            ENTERORELACIONADA,
+            G_ENUM_TIPODATO_BIGINT,
+            G_ENUM_TIPODATO_DECIMALIN,
+            G_ENUM_TIPODATO_FECHA,
+            G_ENUM_TIPODATO_OPCIONES,
+            G_ENUM_TIPODATO_TEXTO,
+            G_ENUM_TIPODATO_VINCULADA,
+            G_STR_BIT,
+            G_STR_FECHA,
+            G_STR_INT,
+            G_STR_LISTADO_FILTROS,
+            G_STR_LISTADO_OPCIONES,
+            G_STR_MONEDA,
+            G_STR_NVARCHAR,
+            IS_COMBO,
+            IS_DATETIME,
+            IS_DECIMAL,
+            IS_DOUBLE,
+            IS_DOUBLEDESCRIPCION,
+            IS_STRING,
+            LISTADOVERTICAL,
+            LISTADO_OPCIONES,
+            LLAMADA_DESDE_PROGRAMA,
+            LetraSiNo,
+            LetraSql,
+            MANTENIMIENTO_RELACIONADO,
+            NUMERODECIMAL2,
+            RELACIONADO,
+            Relacion,
+            TEXTOCOMBOBOX,
+            VALORRELACIONADO,
+            VARCHAR,
+            b,
+            booleano,
+            cadena,
+            d,
+            dinero,
+            l,
+            lista,
+            o,
+            r,
+            relacionada,
+            s,
+            v
         }
         public enum G_ENUM_TIPOSELECCION_LISTADO
         {
@@ -699,7 +754,20 @@ namespace Selsaro_Aplicacion.General
             MENU,
             MULTIPLE_1,
             NINGUNO,
-            SelectionRequerido
+            SelectionRequerido,
+            DESPLEGABLE_BOTON,
+            FICHASUNAOMULTIPLE,
+            INDEPENDIENTE,
+            LIBRE,
+            Listado,
+            Ninguno,
+            SIN_ACCION,
+            TODOS,
+            TODOS_REGISTROS_FILTRADOS,
+            Todos,
+            UNICO,
+            UNO_O_MAS,
+            Uno
         }
         public enum G_ENUM_TIPOSFILTROS
         {

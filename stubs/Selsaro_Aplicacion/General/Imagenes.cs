@@ -264,7 +264,9 @@ namespace Selsaro_Aplicacion.General
             G_AbrirCentroInformacion,
             DELETE,
             SAVE,
-            Flecha_Izquierda_Corta_16
+            Flecha_Izquierda_Corta_16,
+            _095_COMERCIAL__CONVERTIR_CARRO,
+            _017_GENERICOS__COPIOS
         }
     }
 }

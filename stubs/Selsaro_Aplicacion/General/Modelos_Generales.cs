@@ -111,6 +111,8 @@ namespace Selsaro_Aplicacion.General
     {
         public string Descripcion { get; set; }
         public Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES Identificador { get; set; }
+        /// <summary>Campo de la fila del listado que enlaza con la pantalla de la entrada.</summary>
+        public string CampoConexion { get; set; }
         public INTERNO_ArbolSecundarioSeleccion_Modelo() { }
         public INTERNO_ArbolSecundarioSeleccion_Modelo(string _str_Descripcion, Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES _enm_Identificador)
         {

@@ -6,11 +6,12 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Windows.Forms;
 using Selsaro_General;
+using CalraVo._0_Modelos;
 
 namespace CalraVo._3_Vistas.Listados
 {
     /// <summary>
-    /// Listing of supplier payments built over COM_Factura: it declares the columns, the supplier
+    /// Listing of supplier payments built over INTERNO_COM_Pagos_Listado_Modelo: it declares the columns, the supplier
     /// tree filters, the default sort and the process and bag buttons for the generic listing host.
     /// </summary>
     public class ABS_Listado_COM_Pagos : ABS_Listado
@@ -37,9 +38,9 @@ namespace CalraVo._3_Vistas.Listados
             // level is connected for this listing.
             Dictionary<G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES, string> Dictionary_ConexionCabecera = new Dictionary<G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES, string>();
             // The supplier tree filters join on the header's supplier key, so this column name
-            // must match a real field of COM_Factura; nameof keeps it checked at compile time when
+            // must match a real field of INTERNO_COM_Pagos_Listado_Modelo; nameof keeps it checked at compile time when
             // the property is renamed.
-            Dictionary_ConexionCabecera.Add(G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDOR, nameof(COM_Factura.idProveedor));
+            Dictionary_ConexionCabecera.Add(G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDOR, nameof(INTERNO_COM_Pagos_Listado_Modelo.idProveedor));
 
             // The three supplier tree sets are concatenated in this order: general, portfolio,
             // then accounting, and that order is the order handed to the filler below.
@@ -61,35 +62,35 @@ namespace CalraVo._3_Vistas.Listados
             // Dictionary keys must be unique: Add throws on a repeated key, so each column key
             // here can appear only once, and a second column bound to the same field needs its own
             // literal key as "Tesoreria" or "Vencimiento" do.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.id), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.id), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                 //Identificador, Texto a mostrar
-                true, nameof(COM_Factura.id), nameof(COM_Factura.id),
+                true, nameof(INTERNO_COM_Pagos_Listado_Modelo.id), nameof(INTERNO_COM_Pagos_Listado_Modelo.id),
                 //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                 G_ENUM_TIPOSDATOS.NUMERICO, true, 0, false, false, true, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.Bolsa), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.Bolsa), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
               //Identificador, Texto a mostrar
-              false, nameof(COM_Factura.Bolsa), nameof(COM_Factura.Bolsa),
+              false, nameof(INTERNO_COM_Pagos_Listado_Modelo.Bolsa), nameof(INTERNO_COM_Pagos_Listado_Modelo.Bolsa),
               //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
               G_ENUM_TIPOSDATOS.BOLSA, false, 60, true, false, true, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.codigo), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.codigo), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.codigo), "Código ",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.codigo), "Código ",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.NUMERICO, false, 100, true, true, true, false, "", null));
         
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.fecha), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.fecha), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.fecha), "Fecha ",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.fecha), "Fecha ",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.FECHA, false, 100, true, true, true, false, "", null));
 
             INTERNO_Filtro_Relacionadas_Modelo Modelo_GEN_Tesoreria = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idTesoreria), "MAE_Tesorerias",
-                nameof(MAE_Tesoreria.id), nameof(MAE_Tesoreria.codigo), nameof(MAE_Tesoreria.descripcion), nameof(MAE_Tesoreria.fechaBorrado));
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idTesoreria), "MAE_Tesorerias",
+                nameof(MAE_Tesorerias.id), nameof(MAE_Tesorerias.codigo), nameof(MAE_Tesorerias.descripcion), nameof(MAE_Tesorerias.fechaBorrado));
             // The key "Tesoreria" is a plain string rather than a nameof, so renaming a property
-            // of COM_Factura will not update it; the related lookup itself goes through
+            // of INTERNO_COM_Pagos_Listado_Modelo will not update it; the related lookup itself goes through
             // idTesoreria.
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("Tesoreria", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
@@ -97,51 +98,51 @@ namespace CalraVo._3_Vistas.Listados
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_GEN_Tesoreria));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.comision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.comision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.comision), "Comisión",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.comision), "Comisión",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.LLAMADA_DESDE_PROGRAMA, false, 50, true, false, false, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.correo), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.correo), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                 //Identificador, Texto a mostrar
-                false, nameof(COM_Factura.correo), "Correo",
+                false, nameof(INTERNO_COM_Pagos_Listado_Modelo.correo), "Correo",
                 //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                 G_ENUM_TIPOSDATOS.LLAMADA_DESDE_PROGRAMA, false, 50, true, false, false, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.porcentajeComision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.porcentajeComision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                 //Identificador, Texto a mostrar
-                false, nameof(COM_Factura.porcentajeComision), "Porcentaje Comisión",
+                false, nameof(INTERNO_COM_Pagos_Listado_Modelo.porcentajeComision), "Porcentaje Comisión",
                 //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                 G_ENUM_TIPOSDATOS.LLAMADA_DESDE_PROGRAMA, false, 50, true, false, false, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.importeComision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.importeComision), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                 //Identificador, Texto a mostrar
-                false, nameof(COM_Factura.importeComision), "Importe Comisión",
+                false, nameof(INTERNO_COM_Pagos_Listado_Modelo.importeComision), "Importe Comisión",
                 //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                 G_ENUM_TIPOSDATOS.LLAMADA_DESDE_PROGRAMA, false, 50, true, false, false, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.observaciones), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.observaciones), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.observaciones), "Observaciones",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.observaciones), "Observaciones",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.VARCHAR, false, 150, true, false, false, false, "", null));
             
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.fechaVencimientoTalon), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.fechaVencimientoTalon), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.fechaVencimientoTalon), "Fecha Vto. Talón",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.fechaVencimientoTalon), "Fecha Vto. Talón",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.FECHA, false, 100, true, false, false, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.confirmado), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.confirmado), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.confirmado), "Confirmado",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.confirmado), "Confirmado",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.FECHA, false, 100, true, false, false, false, "", null));
             
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.efecto), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.efecto), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
              //Identificador, Texto a mostrar
-             false, nameof(COM_Factura.efecto), "Efecto",
+             false, nameof(INTERNO_COM_Pagos_Listado_Modelo.efecto), "Efecto",
              //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
              G_ENUM_TIPOSDATOS.BOLSA, false, 100, true, false, false, false, "", null));
 
@@ -159,51 +160,51 @@ namespace CalraVo._3_Vistas.Listados
 
             // The options model is passed in the slot after the false flag, while related columns
             // pass null there and their lookup model one slot further on.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.Estado_Texto), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.Estado_Texto), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(COM_Factura.Estado_Texto), "Estado",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.Estado_Texto), "Estado",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.OPCIONES, false, 100, true, false, false, false, "", null, false, Modelo_Estado));
 
             //Elementos visibles
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.FacturaCabecera_NumeroFactura), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_NumeroFactura), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                //Identificador, Texto a mostrar
-               false, nameof(COM_Factura.FacturaCabecera_NumeroFactura), "Nº Documento",
+               false, nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_NumeroFactura), "Nº Documento",
                //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                G_ENUM_TIPOSDATOS.VARCHAR, false, 120, true, true, true, false, "", null));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.FacturaCabecera_Fecha), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Fecha), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(COM_Factura.FacturaCabecera_Fecha), "Fecha Generación",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Fecha), "Fecha Generación",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.FECHA, false, 120, true, true, true, false, "", null));
 
             INTERNO_Filtro_Relacionadas_Modelo Modelo_GEN_Empresa = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idEmpresa), "GEN_Empresas",
-                nameof(GEN_Empresa.id), nameof(GEN_Empresa.codigo), nameof(GEN_Empresa.descripcion), nameof(GEN_Empresa.fechaBorrado));
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idEmpresa), "GEN_Empresas",
+                nameof(GEN_Empresas.id), nameof(GEN_Empresas.codigo), nameof(GEN_Empresas.descripcion), nameof(GEN_Empresas.fechaBorrado));
             // Company, supplier, maturity, analytic key and entry template columns all use the
             // same lookup pattern: foreign key on the header, target table, then id, code,
             // description and deletion date fields of that table.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.FacturaCabecera_Empresa), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Empresa), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(COM_Factura.FacturaCabecera_Empresa), "Empresa",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Empresa), "Empresa",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_GEN_Empresa));
 
             // The supplier lookup uses razonSocial as its description field instead of
             // descripcion.
             INTERNO_Filtro_Relacionadas_Modelo Modelo_MAE_Proveedor = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idProveedor), "MAE_Proveedores",
-                nameof(MAE_Proveedor.id), nameof(MAE_Proveedor.codigo), nameof(MAE_Proveedor.razonSocial), nameof(MAE_Proveedor.fechaBorrado));
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.FacturaCabecera_Proveedor), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idProveedor), "MAE_Proveedores",
+                nameof(MAE_Proveedores.id), nameof(MAE_Proveedores.codigo), nameof(MAE_Proveedores.razonSocial), nameof(MAE_Proveedores.fechaBorrado));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Proveedor), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(COM_Factura.FacturaCabecera_Proveedor), "Proveedor",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Proveedor), "Proveedor",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_MAE_Proveedor));
 
             INTERNO_Filtro_Relacionadas_Modelo Modelo_COM_Vencimiento = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idVencimiento), "COM_Vencimientos",
-                nameof(COM_Vencimiento.id), nameof(COM_Vencimiento.codigo), nameof(COM_Vencimiento.observaciones), nameof(COM_Vencimiento.fechaBorrado));
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idVencimiento), "COM_Vencimientos",
+                nameof(COM_Vencimientos.id), nameof(COM_Vencimientos.codigo), nameof(COM_Vencimientos.observaciones), nameof(COM_Vencimientos.fechaBorrado));
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("Vencimiento", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
             false, "Vencimiento", "Vencimiento",
@@ -211,8 +212,8 @@ namespace CalraVo._3_Vistas.Listados
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_COM_Vencimiento));
 
             INTERNO_Filtro_Relacionadas_Modelo Modelo_CTA_ClaveAnalitica = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idClaveAnalitica), "CTA_ClavesAnaliticas",
-                nameof(CTA_ClaveAnalitica.id), nameof(CTA_ClaveAnalitica.codigo), nameof(CTA_ClaveAnalitica.descripcion), nameof(CTA_ClaveAnalitica.fechaBorrado));
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idClaveAnalitica), "CTA_ClavesAnaliticas",
+                nameof(CTA_ClavesAnaliticas.id), nameof(CTA_ClavesAnaliticas.codigo), nameof(CTA_ClavesAnaliticas.descripcion), nameof(CTA_ClavesAnaliticas.fechaBorrado));
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
             false, "ClaveAnalitica", "Clave Analítica",
@@ -220,20 +221,20 @@ namespace CalraVo._3_Vistas.Listados
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_CTA_ClaveAnalitica));
 
             INTERNO_Filtro_Relacionadas_Modelo Modelo_CTA_PredefinidoCabecera = new INTERNO_Filtro_Relacionadas_Modelo(
-                nameof(COM_Factura.idPredefinidoCabecera_Pago), "CTA_PredefinidosCabeceras",
-                nameof(CTA_PredefinidoCabecera.id), nameof(CTA_PredefinidoCabecera.codigo), nameof(CTA_PredefinidoCabecera.descripcion), nameof(CTA_PredefinidoCabecera.fechaBorrado));
+                nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), "CTA_PredefinidosCabeceras",
+                nameof(CTA_PredefinidosCabeceras.id), nameof(CTA_PredefinidosCabeceras.codigo), nameof(CTA_PredefinidosCabeceras.descripcion), nameof(CTA_PredefinidosCabeceras.fechaBorrado));
             // This column is keyed by the foreign key name itself instead of a display name,
             // unlike the other related columns, so any saved configuration or code that looks it
             // up uses idPredefinidoCabecera_Pago.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.idPredefinidoCabecera_Pago), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(COM_Factura.idPredefinidoCabecera_Pago), "Asiento Predefinido (Cobro)",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), "Asiento Predefinido (Cobro)",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_CTA_PredefinidoCabecera));
 
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(COM_Factura.importe), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.importe), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
                 //Identificador, Texto a mostrar
-                false, nameof(COM_Factura.importe), "Importe",
+                false, nameof(INTERNO_COM_Pagos_Listado_Modelo.importe), "Importe",
                 //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
                 G_ENUM_TIPOSDATOS.LLAMADA_DESDE_PROGRAMA, false, 50, true, true, true, false, "", null));
 
@@ -241,9 +242,9 @@ namespace CalraVo._3_Vistas.Listados
             // values must be assigned before Rellenar_Columnas runs; the constructor keeps that
             // order and would otherwise dereference null here.
             INTERNO_Filtro_Relacionadas_Modelo Modelo_GEN_Ejercicio = new INTERNO_Filtro_Relacionadas_Modelo(
-               nameof(COM_Factura.idEjercicio), nameof(GEN_EjerciciosActivos_Empresa),
-               nameof(GEN_Ejercicio.id), nameof(GEN_Ejercicio.anioControl), nameof(GEN_Ejercicio.descripcion), nameof(GEN_Ejercicio.fechaBorrado), "", "", "",
-               "", "", nameof(GEN_Ejercicio.idEmpresa), g_mdl_INTERNO_ValoresGenerales_Modelo.lng_idEmpresa, nameof(GEN_Ejercicio.anioControl), 1);
+               nameof(INTERNO_COM_Pagos_Listado_Modelo.idEjercicio), nameof(GEN_EjerciciosActivos_Empresa),
+               nameof(GEN_EjerciciosActivos_Empresa.id), nameof(GEN_EjerciciosActivos_Empresa.anioControl), nameof(GEN_EjerciciosActivos_Empresa.descripcion), nameof(GEN_EjerciciosActivos_Empresa.fechaBorrado), "", "", "",
+               "", "", nameof(GEN_EjerciciosActivos_Empresa.idEmpresa), g_mdl_INTERNO_ValoresGenerales_Modelo.lng_idEmpresa, nameof(GEN_EjerciciosActivos_Empresa.anioControl), 1);
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("Ejercicio", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
             false, "Ejercicio", "Ejercicio",
@@ -281,7 +282,7 @@ namespace CalraVo._3_Vistas.Listados
         /// </summary>
         public override string ORDENACION_NOMBRECOLUMNA_PORDEFECTO()
         {
-            return nameof(COM_Factura.FacturaCabecera_Fecha);
+            return nameof(INTERNO_COM_Pagos_Listado_Modelo.FacturaCabecera_Fecha);
         }
 
         public override string ORDENACION_TIPO_PORDEFECTO()

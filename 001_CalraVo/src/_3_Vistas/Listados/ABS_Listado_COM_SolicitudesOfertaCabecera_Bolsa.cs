@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using static Selsaro_Aplicacion.General.Enumerados;
 using static Selsaro_Aplicacion.General.Variables;
-using static Selsaro_General.Utilidades;
 
 namespace CalraVo._3_Vistas.Listados
 {
