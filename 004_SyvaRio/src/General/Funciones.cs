@@ -257,7 +257,7 @@ namespace SyvaRio.General
 
         #endregion Control Estado Actualizador
 
-        public static string FormatBytes(long _lng_bytes, int _int_decimalPlaces, bool _bol_showByteType)
+        public static string FormatBytes(long _lng_bytes, int _int_decimalPlaces = 1, bool _bol_showByteType = true)
         {
             double newBytes = _lng_bytes;
             string formatString = "{0";

@@ -638,10 +638,7 @@ namespace SyvaRio.Vistas
         /// <returns></returns>
         private String Rtf_Fuentes()
         {
-            return @"{\fonttbl
-                       {\f0\fnil\fcharset0 Tahoma;}
-                       {\f1\fnil\fcharset0 Courier New; } 
-                    }";
+            return @"{\fonttbl{\f0\fnil\fcharset0 Tahoma;}{\f1\fnil\fcharset0 Courier New;}}";
         }
 
         /// <summary>
@@ -650,10 +647,7 @@ namespace SyvaRio.Vistas
         /// <returns></returns>
         private String Rtf_FuentesColor()
         {
-            return @"{\colortbl \red0\green0\blue0;
-                                \red0\green106\blue0;
-                                \red33\green115\blue237;
-                                \red203\green1\blue1;}";
+            return @"{\colortbl \red0\green0\blue0;\red0\green106\blue0;\red33\green115\blue237;\red203\green1\blue1;}";
         }
 
         /// <summary>
