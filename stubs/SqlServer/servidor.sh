@@ -12,7 +12,7 @@ export SQLSERVER_STANDIN_PORT=${SQLSERVER_STANDIN_PORT:-14330}
 export SQLSERVER_STANDIN_PGPORT=${SQLSERVER_STANDIN_PGPORT:-54329}
 run=${SQLSERVER_STANDIN_RUN:-$raiz/run/sqlserver}
 export SQLSERVER_STANDIN_RUN=$run
-datos=$run/pgdata
+pgdir=$run/pg
 pgbin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
 [ -n "$pgbin" ] || { echo "PostgreSQL is not installed (apt-get install postgresql)" >&2; exit 1; }
 
@@ -20,16 +20,27 @@ pgbin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
 como() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 responde() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
+# PostgreSQL's folder (data, socket, log) must belong to the user postgres when run as root; where that
+# user cannot reach the repository (e.g. a clone under /root) it goes to /tmp.
+carpeta_pg() {
+  mkdir -p "$pgdir"
+  if [ "$(id -u)" = 0 ]; then
+    chown postgres "$pgdir"
+    if ! runuser -u postgres -- test -w "$pgdir"; then
+      pgdir=/tmp/sqlserver-standin-$SQLSERVER_STANDIN_PGPORT
+      mkdir -p "$pgdir" && chown postgres "$pgdir"
+    fi
+  fi
+  datos=$pgdir/data
+}
+
 pg_start() {
-  mkdir -p "$run"
-  if [ "$(id -u)" = 0 ]; then chown postgres "$run"; fi
+  responde "$SQLSERVER_STANDIN_PGPORT" && return 0
   if [ ! -f "$datos/PG_VERSION" ]; then
-    como "$pgbin/initdb" -D "$datos" -U postgres --auth=trust -E UTF8 --no-locale >"$run/initdb.log" 2>&1
+    como "$pgbin/initdb" -D "$datos" -U postgres --auth=trust -E UTF8 --no-locale >"$pgdir/initdb.log" 2>&1
   fi
-  if ! como "$pgbin/pg_ctl" -D "$datos" status >/dev/null 2>&1; then
-    como "$pgbin/pg_ctl" -D "$datos" -l "$run/postgresql.log" -w -t 60 \
-      -o "-c listen_addresses=127.0.0.1 -p $SQLSERVER_STANDIN_PGPORT -k $run -c fsync=off" start >/dev/null
-  fi
+  como "$pgbin/pg_ctl" -D "$datos" -l "$pgdir/postgresql.log" -w -t 60 \
+    -o "-c listen_addresses=127.0.0.1 -p $SQLSERVER_STANDIN_PGPORT -k $pgdir -c fsync=off" start >/dev/null
 }
 
 standin_start() {
@@ -46,6 +57,8 @@ standin_start() {
   return 1
 }
 
+mkdir -p "$run"
+carpeta_pg
 case "${1:-}" in
   start)
     pg_start
