@@ -142,6 +142,7 @@ sealed class Sesion
             r.SkipAllHeaders();
             if (lote) texto = r.Utf16((m.Data.Length - r.Pos) / 2);
             else texto = LeerRpc(r);
+            variablesPeticion = new(variables, StringComparer.OrdinalIgnoreCase);
         }
         catch (Exception e)
         {
@@ -152,7 +153,15 @@ sealed class Sesion
         }
         try
         {
-            EjecutarTexto(texto);
+            try { EjecutarTexto(texto); }
+            catch (NpgsqlException e) when (Roto(e) && !enTransaccion && w.M.Length == 0)
+            {
+                // PostgreSQL dropped this session's connection (DROP DATABASE ... WITH (FORCE), a restart): open it again once.
+                try { pg.Dispose(); } catch { }
+                pg = Abrir(BaseDatosPg(baseDatos));
+                variables = new(variablesPeticion, StringComparer.OrdinalIgnoreCase);
+                EjecutarTexto(texto);
+            }
             if (rpc) { w.ReturnStatus(0); w.Done(0, 0, 0, 0xFE); }
             else w.Done(0, 0, 0);
         }
@@ -172,6 +181,10 @@ sealed class Sesion
         }
         tds.Write(0x04, w.ToArray());
     }
+
+    Dictionary<string, object> variablesPeticion = new();
+
+    static bool Roto(NpgsqlException e) => e is not PostgresException || ((PostgresException)e).SqlState is "57P01" or "57P02" or "57P03";
 
     /// <summary>An RPC to sp_executesql: returns the statement; the parameters go to the variables.</summary>
     string LeerRpc(TdsReader r)
