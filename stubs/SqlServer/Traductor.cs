@@ -278,6 +278,9 @@ sealed class Traductor
             case "count_big": return "count(" + args + ")" + over;
             case "sum": return "ss_sum(" + args + ")" + over;
             case "isnull": return "coalesce(" + args + ")";
+            case "replace":
+                // the tables' texts have a collation without case, which PostgreSQL does not search in
+                return "replace(CAST(" + T(p[0]) + " AS text) COLLATE \"default\", " + Lista(p.Skip(1)) + ")";
             case "newid": return "gen_random_uuid()";
             case "scope_identity": return "lastval()";
             case "db_name": return "current_database()";
