@@ -170,7 +170,7 @@ sealed class Sesion
             var (numero, mensaje) = e switch
             {
                 ErrorSql es => (es.Numero, es.Message),
-                PostgresException pe => (50000, pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "")),
+                PostgresException pe => (NumeroSqlServer(pe.SqlState), pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "")),
                 NotSupportedException ns => (50001, "no soportado por el sustituto de SQL Server: " + ns.Message),
                 _ => (50002, e.GetType().Name + ": " + e.Message),
             };
@@ -183,6 +183,24 @@ sealed class Sesion
     }
 
     Dictionary<string, object> variablesPeticion = new();
+
+    /// <summary>SQL Server's number for PostgreSQL's error class (the message stays PostgreSQL's).</summary>
+    static int NumeroSqlServer(string estado) => estado switch
+    {
+        "23503" => 547,    // foreign key
+        "23505" => 2627,   // unique / primary key
+        "23502" => 515,    // NULL into NOT NULL
+        "22001" => 8152,   // string would be truncated
+        "22012" => 8134,   // divide by zero
+        "22003" => 8115,   // arithmetic overflow
+        "22P02" or "22007" or "22008" => 245, // conversion failed
+        "42P01" => 208,    // invalid object name
+        "42703" => 207,    // invalid column name
+        "42601" => 102,    // incorrect syntax
+        "42883" => 402,    // data types incompatible in the operator
+        "40P01" => 1205,   // deadlock victim
+        _ => 50000,
+    };
 
     static bool Roto(NpgsqlException e) => e is not PostgresException || ((PostgresException)e).SqlState is "57P01" or "57P02" or "57P03";
 
