@@ -143,6 +143,8 @@ sealed class Traductor
             case GlobalVariableExpression g: return global(g.Name);
             case SchemaObjectName n: return Tabla(n);
             case MultiPartIdentifier m: return Columna(m);
+            case ColumnReferenceExpression c when quitarInsertedDeleted && c.ColumnType == ColumnType.Wildcard: return "*";
+            case SelectStarExpression when quitarInsertedDeleted: return "*";
             case NamedTableReference t:
                 return T(t.SchemaObject) + (t.Alias != null ? " AS " + Ident(t.Alias.Value) : "");
             case SelectScalarExpression s:
