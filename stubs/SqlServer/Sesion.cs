@@ -73,12 +73,15 @@ sealed class Sesion
         return n is "" or "master" or "tempdb" or "model" or "msdb" ? "postgres" : n;
     }
 
+    /// <summary>GETDATE() gives this machine's local time, as SQL Server gives its own.</summary>
+    static readonly string ZonaHoraria = TimeZoneInfo.Local.Id is { Length: > 0 } z && z.Contains('/') ? z : "UTC";
+
     public static NpgsqlConnection Abrir(string basePg)
     {
         var b = new NpgsqlConnectionStringBuilder
         {
             Host = "127.0.0.1", Port = Programa.PuertoPg, Username = "postgres", Database = basePg,
-            SearchPath = "public", Timezone = "UTC", Pooling = true, CommandTimeout = 0, Enlist = false, IncludeErrorDetail = true,
+            SearchPath = "public", Timezone = ZonaHoraria, Pooling = true, CommandTimeout = 0, Enlist = false, IncludeErrorDetail = true,
         };
         var c = new NpgsqlConnection(b.ConnectionString);
         c.Open();
@@ -299,7 +302,7 @@ sealed class Sesion
     string Global(string nombre) => nombre.ToLowerInvariant() switch
     {
         "@@rowcount" => filasUltima.ToString(),
-        "@@identity" => "lastval()",
+        "@@identity" => "CAST(lastval() AS numeric(38,0))",
         "@@trancount" => enTransaccion ? "1" : "0",
         "@@version" => "'Microsoft SQL Server 2022 (stand-in on PostgreSQL)'",
         "@@spid" => "pg_backend_pid()",

@@ -284,7 +284,7 @@ sealed class Traductor
                 // the tables' texts have a collation without case, which PostgreSQL does not search in
                 return "replace(CAST(" + T(p[0]) + " AS text) COLLATE \"default\", " + Lista(p.Skip(1)) + ")";
             case "newid": return "gen_random_uuid()";
-            case "scope_identity": return "lastval()";
+            case "scope_identity": return "CAST(lastval() AS numeric(38,0))";
             case "db_name": return "current_database()";
             case "dateadd":
                 return "(CAST(" + T(p[2]) + " AS timestamp) + (" + T(p[1]) + ") * interval '1 " + ParteFecha(p[0]) + "')";
