@@ -138,6 +138,7 @@ sealed class Sesion
         w = new TdsWriter();
         rpc = !lote;
         variables = new(StringComparer.OrdinalIgnoreCase);
+        tiposVariables.Clear();
         string texto;
         try
         {
@@ -344,11 +345,14 @@ sealed class Sesion
             case ReturnStatement: return false;
             case DeclareVariableStatement d:
                 foreach (var v in d.Declarations)
-                    variables[v.VariableName.Value] = v.Value != null ? Escalar(v.Value) : null;
+                {
+                    if (v.DataType != null) tiposVariables[v.VariableName.Value] = NuevoTraductor().Tipo(v.DataType);
+                    variables[v.VariableName.Value] = v.Value != null ? Escalar(v.Value, v.VariableName.Value) : null;
+                }
                 return true;
             case SetVariableStatement sv:
             {
-                object v = Escalar(sv.Expression);
+                object v = Escalar(sv.Expression, sv.Variable.Name);
                 if (sv.AssignmentKind != AssignmentKind.Equals) throw new NotSupportedException("SET @v op= ...");
                 variables[sv.Variable.Name] = v;
                 return true;
@@ -496,10 +500,15 @@ sealed class Sesion
         }
     }
 
-    object Escalar(ScalarExpression e)
+    readonly Dictionary<string, string> tiposVariables = new(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>The value of an expression, of the variable's declared type when one is given.</summary>
+    object Escalar(ScalarExpression e, string variable = null)
     {
         object v = null;
-        Leer("SELECT " + NuevoTraductor().T(e), f => v = f[0]);
+        string x = NuevoTraductor().T(e);
+        if (variable != null && tiposVariables.TryGetValue(variable, out var tipo)) x = "CAST((" + x + ") AS " + tipo + ")";
+        Leer("SELECT " + x, f => v = f[0]);
         return v;
     }
 

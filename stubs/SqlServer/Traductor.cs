@@ -42,7 +42,8 @@ sealed class Traductor
             case null: case DBNull: return "NULL";
             case string s: return "'" + s.Replace("'", "''") + "'";
             case bool b: return b ? "true" : "false";
-            case int or long or short or byte:
+            case long l: return "CAST(" + l.ToString(CultureInfo.InvariantCulture) + " AS bigint)";
+            case int or short or byte:
             {
                 string t = Convert.ToString(v, CultureInfo.InvariantCulture);
                 return t.StartsWith('-') ? "(" + t + ")" : t;
