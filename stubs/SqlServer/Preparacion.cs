@@ -6,7 +6,7 @@ namespace SqlServer;
 
 static class Preparacion
 {
-    const string Version = "ss-5";
+    const string Version = "ss-6";
 
     static readonly string[] Sentencias =
     {
@@ -29,6 +29,16 @@ static class Preparacion
         "CREATE OPERATOR = (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_eq_text, COMMUTATOR = =, NEGATOR = <>)",
         "CREATE OPERATOR <> (LEFTARG = text, RIGHTARG = bigint, FUNCTION = ss_text_ne_int8, COMMUTATOR = <>, NEGATOR = =)",
         "CREATE OPERATOR <> (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_ne_text, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OR REPLACE FUNCTION ss_bool_eq_int8(boolean, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = ($2 <> 0)'",
+        "CREATE OR REPLACE FUNCTION ss_int8_eq_bool(bigint, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT ($1 <> 0) = $2'",
+        "CREATE OR REPLACE FUNCTION ss_bool_ne_int8(boolean, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> ($2 <> 0)'",
+        "CREATE OR REPLACE FUNCTION ss_int8_ne_bool(bigint, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT ($1 <> 0) <> $2'",
+        "CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = bigint, FUNCTION = ss_bool_eq_int8, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR = (LEFTARG = bigint, RIGHTARG = boolean, FUNCTION = ss_int8_eq_bool, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = bigint, FUNCTION = ss_bool_ne_int8, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OPERATOR <> (LEFTARG = bigint, RIGHTARG = boolean, FUNCTION = ss_int8_ne_bool, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OR REPLACE FUNCTION ss_int8_bool(bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> 0'",
+        "CREATE CAST (bigint AS boolean) WITH FUNCTION ss_int8_bool(bigint) AS ASSIGNMENT",
         // 1 and 0 go into bit columns (INSERT ... VALUES (1), SET activo = 0, DEFAULT ((0)))
         "UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype",
         // texts of the tables compare without case (and with accents), as with SQL Server's usual collation
