@@ -91,7 +91,6 @@ sealed class Sesion
 
     bool Login(byte[] d)
     {
-        var r = new TdsReader(d);
         uint tamPaquete = BitConverter.ToUInt32(d, 8);
         string Campo(int pos) { int off = BitConverter.ToUInt16(d, pos); int n = BitConverter.ToUInt16(d, pos + 2); return Encoding.Unicode.GetString(d, off, n * 2); }
         string usuario = Campo(40);
