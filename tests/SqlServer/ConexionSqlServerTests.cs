@@ -92,6 +92,21 @@ namespace Tests.SqlServer
         }
 
         [Fact]
+        public void Ejecutar_Script_ParaEnElPrimerLoteErroneo_LosAnterioresQuedan()
+        {
+            Conectar(G_STR_BASEDATOS);
+            Assert.Throws<Control_Errores>(() => Conexion.Ejecutar_Script(
+                "CREATE TABLE [GEN_Lote1] ([id] bigint IDENTITY(1,1) PRIMARY KEY) SIGUIENTELINEAPARAEJECUCION " +
+                "INSERT INTO [GEN_NoExiste] (id) VALUES (1) SIGUIENTELINEAPARAEJECUCION " +
+                "CREATE TABLE [GEN_Lote3] ([id] bigint IDENTITY(1,1) PRIMARY KEY)"));
+            using (var db = new Selsaro_Entities())
+            {
+                Assert.Equal(1, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'GEN_Lote1'").First());
+                Assert.Equal(0, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'GEN_Lote3'").First());
+            }
+        }
+
+        [Fact]
         public void SqlQuery_AliasIgualExpresion_LeftJoin_DevuelveLosTiposIntactos()
         {
             Conectar(G_STR_BASEDATOS);
