@@ -122,6 +122,7 @@ static class Preparacion
                 {
                     try { using var cmd = new NpgsqlCommand(s, c); cmd.ExecuteNonQuery(); }
                     catch (PostgresException e) when (e.SqlState == "42723" || e.SqlState == "42710" || e.SqlState == "42P07") { }
+                    catch (PostgresException e) { Registro.Escribir("preparación de " + bd + ": " + e.MessageText + " en: " + s); }
                 }
                 using var fin = new NpgsqlCommand("INSERT INTO ss_sys.preparacion VALUES ('" + Version + "')", c);
                 fin.ExecuteNonQuery();
