@@ -13,6 +13,7 @@ namespace Selsaro_Host
         [STAThread]
         static void Main(string[] _arr_Argumentos)
         {
+            MonoTransacciones.Transacciones_Mono.Aplicar();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

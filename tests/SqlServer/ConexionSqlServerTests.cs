@@ -155,21 +155,23 @@ namespace Tests.SqlServer
         }
 
         [Fact]
-        public void TransactionScope_SinComplete_NoDejaNada()
+        public void TransactionScope_ContextoCerradoAntes_ConCompleteQueda_SinCompleteNoQueda()
         {
+            // The product's pattern: the context (and its connection) is closed before the scope ends.
             Conectar(G_STR_BASEDATOS);
+            foreach (bool _bol_Completar in new[] { true, false })
+            {
+                using (TransactionScope scope = new TransactionScope())
+                {
+                    using (var db = new Selsaro_Entities())
+                        db.Database.ExecuteSqlCommand("INSERT INTO GEN_Empresas (codigo, activo) VALUES (@codigo, 1)", new SqlParameter("@codigo", _bol_Completar ? "T1" : "T2"));
+                    if (_bol_Completar) scope.Complete();
+                }
+            }
             using (var db = new Selsaro_Entities())
             {
-                // The connection stays open until the scope ends: Mono's System.Transactions fails when a
-                // connection already back in the pool leaves a scope (stubs/SqlServer/README.md).
-                using (new TransactionScope())
-                {
-                    db.Database.Connection.Open();
-                    db.Database.ExecuteSqlCommand("INSERT INTO GEN_Empresas (codigo, activo) VALUES (@codigo, 1)", new SqlParameter("@codigo", "T1"));
-                    Assert.Equal(1, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM GEN_Empresas WHERE codigo = 'T1'").First());
-                }
-                db.Database.Connection.Close();
-                Assert.Equal(0, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM GEN_Empresas WHERE codigo = 'T1'").First());
+                Assert.Equal(1, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM GEN_Empresas WHERE codigo = 'T1'").First());
+                Assert.Equal(0, db.Database.SqlQuery<int>("SELECT COUNT(*) FROM GEN_Empresas WHERE codigo = 'T2'").First());
             }
         }
 
