@@ -201,13 +201,13 @@ namespace AlleMex._1_Datos
                     ",descripcion = CTA_Mayor.descripcion" +
                     ",idEmpresa = CTA_Mayor.idEmpresa" +
                     // Aqui tengo que poner todos los campos que relaciona se pueden repetir ya que en el Entity estarán los mas concretos a lo que se relacionan
-                    (_lst_CamposConRelacionABuscar.Contains(nameof(BrireRio.CTA_Mayor.Empresa))
+                    (_lst_CamposConRelacionABuscar.Contains(nameof(INTERNO_CTA_Mayor_Listado_Modelo.Empresa))
                     ? ",Empresa_Codigo = GEN_Empresas.codigo,Empresa_Descripcion = GEN_Empresas.descripcion,Empresa_FechaBorrado = GEN_Empresas.fechaBorrado"
                     : ",Empresa_Codigo = '',Empresa_Descripcion= '', Empresa_FechaBorrado = NULL ") +
 
                     // From
                     " FROM CTA_Mayor LEFT JOIN GEN_EjerciciosActivos_Empresa ON CTA_Mayor.idEjercicio_Baja=GEN_EjerciciosActivos_Empresa.id" +
-                    (_lst_CamposConRelacionABuscar.Contains(nameof(BrireRio.CTA_Mayor.Empresa))
+                    (_lst_CamposConRelacionABuscar.Contains(nameof(INTERNO_CTA_Mayor_Listado_Modelo.Empresa))
                     ? " LEFT JOIN GEN_Empresas ON CTA_Mayor.idEmpresa=GEN_Empresas.id"
                     : "") +
 
