@@ -652,7 +652,7 @@ namespace AlleMex._1_Datos
 
                     // The IN list is built from the ids into the SQL text. That is why the query
                     // below runs with no parameters.
-                    string str_ParteWhereInnerJoin = General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_InformesContablesLineaAcumulados", "idInformeContableLinea", G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.EN_AND, _lst_idInformeContableLinea);
+                    string str_ParteWhereInnerJoin = Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_InformesContablesLineaAcumulados", "idInformeContableLinea", G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.EN_AND, _lst_idInformeContableLinea);
 
                     //Construimos la consulta 
                     string str_sql = Obtener_Consulta_Modelo();
@@ -1016,7 +1016,7 @@ namespace AlleMex._1_Datos
 
                     List<SqlParameter> lst_sqlParameters_paraNormasListado = new List<SqlParameter>();
 
-                    string str_Filtro = General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_ids);
+                    string str_Filtro = Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_ids);
 
                     // All ids share one server update stamp and one client deletion date.
                     string str_sql = " UPDATE CTA_InformesContablesLineaAcumulados SET fechaBorrado=@fechaBorrado, fechaActualizacionInterna=getdate()  WHERE id in (" + str_Filtro + ")";
