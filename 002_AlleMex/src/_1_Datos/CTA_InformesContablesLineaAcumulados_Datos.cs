@@ -962,7 +962,7 @@ namespace AlleMex._1_Datos
 
 
                     // The trace records the row as it was before deletion, with no new image.
-                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_InformesContablesLineaAcumulados), null, obj_CTA_InformesContablesLineaAcumulados_Antiguo, General.Enumerados.G_ENUM_TIPOACCION.BO, obj_Selsaro_Entities);
+                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_InformesContablesLineaAcumulados), null, obj_CTA_InformesContablesLineaAcumulados_Antiguo, Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION.BO, obj_Selsaro_Entities);
 
 
                 }
