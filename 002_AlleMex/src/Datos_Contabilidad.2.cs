@@ -37,7 +37,7 @@ namespace AlleMex {
         public static List<object> CTA_Modelo347Cabecera_Obtener_RegistroListado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo, long _lng_id, List<long> _lst_ids) {
             try {
                 CTA_Modelo347Cabecera_Datos obj = new CTA_Modelo347Cabecera_Datos();
-                return obj.Obtener_RegistroListado(_lng_idEmpresaSeleccionada, _lng_idEjercicioActual, _lst_CamposConRelacionABuscar, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo, _lng_id, _lst_ids);
+                return (List<object>)obj.Obtener_RegistroListado(_lng_idEmpresaSeleccionada, _lng_idEjercicioActual, _lst_CamposConRelacionABuscar, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo, _lng_id, _lst_ids);
             }
             catch (Control_Errores exControlErrores) {
                 return null;
@@ -57,7 +57,7 @@ namespace AlleMex {
 
             try {
                 CTA_Modelo347Cabecera_Datos obj = new CTA_Modelo347Cabecera_Datos();
-                mdl = obj.Obtener(_lng_id);
+                mdl = (INTERNO_CTA_Modelo347Cabecera_Modelo)obj.Obtener(_lng_id);
             }
             catch (Control_Errores exControlErrores) {
                 mdl = null;

@@ -19,7 +19,7 @@ namespace AlleMex {
 
             try {
                 CTA_Modelo347Lineas_Datos obj = new CTA_Modelo347Lineas_Datos();
-                mdl = obj.Obtener(_lng_id);
+                mdl = (INTERNO_CTA_Modelo347Lineas_Modelo)obj.Obtener(_lng_id);
             }
             catch (Control_Errores exControlErrores) {
                 mdl = null;

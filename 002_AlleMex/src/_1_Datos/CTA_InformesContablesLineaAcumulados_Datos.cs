@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_General;
+using static Selsaro_Aplicacion.General.Enumerados;
 using AlleMex._0_Modelos;
 
 

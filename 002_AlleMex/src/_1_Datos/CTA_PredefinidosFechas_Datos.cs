@@ -23,6 +23,7 @@ namespace AlleMex._1_Datos
 
         private List<INTERNO_CTA_PredefinidosFechas_Listado_Modelo> g_lst_INTERNO_CTA_PredefinidosFechas_Listado_Modelo = null;
         private INTERNO_CTA_PredefinidosFechas_Listado_Modelo g_mdl_INTERNO_CTA_PredefinidosFechas_Listado_Modelo = null;
+        private CTA_PredefinidosFechas g_mdl_CTA_PredefinidosFechas = null;
 
 
         #endregion
@@ -322,6 +323,84 @@ namespace AlleMex._1_Datos
         #endregion
 
         #endregion
+
+        #region OBTENER
+
+        /// <summary>
+        /// Loads the full record by id (the posting templates read its vector). Like its sister
+        /// classes of amounts and files, this query has no fechaBorrado filter. Returns null when
+        /// the id does not exist.
+        /// </summary>
+        public CTA_PredefinidosFechas Obtener_Modelo_Por_Id(long _lng_id)
+        {
+            try
+            {
+                var _str_Consulta = Obtener_Consulta_Modelo() + " WHERE CTA_PredefinidosFechas.id=@id";
+                object[] _arr_Parametros = new object[]{
+                                                new SqlParameter("@id",_lng_id)};
+                Ejecutar_Consulta_Modelo(_str_Consulta, _arr_Parametros);
+            }
+            catch (Control_Errores)
+            {
+                throw;
+            }
+            catch (Exception e)
+            {
+                string _str_NombreFuncion = "CTA_PredefinidosFechas_Datos/Obtener_Modelo_Por_Id";
+                Control_Errores _obj_Control_Errores = new Control_Errores("", e, _str_NombreFuncion, true);
+                throw _obj_Control_Errores;
+            }
+
+            return g_mdl_CTA_PredefinidosFechas;
+        }
+
+        private void Ejecutar_Consulta_Modelo(string _str_SQL, object[] _arr_Parametros)
+        {
+            Selsaro_Entities _obj_Selsaro_Entities = null;
+            try
+            {
+                _obj_Selsaro_Entities = new Selsaro_Entities();
+                _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                g_mdl_CTA_PredefinidosFechas = _obj_Selsaro_Entities.Database.SqlQuery<CTA_PredefinidosFechas>(_str_SQL, _arr_Parametros).FirstOrDefault();
+            }
+            catch (Control_Errores)
+            {
+                throw;
+            }
+            catch (Exception e)
+            {
+                string _str_NombreFuncion = "CTA_PredefinidosFechas_Datos/Ejecutar_Consulta_Modelo";
+                Control_Errores _obj_Control_Errores = new Control_Errores("", e, _str_NombreFuncion, true);
+                throw _obj_Control_Errores;
+            }
+            finally
+            {
+                if (_obj_Selsaro_Entities != null)
+                {
+                    _obj_Selsaro_Entities.Database.Connection.Close();
+                    _obj_Selsaro_Entities.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Select for full records; the column names match the entity properties SqlQuery maps by name.
+        /// </summary>
+        private string Obtener_Consulta_Modelo()
+        {
+            return
+                " SELECT " +
+                "id , " +
+                "codigo , " +
+                "descripcion , " +
+                "vector , " +
+                "idPredefinidoFichero , " +
+                "fechaBorrado " +
+                "FROM CTA_PredefinidosFechas";
+        }
+
+        #endregion
+
 
     }
 }

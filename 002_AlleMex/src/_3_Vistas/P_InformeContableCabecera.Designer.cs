@@ -127,7 +127,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Lineas_Add
             // 
             this.ex_btn_P_InformeContableCabecera_Lineas_Add.Name = "ex_btn_P_InformeContableCabecera_Lineas_Add";
-            this.ex_btn_P_InformeContableCabecera_Lineas_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.NUEVO;
+            this.ex_btn_P_InformeContableCabecera_Lineas_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_AÑADIR;
             this.ex_btn_P_InformeContableCabecera_Lineas_Add.Selsaro_Button_ToolTip = "Añadir";
             this.ex_btn_P_InformeContableCabecera_Lineas_Add.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Lineas_Add.Location = new System.Drawing.Point(169, 150);
@@ -137,7 +137,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Lineas_Ver
             // 
             this.ex_btn_P_InformeContableCabecera_Lineas_Ver.Name = "ex_btn_P_InformeContableCabecera_Lineas_Ver";
-            this.ex_btn_P_InformeContableCabecera_Lineas_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.VER;
+            this.ex_btn_P_InformeContableCabecera_Lineas_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_VER;
             this.ex_btn_P_InformeContableCabecera_Lineas_Ver.Selsaro_Button_ToolTip = "Ver";
             this.ex_btn_P_InformeContableCabecera_Lineas_Ver.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Lineas_Ver.Location = new System.Drawing.Point(204, 150);
@@ -204,7 +204,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Desglose_Add
             // 
             this.ex_btn_P_InformeContableCabecera_Desglose_Add.Name = "ex_btn_P_InformeContableCabecera_Desglose_Add";
-            this.ex_btn_P_InformeContableCabecera_Desglose_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.NUEVO;
+            this.ex_btn_P_InformeContableCabecera_Desglose_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_AÑADIR;
             this.ex_btn_P_InformeContableCabecera_Desglose_Add.Selsaro_Button_ToolTip = "Añadir";
             this.ex_btn_P_InformeContableCabecera_Desglose_Add.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Desglose_Add.Location = new System.Drawing.Point(169, 390);
@@ -214,7 +214,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Desglose_Ver
             // 
             this.ex_btn_P_InformeContableCabecera_Desglose_Ver.Name = "ex_btn_P_InformeContableCabecera_Desglose_Ver";
-            this.ex_btn_P_InformeContableCabecera_Desglose_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.VER;
+            this.ex_btn_P_InformeContableCabecera_Desglose_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_VER;
             this.ex_btn_P_InformeContableCabecera_Desglose_Ver.Selsaro_Button_ToolTip = "Ver";
             this.ex_btn_P_InformeContableCabecera_Desglose_Ver.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Desglose_Ver.Location = new System.Drawing.Point(204, 390);
@@ -280,7 +280,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Acumulado_Add
             // 
             this.ex_btn_P_InformeContableCabecera_Acumulado_Add.Name = "ex_btn_P_InformeContableCabecera_Acumulado_Add";
-            this.ex_btn_P_InformeContableCabecera_Acumulado_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.NUEVO;
+            this.ex_btn_P_InformeContableCabecera_Acumulado_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_AÑADIR;
             this.ex_btn_P_InformeContableCabecera_Acumulado_Add.Selsaro_Button_ToolTip = "Añadir";
             this.ex_btn_P_InformeContableCabecera_Acumulado_Add.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Acumulado_Add.Location = new System.Drawing.Point(634, 390);
@@ -290,7 +290,7 @@ namespace AlleMex._3_Vistas
             // ex_btn_P_InformeContableCabecera_Acumulado_Ver
             // 
             this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.Name = "ex_btn_P_InformeContableCabecera_Acumulado_Ver";
-            this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.VER;
+            this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_VER;
             this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.Selsaro_Button_ToolTip = "Ver";
             this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.TabStop = false;
             this.ex_btn_P_InformeContableCabecera_Acumulado_Ver.Location = new System.Drawing.Point(669, 390);

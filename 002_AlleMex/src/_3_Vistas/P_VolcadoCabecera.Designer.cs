@@ -111,7 +111,7 @@ namespace AlleMex._3_Vistas
             // 
             // ex_btn_P_VolcadoCabecera_Lineas_Add
             // 
-            this.ex_btn_P_VolcadoCabecera_Lineas_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.NUEVO;
+            this.ex_btn_P_VolcadoCabecera_Lineas_Add.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_AÑADIR;
             this.ex_btn_P_VolcadoCabecera_Lineas_Add.Selsaro_Button_ToolTip = "Añadir línea";
             this.ex_btn_P_VolcadoCabecera_Lineas_Add.Location = new System.Drawing.Point(24, 206);
             this.ex_btn_P_VolcadoCabecera_Lineas_Add.Name = "ex_btn_P_VolcadoCabecera_Lineas_Add";
@@ -121,7 +121,7 @@ namespace AlleMex._3_Vistas
             // 
             // ex_btn_P_VolcadoCabecera_Lineas_Ver
             // 
-            this.ex_btn_P_VolcadoCabecera_Lineas_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.VER;
+            this.ex_btn_P_VolcadoCabecera_Lineas_Ver.Selsaro_Button_Imagen = Selsaro_Aplicacion.General.Imagenes.G_ENUM_IMAGENES.ENUM_IMAGEN_VER;
             this.ex_btn_P_VolcadoCabecera_Lineas_Ver.Selsaro_Button_ToolTip = "Ver línea";
             this.ex_btn_P_VolcadoCabecera_Lineas_Ver.Location = new System.Drawing.Point(61, 206);
             this.ex_btn_P_VolcadoCabecera_Lineas_Ver.Name = "ex_btn_P_VolcadoCabecera_Lineas_Ver";

@@ -135,7 +135,11 @@ namespace Selsaro_Aplicacion.General
             NADA,
             COMPROBAR_USACT_USUUACT,
             NO_COMPROBAR,
-            CONDICIONANTE_INICIAL
+            CONDICIONANTE_INICIAL,
+            // used by AlleMex
+            EN_AND,
+            Nulo,
+            Todos
         }
         public enum G_ENUM_MANTENIMIENTOS_TIPO
         {
@@ -233,7 +237,10 @@ namespace Selsaro_Aplicacion.General
             DECIMALPOSITIVO,
             TEXTO_NORMAL,
             TEXTO_DECIMAL,
-            TEXTO_ENTERO
+            TEXTO_ENTERO,
+            // used by AlleMex
+            LETROSNUMEROS,
+            NUMEROS
         }
         public enum G_ENUM_TIPOACCESOS
         {
@@ -320,7 +327,13 @@ namespace Selsaro_Aplicacion.General
             TipoAccion2,
             TipoAccion3,
             BUSCAR,
-            NUEVO
+            NUEVO,
+            // used by AlleMex
+            AL,
+            BO,
+            Crear,
+            ED,
+            Salir
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
@@ -328,7 +341,9 @@ namespace Selsaro_Aplicacion.General
             GET,
             ALTA,
             VISUALIZACION,
-            SOLOLECTURA
+            SOLOLECTURA,
+            // used by AlleMex
+            AÑADIR_OBJETO
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLAS
         {
@@ -679,7 +694,14 @@ namespace Selsaro_Aplicacion.General
             Fechas,
             Entero_Largo,
             Rellenar,
-            Condicion
+            Condicion,
+            // used by AlleMex
+            DATOSCOMBINADO,
+            Letras,
+            Lista,
+            Listado_Check,
+            Numerico_Entero,
+            Numerico_Texto
         }
         public enum G_ENUM_TIPOSELECCION_LISTADO
         {
@@ -791,7 +813,9 @@ namespace Selsaro_Aplicacion.General
             ENUM_VALIDACIONFECHAS_TIPOCIERRE_CONTABLE,
             ES_CIERRE_ADMINISTRATIVO,
             ES_CIERRE_CONTABLE,
-            AdministrativoMensual
+            AdministrativoMensual,
+            // used by AlleMex
+            Cerrados_Bloqueo_Visualizacion
         }
     }
 }

@@ -264,7 +264,25 @@ namespace Selsaro_Aplicacion.General
             G_AbrirCentroInformacion,
             DELETE,
             SAVE,
-            Flecha_Izquierda_Corta_16
+            Flecha_Izquierda_Corta_16,
+            // used by AlleMex
+            Actualizar_listados,
+            Agregar,
+            Boton_Filtros_Disable,
+            Boton_Filtros_Enable,
+            Cancelar,
+            FILTER_20X20,
+            FILTER_NEGRO_20X20,
+            Filtro_Rojo,
+            Filtros,
+            Listado_filtro,
+            Listado_ordenacion,
+            Nuevo,
+            SELSARO_BUTTON_FILTROS_CON_DATOS,
+            SELSARO_BUTTON_FILTROS_SIN_DATOS,
+            Search,
+            Search_Active,
+            Ver_anotacion
         }
     }
 }
