@@ -1,5 +1,7 @@
 // Stand-in for the host's Selsaro_General.Datos_Generales: the shared queries that only the accounting module
 // (AlleMex) calls, run through BrireRio.Selsaro_Entities.
+using System;
+using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using BrireRio;
@@ -25,6 +27,58 @@ namespace Selsaro_General
                 if (_bol_Moneda) qry = qry.Include(m => m.GEN_Monedas);
                 long lng_id = _lng_id.Value;
                 return qry.FirstOrDefault(m => m.id == lng_id);
+            }
+        }
+            /// <summary>
+        /// Tabla de cada opción (opcion de PRV_Opciones) cuyos documentos cambian de estado contable al
+        /// volcarlos, cerrarlos o abrirlos.
+        /// </summary>
+        private static readonly Dictionary<string, string> g_dct_TablaPorOpcion = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "CTG_ANTICIPOS", "CTG_Anticipos" },
+            { "CTG_GASTOSCABECERA", "CTG_GastosCabecera" },
+            { "CTG_PAGOS", "CTG_Pagos" },
+            { "CTA_AMORTIZACIONESCABECERA", "CTA_AmortizacionesCabecera" },
+            { "VTA_COBRO", "VTA_Cobros" },
+            { "VTA_COBROALBARAN", "VTA_CobrosAlbaranes" },
+            { "VTA_DEVOLUCIONCOBRO", "VTA_DevolucionesCobros" },
+            { "VTA_FACTURACABECERA", "VTA_FacturasCabecera" },
+            { "VTA_FACTURACABECERA_AUX_1", "VTA_FacturasCabecera" },
+            { "VTA_VENCIMIENTO", "VTA_Vencimientos" },
+            { "VTA_VENCIMIENTO_AUX_1", "VTA_Vencimientos" },
+            { "VTA_REMESASCABECERA", "VTA_RemesasCabecera" },
+            { "COM_DEVOLUCIONPAGO", "COM_DevolucionesPagos" },
+            { "COM_FACTURACABECERA_AUX", "COM_FacturasCabecera" },
+            { "COM_FACTURACABECERA_AUX_2", "COM_FacturasCabecera" },
+            { "COM_PAGO", "COM_Pagos" },
+            { "COM_VENCIMIENTO", "COM_Vencimientos" },
+            { "COM_REMESASCABECERA", "COM_RemesasCabecera" },
+            { "PER_NOMINA", "PER_Nominas" },
+            { "PER_NOMINAPAGO", "PER_NominasPagos" },
+            { "PER_NOMINAREMESASCABECERA", "PER_NominasRemesasCabecera" },
+        };
+
+        /// <summary>
+        /// Pone el estado contable (A abierto, V volcado, C cerrado) a los documentos de la opción con esos
+        /// ids: UPDATE de la tabla de la opción. Una lista vacía no hace nada; una opción sin tabla de
+        /// documentos es un error.
+        /// </summary>
+        public static void Cambiar_Estado_Registro(List<long> _lst_Ids, string _str_Opcion, string _str_Estado)
+        {
+            if (_lst_Ids == null || _lst_Ids.Count == 0)
+            {
+                return;
+            }
+            string str_Tabla;
+            if (_str_Opcion == null || !g_dct_TablaPorOpcion.TryGetValue(_str_Opcion.Trim(), out str_Tabla))
+            {
+                throw new ArgumentException("La opción '" + _str_Opcion + "' no tiene documentos con estado contable.", nameof(_str_Opcion));
+            }
+            string str_Ids = string.Join(",", _lst_Ids.Distinct());
+            using (Selsaro_Entities dbc = Nueva_Conexion())
+            {
+                dbc.Database.ExecuteSqlCommand("UPDATE " + str_Tabla + " SET estado=@estado WHERE id IN (" + str_Ids + ")",
+                    new System.Data.SqlClient.SqlParameter("@estado", _str_Estado));
             }
         }
     }

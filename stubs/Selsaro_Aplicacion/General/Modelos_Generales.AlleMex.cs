@@ -19,4 +19,13 @@ namespace Selsaro_Aplicacion.General
             ObjetoAuxiliar_2 = _obj_Auxiliar_2;
         }
     }
+
+    /// <summary>
+    /// Un vencimiento calculado por una forma de pago (Funciones.Calcular_Fechas_SegunFormarPago).
+    /// </summary>
+    public class INTERNO_FechasSegunFormasPago_Modelo
+    {
+        public System.DateTime Fecha { get; set; }
+        public decimal Importe { get; set; }
+    }
 }

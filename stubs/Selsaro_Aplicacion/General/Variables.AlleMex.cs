@@ -47,6 +47,17 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_OPCION_VTA_FACTURACABECERA_AUX_1 = "VTA_FACTURACABECERA_AUX_1";
         public static string G_STR_OPCION_VTA_VENCIMIENTO = "VTA_VENCIMIENTO";
         public static string G_STR_OPCION_VTA_VENCIMIENTO_AUX_1 = "VTA_VENCIMIENTO_AUX_1";
+        public static string G_STR_OPCION_VTA_DEVOLUCIONCOBRO = "VTA_DEVOLUCIONCOBRO";
+        public static string G_STR_OPCION_VTA_REMESASCABECERA = "VTA_REMESASCABECERA";
+        public static string G_STR_OPCION_CTG_ANTICIPOS = "CTG_ANTICIPOS";
+        public static string G_STR_OPCION_CTG_GASTOSCABECERA = "CTG_GASTOSCABECERA";
+        public static string G_STR_OPCION_CTG_PAGOS = "CTG_PAGOS";
+        public static string G_STR_OPCION_PER_NOMINA = "PER_NOMINA";
+        public static string G_STR_OPCION_PER_NOMINAPAGO = "PER_NOMINAPAGO";
+        public static string G_STR_OPCION_PER_NOMINAREMESASCABECERA = "PER_NOMINAREMESASCABECERA";
+        /// <summary>INF_Rutas.id of the folder where the Contaplus export (ASCII .txm files) is written
+        /// (CalraVo's routes are 1 and 2).</summary>
+        public static long G_LNG_RUTA_GENERACION_ASCII_CONTABILIDAD_TXM = 3;
         #endregion
 
         #region Librerías y procedimientos

@@ -7,53 +7,6 @@ using BrireRio;
 
 namespace Selsaro_Aplicacion.Modelos_Volcado
 {
-    #region Compras (CalraVo fills these; AlleMex posts them)
-
-    /// <summary>A purchase invoice for posting: the invoice row with its supplier, company, tax and
-    /// withholding rows (navigation properties of the entity) and the delivery-note totals that
-    /// CalraVo's COM_FacturasCabecera_Datos.Obtener_Volcado_SIMPLE computes.</summary>
-    public class INTERNO_COM_FacturasCabecera_Volcado_Modelo : COM_FacturasCabecera
-    {
-        public decimal Total_Albaranes { get; set; }
-        public decimal Total_Bruto_Albaranes { get; set; }
-        public decimal Total_BaseImponible_Albaranes { get; set; }
-        public decimal Diferencia_Total_EntradaMercancia_Factura { get; set; }
-        public decimal Diferencia_Bruto_EntradaMercancia_Factura { get; set; }
-        public decimal Diferencia_BaseImponible_EntradaMercancia_Factura { get; set; }
-    }
-
-    /// <summary>A supplier payment for posting, with the due date's invoice, supplier and branch.</summary>
-    public class INTERNO_COM_Pagos_Volcado_Modelo : COM_Pagos
-    {
-        public GEN_Delegaciones Delegacion { get; set; }
-        public COM_FacturasCabecera FacturaCabecera { get; set; }
-        public MAE_Proveedores Proveedor { get; set; }
-    }
-
-    /// <summary>A returned supplier payment for posting, with the payment's due date, invoice,
-    /// supplier and branch.</summary>
-    public class INTERNO_COM_DevolucionesPagos_Volcado_Modelo : COM_DevolucionesPagos
-    {
-        public COM_Vencimientos Vencimiento { get; set; }
-        public GEN_Delegaciones Delegacion { get; set; }
-        public COM_FacturasCabecera FacturaCabecera { get; set; }
-        public MAE_Proveedores Proveedor { get; set; }
-    }
-
-    /// <summary>A payment remittance for posting, with its lines.</summary>
-    public class INTERNO_COM_RemesasCabecera_Volcado_Modelo : COM_RemesasCabecera
-    {
-        public List<INTERNO_COM_RemesasLinea_Volcado_Modelo> RemesaLineas { get; set; }
-    }
-
-    /// <summary>A remittance line for posting, with its due date.</summary>
-    public class INTERNO_COM_RemesasLinea_Volcado_Modelo : COM_RemesasLinea
-    {
-        public COM_Vencimientos Vencimiento { get; set; }
-    }
-
-    #endregion
-
     #region Ventas
 
     public class INTERNO_VTA_FacturasCabecera_Volcado_Modelo : VTA_FacturasCabecera
