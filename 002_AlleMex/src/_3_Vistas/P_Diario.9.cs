@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using Selsaro_Aplicacion.General;
 using AlleMex._3_Vistas.Controladoras;
 using BrireRio;
@@ -357,8 +358,8 @@ namespace AlleMex._3_Vistas
         private void Grabar_Cabecera()
         {
             // Comprobar permisos. Si la ventana es Nuevo se comprueba el permiso de nuevo y en caso contrario el permiso de modificar.
-            if ((P_Base_TipoAperturaPantalla == C_Tipo_Pantalla.Nuevo && Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 1, true))
-                || (P_Base_TipoAperturaPantalla != C_Tipo_Pantalla.Nuevo && Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, true)))
+            if ((P_Base_TipoAperturaPantalla == 0 && Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 1, true))
+                || (P_Base_TipoAperturaPantalla != 0 && Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, true)))
             {
                 // Comprobar que el Asiento no tiene Cierre Contable.
                 if (!g_obj_Controladora.g_bol_Asiento_ConCierreContable)

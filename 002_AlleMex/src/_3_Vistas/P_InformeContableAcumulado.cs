@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,7 +177,7 @@ namespace AlleMex._3_Vistas
 
                 // The screen opens locked in Añadir mode, or whenever the user lacks the modify
                 // permission for this option.
-                if (P_Base_TipoAperturaPantalla == (Int32)Enumerados.G_ENUM_BASE_FORMULARIO_TIPOAPERTURA.Añadir || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_MODIFICAR, false) == false)
+                if (P_Base_TipoAperturaPantalla == 0 || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_MODIFICAR, false) == false)
                 {
                     SoloLectura.Empezar(this, true);
                 }
@@ -274,7 +275,7 @@ namespace AlleMex._3_Vistas
                 if (g_bol_ConstructorPantalla_Terminado_Correctamente == true)
                 {
                     //Añadir correctamente
-                    if (P_Base_TipoAperturaPantalla == (Int32)Enumerados.G_ENUM_BASE_FORMULARIO_TIPOAPERTURA.Añadir)
+                    if (P_Base_TipoAperturaPantalla == 0)
                     {
                         //Cambio el titulo de la pantalla
                         this.P_Base_TituloPantalla = this.P_Base_TituloPantalla + "- Añadir";
@@ -368,11 +369,11 @@ namespace AlleMex._3_Vistas
         {
             // Adding requires the add permission and modifying requires the modify permission. If
             // the check fails, nothing is saved.
-            if ((P_Base_TipoAperturaPantalla == (Int32)Enumerados.G_ENUM_BASE_FORMULARIO_TIPOAPERTURA.Añadir && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_AÑADIR, true)) ||
-                (P_Base_TipoAperturaPantalla != (Int32)Enumerados.G_ENUM_BASE_FORMULARIO_TIPOAPERTURA.Añadir && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_MODIFICAR, true)))
+            if ((P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_AÑADIR, true)) ||
+                (P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_MODIFICAR, true)))
             {
                 //Si es añadir
-                if (P_Base_TipoAperturaPantalla == (Int32)Enumerados.G_ENUM_BASE_FORMULARIO_TIPOAPERTURA.Añadir)
+                if (P_Base_TipoAperturaPantalla == 0)
                 {
                     // The first argument tells the controller whether this save is an insert
                     // (true) or an update (false).

@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -125,7 +126,7 @@ namespace AlleMex._3_Vistas
                                                                                                                                     g_obj_Controladora.g_mdl_CTA_InformesContablesCabecera, obj_CTA_InformesContablesLinea_Listado_Modelo.id, obj_CTA_InformesContablesLinea_Listado_Modelo.linea, obj_CTA_InformesContablesLinea_Listado_Modelo.descripcion, null);
                                     // OpcionHijo opens the child screen for a new entry;
                                     // Ver_Desglose uses EditarHijo and sets P_Base_id.
-                                    obj_P_InformeContableDesglose.P_Base_TipoAperturaPantalla = Formularios.E_AbreMantenimiento_Tipo.OpcionHijo;
+                                    obj_P_InformeContableDesglose.P_Base_TipoAperturaPantalla = 0;
                                     // The child keeps this screen's Tag and a reference to it as
                                     // its origin, so Tag must be set before this runs.
                                     obj_P_InformeContableDesglose.P_Base_PantallaPadre_IdentificadorTAG = this.Tag.ToString();
@@ -189,7 +190,7 @@ namespace AlleMex._3_Vistas
                             
                             P_InformeContableDesglose obj_P_InformeContableDesglose = new P_InformeContableDesglose(P_Base_ValoresGenerales, P_Base_FechaTrabajo, obj_INTERNO_OpcionesDetalle_Modelo_Desglose,
                                                                                                                             g_obj_Controladora.g_mdl_CTA_InformesContablesCabecera, obj_CTA_InformesContablesLinea_Listado_Modelo.id, obj_CTA_InformesContablesLinea_Listado_Modelo.linea, obj_CTA_InformesContablesLinea_Listado_Modelo.descripcion, null);
-                            obj_P_InformeContableDesglose.P_Base_TipoAperturaPantalla = Formularios.E_AbreMantenimiento_Tipo.EditarHijo;
+                            obj_P_InformeContableDesglose.P_Base_TipoAperturaPantalla = 1;
                             obj_P_InformeContableDesglose.P_Base_PantallaPadre_IdentificadorTAG = this.Tag.ToString();
                             obj_P_InformeContableDesglose.P_Base_PantallaOrigen = this;
                             // The entry to edit is the first selected breakdown row; its first

@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 #region Codigo envuelto por Using
 
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
@@ -116,7 +117,7 @@ namespace AlleMex._3_Vistas
                 ex_btn_P_InformeContableDesglose_Grabar.Selsaro_Button_Bloqueable = false;
 
                 // Si la opción no es de escritura o el usuario no tiene acceso, todos los objetos en modo solo lectura
-                if (base.P_Base_TipoAperturaPantalla == P_Base.G_ENUM_TIPOAPERTURAPANTALLA.AÑADIR_OBJETO
+                if (base.P_Base_TipoAperturaPantalla == 0
                 || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, mostrar_menssaje: false) == false)
                 {
                     SoloLectura.Empezar(this, bol_Bloqueo_Mantimientos: true);
@@ -236,7 +237,7 @@ namespace AlleMex._3_Vistas
                 if (g_bol_ConstructorPantalla_Terminado_Correctamente == true)
                 {
                     // Comprobar si el modo de apertura de la pantalla es para añadir un objeto
-                    if (base.P_Base_TipoAperturaPantalla == P_Base.G_ENUM_TIPOAPERTURAPANTALLA.AÑADIR_OBJETO)
+                    if (base.P_Base_TipoAperturaPantalla == 0)
                     {
                         // Modificar Título
                         base.P_Base_TituloPantalla += "- Añadir";
@@ -337,11 +338,11 @@ namespace AlleMex._3_Vistas
         {
             // Adding needs the NUEVO permission and editing needs MODIFICAR. The first GrabarDatos
             // argument tells the controller which case applies.
-            if ((base.P_Base_TipoAperturaPantalla == P_Base.G_ENUM_TIPOAPERTURAPANTALLA.AÑADIR_OBJETO && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.NUEVO, mostrar_menssaje: true) == true)
-                || (base.P_Base_TipoAperturaPantalla != P_Base.G_ENUM_TIPOAPERTURAPANTALLA.AÑADIR_OBJETO && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, mostrar_menssaje: true) == true))
+            if ((base.P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.NUEVO, mostrar_menssaje: true) == true)
+                || (base.P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, mostrar_menssaje: true) == true))
             {
                 // Si estamos añadiendo
-                if (base.P_Base_TipoAperturaPantalla == P_Base.G_ENUM_TIPOAPERTURAPANTALLA.AÑADIR_OBJETO)
+                if (base.P_Base_TipoAperturaPantalla == 0)
                 {
                     // Hacer la Operación
                     g_obj_Controladora.GrabarDatos(true, false);

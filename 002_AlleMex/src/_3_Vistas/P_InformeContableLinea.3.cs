@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -104,7 +105,7 @@ namespace AlleMex._3_Vistas
 
                     // Abre la pantalla de acumulados con el id seleccionado
                     P_InformeContableAcumulado frm_Tablas = new P_InformeContableAcumulado(this.P_Base_ValoresGenerales, base.P_Base_FechaTrabajo, opciones_InformesContablesLinea, g_obj_Controladora.g_mdl_CTA_InformesContablesCabecera, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.id, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.linea, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.descripcion, this.P_Base_PantallaOrigen);
-                    frm_Tablas.P_Base_TipoAperturaPantalla = (int)Variables.EnumTipoAperturaPantalla.Editando; // Modificar
+                    frm_Tablas.P_Base_TipoAperturaPantalla = 1; // Modificar
                     frm_Tablas.P_Base_PantallaPadre_IdentificadorTAG = this.Tag.ToString();
                     frm_Tablas.P_Base_PantallaOrigen = this;
                     // The id is taken from the first cell of the first selected row, so the id

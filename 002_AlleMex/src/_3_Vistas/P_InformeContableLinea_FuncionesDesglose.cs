@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using AlleMex._0_Modelos;
@@ -54,7 +55,7 @@ namespace AlleMex._3_Vistas
                         //Cargamos la pantalla Desglose (Vacía de datos)
                         P_InformeContableDesglose l_frm_InformeContableDesglose = new P_InformeContableDesglose(base.P_Base_ValoresGenerales, base.P_Base_FechaTrabajo, l_mdl_OpcionesDetalle, g_obj_Controladora.g_mdl_CTA_InformesContablesCabecera, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.id, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.linea, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.descripcion, base.P_Base_PantallaOrigen);
                         //Fijamos el tipo de apertura de la pantalla
-                        l_frm_InformeContableDesglose.P_Base_TipoAperturaPantalla = TiposAperturaPantalla.MantenimientoNuevo;
+                        l_frm_InformeContableDesglose.P_Base_TipoAperturaPantalla = 0;
                         //Tag de la opción que se abrirá al pulsar el botón de Actualizar
                         l_frm_InformeContableDesglose.P_Base_PantallaPadre_IdentificadorTAG = base.Tag.ToString();
                         //Formulario ORIGEN desde el que se ha realizado la búsqueda
@@ -132,7 +133,7 @@ namespace AlleMex._3_Vistas
                     //Cargamos la pantalla Desglose
                     P_InformeContableDesglose l_frm_DESGLOSES = new P_InformeContableDesglose(base.P_Base_ValoresGenerales, base.P_Base_FechaTrabajo, l_mdl_OpcionesDetalle, g_obj_Controladora.g_mdl_CTA_InformesContablesCabecera, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.id, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.linea, g_obj_Controladora.g_mdl_CTA_InformesContablesLinea.descripcion, base.P_Base_PantallaOrigen);
                     //Fijamos el tipo de apertura de la pantalla
-                    l_frm_DESGLOSES.P_Base_TipoAperturaPantalla = TiposAperturaPantalla.MantenimientoEditar;
+                    l_frm_DESGLOSES.P_Base_TipoAperturaPantalla = 1;
                     //Tag de la opción que se abrirá al pulsar el botón de Actualizar
                     l_frm_DESGLOSES.P_Base_PantallaPadre_IdentificadorTAG = base.Tag.ToString();
                     //Formulario ORIGEN desde el que se ha realizado la búsqueda

@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_Aplicacion.Visualizacion;
@@ -760,7 +761,7 @@ namespace AlleMex._3_Vistas.Controladoras
             // Saving requires the create permission (level 1) when the screen was opened as new,
             // and the modify permission (level 2) otherwise. Without the permission, the balancing
             // values stay in the fields unsaved. When the save succeeds, the form closes.
-            if (this.g_frm_P_DiarioLinea.P_Base_TipoAperturaPantalla == Enumerados.G_ENUM_TIPOSAPERTURAPANTALLAS.Nuevo && Datos_Generales.Permisos_Comprobar(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion, this.g_frm_P_DiarioLinea.g_lst_INTERNO_Permisos_Modelo, 1, true) || this.g_frm_P_DiarioLinea.P_Base_TipoAperturaPantalla != Enumerados.G_ENUM_TIPOSAPERTURAPANTALLAS.Nuevo && Datos_Generales.Permisos_Comprobar(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion, this.g_frm_P_DiarioLinea.g_lst_INTERNO_Permisos_Modelo, 2, true))
+            if (this.g_frm_P_DiarioLinea.P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion, this.g_frm_P_DiarioLinea.g_lst_INTERNO_Permisos_Modelo, 1, true) || this.g_frm_P_DiarioLinea.P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion, this.g_frm_P_DiarioLinea.g_lst_INTERNO_Permisos_Modelo, 2, true))
               this.GrabarDatos(false, true);
           }
         }

@@ -1,3 +1,4 @@
+// P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -520,7 +521,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         }
                         else
                         {
-                            g_frm_P_InformeContableLinea.P_Base_TipoAperturaPantalla = TIPO_APERTURA.MODIFICAR;
+                            g_frm_P_InformeContableLinea.P_Base_TipoAperturaPantalla = 1;
                             g_frm_P_InformeContableLinea.P_Base_id = g_mdl_CTA_InformesContablesLinea.id;
                             g_frm_P_InformeContableLinea.Selsaro_TextBox_Linea.Text = g_mdl_CTA_InformesContablesLinea.linea.ToString();
                         }

@@ -21,6 +21,11 @@ namespace AlleMex._3_Vistas.Controladoras
     {
         #region Atributos.
         /// <summary>
+        /// Open mode of P_PredefinidoLinea for a new line (P_Base_TipoAperturaPantalla 0; 1 opens an
+        /// existing one, as P_Predefinido sets it).
+        /// </summary>
+        public const int G_INT_CREAR = 0;
+        /// <summary>
         /// The waiting dialog shown during save and delete. Each Completed handler closes it and
         /// sets it back to null, so a later operation never finds a stale instance.
         /// </summary>
