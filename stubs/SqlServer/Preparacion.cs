@@ -6,7 +6,7 @@ namespace SqlServer;
 
 static class Preparacion
 {
-    const string Version = "ss-4";
+    const string Version = "ss-6";
 
     static readonly string[] Sentencias =
     {
@@ -29,6 +29,16 @@ static class Preparacion
         "CREATE OPERATOR = (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_eq_text, COMMUTATOR = =, NEGATOR = <>)",
         "CREATE OPERATOR <> (LEFTARG = text, RIGHTARG = bigint, FUNCTION = ss_text_ne_int8, COMMUTATOR = <>, NEGATOR = =)",
         "CREATE OPERATOR <> (LEFTARG = bigint, RIGHTARG = text, FUNCTION = ss_int8_ne_text, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OR REPLACE FUNCTION ss_bool_eq_int8(boolean, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = ($2 <> 0)'",
+        "CREATE OR REPLACE FUNCTION ss_int8_eq_bool(bigint, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT ($1 <> 0) = $2'",
+        "CREATE OR REPLACE FUNCTION ss_bool_ne_int8(boolean, bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> ($2 <> 0)'",
+        "CREATE OR REPLACE FUNCTION ss_int8_ne_bool(bigint, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT ($1 <> 0) <> $2'",
+        "CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = bigint, FUNCTION = ss_bool_eq_int8, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR = (LEFTARG = bigint, RIGHTARG = boolean, FUNCTION = ss_int8_eq_bool, COMMUTATOR = =, NEGATOR = <>)",
+        "CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = bigint, FUNCTION = ss_bool_ne_int8, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OPERATOR <> (LEFTARG = bigint, RIGHTARG = boolean, FUNCTION = ss_int8_ne_bool, COMMUTATOR = <>, NEGATOR = =)",
+        "CREATE OR REPLACE FUNCTION ss_int8_bool(bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> 0'",
+        "CREATE CAST (bigint AS boolean) WITH FUNCTION ss_int8_bool(bigint) AS ASSIGNMENT",
         // 1 and 0 go into bit columns (INSERT ... VALUES (1), SET activo = 0, DEFAULT ((0)))
         "UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype",
         // texts of the tables compare without case (and with accents), as with SQL Server's usual collation
@@ -52,7 +62,7 @@ static class Preparacion
         "CREATE OR REPLACE FUNCTION getutcdate() RETURNS timestamp LANGUAGE sql STABLE AS $$SELECT (now() AT TIME ZONE 'UTC')::timestamp(3)$$",
         "CREATE OR REPLACE FUNCTION len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim($1))'",
         "CREATE OR REPLACE FUNCTION replicate(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT repeat($1, $2)'",
-        "CREATE OR REPLACE FUNCTION charindex(text, text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT strpos($2, $1)'",
+        "CREATE OR REPLACE FUNCTION charindex(text, text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT strpos(lower($2) COLLATE \"default\", lower($1) COLLATE \"default\")'",
         "CREATE OR REPLACE FUNCTION year(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT date_part('year', $1)::integer$$",
         "CREATE OR REPLACE FUNCTION month(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT date_part('month', $1)::integer$$",
         "CREATE OR REPLACE FUNCTION day(timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$SELECT date_part('day', $1)::integer$$",
@@ -112,6 +122,7 @@ static class Preparacion
                 {
                     try { using var cmd = new NpgsqlCommand(s, c); cmd.ExecuteNonQuery(); }
                     catch (PostgresException e) when (e.SqlState == "42723" || e.SqlState == "42710" || e.SqlState == "42P07") { }
+                    catch (PostgresException e) { Registro.Escribir("preparación de " + bd + ": " + e.MessageText + " en: " + s); }
                 }
                 using var fin = new NpgsqlCommand("INSERT INTO ss_sys.preparacion VALUES ('" + Version + "')", c);
                 fin.ExecuteNonQuery();
