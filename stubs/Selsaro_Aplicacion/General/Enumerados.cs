@@ -136,7 +136,11 @@ namespace Selsaro_Aplicacion.General
             COMPROBAR_USACT_USUUACT,
             NO_COMPROBAR,
             CONDICIONANTE_INICIAL,
-            Diferente
+            Diferente,
+            // used by AlleMex
+            EN_AND,
+            Nulo,
+            Todos
         }
         public enum G_ENUM_MANTENIMIENTOS_TIPO
         {
@@ -234,7 +238,10 @@ namespace Selsaro_Aplicacion.General
             DECIMALPOSITIVO,
             TEXTO_NORMAL,
             TEXTO_DECIMAL,
-            TEXTO_ENTERO
+            TEXTO_ENTERO,
+            // used by AlleMex
+            LETROSNUMEROS,
+            NUMEROS
         }
         public enum G_ENUM_TIPOACCESOS
         {
@@ -322,7 +329,13 @@ namespace Selsaro_Aplicacion.General
             TipoAccion3,
             BUSCAR,
             NUEVO,
-            CREAR
+            CREAR,
+            // used by AlleMex
+            AL,
+            BO,
+            Crear,
+            ED,
+            Salir
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
@@ -330,7 +343,9 @@ namespace Selsaro_Aplicacion.General
             GET,
             ALTA,
             VISUALIZACION,
-            SOLOLECTURA
+            SOLOLECTURA,
+            // used by AlleMex
+            AÑADIR_OBJETO
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLAS
         {
@@ -681,7 +696,14 @@ namespace Selsaro_Aplicacion.General
             Fechas,
             Entero_Largo,
             Rellenar,
-            Condicion
+            Condicion,
+            // used by AlleMex
+            DATOSCOMBINADO,
+            Letras,
+            Lista,
+            Listado_Check,
+            Numerico_Entero,
+            Numerico_Texto
         }
         public enum G_ENUM_TIPOSELECCION_LISTADO
         {
@@ -793,7 +815,9 @@ namespace Selsaro_Aplicacion.General
             ENUM_VALIDACIONFECHAS_TIPOCIERRE_CONTABLE,
             ES_CIERRE_ADMINISTRATIVO,
             ES_CIERRE_CONTABLE,
-            AdministrativoMensual
+            AdministrativoMensual,
+            // used by AlleMex
+            Cerrados_Bloqueo_Visualizacion
         }
     }
 }
