@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CalraVo._0_Modelos;
-using Selsaro_Aplicacion.Utilidades.Query;
-using Selsaro_Aplicacion.Utilidades;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Data.Entity;
@@ -455,7 +453,7 @@ namespace CalraVo._1_Datos
 
         private bool[] g_bol_Hilos_Terminados_ListadoSecundario = new bool[g_int_TotalHilos_ListadoSecundario];
 
-        private object g_dnm_Modelo_Obtener;
+        private dynamic g_dnm_Modelo_Obtener;
 
         /// <summary>
         /// Nine entries, one flag per slot in g_bol_Hilos_Terminados_Obtener.

@@ -5,21 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Selsaro_Formularios;
-using Selsaro_Aplicacion.General.Enumerados;
 using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;
-using Selsaro_Aplicacion.Contabilidad;
-using Selsaro_Aplicacion.General.Mensajes;
-using BrireRio.Model;
-using Selsaro_Aplicacion.General.Mensajes.Props;
-using Selsaro_Aplicacion.General.Modelos.Listados;
 using static Selsaro_Aplicacion.General.Imagenes;
 using System.Transactions;
-using Selsaro_Aplicacion.Utilidades.QuerysBBDD;
-using Selsaro_Aplicacion.Utilidades;
-using Selsaro_Aplicacion.General.Enumerados.Utilidades;
-using Selsaro_Formularios.Utilidades;
-using Selsaro_Aplicacion.Utilidades.Basedatos;
 
 namespace AlleMex._3_Vistas
 {
@@ -27,20 +16,8 @@ namespace AlleMex._3_Vistas
     {
         #region " P_InformeContableLinea "
 
-        #region " Atributos de nivel de clase "
-        /// <summary>
-        /// Controladora de esta ventana.
-        /// </summary>
-        private P_InformeContableLinea_Controladora g_obj_Controladora;
-
-        //Configuración de las pantallas.
-        private Selsaro_Aplicacion.General.INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO;
-        #endregion
-
         #region " Controles de sistema "
         #region " Pestaña Acumulado "
-        private Selsaro_Controles.Selsaro_Button ex_btn_P_InformeContableLinea_Acumulado_Filtros;
-        private Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_InformeContableLinea_Acumulado;
         #endregion
 
         #endregion
