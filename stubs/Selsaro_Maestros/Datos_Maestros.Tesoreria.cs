@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using BrireRio;
+using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Maestros
 {
@@ -28,6 +29,21 @@ namespace Selsaro_Maestros
         internal MAE_CuentasBancariasSEPA_Pagos MAE_CuentasBancariasSEPA_Pagos_Obtener(long _lng_id)
         {
             return Consultar_Modelo_Por_Id<MAE_CuentasBancariasSEPA_Pagos>("MAE_CuentasBancariasSEPA_Pagos", _lng_id, "MAE_CuentasBancariasSEPA_Pagos_Obtener");
+        }
+
+        /// <summary>
+        /// Cuenta bancaria por defecto (no borrada ni cancelada) de la empresa para el proveedor o el empleado,
+        /// según la opción (G_STR_OPCION_MAE_PROVEEDOR / G_STR_OPCION_MAE_EMPLEADO); null si no la tiene.
+        /// </summary>
+        internal MAE_CuentasBancariasSEPA_Pagos MAE_CuentasBancariasSEPA_Pagos_Obtener_Por_Defecto(string _str_Opcion, long _lng_idEntidad, long _lng_idEmpresa)
+        {
+            string str_CampoEntidad = Variables.G_STR_OPCION_MAE_EMPLEADO.Equals(_str_Opcion) ? "idEmpleado" : "idProveedor";
+            return Consultar_Modelo<MAE_CuentasBancariasSEPA_Pagos>(
+                "SELECT * FROM MAE_CuentasBancariasSEPA_Pagos WHERE " + str_CampoEntidad + " = @idEntidad AND idEmpresa = @idEmpresa " +
+                "AND porDefecto = 1 AND fechaBorrado IS NULL AND fecha_Cancelado IS NULL ORDER BY id",
+                "MAE_CuentasBancariasSEPA_Pagos_Obtener_Por_Defecto",
+                new SqlParameter("@idEntidad", _lng_idEntidad),
+                new SqlParameter("@idEmpresa", _lng_idEmpresa));
         }
 
         #endregion
