@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using BrireRio;
+using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Maestros
 {
@@ -45,6 +46,39 @@ namespace Selsaro_Maestros
         {
             return Consultar_Modelo_Por_Id<MAE_Articulos_Trazabilidad>("MAE_Articulos_Trazabilidad", _lng_id, "MAE_Articulos_Trazabilidad_Obtener_Modelo_Por_Id_AUX_1");
         }
+
+        /// <summary>
+        /// Graba un lote: lo crea si su id no es de un registro (-1 o 0) y si no lo actualiza. Devuelve su id.
+        /// </summary>
+        internal INTERNO_ValorDevuelto_Modelo MAE_Articulos_Trazabilidad_Grabar(MAE_Articulos_Trazabilidad _mdl_MAE_Articulos_Trazabilidad)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
+            mdl_ValorDevuelto.TodoCorrecto = true;
+            SqlParameter[] arr_Parametros = {
+                Parametro("@lote", _mdl_MAE_Articulos_Trazabilidad.lote),
+                Parametro("@fechaCaducidad", _mdl_MAE_Articulos_Trazabilidad.fechaCaducidad),
+                Parametro("@observaciones", _mdl_MAE_Articulos_Trazabilidad.observaciones),
+                Parametro("@idArticulo", _mdl_MAE_Articulos_Trazabilidad.idArticulo),
+                Parametro("@fechaBorrado", _mdl_MAE_Articulos_Trazabilidad.fechaBorrado),
+                Parametro("@tieneStock", _mdl_MAE_Articulos_Trazabilidad.tieneStock),
+                Parametro("@id", _mdl_MAE_Articulos_Trazabilidad.id) };
+            if (_mdl_MAE_Articulos_Trazabilidad.id > 0)
+            {
+                mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Editar;
+                Ejecutar_Orden("UPDATE MAE_Articulos_Trazabilidad SET lote = @lote, fechaCaducidad = @fechaCaducidad, observaciones = @observaciones, " +
+                    "idArticulo = @idArticulo, fechaBorrado = @fechaBorrado, tieneStock = @tieneStock WHERE id = @id", "MAE_Articulos_Trazabilidad_Grabar", arr_Parametros);
+                mdl_ValorDevuelto.Id = _mdl_MAE_Articulos_Trazabilidad.id;
+            }
+            else
+            {
+                mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Insertar;
+                mdl_ValorDevuelto.Id = Consultar_Modelo<long>("INSERT INTO MAE_Articulos_Trazabilidad (lote, fechaCaducidad, observaciones, idArticulo, fechaBorrado, tieneStock) " +
+                    "OUTPUT INSERTED.id VALUES (@lote, @fechaCaducidad, @observaciones, @idArticulo, @fechaBorrado, @tieneStock)", "MAE_Articulos_Trazabilidad_Grabar", arr_Parametros);
+            }
+            mdl_ValorDevuelto.Objeto = _mdl_MAE_Articulos_Trazabilidad;
+            return mdl_ValorDevuelto;
+        }
+        //Fin: MAE_Articulos_Trazabilidad_Grabar
 
         internal List<MAE_Articulos_Trazabilidad> MAE_Articulos_Trazabilidad_Obtener_ModeloListado_Por_Ids(List<long> _lst_ids)
         {

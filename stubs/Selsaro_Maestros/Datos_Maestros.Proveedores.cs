@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using BrireRio;
+using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Maestros
 {
@@ -91,6 +92,46 @@ namespace Selsaro_Maestros
         internal List<MAE_Proveedores_CodigosArticuloProveedor> MAE_Proveedores_CodigosArticuloProveedor_Obtener_ModeloListado_Por_Ids(List<long> _lst_ids)
         {
             return Consultar_Listado_Por_Ids<MAE_Proveedores_CodigosArticuloProveedor>("MAE_Proveedores_CodigosArticuloProveedor", _lst_ids, "MAE_Proveedores_CodigosArticuloProveedor_Obtener_ModeloListado_Por_Ids");
+        }
+
+        /// <summary>
+        /// Graba un código de artículo de proveedor: lo crea si su id no es de un registro (-1 o 0) y si no lo actualiza. Devuelve su id.
+        /// </summary>
+        internal INTERNO_ValorDevuelto_Modelo MAE_Proveedores_CodigosArticuloProveedor_Grabar(MAE_Proveedores_CodigosArticuloProveedor _mdl_MAE_Proveedores_CodigosArticuloProveedor)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
+            mdl_ValorDevuelto.TodoCorrecto = true;
+            SqlParameter[] arr_Parametros = {
+                Parametro("@idArticulo", _mdl_MAE_Proveedores_CodigosArticuloProveedor.idArticulo),
+                Parametro("@idProveedor", _mdl_MAE_Proveedores_CodigosArticuloProveedor.idProveedor),
+                Parametro("@codigoArticuloProveedor", _mdl_MAE_Proveedores_CodigosArticuloProveedor.codigoArticuloProveedor),
+                Parametro("@fechaBorrado", _mdl_MAE_Proveedores_CodigosArticuloProveedor.fechaBorrado),
+                Parametro("@id", _mdl_MAE_Proveedores_CodigosArticuloProveedor.id) };
+            if (_mdl_MAE_Proveedores_CodigosArticuloProveedor.id > 0)
+            {
+                mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Editar;
+                Ejecutar_Orden("UPDATE MAE_Proveedores_CodigosArticuloProveedor SET idArticulo = @idArticulo, idProveedor = @idProveedor, " +
+                    "codigoArticuloProveedor = @codigoArticuloProveedor, fechaBorrado = @fechaBorrado WHERE id = @id", "MAE_Proveedores_CodigosArticuloProveedor_Grabar", arr_Parametros);
+                mdl_ValorDevuelto.Id = _mdl_MAE_Proveedores_CodigosArticuloProveedor.id;
+            }
+            else
+            {
+                mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Insertar;
+                mdl_ValorDevuelto.Id = Consultar_Modelo<long>("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor, fechaBorrado) " +
+                    "OUTPUT INSERTED.id VALUES (@idArticulo, @idProveedor, @codigoArticuloProveedor, @fechaBorrado)", "MAE_Proveedores_CodigosArticuloProveedor_Grabar", arr_Parametros);
+            }
+            mdl_ValorDevuelto.Objeto = _mdl_MAE_Proveedores_CodigosArticuloProveedor;
+            return mdl_ValorDevuelto;
+        }
+        //Fin: MAE_Proveedores_CodigosArticuloProveedor_Grabar
+
+        /// <summary>
+        /// Proveedores (no borrados) de la empresa, por código, como filas de listado seleccionables.
+        /// </summary>
+        internal List<INTERNO_MAE_Proveedores_Listado_Modelo> MAE_Proveedores_Obtener_Listado(long _lng_idEmpresa)
+        {
+            return Consultar_Listado<INTERNO_MAE_Proveedores_Listado_Modelo>("SELECT * FROM MAE_Proveedores WHERE idEmpresa = @idEmpresa AND fechaBorrado IS NULL ORDER BY codigo",
+                "MAE_Proveedores_Obtener_Listado", new SqlParameter("@idEmpresa", _lng_idEmpresa));
         }
 
         /// <summary>

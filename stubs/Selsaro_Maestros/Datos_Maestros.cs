@@ -71,6 +71,39 @@ namespace Selsaro_Maestros
             return Consultar_Listado<T>(str_SQL, _str_Origen, arr_Parametros);
         }
 
+        /// <summary>
+        /// Ejecuta una orden (UPDATE, ...) en un contexto propio.
+        /// </summary>
+        private void Ejecutar_Orden(string _str_SQL, string _str_Origen, params SqlParameter[] _arr_Parametros)
+        {
+            Selsaro_Entities MyCnxSelsaro = null;
+            try
+            {
+                MyCnxSelsaro = new Selsaro_Entities();
+                MyCnxSelsaro.Database.ExecuteSqlCommand(_str_SQL, _arr_Parametros);
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "Datos_Maestros/" + _str_Origen, true);
+            }
+            finally
+            {
+                if (MyCnxSelsaro != null)
+                {
+                    MyCnxSelsaro.Database.Connection.Close();
+                    MyCnxSelsaro.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Parámetro de la consulta; un valor nulo se envía como DBNull.
+        /// </summary>
+        private static SqlParameter Parametro(string _str_Nombre, object _obj_Valor)
+        {
+            return new SqlParameter(_str_Nombre, _obj_Valor ?? DBNull.Value);
+        }
+
         #endregion
     }
 }
