@@ -43,6 +43,39 @@ namespace Selsaro_Ventas
                 "VTA_Vencimientos_Obtener_Por_Factura", new SqlParameter("@idFacturaCabecera", _lng_idFacturaCabecera));
         }
 
+        /// <summary>
+        /// Borra (con fecha de borrado) los vencimientos aún no borrados de una factura de venta.
+        /// </summary>
+        internal INTERNO_ValorDevuelto_Modelo VTA_Vencimientos_Borrar_Por_IdFacturaCabecera(long _lng_idFacturaCabecera)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
+            mdl_ValorDevuelto.TodoCorrecto = true;
+            mdl_ValorDevuelto.TipoAccion = Enumerados.G_ENUM_TIPOACCION.Borrar;
+            mdl_ValorDevuelto.Listado_Id = VTA_Vencimientos_Obtener_Por_Factura(_lng_idFacturaCabecera);
+            Selsaro_Entities MyCnxSelsaro = null;
+            try
+            {
+                MyCnxSelsaro = new Selsaro_Entities();
+                MyCnxSelsaro.Database.ExecuteSqlCommand("UPDATE VTA_Vencimientos SET fechaBorrado = @fechaBorrado WHERE idFacturaCabecera = @idFacturaCabecera AND fechaBorrado IS NULL",
+                    new SqlParameter("@fechaBorrado", DateTime.Now), new SqlParameter("@idFacturaCabecera", _lng_idFacturaCabecera));
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "Datos_Ventas/VTA_Vencimientos_Borrar_Por_IdFacturaCabecera", true);
+            }
+            finally
+            {
+                if (MyCnxSelsaro != null)
+                {
+                    MyCnxSelsaro.Database.Connection.Close();
+                    MyCnxSelsaro.Dispose();
+                }
+            }
+            mdl_ValorDevuelto.Id = _lng_idFacturaCabecera;
+            return mdl_ValorDevuelto;
+        }
+        //Fin: VTA_Vencimientos_Borrar_Por_IdFacturaCabecera
+
         #region Consultas
 
         /// <summary>
