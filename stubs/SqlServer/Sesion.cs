@@ -73,12 +73,15 @@ sealed class Sesion
         return n is "" or "master" or "tempdb" or "model" or "msdb" ? "postgres" : n;
     }
 
+    /// <summary>GETDATE() gives this machine's local time, as SQL Server gives its own.</summary>
+    static readonly string ZonaHoraria = TimeZoneInfo.Local.Id is { Length: > 0 } z && z.Contains('/') ? z : "UTC";
+
     public static NpgsqlConnection Abrir(string basePg)
     {
         var b = new NpgsqlConnectionStringBuilder
         {
             Host = "127.0.0.1", Port = Programa.PuertoPg, Username = "postgres", Database = basePg,
-            SearchPath = "public", Timezone = "UTC", Pooling = true, CommandTimeout = 0, Enlist = false, IncludeErrorDetail = true,
+            SearchPath = "public", Timezone = ZonaHoraria, Pooling = true, CommandTimeout = 0, Enlist = false, IncludeErrorDetail = true,
         };
         var c = new NpgsqlConnection(b.ConnectionString);
         c.Open();
@@ -88,7 +91,6 @@ sealed class Sesion
 
     bool Login(byte[] d)
     {
-        var r = new TdsReader(d);
         uint tamPaquete = BitConverter.ToUInt32(d, 8);
         string Campo(int pos) { int off = BitConverter.ToUInt16(d, pos); int n = BitConverter.ToUInt16(d, pos + 2); return Encoding.Unicode.GetString(d, off, n * 2); }
         string usuario = Campo(40);
@@ -135,6 +137,7 @@ sealed class Sesion
         w = new TdsWriter();
         rpc = !lote;
         variables = new(StringComparer.OrdinalIgnoreCase);
+        tiposVariables.Clear();
         string texto;
         try
         {
@@ -142,6 +145,7 @@ sealed class Sesion
             r.SkipAllHeaders();
             if (lote) texto = r.Utf16((m.Data.Length - r.Pos) / 2);
             else texto = LeerRpc(r);
+            variablesPeticion = new(variables, StringComparer.OrdinalIgnoreCase);
         }
         catch (Exception e)
         {
@@ -152,7 +156,15 @@ sealed class Sesion
         }
         try
         {
-            EjecutarTexto(texto);
+            try { EjecutarTexto(texto); }
+            catch (NpgsqlException e) when (Roto(e) && !enTransaccion && w.M.Length == 0)
+            {
+                // PostgreSQL dropped this session's connection (DROP DATABASE ... WITH (FORCE), a restart): open it again once.
+                try { pg.Dispose(); } catch { }
+                pg = Abrir(BaseDatosPg(baseDatos));
+                variables = new(variablesPeticion, StringComparer.OrdinalIgnoreCase);
+                EjecutarTexto(texto);
+            }
             if (rpc) { w.ReturnStatus(0); w.Done(0, 0, 0, 0xFE); }
             else w.Done(0, 0, 0);
         }
@@ -161,7 +173,7 @@ sealed class Sesion
             var (numero, mensaje) = e switch
             {
                 ErrorSql es => (es.Numero, es.Message),
-                PostgresException pe => (50000, pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "")),
+                PostgresException pe => (NumeroSqlServer(pe.SqlState), pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "")),
                 NotSupportedException ns => (50001, "no soportado por el sustituto de SQL Server: " + ns.Message),
                 _ => (50002, e.GetType().Name + ": " + e.Message),
             };
@@ -172,6 +184,28 @@ sealed class Sesion
         }
         tds.Write(0x04, w.ToArray());
     }
+
+    Dictionary<string, object> variablesPeticion = new();
+
+    /// <summary>SQL Server's number for PostgreSQL's error class (the message stays PostgreSQL's).</summary>
+    static int NumeroSqlServer(string estado) => estado switch
+    {
+        "23503" => 547,    // foreign key
+        "23505" => 2627,   // unique / primary key
+        "23502" => 515,    // NULL into NOT NULL
+        "22001" => 8152,   // string would be truncated
+        "22012" => 8134,   // divide by zero
+        "22003" => 8115,   // arithmetic overflow
+        "22P02" or "22007" or "22008" => 245, // conversion failed
+        "42P01" => 208,    // invalid object name
+        "42703" => 207,    // invalid column name
+        "42601" => 102,    // incorrect syntax
+        "42883" => 402,    // data types incompatible in the operator
+        "40P01" => 1205,   // deadlock victim
+        _ => 50000,
+    };
+
+    static bool Roto(NpgsqlException e) => e is not PostgresException || ((PostgresException)e).SqlState is "57P01" or "57P02" or "57P03";
 
     /// <summary>An RPC to sp_executesql: returns the statement; the parameters go to the variables.</summary>
     string LeerRpc(TdsReader r)
@@ -268,7 +302,7 @@ sealed class Sesion
     string Global(string nombre) => nombre.ToLowerInvariant() switch
     {
         "@@rowcount" => filasUltima.ToString(),
-        "@@identity" => "lastval()",
+        "@@identity" => "CAST(lastval() AS numeric(38,0))",
         "@@trancount" => enTransaccion ? "1" : "0",
         "@@version" => "'Microsoft SQL Server 2022 (stand-in on PostgreSQL)'",
         "@@spid" => "pg_backend_pid()",
@@ -310,11 +344,14 @@ sealed class Sesion
             case ReturnStatement: return false;
             case DeclareVariableStatement d:
                 foreach (var v in d.Declarations)
-                    variables[v.VariableName.Value] = v.Value != null ? Escalar(v.Value) : null;
+                {
+                    if (v.DataType != null) tiposVariables[v.VariableName.Value] = NuevoTraductor().Tipo(v.DataType);
+                    variables[v.VariableName.Value] = v.Value != null ? Escalar(v.Value, v.VariableName.Value) : null;
+                }
                 return true;
             case SetVariableStatement sv:
             {
-                object v = Escalar(sv.Expression);
+                object v = Escalar(sv.Expression, sv.Variable.Name);
                 if (sv.AssignmentKind != AssignmentKind.Equals) throw new NotSupportedException("SET @v op= ...");
                 variables[sv.Variable.Name] = v;
                 return true;
@@ -462,10 +499,15 @@ sealed class Sesion
         }
     }
 
-    object Escalar(ScalarExpression e)
+    readonly Dictionary<string, string> tiposVariables = new(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>The value of an expression, of the variable's declared type when one is given.</summary>
+    object Escalar(ScalarExpression e, string variable = null)
     {
         object v = null;
-        Leer("SELECT " + NuevoTraductor().T(e), f => v = f[0]);
+        string x = NuevoTraductor().T(e);
+        if (variable != null && tiposVariables.TryGetValue(variable, out var tipo)) x = "CAST((" + x + ") AS " + tipo + ")";
+        Leer("SELECT " + x, f => v = f[0]);
         return v;
     }
 
