@@ -20,7 +20,7 @@ namespace Selsaro_Informes
         /// Informe contable: las líneas de su definición (CTA_InformesContablesLinea) con el importe calculado de cada una
         /// en el periodo y, si es comparativo, en el periodo de comparación.
         /// </summary>
-        internal void AbrirPantalla_PI_InformeContable(CTA_InformesContablesCabecera _mdl_CTA_InformesContablesCabecera, Dictionary<long, decimal?> _dct_Calculos_Actual,
+        internal void AbrirPantalla_PI_Informe_Contable(CTA_InformesContablesCabecera _mdl_CTA_InformesContablesCabecera, Dictionary<long, decimal?> _dct_Calculos_Actual,
             GEN_Empresas _mdl_GEN_Empresas_Actual, DateTime _dtt_FechaDesde_Actual, DateTime _dtt_FechaHasta_Actual, bool _bol_Comparativo,
             Dictionary<long, decimal?> _dct_Calculos_Comparativa, GEN_Empresas _mdl_GEN_Empresas_Comparativa, DateTime? _dtt_FechaDesde_Comparativa, DateTime? _dtt_FechaHasta_Comparativa,
             string _str_Titulo, int _int_NivelTitulo, bool _bol_MostrarDetalles, bool _bol_CuentasEnBlanco, int _int_Pagina)
@@ -66,10 +66,10 @@ namespace Selsaro_Informes
             }
             catch (Exception ex)
             {
-                throw new Control_Errores("", ex, "Datos_Informes/AbrirPantalla_PI_InformeContable", true);
+                throw new Control_Errores("", ex, "Datos_Informes/AbrirPantalla_PI_Informe_Contable", true);
             }
         }
-        //Fin: AbrirPantalla_PI_InformeContable
+        //Fin: AbrirPantalla_PI_Informe_Contable
 
         #endregion
 
