@@ -42,7 +42,8 @@ sealed class Traductor
             case null: case DBNull: return "NULL";
             case string s: return "'" + s.Replace("'", "''") + "'";
             case bool b: return b ? "true" : "false";
-            case int or long or short or byte:
+            case long l: return "CAST(" + l.ToString(CultureInfo.InvariantCulture) + " AS bigint)";
+            case int or short or byte:
             {
                 string t = Convert.ToString(v, CultureInfo.InvariantCulture);
                 return t.StartsWith('-') ? "(" + t + ")" : t;
@@ -143,6 +144,8 @@ sealed class Traductor
             case GlobalVariableExpression g: return global(g.Name);
             case SchemaObjectName n: return Tabla(n);
             case MultiPartIdentifier m: return Columna(m);
+            case ColumnReferenceExpression c when quitarInsertedDeleted && c.ColumnType == ColumnType.Wildcard: return "*";
+            case SelectStarExpression when quitarInsertedDeleted: return "*";
             case NamedTableReference t:
                 return T(t.SchemaObject) + (t.Alias != null ? " AS " + Ident(t.Alias.Value) : "");
             case SelectScalarExpression s:
@@ -278,8 +281,11 @@ sealed class Traductor
             case "count_big": return "count(" + args + ")" + over;
             case "sum": return "ss_sum(" + args + ")" + over;
             case "isnull": return "coalesce(" + args + ")";
+            case "replace":
+                // the tables' texts have a collation without case, which PostgreSQL does not search in
+                return "replace(CAST(" + T(p[0]) + " AS text) COLLATE \"default\", " + Lista(p.Skip(1)) + ")";
             case "newid": return "gen_random_uuid()";
-            case "scope_identity": return "lastval()";
+            case "scope_identity": return "CAST(lastval() AS numeric(38,0))";
             case "db_name": return "current_database()";
             case "dateadd":
                 return "(CAST(" + T(p[2]) + " AS timestamp) + (" + T(p[1]) + ") * interval '1 " + ParteFecha(p[0]) + "')";

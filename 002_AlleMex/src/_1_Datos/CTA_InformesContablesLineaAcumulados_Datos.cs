@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 
 using Selsaro_Aplicacion.Herencia.Capas;
 using Selsaro_General;
+using static Selsaro_Aplicacion.General.Enumerados;
 using AlleMex._0_Modelos;
 
 
@@ -652,7 +653,7 @@ namespace AlleMex._1_Datos
 
                     // The IN list is built from the ids into the SQL text. That is why the query
                     // below runs with no parameters.
-                    string str_ParteWhereInnerJoin = General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_InformesContablesLineaAcumulados", "idInformeContableLinea", G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.EN_AND, _lst_idInformeContableLinea);
+                    string str_ParteWhereInnerJoin = Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_InformesContablesLineaAcumulados", "idInformeContableLinea", G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.EN_AND, _lst_idInformeContableLinea);
 
                     //Construimos la consulta 
                     string str_sql = Obtener_Consulta_Modelo();
@@ -962,7 +963,7 @@ namespace AlleMex._1_Datos
 
 
                     // The trace records the row as it was before deletion, with no new image.
-                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_InformesContablesLineaAcumulados), null, obj_CTA_InformesContablesLineaAcumulados_Antiguo, General.Enumerados.G_ENUM_TIPOACCION.BO, obj_Selsaro_Entities);
+                    Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_InformesContablesLineaAcumulados), null, obj_CTA_InformesContablesLineaAcumulados_Antiguo, Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION.BO, obj_Selsaro_Entities);
 
 
                 }
@@ -1016,7 +1017,7 @@ namespace AlleMex._1_Datos
 
                     List<SqlParameter> lst_sqlParameters_paraNormasListado = new List<SqlParameter>();
 
-                    string str_Filtro = General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_ids);
+                    string str_Filtro = Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_ids);
 
                     // All ids share one server update stamp and one client deletion date.
                     string str_sql = " UPDATE CTA_InformesContablesLineaAcumulados SET fechaBorrado=@fechaBorrado, fechaActualizacionInterna=getdate()  WHERE id in (" + str_Filtro + ")";

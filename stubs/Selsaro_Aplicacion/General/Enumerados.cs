@@ -138,7 +138,11 @@ namespace Selsaro_Aplicacion.General
             COMPROBAR_USACT_USUUACT,
             NO_COMPROBAR,
             CONDICIONANTE_INICIAL,
-            Diferente
+            Diferente,
+            // used by AlleMex
+            EN_AND,
+            Nulo,
+            Todos
         }
         public enum G_ENUM_MANTENIMIENTOS_TIPO
         {
@@ -243,7 +247,10 @@ namespace Selsaro_Aplicacion.General
             DECIMALPOSITIVO,
             TEXTO_NORMAL,
             TEXTO_DECIMAL,
-            TEXTO_ENTERO
+            TEXTO_ENTERO,
+            // used by AlleMex
+            LETROSNUMEROS,
+            NUMEROS
         }
         public enum G_ENUM_TIPOACCESOS
         {
@@ -331,7 +338,13 @@ namespace Selsaro_Aplicacion.General
             TipoAccion3,
             BUSCAR,
             NUEVO,
-            CREAR
+            CREAR,
+            // used by AlleMex
+            AL,
+            BO,
+            Crear,
+            ED,
+            Salir
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
@@ -339,7 +352,9 @@ namespace Selsaro_Aplicacion.General
             GET,
             ALTA,
             VISUALIZACION,
-            SOLOLECTURA
+            SOLOLECTURA,
+            // used by AlleMex
+            AÑADIR_OBJETO
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLAS
         {
@@ -736,7 +751,14 @@ namespace Selsaro_Aplicacion.General
             r,
             relacionada,
             s,
-            v
+            v,
+            // used by AlleMex
+            DATOSCOMBINADO,
+            Letras,
+            Lista,
+            Listado_Check,
+            Numerico_Entero,
+            Numerico_Texto
         }
         public enum G_ENUM_TIPOSELECCION_LISTADO
         {
@@ -861,7 +883,9 @@ namespace Selsaro_Aplicacion.General
             ENUM_VALIDACIONFECHAS_TIPOCIERRE_CONTABLE,
             ES_CIERRE_ADMINISTRATIVO,
             ES_CIERRE_CONTABLE,
-            AdministrativoMensual
+            AdministrativoMensual,
+            // used by AlleMex
+            Cerrados_Bloqueo_Visualizacion
         }
     }
 }

@@ -68,11 +68,6 @@ namespace Selsaro_Aplicacion.General
             CopiarPropiedadesObjetos((object)_obj_Origen, (object)_obj_Destino, true, true);
         }
 
-        public static void CopiarPropiedadesObjetos<TOrigen, TDestino>(TOrigen _obj_Origen, TDestino _obj_Destino, bool _bol_CopiarRelaciones, bool _bol_CopiarColecciones)
-        {
-            CopiarPropiedadesObjetos((object)_obj_Origen, (object)_obj_Destino, _bol_CopiarRelaciones, _bol_CopiarColecciones);
-        }
-
         public static void CopiarPropiedadesObjetos(object _obj_Origen, object _obj_Destino, bool _bol_CopiarRelaciones)
         {
             CopiarPropiedadesObjetos(_obj_Origen, _obj_Destino, _bol_CopiarRelaciones, _bol_CopiarRelaciones);

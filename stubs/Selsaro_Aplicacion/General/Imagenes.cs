@@ -266,7 +266,25 @@ namespace Selsaro_Aplicacion.General
             SAVE,
             Flecha_Izquierda_Corta_16,
             _095_COMERCIAL__CONVERTIR_CARRO,
-            _017_GENERICOS__COPIOS
+            _017_GENERICOS__COPIOS,
+            // used by AlleMex
+            Actualizar_listados,
+            Agregar,
+            Boton_Filtros_Disable,
+            Boton_Filtros_Enable,
+            Cancelar,
+            FILTER_20X20,
+            FILTER_NEGRO_20X20,
+            Filtro_Rojo,
+            Filtros,
+            Listado_filtro,
+            Listado_ordenacion,
+            Nuevo,
+            SELSARO_BUTTON_FILTROS_CON_DATOS,
+            SELSARO_BUTTON_FILTROS_SIN_DATOS,
+            Search,
+            Search_Active,
+            Ver_anotacion
         }
     }
 }
