@@ -227,7 +227,7 @@ namespace CalraVo._3_Vistas.Listados
             _botonAuxiliar.Nombre_Clase = G_STR_LIBRERIA_OPCIONES;
             _botonAuxiliar.Nombre_Procedimiento = G_STR_OPCION_COM_SOLICITUDOFERTACABECERA_PROCESOS_COPIAR;
             _botonAuxiliar.Opcion_Principal = G_STR_OPCION_COM_SOLICITUDOFERTACABECERA;
-            _botonAuxiliar.TipoPermiso = G_ENUM_PERMISOS.MODIFICACION;
+            _botonAuxiliar.TipoPermiso = Enumerados.G_ENUM_PERMISOS.MODIFICACION;
             _botonAuxiliar.MenuBotonesIzquierdo = false;
             return _botonAuxiliar;
         }
@@ -246,7 +246,7 @@ namespace CalraVo._3_Vistas.Listados
             _botonAuxiliar.Nombre_Clase = G_STR_LIBRERIA_OPCIONES;
             _botonAuxiliar.Nombre_Procedimiento = G_STR_OPCION_COM_SOLICITUDOFERTACABECERA_PROCESOS_CONVERTIRAPEDIDO;
             _botonAuxiliar.Opcion_Principal = G_STR_OPCION_COM_SOLICITUDOFERTACABECERA;
-            _botonAuxiliar.TipoPermiso = G_ENUM_PERMISOS.MODIFICACION;
+            _botonAuxiliar.TipoPermiso = Enumerados.G_ENUM_PERMISOS.MODIFICACION;
             _botonAuxiliar.MenuBotonesIzquierdo = false;
             return _botonAuxiliar;
         }
