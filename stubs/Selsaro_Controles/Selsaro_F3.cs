@@ -1,208 +1,47 @@
-// Stand-in for the host's Selsaro_Controles.Selsaro_F3: the look-up control of a related record. The user types a code
-// (the option's Opciones.OBTENER_REGISTRO_F3 finds the record by the code field that the option's ABS_F3 names) or
-// presses F3 / the button to open the option's listing in selection mode (Opciones.CARGAR_LISTADO); the chosen record
-// fills id, code, description, deletion date and auxiliary data.
+// Stand-in for the host's Selsaro_Controles.Selsaro_F3: Búsqueda de un registro relacionado por código o desde el listado de la opción, con alta de registros (F3).
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Controles
 {
-    public partial class Selsaro_F3 : UserControl
+    public partial class Selsaro_F3 : Selsaro_F3_Base
     {
-        public enum Selsaro_F3_TipoRelacion
-        {
-            Ninguna, General, NINGUNA, Codigo_Titulo_DatosAuxiliares, None, X, NoEspecificado, NO_HAY_RELACION, PRINCIPAL, Selsaro_F3_Hijo_De_F3_Padre, NoRelacional
-        }
+        public enum Selsaro_F3_TipoRelacion { Ninguna, General, NINGUNA, Codigo_Titulo_DatosAuxiliares, None, X, NoEspecificado, NO_HAY_RELACION, PRINCIPAL, Selsaro_F3_Hijo_De_F3_Padre, NoRelacional }
 
-        private readonly Label g_lbl_Titulo = new Label();
-        private readonly TextBox g_txt_Codigo = new TextBox();
-        private readonly Button g_btn_Buscar = new Button();
-        private readonly TextBox g_txt_Descripcion = new TextBox();
-        private Enumerados.G_ENUM_F3_CODIGO g_enm_Ancho_Codigo = Enumerados.G_ENUM_F3_CODIGO.Normal;
-        private Enumerados.G_ENUM_F3_TITULO g_enm_Ancho_Titulo = Enumerados.G_ENUM_F3_TITULO.Normal;
-
-        public Selsaro_F3()
-        {
-            Height = 22;
-            g_lbl_Titulo.TextAlign = ContentAlignment.MiddleLeft;
-            g_btn_Buscar.Text = "...";
-            g_btn_Buscar.Width = 24;
-            g_btn_Buscar.TabStop = false;
-            g_txt_Descripcion.ReadOnly = true;
-            g_txt_Descripcion.TabStop = false;
-            Controls.AddRange(new Control[] { g_lbl_Titulo, g_txt_Codigo, g_btn_Buscar, g_txt_Descripcion });
-            g_txt_Codigo.Validated += (s, e) => Buscar_PorCodigo(g_txt_Codigo.Text.Trim());
-            g_txt_Codigo.KeyDown += (s, e) => { if (e.KeyCode == Keys.F3) { e.Handled = true; Abrir_Listado_Seleccion(); } };
-            g_btn_Buscar.Click += (s, e) => Abrir_Listado_Seleccion();
-            Resize += (s, e) => Colocar_Controles();
-            Colocar_Controles();
-        }
-
-        #region Propiedades
-        public long Selsaro_F3_Id { get; set; } = -1;
-        public string Selsaro_F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; } }
-        public string Selsaro_F3_Descripcion { get { return g_txt_Descripcion.Text; } set { g_txt_Descripcion.Text = value; } }
-        public string Selsaro_F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
-        public DateTime? Selsaro_F3_FechaBorrado { get; set; }
-        public long? Selsaro_F3_IdEjercicio_Baja { get; set; }
-        public string Selsaro_F3_DatosAuxiliares_1 { get; set; }
-        public string Selsaro_F3_DatosAuxiliares_2 { get; set; }
-        public string Selsaro_F3_DatosAuxiliares_3 { get; set; }
-        /// <summary>Opción (PRV_Opciones) cuyos datos busca el control.</summary>
-        public string Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos { get; set; }
-        public bool Selsaro_F3_PRINCIPAL_Obligatorio { get; set; }
-        public bool Selsaro_F3_PRINCIPAL_PermitirAdd { get; set; }
-        public bool Selsaro_F3_PRINCIPAL_AutoCompletado_Mayor { get; set; }
-        public bool Selsaro_F3_Bloqueable { get; set; } = true;
-        public bool Selsaro_F3_Bloquear_F3_Descripcion { get { return g_txt_Descripcion.ReadOnly; } set { g_txt_Descripcion.ReadOnly = value; } }
-        /// <summary>Pantalla que contiene el control: es la pantalla de origen del listado de selección.</summary>
-        public Form Selsaro_F3_PantallaContenedora { get; set; }
+        public long Selsaro_F3_Id { get { return F3_Id; } set { F3_Id = value; } }
+        public string Selsaro_F3_Codigo { get { return F3_Codigo; } set { F3_Codigo = value; } }
+        public string Selsaro_F3_Descripcion { get { return F3_Descripcion; } set { F3_Descripcion = value; } }
+        public string Selsaro_F3_Titulo { get { return F3_Titulo; } set { F3_Titulo = value; } }
+        public DateTime? Selsaro_F3_FechaBorrado { get { return F3_FechaBorrado; } set { F3_FechaBorrado = value; } }
+        public long? Selsaro_F3_IdEjercicio_Baja { get { return F3_IdEjercicio_Baja; } set { F3_IdEjercicio_Baja = value; } }
+        public string Selsaro_F3_DatosAuxiliares_1 { get { return F3_DatosAuxiliares_1; } set { F3_DatosAuxiliares_1 = value; } }
+        public string Selsaro_F3_DatosAuxiliares_2 { get { return F3_DatosAuxiliares_2; } set { F3_DatosAuxiliares_2 = value; } }
+        public string Selsaro_F3_DatosAuxiliares_3 { get { return F3_DatosAuxiliares_3; } set { F3_DatosAuxiliares_3 = value; } }
+        public string Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos { get { return F3_Opcion; } set { F3_Opcion = value; } }
+        public bool Selsaro_F3_PRINCIPAL_Obligatorio { get { return F3_Obligatorio; } set { F3_Obligatorio = value; } }
+        public bool Selsaro_F3_PRINCIPAL_AutoCompletado_Mayor { get { return F3_AutoCompletado_Mayor; } set { F3_AutoCompletado_Mayor = value; } }
+        public bool Selsaro_F3_Bloqueable { get { return F3_Bloqueable; } set { F3_Bloqueable = value; } }
+        public Form Selsaro_F3_PantallaContenedora { get { return F3_PantallaContenedora; } set { F3_PantallaContenedora = value; } }
+        public string Selsaro_F3_RELACIONADOS_Padre_OPCION { get { return F3_Padre_OPCION; } set { F3_Padre_OPCION = value; } }
+        public long Selsaro_F3_RELACIONADOS_Padre_ID { get { return F3_Padre_ID; } set { F3_Padre_ID = value; } }
+        public object Selsaro_F3_Objeto_ParaEnviarAMantenimiento { get { return F3_Objeto_ParaEnviarAMantenimiento; } set { F3_Objeto_ParaEnviarAMantenimiento = value; } }
+        public Enumerados.G_ENUM_F3_CODIGO Selsaro_F3_Ancho_Codigo { get { return F3_Ancho_Codigo; } set { F3_Ancho_Codigo = value; } }
+        public Enumerados.G_ENUM_F3_TITULO Selsaro_F3_Ancho_Titulo { get { return F3_Ancho_Titulo; } set { F3_Ancho_Titulo = value; } }
+        public Dictionary<string, object> Selsaro_F3_FiltrosAvanzados { get { return F3_FiltrosAvanzados; } set { F3_FiltrosAvanzados = value; } }
+        public List<INTERNO_Filtro_OpcionPadre_Modelo> Selsaro_F3_RELACIONADOS { get { return F3_Relacionados; } set { F3_Relacionados = value; } }
+        public bool Selsaro_F3_PRINCIPAL_BUSCARTITULO { get; set; }
+        public bool Selsaro_F3_PRINCIPAL_PermitirAdd { get { return F3_PermitirAdd; } set { F3_PermitirAdd = value; } }
+        public bool Selsaro_F3_Bloquear_F3_Descripcion { get { return F3_Bloquear_Descripcion; } set { F3_Bloquear_Descripcion = value; } }
+        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Codigo { get { return F3_TextBox_Codigo; } }
+        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return F3_TextBox_Descripcion; } }
         public Selsaro_F3_TipoRelacion Selsaro_F3_RELACIONAL_TipoRelacion { get; set; }
-        /// <summary>Controles F3 que dependen de este (se vacían cuando cambia).</summary>
         public List<Selsaro_F3> Selsaro_F3_RELACIONADOS_Objetos_Hijos { get; set; }
-        /// <summary>Opción y registro padre por los que se filtra la búsqueda (p. ej. la delegación).</summary>
-        public string Selsaro_F3_RELACIONADOS_Padre_OPCION { get; set; }
-        public long Selsaro_F3_RELACIONADOS_Padre_ID { get; set; } = -1;
-        public object Selsaro_F3_Objeto_ParaEnviarAMantenimiento { get; set; }
-        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Codigo { get { return g_txt_Codigo; } }
-        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return g_txt_Descripcion; } }
-
-        public Enumerados.G_ENUM_F3_CODIGO Selsaro_F3_Ancho_Codigo { get { return g_enm_Ancho_Codigo; } set { g_enm_Ancho_Codigo = value; Colocar_Controles(); } }
-        public Enumerados.G_ENUM_F3_TITULO Selsaro_F3_Ancho_Titulo { get { return g_enm_Ancho_Titulo; } set { g_enm_Ancho_Titulo = value; Colocar_Controles(); } }
-
-        /// <summary>Se lanza al terminar una búsqueda (por código, por id o desde el listado).</summary>
-        public event EventHandler Selsaro_F3_Evento_TerminoBusqueda;
-        #endregion
-
-        #region Métodos públicos
-        public void Selsaro_F3_Foco()
-        {
-            g_txt_Codigo.Focus();
-        }
-
-        /// <summary>
-        /// Otra pantalla grabó o borró el registro: si lo borró se vacía el control; si no, se vuelve a leer por su id.
-        /// </summary>
-        public void Selsaro_F3_ActualizarRegistro(long _lng_id, Enumerados.G_ENUM_TIPOACCION _enm_TipoAccion)
-        {
-            string str_Accion = _enm_TipoAccion.ToString().ToUpperInvariant();
-            if (str_Accion.Contains("BORR") || str_Accion.Contains("ELIMIN") || str_Accion.Contains("DELETE") || str_Accion.Contains("BAJA"))
-            {
-                if (_lng_id == Selsaro_F3_Id) Vaciar();
-            }
-            else
-            {
-                Buscar_PorId(_lng_id);
-            }
-        }
-        #endregion
-
-        #region Búsqueda
-        private void Colocar_Controles()
-        {
-            int int_Titulo = string.IsNullOrEmpty(g_lbl_Titulo.Text) ? 0 : (g_enm_Ancho_Titulo.ToString().ToUpperInvariant().Contains("GRANDE") ? 160 : 110);
-            int int_Codigo = g_enm_Ancho_Codigo.ToString().ToUpperInvariant().Contains("SINCODIGO") ? 0 : (g_enm_Ancho_Codigo.ToString().Contains("100") ? 100 : 80);
-            g_lbl_Titulo.SetBounds(0, 0, int_Titulo, Height);
-            g_txt_Codigo.SetBounds(int_Titulo, 0, int_Codigo, Height);
-            g_btn_Buscar.SetBounds(int_Titulo + int_Codigo, 0, g_btn_Buscar.Width, Height);
-            int int_x = int_Titulo + int_Codigo + g_btn_Buscar.Width;
-            g_txt_Descripcion.SetBounds(int_x, 0, Math.Max(0, Width - int_x), Height);
-        }
-
-        private void Vaciar()
-        {
-            Selsaro_F3_Id = -1;
-            g_txt_Codigo.Text = "";
-            g_txt_Descripcion.Text = "";
-            Selsaro_F3_FechaBorrado = null;
-            Selsaro_F3_IdEjercicio_Baja = null;
-            Selsaro_F3_DatosAuxiliares_1 = Selsaro_F3_DatosAuxiliares_2 = Selsaro_F3_DatosAuxiliares_3 = null;
-        }
-
-        private List<INTERNO_Filtro_OpcionPadre_Modelo> Filtros_Padre()
-        {
-            if (string.IsNullOrEmpty(Selsaro_F3_RELACIONADOS_Padre_OPCION) || Selsaro_F3_RELACIONADOS_Padre_ID < 0) return null;
-            return new List<INTERNO_Filtro_OpcionPadre_Modelo> { new INTERNO_Filtro_OpcionPadre_Modelo(Selsaro_F3_RELACIONADOS_Padre_OPCION, Selsaro_F3_RELACIONADOS_Padre_ID) };
-        }
-
-        private void Buscar_PorCodigo(string _str_Codigo)
-        {
-            if (_str_Codigo.Length == 0) { Vaciar(); Terminar(); return; }
-            if (string.IsNullOrEmpty(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos)) return;
-            OpcionesLibreria obj_Opciones = new OpcionesLibreria(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos);
-            ABS_F3 obj_ABS_F3 = obj_Opciones.Invocar("OBTENCION_ABS_F3", Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos) as ABS_F3;
-            if (obj_ABS_F3 == null) return;
-            object obj_Registro = obj_Opciones.Invocar("OBTENER_REGISTRO_F3", Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos, _str_Codigo, obj_ABS_F3.NOMBRE_CAMPO_CODIGO(),
-                OpcionesLibreria.IdEmpresa(), OpcionesLibreria.IdEjercicio(), Filtros_Padre(), null, null);
-            Rellenar(obj_Registro, obj_ABS_F3);
-        }
-
-        private void Buscar_PorId(long _lng_id)
-        {
-            if (string.IsNullOrEmpty(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos)) return;
-            OpcionesLibreria obj_Opciones = new OpcionesLibreria(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos);
-            ABS_F3 obj_ABS_F3 = obj_Opciones.Invocar("OBTENCION_ABS_F3", Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos) as ABS_F3;
-            if (obj_ABS_F3 == null) return;
-            object obj_Registro = obj_Opciones.Invocar("OBTENER_REGISTRO_F3_PORID", Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos, _lng_id,
-                OpcionesLibreria.IdEmpresa(), OpcionesLibreria.IdEjercicio(), Filtros_Padre(), null);
-            Rellenar(obj_Registro, obj_ABS_F3);
-        }
-
-        /// <summary>Copia del registro encontrado los campos que nombra el ABS_F3 de la opción; sin registro, vacía el control.</summary>
-        private void Rellenar(object _obj_Registro, ABS_F3 _obj_ABS_F3)
-        {
-            if (_obj_Registro is System.Collections.IList lst) _obj_Registro = lst.Count > 0 ? lst[0] : null;
-            if (_obj_Registro == null) { Vaciar(); Terminar(); return; }
-            Selsaro_F3_Id = Convert.ToInt64(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_ID()) ?? -1L);
-            g_txt_Codigo.Text = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_CODIGO()));
-            g_txt_Descripcion.Text = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()));
-            Selsaro_F3_FechaBorrado = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()) as DateTime?;
-            object obj_Ejercicio = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_IDEJERCICIO_BAJA());
-            Selsaro_F3_IdEjercicio_Baja = obj_Ejercicio == null ? (long?)null : Convert.ToInt64(obj_Ejercicio);
-            Selsaro_F3_DatosAuxiliares_1 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_1()));
-            Selsaro_F3_DatosAuxiliares_2 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_2()));
-            Selsaro_F3_DatosAuxiliares_3 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_3()));
-            if (Selsaro_F3_RELACIONADOS_Objetos_Hijos != null)
-            {
-                foreach (Selsaro_F3 usc_Hijo in Selsaro_F3_RELACIONADOS_Objetos_Hijos)
-                {
-                    usc_Hijo.Selsaro_F3_RELACIONADOS_Padre_ID = Selsaro_F3_Id;
-                    usc_Hijo.Vaciar();
-                }
-            }
-            Terminar();
-        }
-
-        private static object Leer(object _obj, string _str_Campo)
-        {
-            if (string.IsNullOrEmpty(_str_Campo)) return null;
-            PropertyInfo pi = _obj.GetType().GetProperty(_str_Campo);
-            return pi == null ? null : pi.GetValue(_obj, null);
-        }
-
-        private void Terminar()
-        {
-            Selsaro_F3_Evento_TerminoBusqueda?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>Abre el listado de la opción en modo selección; el registro elegido se vuelve a leer por su id.</summary>
-        private void Abrir_Listado_Seleccion()
-        {
-            if (string.IsNullOrEmpty(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos) || !g_txt_Codigo.Enabled || g_txt_Codigo.ReadOnly) return;
-            OpcionesLibreria obj_Opciones = new OpcionesLibreria(Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos);
-            obj_Opciones.Suscribir_RegistroSeleccionado((s, e) =>
-            {
-                if (e.REGISTRO_SELECCIONADO == null) return;
-                PropertyInfo pi = e.REGISTRO_SELECCIONADO.GetType().GetProperty("id");
-                if (pi != null) Buscar_PorId(Convert.ToInt64(pi.GetValue(e.REGISTRO_SELECCIONADO, null)));
-            });
-            obj_Opciones.Invocar("CARGAR_LISTADO", Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos, true, 0, Selsaro_F3_PantallaContenedora ?? FindForm(),
-                Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, null, null, false, false, Filtros_Padre(), null, null, null, null, null);
-        }
-        #endregion
+        public event EventHandler Selsaro_F3_Evento_TerminoBusqueda { add { F3_Evento_TerminoBusqueda += value; } remove { F3_Evento_TerminoBusqueda -= value; } }
+        public event EventHandler Selsaro_F3_Evento_TextChanged { add { F3_TextBox_Codigo.TextChanged += value; } remove { F3_TextBox_Codigo.TextChanged -= value; } }
+        public void Selsaro_F3_Foco() { F3_Foco(); }
+        public void Selsaro_F3_ActualizarRegistro(long _lng_id, Enumerados.G_ENUM_TIPOACCION _enm_TipoAccion) { F3_ActualizarRegistro(_lng_id, _enm_TipoAccion); }
+        protected override IEnumerable<Selsaro_F3_Base> F3_Hijos() { return Selsaro_F3_RELACIONADOS_Objetos_Hijos; }
     }
 }
