@@ -6,8 +6,8 @@ using System.Drawing;
 using Selsaro_Aplicacion;
 using Selsaro_Controles;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Variables;
+using static Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Variables;
 using Selsaro_Formularios;
 
 using BrireRio;

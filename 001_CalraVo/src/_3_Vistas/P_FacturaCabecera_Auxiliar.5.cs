@@ -13,8 +13,8 @@ using System.Windows.Forms;
 
 using Selsaro_Aplicacion;
 
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Funciones;
+using static Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Funciones;
 using static Selsaro_Aplicacion.General.Imagenes;
 
 using Selsaro_Controles;

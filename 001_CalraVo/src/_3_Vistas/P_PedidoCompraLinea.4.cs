@@ -11,7 +11,6 @@ using Selsaro_Controles;
 using Selsaro_General;
 using static Selsaro_Aplicacion.General.Enumerados;
 using static Selsaro_Aplicacion.General.Funciones;
-using static Selsaro_Controles._2_Metodos.Globales;
 using System.Linq;
 
 #endregion
@@ -196,7 +195,10 @@ namespace CalraVo._3_Vistas
             // Any key press marks the quantity as edited. LostFocus only pushes the value to the
             // controller when this flag is set, so focus passing through the box without typing
             // does not recalculate the line.
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Cantidad = true;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Cantidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -208,7 +210,10 @@ namespace CalraVo._3_Vistas
                     // The flag is cleared before calling the controller and again after the block.
                     // A parse failure or controller error therefore cannot leave it set, which
                     // would cause a second, unwanted recalculation on the next focus loss.
+                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_Cantidad = false;
+#endif
 
                     if (ex_txt_P_PedidoCompraLinea_Cantidad.Text.Trim().Length > 0)
                     {
@@ -223,7 +228,10 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
+                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Cantidad = false;
+#endif
             }
             catch (Exception ex)
             {
@@ -244,7 +252,10 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_PedidoCompraLinea_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_CantidadSecundaria = true;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -253,7 +264,10 @@ namespace CalraVo._3_Vistas
             {
                 if (g_bol_Cambio_CantidadSecundaria == true)
                 {
+                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_CantidadSecundaria = false;
+#endif
 
                     if (ex_txt_P_PedidoCompraLinea_SegundaUnidad.Text.Trim().Length > 0)
                     {
@@ -265,7 +279,10 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
+                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_CantidadSecundaria = false;
+#endif
             }
             catch (Exception ex)
             {
@@ -307,14 +324,20 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Precio = true;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Precio == true)
             {
+                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Precio = false;
+#endif
 
                 if (ex_txt_P_PedidoCompraLinea_Precio.Text.Trim().Length > 0)
                 {
@@ -327,19 +350,28 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_Precio(null);
                 }
             }
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Precio = false;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Descuento_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Descuento = true;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Descuento_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Descuento == true)
             {
+                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Descuento = false;
+#endif
 
                 if (ex_txt_P_PedidoCompraLinea_Descuento.Text.Trim().Length > 0)
                 {
@@ -352,7 +384,10 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_DescuentoGeneral(null);
                 }
             }
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Descuento = false;
+#endif
         }
 
         private void ex_btn_P_PedidoCompraLinea_ArticuloEnPromocion_Borrar_Click(object sender, EventArgs e)
@@ -407,7 +442,10 @@ namespace CalraVo._3_Vistas
         {
             // This KeyDown handler belongs to the CantidadRelacional box, yet its flag is read by
             // the promotion second-unit LostFocus.
+            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = true;
+#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -416,7 +454,10 @@ namespace CalraVo._3_Vistas
             {
                 if (g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria == true)
                 {
+                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
+#endif
 
                     // A blank box sends null to clear the promotion's second quantity, and parse
                     // errors are logged.
@@ -430,7 +471,10 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
+                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
+#endif
             }
             catch (Exception ex)
             {

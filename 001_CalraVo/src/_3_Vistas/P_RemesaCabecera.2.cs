@@ -21,7 +21,10 @@ namespace CalraVo._3_Vistas
         public P_RemesaCabecera_Controladora g_obj_Controladora;
         public bool g_bol_ConstructorPantalla_Terminado_Correctamente = true;
 
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         public Funciones_Paginador g_obj_Funciones_Paginador;
+#endif
         public Timer g_timer_Paginar = new Timer();
 
         public INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_RemesaLinea = null;

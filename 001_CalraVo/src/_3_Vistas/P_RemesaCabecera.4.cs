@@ -12,17 +12,35 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_RemesaCabecera : Selsaro_Formularios.P_Base_Mantenimientos
     {
+        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+#if false
         internal P_RemesaCabecera_Controladora g_obj_Controladora;
+#endif
         
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         public Funciones_Paginador g_obj_Funciones_Paginador;
+#endif
+        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+#if false
         private Timer g_timer_Paginar;
+#endif
 
         #region Metodos_Tabs
         
         //Acumulados
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         private Selsaro_CheckBox ex_chk_P_RemesaCabecera_Acumulados_AcumularProveedor;
+#endif
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         private Selsaro_Button ex_btn_P_RemesaCabecera_Acumulados_Acumular;
+#endif
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         private Selsaro_DataGridView ex_dgv_P_RemesaCabecera_Acumulados;
+#endif
         //Metodos
         private void ex_dgv_P_RemesaCabecera_Acumulados_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -188,7 +206,10 @@ namespace CalraVo._3_Vistas
         #endregion Metodos_Tabs
         
         //Paginador
+        // Declarado también en P_RemesaCabecera.cs, que es la copia que se compila.
+#if false
         internal Selsaro_Paginador Selsaro_Paginador_RemesaCabecera { get; }
+#endif
         protected void ctu_Paginacion_Primera_Click(object sender, EventArgs e)
         {
             // Moving is allowed only when ComprobarCambios returns true. Otherwise the current

@@ -6,12 +6,10 @@ using Selsaro_Aplicacion.General;
 
 using Selsaro_Formularios;
 
-using _1_Modelo = CalraVo._1_Modelo;
 
 using static CalraVo.General.Variables_Compras;
 using System.ComponentModel;
 using System.Windows.Forms;
-using _2_Controladora = CalraVo._2_Controladora;
 using System.Data;
 using CalraVo.General;
 using BrireRio;

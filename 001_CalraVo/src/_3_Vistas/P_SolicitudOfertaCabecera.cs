@@ -25,71 +25,266 @@ namespace CalraVo._3_Vistas
 
         #region DECLARACIONES CONTROLES
 
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Borrar;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Grabar;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.Panel pnl_Scroll;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label_SinColor ex_lbl_Advertencia_Ejercicio;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TabControl ex_tbc_Principal;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.TabPage tbp_Lineas;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_FechaSeleccion ex_usc_P_SolicitudOfertaCabecera_Fecha;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Descripcion;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label ex_lbl_P_SolicitudOfertaCabecera_Descripcion;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_NumeroDocumento;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label ex_lbl_P_SolicitudOfertaCabecera_NumeroDocumento;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Paginador ex_Paginador;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_CerrarAbrir;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Lineas_Borrar;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_ComboBox ex_cbo_P_SolicitudOfertaCabecera_Lineas_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Lineas_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_BarraProgreso ex_pgb_BarraProgreso_Lineas;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_SolicitudOfertaCabecera_Lineas;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label4;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label_SinColor ex_lbl_P_SolicitudOfertaCabecera_TotalImporte_Valor;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label_SinColor selsaro_Label_SinColor1;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Lineas_Filtros;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Lineas_Ver;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Lineas_Add;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_F3_SoloSeleccion ex_usc_F3_P_SolicitudOfertaCabecera_ImpuestoCabecera;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_F3_SoloSeleccion ex_usc_F3_P_SolicitudOfertaCabecera_Moneda;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.TabPage tbp_Anexo;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_Descuentos;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label9;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_Documentacion;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label8;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_PuntoDestino;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label7;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_CondicionesEspeciales;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label6;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_Transporte;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label5;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_PlazoEntrega;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label3;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_SuOferta;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label2;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Anexo_AtencionDe;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label10;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_BuscarCodigoSiguiente;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label1;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label_SinColor ex_lbl_P_SolicitudOfertaCabecera_PedidoCompra;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.TabPage tbp_Resumen;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_SolicitudOfertaCabecera_Resumen;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label ex_lbl_P_SolicitudOfertaLinea_SegundaUnidad;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_DescuentoProntoPago;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Label selsaro_Label11;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_DescuentoFinalFactura;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.TabPage tbp_Otros;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_F3_SoloSeleccion ex_usc_F3_P_SolicitudOfertaCabecera_Empleado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_CheckBox ex_chk_P_SolicitudOfertaCabecera_RecargoEquivalencia;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button_Situacion ex_btn_P_SolicitudOfertaCabecera_Situacion_Pendiente;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button_Situacion ex_btn_P_SolicitudOfertaCabecera_Situacion_Rechazado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button_Situacion ex_btn_P_SolicitudOfertaCabecera_Situacion_Aceptado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_F3 ex_usc_F3_P_SolicitudOfertaCabecera_Delegacion;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_F3 ex_usc_F3_P_SolicitudOfertaCabecera_Proveedor;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.TabPage tbp_Observaciones;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Observaciones;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.SplitContainer spl_P_SolicitudOfertaCabecera_Principal;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion ex_trv_P_SolicitudOfertaCabecera_ArbolSecundarioSeleccion;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_ArbolSecundarioSeleccion_MostrarOcultar;
+#endif
 
         /// <summary>
         /// Exposes the secondary selection tree so the controller created in the constructor can
@@ -99,7 +294,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_trv_P_SolicitudOfertaCabecera_ArbolSecundarioSeleccion;
+#endif
             }
         }
 
@@ -112,7 +310,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_pgb_BarraProgreso_Lineas;
+#endif
             }
         }
 
@@ -120,7 +321,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Borrar;
+#endif
             }
         }
 
@@ -128,7 +332,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_btn_P_SolicitudOfertaCabecera_CerrarAbrir;
+#endif
             }
         }
 
@@ -136,7 +343,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Pendiente;
+#endif
             }
         }
 
@@ -144,7 +354,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Rechazado;
+#endif
             }
         }
 
@@ -152,7 +365,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Aceptado;
+#endif
             }
         }
 
@@ -160,7 +376,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_chk_P_SolicitudOfertaCabecera_RecargoEquivalencia;
+#endif
             }
         }
 
@@ -168,7 +387,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_dgv_P_SolicitudOfertaCabecera_Lineas;
+#endif
             }
         }
 
@@ -176,7 +398,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_dgv_P_SolicitudOfertaCabecera_Resumen;
+#endif
             }
         }
 
@@ -184,7 +409,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_P_SolicitudOfertaCabecera_Fecha;
+#endif
             }
         }
 
@@ -192,7 +420,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Moneda;
+#endif
             }
         }
 
@@ -200,7 +431,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_ImpuestoCabecera;
+#endif
             }
         }
 
@@ -208,7 +442,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Empleado;
+#endif
             }
         }
 
@@ -216,7 +453,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Delegacion;
+#endif
             }
         }
 
@@ -224,7 +464,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Proveedor;
+#endif
             }
         }
 
@@ -232,7 +475,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_NumeroDocumento;
+#endif
             }
         }
 
@@ -240,7 +486,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_lbl_Advertencia_Ejercicio;
+#endif
             }
         }
 
@@ -248,7 +497,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_TotalImporte_Valor;
+#endif
             }
         }
 
@@ -256,7 +508,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_PedidoCompra;
+#endif
             }
         }
 
@@ -264,7 +519,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_Paginador;
+#endif
             }
         }
 
@@ -272,7 +530,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_NumeroDocumento;
+#endif
             }
         }
 
@@ -280,7 +541,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Descripcion;
+#endif
             }
         }
 
@@ -288,7 +552,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Observaciones;
+#endif
             }
         }
 
@@ -296,7 +563,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_SuOferta;
+#endif
             }
         }
 
@@ -304,7 +574,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_PlazoEntrega;
+#endif
             }
         }
 
@@ -312,7 +585,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Transporte;
+#endif
             }
         }
 
@@ -320,7 +596,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_CondicionesEspeciales;
+#endif
             }
         }
 
@@ -328,7 +607,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_PuntoDestino;
+#endif
             }
         }
 
@@ -336,7 +618,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Documentacion;
+#endif
             }
         }
 
@@ -344,7 +629,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Descuentos;
+#endif
             }
         }
 
@@ -352,7 +640,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_AtencionDe;
+#endif
             }
         }
 
@@ -360,7 +651,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_DescuentoProntoPago;
+#endif
             }
         }
 
@@ -368,7 +662,10 @@ namespace CalraVo._3_Vistas
         {
             get
             {
+                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
+#if false
                 return ex_txt_P_SolicitudOfertaCabecera_DescuentoFinalFactura;
+#endif
             }
         }
 

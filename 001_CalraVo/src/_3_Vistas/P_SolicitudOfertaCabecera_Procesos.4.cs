@@ -13,8 +13,14 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_SolicitudOfertaCabecera_Procesos : P_Base_Mantenimientos
     {
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private P_SolicitudOfertaCabecera_Procesos_Controladora g_obj_Controladora;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR;
+#endif
 
         /// <summary>
         /// Builds the supplier grid columns and the sort combo items from the controller's column
@@ -202,9 +208,18 @@ namespace CalraVo._3_Vistas
 
         #region Variables de P_SolicitudOfertaCabecera_Procesos
 
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         public Selsaro_DataGridView ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_ComboBox ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado;
+#endif
 
         #endregion
     }

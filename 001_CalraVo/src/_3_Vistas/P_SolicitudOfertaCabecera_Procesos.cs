@@ -16,7 +16,10 @@ namespace CalraVo._3_Vistas
         /// The controller is assigned in Load, not in the constructor, so it is null until the form
         /// has loaded.
         /// </summary>
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private P_SolicitudOfertaCabecera_Procesos_Controladora g_obj_Controladora;
+#endif
         public INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo;
         private Boolean g_bol_ConstructorPantalla_Terminado_Correctamente = false;
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
@@ -25,8 +28,14 @@ namespace CalraVo._3_Vistas
         /// suppliers to select for the copy.
         /// </summary>
         public Boolean g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Timer g_timer_PROVEEDORESASELECCIONAR_Filtrar_COPIAR;
+#endif
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR;
         private Timer g_timer_PROVEEDORESSELECCIONADOS_Filtrar_COPIAR;
 
@@ -372,6 +381,8 @@ namespace CalraVo._3_Vistas
             ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.MouseWheel += ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado_MouseWheel;
         }
 
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.2.cs, que es la copia que se compila.
+#if false
         private void P_SolicitudOfertaCabecera_Procesos_Load(object sender, EventArgs e)
         {
             // The controller is created in Load rather than in the constructor. It receives this
@@ -405,6 +416,7 @@ namespace CalraVo._3_Vistas
             // it starts from a screen that is fully set up.
             this.P_Nuevo();
         }
+#endif
 
         private void P_SolicitudOfertaCabecera_Procesos_Activated(object sender, EventArgs e)
         {

@@ -17,19 +17,49 @@ namespace CalraVo._3_Vistas
     public partial class P_SolicitudOfertaCabecera_Procesos : P_Base_Mantenimientos
     {
         #region "Variables de control"
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private P_SolicitudOfertaCabecera_Procesos_Controladora g_obj_Controladora;
+#endif
 
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         public bool g_bol_Modificando_ProveedoresASeleccionar_COPIAR;
+#endif
 
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Timer g_timer_PROVEEDORESASELECCIONAR_Filtrar_COPIAR;
+#endif
 
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_VerFiltrosCampos;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_ComboBox ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Filtros;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_TextBox ex_txt_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Busqueda;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_ComboBox ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         public Selsaro_DataGridView ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_Button ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
         private Selsaro_ComboBox ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Filtros;
+#endif
         
 
         #endregion
@@ -223,7 +253,10 @@ namespace CalraVo._3_Vistas
             {
                 if (!g_bol_Modificando_ProveedoresASeleccionar_COPIAR)
                 {
+                    // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
                     g_bol_Modificando_ProveedoresASeleccionar_COPIAR = true;
+#endif
 
                     // Only acts when the list defines a "Seleccionar" column of Boolean type; for
                     // any other list layout the edit is ignored. The edited column itself is not
@@ -241,12 +274,18 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Procesos_Copiar_Actualizar_ProveedoresSeleccionados_Individual(v_int_Id, v_bol_Valor);
                     }
 
+                    // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
                     g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
+#endif
                 }
             }
             catch (Exception)
             {
+                // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
+#if false
                 g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
+#endif
             }
         }        
 

@@ -145,7 +145,10 @@ namespace CalraVo._3_Vistas
             // Any key press marks the quantity as edited; LostFocus sends the value to the
             // controller only when this flag is set, which avoids recalculation when the field is
             // merely tabbed through.
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Cantidad = true;
+#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Cantidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -156,7 +159,10 @@ namespace CalraVo._3_Vistas
                 {
                     // The flag is cleared before parsing so that a parse failure does not leave it
                     // set for the next focus loss.
+                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_Cantidad = false;
+#endif
                     if (ex_txt_P_SolicitudOfertaLinea_Cantidad.Text.Trim().Length > 0)
                     {
                         // Text that is not a valid decimal throws; the error is logged and the
@@ -170,7 +176,10 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_CantidadPrincipal(null);
                     }
                 }
+                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Cantidad = false;
+#endif
             }
             catch (Exception ex)
             {
@@ -231,7 +240,10 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_CantidadSecundaria = true;
+#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -242,7 +254,10 @@ namespace CalraVo._3_Vistas
                 {
                     // The same edit flag pattern as the main quantity applies: clear it first,
                     // then send the parsed value or null when the field is empty.
+                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_CantidadSecundaria = false;
+#endif
                     if (ex_txt_P_SolicitudOfertaLinea_SegundaUnidad.Text.Trim().Length > 0)
                     {
                         g_obj_Controladora.Cambio_CantidadSecundaria(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_SegundaUnidad.Text.Trim()));
@@ -252,7 +267,10 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_CantidadSecundaria(null);
                     }
                 }
+                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_CantidadSecundaria = false;
+#endif
             }
             catch (Exception ex)
             {
@@ -274,7 +292,10 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = true;
+#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -285,7 +306,10 @@ namespace CalraVo._3_Vistas
                 {
                     // The same edit flag pattern applies to the per-unit promotion secondary
                     // quantity.
+                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                     g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
+#endif
                     if (ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad.Text.Trim().Length > 0)
                     {
                         g_obj_Controladora.Cambio_PromocionPorUnidad_CantidadSecundaria(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad.Text.Trim()));
@@ -295,7 +319,10 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_PromocionPorUnidad_CantidadSecundaria(null);
                     }
                 }
+                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
+#endif
             }
             catch (Exception ex)
             {
@@ -332,14 +359,20 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Precio = true;
+#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Precio)
             {
+                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Precio = false;
+#endif
                 if (ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim().Length > 0)
                 {
                     // Unlike the quantity handlers, this parse has no try, so invalid text throws
@@ -351,7 +384,10 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_Precio(null);
                 }
             }
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Precio = false;
+#endif
         }
 
         #endregion
@@ -360,14 +396,20 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Descuento = true;
+#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Descuento)
             {
+                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
                 g_bol_Cambio_Descuento = false;
+#endif
                 if (ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim().Length > 0)
                 {
                     // This parse also has no try, so invalid text throws out of the event handler.
@@ -378,7 +420,10 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_DescuentoGeneral(null);
                 }
             }
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             g_bol_Cambio_Descuento = false;
+#endif
         }
 
         #endregion

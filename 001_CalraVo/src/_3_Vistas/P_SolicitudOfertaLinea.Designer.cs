@@ -12,11 +12,20 @@ namespace CalraVo._3_Vistas
         /// Variable que controla el ancho del panel Platform_Aplicacion.ex_pnl_platform_Principal_P_Mantenimiento_Pie_Derecha
         /// Ex_Nombre_003
         /// </summary>
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private int g_int_CentroInformacion_Ancho;
+#endif
 
         #region "Importar en caso de que no estén creados estos tabpage"
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             internal global::System.Windows.Forms.TabPage TabPage_TarifasPromociones_Principal;
+#endif
+            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
             internal global::System.Windows.Forms.TabPage TabPage_TarifasPromociones_ArticuloEnPromocion;
+#endif
         #endregion
 
         /// <summary>
@@ -236,15 +245,39 @@ namespace CalraVo._3_Vistas
 
         #region "Form Designer generated code"
 
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_TabControl ex_tbc_P_SolicitudOfertaLinea_Principal;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_TabControl ex_tbc_P_SolicitudOfertaLinea_TarifasPromociones;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_ComboBox ex_cbo_P_SolicitudOfertaLinea_Lineas_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_Button ex_btn_P_SolicitudOfertaLinea_Lineas_OrdenListado;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private global::Selsaro_Controles.Selsaro_DataGridView ex_dgv_P_SolicitudOfertaLinea_Lineas;
+#endif
         
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private System.Windows.Forms.SplitContainer spl_P_SolicitudOfertaLinea_Principal;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.cs, que es la copia que se compila.
+#if false
         private Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion ex_trv_P_SolicitudOfertaLinea_ArbolSecundarioSeleccion;
+#endif
         #endregion
     }
 }

@@ -14,41 +14,80 @@ namespace CalraVo._3_Vistas
         #region "PROPIEDADES"
 
         // CONTROLADORA
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private P_SolicitudOfertaLinea_Controladora g_obj_Controladora;
+#endif
 
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private int g_int_CentroInformacion_Ancho;
+#endif
 
         // TERMINADA LA PANTALLA CORRECTAMENTE
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_ConstructorPantalla_Terminado_Correctamente;
+#endif
 
         // DETALLE DE LA OPCION DEL MENU
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         public PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle;
+#endif
 
         // PERMISOS
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
+#endif
 
         // CONFIGURACION DE LA PANTALLA
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS;
+#endif
 
         #endregion
 
         #region "VARIABLES"
 
         // CAMBIO DE DATOS POR TECLADO
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Cambio_Cantidad;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Cambio_CantidadSecundaria;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Cambio_Precio;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Cambio_Descuento;
+#endif
 
         /// <summary>
         /// This flag is kept apart from g_bol_Cambio_CantidadSecundaria, so a keyboard change on
         /// the promotion tab does not mark the line's own second unit as changed.
         /// </summary>
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria;
+#endif
 
         // CAMBIO DE ORDEN EN EL LISTADO DE LINEAS (BOTONERA)
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private bool g_bol_Modificando_Orden_Lineas;
+#endif
 
         #endregion
 
@@ -57,16 +96,28 @@ namespace CalraVo._3_Vistas
         public Funciones_Paginador g_obj_Funciones_Paginador;
 
         // TEMPORIZADOR PAGINAR
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         private Timer g_timer_Paginar;
+#endif
 
         #endregion
 
         #region "CONTROLES"
 
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         internal TabPage TabPage_TarifasPromociones_Principal;
+#endif
+        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+#if false
         internal TabPage TabPage_TarifasPromociones_ArticuloEnPromocion;
+#endif
 
+        // Declarado también en P_SolicitudOfertaLinea.Designer.cs, que es la copia que se compila.
+#if false
         private IContainer components;
+#endif
         private Selsaro_Button ex_btn_P_SolicitudOfertaLinea_Borrar;
         private Selsaro_Button ex_btn_P_SolicitudOfertaLinea_Grabar;
         private Selsaro_F3 ex_usc_F3_P_SolicitudOfertaLinea_Articulo;

@@ -94,7 +94,10 @@ namespace CalraVo._3_Vistas.Controladoras
         //CABECERA
 
         //Modelo
+        // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
+#if false
         public INTERNO_COM_EntradasMercanciaCabecera_Modelo g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = null;
+#endif
 
         //Lista impuestos
         public List<INTERNO_ImportesImpuestos_Modelo> g_lst_INTERNO_ImportesImpuestos_Modelo = new List<INTERNO_ImportesImpuestos_Modelo>();
@@ -121,7 +124,10 @@ namespace CalraVo._3_Vistas.Controladoras
         //LINEAS
 
         //Modelo
+        // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
+#if false
         public List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = null;
+#endif
 
         //TAMBIEN SE USA EN EL LISTADOS DE LINEAS
         public List<string> g_lst_ColumnasAMostrar_COM_EntradasMercanciasLineas = new List<string>();
@@ -359,7 +365,10 @@ namespace CalraVo._3_Vistas.Controladoras
         public void VaciarDatos()
         {
             //CABECERA
+            // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
+#if false
             g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = null;
+#endif
 
             g_frm_P_EntradaMercanciaCabecera.Selsaro_TextBox_NumeroDocumento.Text = "";
             // The closing type goes back to HASTA_AÑO before Mostrar_CerradoAbierto runs, so the
@@ -421,7 +430,10 @@ namespace CalraVo._3_Vistas.Controladoras
             g_frm_P_EntradaMercanciaCabecera.Selsaro_FechaSeleccion_FechaAlbaran.Selsaro_FechaSeleccion_Fecha = "";
 
             //LINEAS
+            // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
+#if false
             g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo>();
+#endif
 
             g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.Rows.Clear();
             // Both counters are set to zero before they are pushed to the progress bar, so the bar

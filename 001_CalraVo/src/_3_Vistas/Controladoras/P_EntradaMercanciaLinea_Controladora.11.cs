@@ -1,7 +1,6 @@
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.General;
 using CalraVo._0_Modelos;
-using BrireRio.Conexion;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -9,7 +9,7 @@ using System.Data;
 using System.Collections.Generic;
 using Selsaro_Aplicacion.Modelos_Generales;
 using CalraVo._0_Modelos;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using BrireRio;
 using CalraVo.General;
 using System.Reflection;

@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
-using static Selsaro_Aplicacion.General.Selsaro_RichTextBox_ConBotones.Evento;
 
 
 namespace CalraVo._3_Vistas.Controladoras

@@ -8,7 +8,7 @@ using Selsaro_Aplicacion.Calculos;
 using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.Calculos.VentasCompras;
 using Selsaro_Aplicacion.Modelos_Generales;
-using Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_General;
 using static Selsaro_General.Datos_Generales;
 using static Selsaro_Aplicacion.General.Variables;
@@ -16,7 +16,7 @@ using System.Collections.Generic;
 using CalraVo._1_Datos;
 using System.Transactions;
 using System.Linq;
-using Selsaro_Aplicacion.General.Mensajes;
+using static Selsaro_Aplicacion.General.Mensajes;
 using CalraVo._3_Vistas.Listados;
 using System.Reflection;
 

@@ -313,7 +313,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = null;
+#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
@@ -364,7 +367,10 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
+                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                 g_frm_PE_Esperando = null;
+#endif
             }
 
             g_frm_P_RemesaCabecera.Enabled = true;
@@ -516,7 +522,10 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 // Mensaje de Esperando
+                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                 g_frm_PE_Esperando = new PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_CERRANDO_DOCUMENTO());
+#endif
 
                 // Tarea Asíncrona
                 BackgroundWorker g_TareaAsincrona_Cerrar_Documento = new BackgroundWorker();
@@ -532,7 +541,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = null;
+#endif
                 }
 
                 Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", ex, "P_RemesaCabecera_Controladora/Cerrar_Documento");

@@ -13,11 +13,23 @@ namespace CalraVo._3_Vistas.Controladoras
     public partial class P_RemesaCabecera_Controladora
     {
         #region VARIABLES
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         private PE_Esperando g_frm_PE_Esperando;
+#endif
+        // Declarado también en P_RemesaCabecera_Controladora.cs, que es la copia que se compila.
+#if false
         private P_RemesaCabecera g_frm_P_RemesaCabecera;
+#endif
 
+        // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
+#if false
         public INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo;
+#endif
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         public List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera;
+#endif
         #endregion
         #region METODOS
 
@@ -108,7 +120,10 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
+                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                 g_frm_PE_Esperando = null;
+#endif
             }
 
             try

@@ -11,11 +11,23 @@ namespace CalraVo._3_Vistas.Controladoras
     /// The wait form is shared between the starting method and the Completed handler. Whichever
     /// closes it sets it to null so that it is not closed twice.
     /// </summary>
+    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
     private Selsaro_Formularios.PE_Esperando g_frm_PE_Esperando;
+#endif
 
+    // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
+#if false
     public _0_Modelos.INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo;
+#endif
+    // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
+#if false
     public List<_0_Modelos.INTERNO_COM_RemesasLinea_Listado_Modelo> g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo;
+#endif
+    // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
+#if false
     public List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo> g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo;
+#endif
 
     #region Generar_AdeudosDirectos_Cuaderno19
 
@@ -23,7 +35,10 @@ namespace CalraVo._3_Vistas.Controladoras
     {
       try
       {
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_GENERANDO_CUADERNO19());
+#endif
 
         System.ComponentModel.BackgroundWorker backgroundWorker = new System.ComponentModel.BackgroundWorker();
         backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork);
@@ -41,7 +56,10 @@ namespace CalraVo._3_Vistas.Controladoras
         if (g_frm_PE_Esperando != null)
         {
           g_frm_PE_Esperando.Close();
+          // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
           g_frm_PE_Esperando = null;
+#endif
         }
 
         Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", ex, "P_RemesaCabecera_Controladora/Generar_AdeudosDirectos_Cuaderno19");
@@ -263,7 +281,10 @@ namespace CalraVo._3_Vistas.Controladoras
       if (g_frm_PE_Esperando != null)
       {
         g_frm_PE_Esperando.Close();
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         g_frm_PE_Esperando = null;
+#endif
       }
 
       Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo obj_Respuesta = (Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo)e.Result;

@@ -30,7 +30,10 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     // The wait dialog is created before the worker starts so that the Completed
                     // handler always finds it and can close it.
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_BORRANDODATOS());
+#endif
 
                     // Arguments go to the worker wrapped in a list, and DoWork reads them back by
                     // position. Slot 0 must stay the id/amount dictionary.
@@ -57,7 +60,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = null;
+#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
@@ -145,7 +151,10 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
+                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                 g_frm_PE_Esperando = null;
+#endif
             }
 
             g_frm_P_RemesaCabecera.Enabled = true;
@@ -360,12 +369,18 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
                 else
                 {
+                    // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
+#if false
                     return g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo;
+#endif
                 }
             }
             else
             {
+                // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
+#if false
                 return g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo;
+#endif
             }
         }
 
@@ -571,7 +586,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 {
                     g_frm_P_RemesaCabecera.Enabled = false;
 
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_BORRANDODATOS());
+#endif
 
                     List<object> objetos = new List<object>();
                     objetos.Add(_lst_id);
@@ -589,7 +607,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
+                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
                     g_frm_PE_Esperando = null;
+#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;

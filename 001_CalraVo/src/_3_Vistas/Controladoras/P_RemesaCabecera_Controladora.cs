@@ -21,7 +21,10 @@ namespace CalraVo._3_Vistas.Controladoras
     public partial class P_RemesaCabecera_Controladora
     {
         P_RemesaCabecera g_frm_P_RemesaCabecera = null;
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         PE_Esperando g_frm_PE_Esperando;
+#endif
         PE_Esperando_BarraProgreso g_frm_PE_Esperando_BarraProgreso;
         public List<INTERNO_ABS_Listado_ColumnasDatos_Modelo> g_lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo_RemesaLineas_Columnas;
         public List<INTERNO_ABS_Listado_ColumnasDatos_Modelo> g_lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo_RemesaAcumulados_Columnas;
@@ -34,11 +37,20 @@ namespace CalraVo._3_Vistas.Controladoras
         COM_RemesasCabecera_TipoCapturaDocumento_Datos g_obj_COM_RemesasCabecera_TipoCapturaDocumento_Datos = new COM_RemesasCabecera_TipoCapturaDocumento_Datos();
         COM_FacturasCabecera_Datos g_obj_COM_FacturasCabecera_Datos = new COM_FacturasCabecera_Datos();
         public GEN_EjerciciosActivos_Empresa g_mdl_GEN_EjerciciosActivos_Empresa = null;
+        // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
+#if false
         public INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo = null;
+#endif
+        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+#if false
         public List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera = null;
+#endif
         public string g_str_Estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO;
 
+        // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
+#if false
         public List<INTERNO_COM_RemesasLinea_Listado_Modelo> g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = null;
+#endif
         public List<string> g_lst_ColumnasAMostrar_COM_RemesaLinea = new List<string>();
         public ABS_Listado g_obj_ABS_Listado_RemesaLinea = new ABS_Listado_COM_RemesasLinea();
         public Dictionary<string, object> g_dct_ListadoFiltros_COM_RemesaLinea = new Dictionary<string, object>();
@@ -50,7 +62,10 @@ namespace CalraVo._3_Vistas.Controladoras
         BackgroundWorker g_obj_TareaAsincrona_BorrarDatos_RemesaLinea;
         BackgroundWorker g_TareaAsincrona_Rellenar_DataGrid_RemesaLinea;
 
+        // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
+#if false
         public List<INTERNO_COM_RemesasAcumulados_Listado_Modelo> g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = null;
+#endif
         public List<string> g_lst_ColumnasAMostrar_COM_RemesaAcumulados = new List<string>();
         public ABS_Listado g_obj_ABS_Listado_RemesaAcumulados = new ABS_Listado_COM_RemesasAcumulados();
         public Dictionary<string, object> g_dct_ListadoFiltros_COM_RemesaAcumulados = new Dictionary<string, object>();

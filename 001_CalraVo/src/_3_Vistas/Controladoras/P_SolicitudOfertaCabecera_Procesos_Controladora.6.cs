@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using System.ComponentModel;
 using System.Threading;
-using MODELO = CalraVo.P_SolicitudOfertaCabecera_Procesos_Modelo;
 
 using Selsaro_Aplicacion.General;
 

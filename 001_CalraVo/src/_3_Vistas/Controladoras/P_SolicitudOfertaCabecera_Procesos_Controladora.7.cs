@@ -8,7 +8,6 @@ namespace CalraVo._3_Vistas.Controladoras
     using Selsaro_Aplicacion.General;
     using Selsaro_Controles;
     using Selsaro_Formularios;
-    using CalraVo._3_Vistas.P_SolicitudOfertaCabecera;
 
 	public partial class P_SolicitudOfertaCabecera_Procesos_Controladora
 	{
