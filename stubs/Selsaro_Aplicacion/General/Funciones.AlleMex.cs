@@ -9,13 +9,6 @@ namespace Selsaro_Aplicacion.General
     public static partial class Funciones
     {
         /// <summary>
-        /// Copia las propiedades de un objeto en otro (forma genérica de CopiarPropiedadesObjetos).
-        /// </summary>
-        public static void CopiarPropiedadesObjetos<T1, T2>(T1 _obj_Origen, T2 _obj_Destino, bool _bol_CopiarRelaciones, bool _bol_CopiarColecciones)
-        {
-            CopiarPropiedadesObjetos((object)_obj_Origen, (object)_obj_Destino, _bol_CopiarRelaciones, _bol_CopiarColecciones);
-        }
-            /// <summary>
         /// Due dates and amounts of a document by its payment method (AlleMex builds the purchase
         /// invoice's due dates with it when posting).
         /// The start date is the document date, or the entry date / today when the method's
