@@ -2,6 +2,7 @@
 // Variables, checks the connection through BrireRio's Conexion and shows its main window.
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
 using BrireRio;
 using Selsaro_Aplicacion.General;
@@ -32,8 +33,12 @@ namespace Selsaro_Host
             }
             Boolean _bol_Conectado = Conexion.ComprobarConexion(Variables.G_STR_CONEXION_SERVIDOR, Variables.G_STR_CONEXION_BASEDATOS,
                                                                 Variables.G_STR_CONEXION_USUARIO, Variables.G_STR_CONEXION_CLAVE);
-            if (_bol_Conectado) Sesion.Iniciar(ConfigurationManager.AppSettings["Usuario"], ConfigurationManager.AppSettings["Empresa"], ConfigurationManager.AppSettings["Ejercicio"]);
-            Application.Run(new P_Principal(_bol_Conectado));
+            if (_bol_Conectado) Sesion.Iniciar(ConfigurationManager.AppSettings["Usuario"], ConfigurationManager.AppSettings["Empresa"],
+                                               ConfigurationManager.AppSettings["Ejercicio"], int.Parse(ConfigurationManager.AppSettings["DigitosContabilidad"]));
+            P_Principal _frm_P_Principal = new P_Principal(_bol_Conectado, ConfigurationManager.AppSettings["OpcionesSinListado"].Split(',').ToList());
+            // Con el código de una opción como argumento, el programa la abre al empezar.
+            if (_bol_Conectado && _arr_Argumentos.Length > 0) _frm_P_Principal.Shown += (s, e) => _frm_P_Principal.Abrir_Opcion(_arr_Argumentos[0]);
+            Application.Run(_frm_P_Principal);
         }
     }
 }
