@@ -148,7 +148,7 @@ namespace Selsaro_Controles
     {
         private readonly Button g_btn_Primera = new Button { Text = "|<", Width = 30, Dock = DockStyle.Left };
         private readonly Button g_btn_Anterior = new Button { Text = "<", Width = 30, Dock = DockStyle.Left };
-        public readonly TextBox txt_ValorPaginaActual = new TextBox { Width = 50, Dock = DockStyle.Left, TextAlign = HorizontalAlignment.Center };
+        private readonly TextBox g_txt_PaginaActual = new TextBox { Width = 50, Dock = DockStyle.Left, TextAlign = HorizontalAlignment.Center };
         private readonly Label g_lbl_Total = new Label { Width = 60, Dock = DockStyle.Left, TextAlign = ContentAlignment.MiddleLeft };
         private readonly Button g_btn_Siguiente = new Button { Text = ">", Width = 30, Dock = DockStyle.Left };
         private readonly Button g_btn_Ultima = new Button { Text = ">|", Width = 30, Dock = DockStyle.Left };
@@ -157,14 +157,21 @@ namespace Selsaro_Controles
         public Selsaro_Paginador()
         {
             Height = 24;
-            Controls.AddRange(new Control[] { g_btn_Ultima, g_btn_Siguiente, g_lbl_Total, txt_ValorPaginaActual, g_btn_Anterior, g_btn_Primera });
+            Controls.AddRange(new Control[] { g_btn_Ultima, g_btn_Siguiente, g_lbl_Total, g_txt_PaginaActual, g_btn_Anterior, g_btn_Primera });
             PaginaActual = 1;
         }
 
         public long PaginaActual
         {
-            get { long lng; return long.TryParse(txt_ValorPaginaActual.Text, out lng) ? lng : 1; }
-            set { txt_ValorPaginaActual.Text = value.ToString(CultureInfo.InvariantCulture); }
+            get { long lng; return long.TryParse(g_txt_PaginaActual.Text, out lng) ? lng : 1; }
+            set { g_txt_PaginaActual.Text = value.ToString(CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>Número de página escrito en la casilla de la página actual (1 si no es un número).</summary>
+        public int txt_ValorPaginaActual
+        {
+            get { int int_Pagina; return int.TryParse(g_txt_PaginaActual.Text, out int_Pagina) ? int_Pagina : 1; }
+            set { g_txt_PaginaActual.Text = value.ToString(CultureInfo.InvariantCulture); }
         }
 
         public long PaginasTotales
@@ -177,7 +184,7 @@ namespace Selsaro_Controles
         public event EventHandler Selsaro_Paginador_Evento_Anterior_Click { add { g_btn_Anterior.Click += value; } remove { g_btn_Anterior.Click -= value; } }
         public event EventHandler Selsaro_Paginador_Evento_Siguiente_Click { add { g_btn_Siguiente.Click += value; } remove { g_btn_Siguiente.Click -= value; } }
         public event EventHandler Selsaro_Paginador_Evento_Ultima_Click { add { g_btn_Ultima.Click += value; } remove { g_btn_Ultima.Click -= value; } }
-        public event KeyPressEventHandler Selsaro_Paginador_Evento_PaginaActual_KeyPress { add { txt_ValorPaginaActual.KeyPress += value; } remove { txt_ValorPaginaActual.KeyPress -= value; } }
+        public event KeyPressEventHandler Selsaro_Paginador_Evento_PaginaActual_KeyPress { add { g_txt_PaginaActual.KeyPress += value; } remove { g_txt_PaginaActual.KeyPress -= value; } }
     }
 
     /// <summary>Editor de texto enriquecido (RTF) con sus colores.</summary>

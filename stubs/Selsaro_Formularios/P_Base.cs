@@ -49,6 +49,11 @@ namespace Selsaro_Formularios
         {
         }
 
+        /// <summary>La pantalla de origen recibe el id del registro que otra pantalla grabó o borró (la que tiene listado lo refresca).</summary>
+        public virtual void P_Base_ActualizarRegistro(long _lng_Id, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
+        {
+        }
+
         /// <summary>La pantalla de origen recibe el registro que otra pantalla grabó o borró.</summary>
         public virtual void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
         {

@@ -140,6 +140,15 @@ namespace Selsaro_General
         }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id); }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long? _lng_id) { return _lng_id.HasValue ? Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id.Value) : null; }
+        /// <summary>Tipos de impuesto vigentes (sin fecha de baja), por código.</summary>
+        public static List<Selsaro_Aplicacion.Modelos_Generales.INTERNO_GEN_ImpuestosTipos_Listado_Modelo> GEN_ImpuestosTipos_Obtener_Listado()
+        {
+            using (Selsaro_Entities dbc = Nueva_Conexion())
+            {
+                return dbc.Database.SqlQuery<Selsaro_Aplicacion.Modelos_Generales.INTERNO_GEN_ImpuestosTipos_Listado_Modelo>(
+                    "SELECT id, codigo, descripcion, fechaBorrado, vectorPreasiento FROM GEN_ImpuestosTipos WHERE fechaBorrado IS NULL ORDER BY codigo").ToList();
+            }
+        }
         public static List<GEN_ImpuestosTipos> GEN_ImpuestosTipos_Obtener_Modelo_Listado_Por_Ids(IEnumerable _lst_ids) { return Obtener_Por_Ids<GEN_ImpuestosTipos>(_lst_ids); }
         public static GEN_Monedas GEN_Monedas_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_Monedas>(_lng_id); }
         public static GEN_Paises GEN_Paises_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_Paises>(_lng_id); }
