@@ -16,10 +16,7 @@ namespace CalraVo._3_Vistas
         /// The controller is assigned in Load, not in the constructor, so it is null until the form
         /// has loaded.
         /// </summary>
-        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
         private P_SolicitudOfertaCabecera_Procesos_Controladora g_obj_Controladora;
-#endif
         public INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo;
         private Boolean g_bol_ConstructorPantalla_Terminado_Correctamente = false;
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
@@ -28,14 +25,8 @@ namespace CalraVo._3_Vistas
         /// suppliers to select for the copy.
         /// </summary>
         public Boolean g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
-        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR;
-#endif
-        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
         private Timer g_timer_PROVEEDORESASELECCIONAR_Filtrar_COPIAR;
-#endif
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR;
         private Timer g_timer_PROVEEDORESSELECCIONADOS_Filtrar_COPIAR;
 

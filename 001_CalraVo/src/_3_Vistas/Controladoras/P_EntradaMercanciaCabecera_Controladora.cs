@@ -94,10 +94,7 @@ namespace CalraVo._3_Vistas.Controladoras
         //CABECERA
 
         //Modelo
-        // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
-#if false
         public INTERNO_COM_EntradasMercanciaCabecera_Modelo g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = null;
-#endif
 
         //Lista impuestos
         public List<INTERNO_ImportesImpuestos_Modelo> g_lst_INTERNO_ImportesImpuestos_Modelo = new List<INTERNO_ImportesImpuestos_Modelo>();
@@ -124,10 +121,7 @@ namespace CalraVo._3_Vistas.Controladoras
         //LINEAS
 
         //Modelo
-        // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
-#if false
         public List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = null;
-#endif
 
         //TAMBIEN SE USA EN EL LISTADOS DE LINEAS
         public List<string> g_lst_ColumnasAMostrar_COM_EntradasMercanciasLineas = new List<string>();

@@ -26,10 +26,7 @@ namespace CalraVo._3_Vistas.Controladoras
 #if false
         public INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo;
 #endif
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
         public List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera;
-#endif
         #endregion
         #region METODOS
 

@@ -47,10 +47,7 @@ namespace CalraVo._3_Vistas.Controladoras
 #endif
         public string g_str_Estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO;
 
-        // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
         public List<INTERNO_COM_RemesasLinea_Listado_Modelo> g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = null;
-#endif
         public List<string> g_lst_ColumnasAMostrar_COM_RemesaLinea = new List<string>();
         public ABS_Listado g_obj_ABS_Listado_RemesaLinea = new ABS_Listado_COM_RemesasLinea();
         public Dictionary<string, object> g_dct_ListadoFiltros_COM_RemesaLinea = new Dictionary<string, object>();
