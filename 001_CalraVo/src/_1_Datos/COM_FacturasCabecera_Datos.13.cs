@@ -300,7 +300,7 @@ namespace CalraVo._1_Datos
                 // The row is read before deleting so the trace entry can record what was removed.
                 // When no row is found, nothing is deleted or traced, yet the result still reports
                 // success with Id set to the requested id.
-                COM_FacturasCabecera v_mdl_COM_FacturasCabecera = Obtener_Modelo_Por_Id(_lng_id, false);
+                COM_FacturasCabecera v_mdl_COM_FacturasCabecera = Obtener_Modelo_Por_Id(_lng_id, false, false, false);
 
                 if (v_mdl_COM_FacturasCabecera != null)
                 {
@@ -457,7 +457,7 @@ namespace CalraVo._1_Datos
 
         #region METODOS QUE SE USA PARA ESPECIFICAR ALGO
 
-        private COM_FacturasCabecera_Modelo[] g_lst_COM_FacturasCabecera_Modelo_XML = null;
+        private INTERNO_COM_FacturasCabecera_Modelo[] g_lst_COM_FacturasCabecera_Modelo_XML = null;
         private INTERNO_COM_FacturasCabecera_Volcado_Modelo[] g_lst_INTERNO_COM_FacturasCabecera_Volcado_Modelo_Modelo_XML = null;
 
         #endregion

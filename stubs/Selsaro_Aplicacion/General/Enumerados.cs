@@ -136,6 +136,7 @@ namespace Selsaro_Aplicacion.General
             COMPROBAR_USACT_USUUACT,
             NO_COMPROBAR,
             CONDICIONANTE_INICIAL,
+            Diferente,
             // used by AlleMex
             EN_AND,
             Nulo,
@@ -328,6 +329,7 @@ namespace Selsaro_Aplicacion.General
             TipoAccion3,
             BUSCAR,
             NUEVO,
+            CREAR,
             // used by AlleMex
             AL,
             BO,
