@@ -7,6 +7,27 @@ using BrireRio;
 
 namespace Selsaro_Aplicacion.Modelos_Volcado
 {
+    #region Compras (AlleMex's part of the common purchase models)
+
+    /// <summary>A remittance line posts to its supplier's account: the supplier set, or else the
+    /// supplier of the due date's invoice (AlleMex attaches the invoice to the due date before posting).</summary>
+    public partial class INTERNO_COM_RemesasLinea_Volcado_Modelo
+    {
+        private MAE_Proveedores g_ent_Proveedor;
+
+        public MAE_Proveedores Proveedor
+        {
+            get
+            {
+                if (g_ent_Proveedor != null) return g_ent_Proveedor;
+                return Vencimiento != null && Vencimiento.COM_FacturasCabecera != null ? Vencimiento.COM_FacturasCabecera.MAE_Proveedores : null;
+            }
+            set { g_ent_Proveedor = value; }
+        }
+    }
+
+    #endregion
+
     #region Ventas
 
     public class INTERNO_VTA_FacturasCabecera_Volcado_Modelo : VTA_FacturasCabecera
