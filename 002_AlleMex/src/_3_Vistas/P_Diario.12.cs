@@ -3,6 +3,7 @@ using System;
 using System.Data.Entity;
 using System.Drawing;
 using System.Windows.Forms;
+using static Selsaro_Aplicacion.General.Imagenes;
 
 namespace AlleMex._3_Vistas
 {

@@ -1,3 +1,4 @@
+// Funciones.Cambiar_Imagen_Boton_Orden takes the image as an int (1 descending, 0 ascending, as in CalraVo): G_ENUM_POSICIONIMG_ORDEN exists nowhere.
 using Selsaro_Aplicacion.General;
 using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;
@@ -7,6 +8,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using static Selsaro_Aplicacion.General.Imagenes;
 
 namespace AlleMex._3_Vistas
 {
@@ -57,11 +59,11 @@ namespace AlleMex._3_Vistas
                         {
                             if (ex_dgv_P_Diario_Cabeceras_DelDia.SortOrder == SortOrder.Ascending)
                             {
-                                Funciones.Cambiar_Imagen_Boton_Orden(G_ENUM_POSICIONIMG_ORDEN.ORDER_DESC, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
+                                Funciones.Cambiar_Imagen_Boton_Orden(1 /* descending image */, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
                             }
                             else
                             {
-                                Funciones.Cambiar_Imagen_Boton_Orden(G_ENUM_POSICIONIMG_ORDEN.ORDER_ASC, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
+                                Funciones.Cambiar_Imagen_Boton_Orden(0 /* ascending image */, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
                             }
                         }
 

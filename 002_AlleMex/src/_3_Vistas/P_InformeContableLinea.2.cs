@@ -9,6 +9,7 @@ using AlleMex._3_Vistas.Controladoras;
 using Selsaro_Controles;
 using static Selsaro_Aplicacion.General.Imagenes;
 using System.Transactions;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace AlleMex._3_Vistas
 {

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace AlleMex._3_Vistas.Controladoras
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_General;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 #endregion
 

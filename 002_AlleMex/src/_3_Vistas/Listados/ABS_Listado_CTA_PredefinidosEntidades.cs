@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using Selsaro_General;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace AlleMex._3_Vistas.Listados
 {

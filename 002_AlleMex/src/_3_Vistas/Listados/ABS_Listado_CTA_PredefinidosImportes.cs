@@ -4,6 +4,7 @@ using System.Transactions;
 using Selsaro_General;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace AlleMex._3_Vistas.Listados
 {

@@ -4,6 +4,7 @@ using Selsaro_Aplicacion.Modelos_Listado_Filtros;
 using System.Transactions;
 using Selsaro_General;
 using System.Windows.Forms;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 namespace AlleMex._3_Vistas.ListadosSeleccion
 {

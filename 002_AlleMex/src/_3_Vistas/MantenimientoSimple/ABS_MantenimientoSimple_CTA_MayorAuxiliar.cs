@@ -3,6 +3,7 @@
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Herencia.Abstractas;
 using Selsaro_General;
+using static Selsaro_Aplicacion.General.Enumerados;
 
 #endregion
 
