@@ -181,5 +181,9 @@ namespace Selsaro_Aplicacion.Modelos_Listado_Filtros
     public partial class INTERNO_Listado_CamposClave_Modelo
     {
         public long ID { get; set; }
+        /// <summary>Segundo id de la fila (en las líneas de documento, el artículo).</summary>
+        public long ID_Aux1 { get; set; }
+        /// <summary>Texto de la fila para los mensajes (en las líneas, el artículo).</summary>
+        public string Dato_Auxiliar { get; set; }
     }
 }
