@@ -33,10 +33,7 @@ namespace CalraVo._3_Vistas
         INTERNO_ConfiguracionPantalla_Modelo    g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS = null;
 
         //Controladora de Negocio
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
         P_PedidoCompraLinea_Controladora g_obj_Controladora;
-#endif
 
         //Variables Propiedades Control de Cambios
         private         bool            g_bol_Cambio_Cantidad                                       = false;
@@ -46,10 +43,7 @@ namespace CalraVo._3_Vistas
         private         bool            g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria          = false;
 
         //Variables del Paginador
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
         Funciones_Paginador             g_obj_Funciones_Paginador;
-#endif
         /*** FIN REGION VARIABLES ***/
 
         /*REGION VARIABLES CONTROLADORAS*/

@@ -42,7 +42,8 @@ namespace Selsaro_Aplicacion.General
             idFacturaCabecera,
             NoFiltrar,
             MODOTODOS,
-            FACTURA
+            FACTURA,
+            NINGUNO
         }
         public enum G_ENUM_ESPERANDO_OPCIONES
         {
@@ -79,7 +80,8 @@ namespace Selsaro_Aplicacion.General
             ANCHO_DEFECTO_100,
             G_ENUM_F3_CODIGO_10,
             _70,
-            SinCodigo
+            SinCodigo,
+            Codigo_Normal
         }
         public enum G_ENUM_F3_TITULO
         {
@@ -250,7 +252,8 @@ namespace Selsaro_Aplicacion.General
             TEXTO_ENTERO,
             // used by AlleMex
             LETROSNUMEROS,
-            NUMEROS
+            NUMEROS,
+            General
         }
         public enum G_ENUM_TIPOACCESOS
         {
@@ -344,7 +347,11 @@ namespace Selsaro_Aplicacion.General
             BO,
             Crear,
             ED,
-            Salir
+            Salir,
+            CONTINUAR,
+            C_G_ENUM_TIPOACCION_INSERTAR,
+            Eliminacion,
+            Recargar
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
@@ -758,7 +765,20 @@ namespace Selsaro_Aplicacion.General
             Lista,
             Listado_Check,
             Numerico_Entero,
-            Numerico_Texto
+            Numerico_Texto,
+            DECIMALO,
+            DECIMALSEP,
+            ENTEROLARGO,
+            ENTERO_AUTOINCREMENTAL,
+            IMPORTESEP,
+            NÚMERO,
+            TipoDato_Boolean,
+            TipoDato_DecimalConPuntoPorMilesYComaPorDecimales,
+            TipoDato_Fecha,
+            TipoDato_NumeroEnteroInt,
+            TipoDato_NumeroEnteroLong,
+            TipoDato_NumeroTelefono,
+            VALOR
         }
         public enum G_ENUM_TIPOSELECCION_LISTADO
         {
@@ -830,7 +850,13 @@ namespace Selsaro_Aplicacion.General
             Retorno2,
             NINGUNA,
             LIMPIARFOCO,
-            LIMPIAR
+            LIMPIAR,
+            ATRAS,
+            CONTINUAR,
+            CORREGIR,
+            NOVALIDA_VOLVERAPONER,
+            NOVALIDA_YADEVUELTOFOCO,
+            VALIDA_SIN_MENSAJE
         }
         public enum G_ENUM_VALIDACIONFECHAS_QUEUSA
         {
@@ -885,7 +911,20 @@ namespace Selsaro_Aplicacion.General
             ES_CIERRE_CONTABLE,
             AdministrativoMensual,
             // used by AlleMex
-            Cerrados_Bloqueo_Visualizacion
+            Cerrados_Bloqueo_Visualizacion,
+            CERRADO_SINAVISO,
+            CONCERRACONT,
+            CONCERRADMIN,
+            EJERCICIOCERRADO,
+            EjercicioCerrado,
+            HISTORICO_CONSULTA_ESCRITURA,
+            INVESTIGACIONGASTOS,
+            MostrarMensaje_Y_PonerSoloLectura,
+            Ningun_Cierre,
+            Ninguno,
+            SINMENSAJE_SINBLOQUEO,
+            TIENECIERREADMINISTRATIVO,
+            TIENECIERRECONTABLE
         }
     }
 }

@@ -284,7 +284,15 @@ namespace Selsaro_Aplicacion.General
             SELSARO_BUTTON_FILTROS_SIN_DATOS,
             Search,
             Search_Active,
-            Ver_anotacion
+            Ver_anotacion,
+            Cog,
+            IMAGEN_BUTTON_ABIERTO,
+            IMAGEN_BUTTON_BLOQUEAR,
+            IMAGEN_BUTTON_COMPROBACION_MAYORDIARIO,
+            IMAGEN_BUTTON_COMPROBADO_VOLCADO,
+            btn_Circulo_Add,
+            btn_Seleccion_AZul_Exportar,
+            chbMarcar
         }
     }
 }

@@ -84,27 +84,18 @@ namespace Selsaro_Aplicacion.General
     /// <summary>Configuración guardada de una pantalla o listado (columnas, anchos, orden, pestaña activa).</summary>
     public partial class INTERNO_ConfiguracionPantalla_Modelo
     {
-        public string LISTADO_COLUMNASAMOSTRAR { get; set; }
-        public string LISTADO_COLUMNAS_ANCHO { get; set; }
-        public string LISTADO_COLUMNAS_ORDEN { get; set; }
+        /// <summary>Columnas visibles del listado, por su nombre interno.</summary>
+        public List<string> LISTADO_COLUMNASAMOSTRAR { get; set; }
+        /// <summary>Ancho de cada columna, por su nombre interno.</summary>
+        public Dictionary<string, int> LISTADO_COLUMNAS_ANCHO { get; set; }
+        /// <summary>Posición de cada columna, por su nombre interno.</summary>
+        public Dictionary<string, int> LISTADO_COLUMNAS_ORDEN { get; set; }
         public string LISTADO_ORDEN_DIRECCION_PORDEFECTO { get; set; }
         public string LISTADO_ORDEN_COLUMNA_PORDEFECTO { get; set; }
         public int CENTROINFORMACION_Ancho { get; set; }
         public int P_TAB_ACTIVO { get; set; }
     }
 
-    /// <summary>Detalle de una opción (PRV_OpcionesDetalle) con la librería que la sirve (PRV_Opciones.libreria).</summary>
-    public partial class INTERNO_OpcionesDetalle_Modelo
-    {
-        public int g_int_ID_INTERNO_GENERICO { get; set; }
-        public string opcion { get; set; }
-        public string nombreLibreria { get; set; }
-        public string descripcion_TituloListado { get; set; }
-        public string descripcion_TituloMantenimiento { get; set; }
-        public string descripcion_Plural { get; set; }
-        public string descripcion_Singular { get; set; }
-        public string camposMostrar_TituloMantenimiento { get; set; }
-    }
 
     /// <summary>Entrada del árbol secundario de un listado (pantallas relacionadas con el registro seleccionado).</summary>
     public partial class INTERNO_ArbolSecundarioSeleccion_Modelo
@@ -124,10 +115,12 @@ namespace Selsaro_Aplicacion.General
     /// <summary>Elemento de un ComboBox: identificador, texto y objeto auxiliar.</summary>
     public partial class INTERNO_ComboBox_Modelo
     {
-        public object Identificador { get; set; }
+        /// <summary>Valor del elemento (un id o el nombre interno de una columna), como texto.</summary>
+        public string Identificador { get; set; }
         public string Descripcion { get; set; }
         public object ObjetoAuxiliar_1 { get; set; }
-        public INTERNO_ComboBox_Modelo(object _obj_Identificador, string _str_Descripcion) { Identificador = _obj_Identificador; Descripcion = _str_Descripcion; }
+        public INTERNO_ComboBox_Modelo(string _str_Identificador, string _str_Descripcion) { Identificador = _str_Identificador; Descripcion = _str_Descripcion; }
+        public INTERNO_ComboBox_Modelo(object _obj_Identificador, string _str_Descripcion) : this(Convert.ToString(_obj_Identificador, System.Globalization.CultureInfo.InvariantCulture), _str_Descripcion) { }
         public INTERNO_ComboBox_Modelo(object _obj_Identificador, string _str_Descripcion, object _obj_Auxiliar) : this(_obj_Identificador, _str_Descripcion) { ObjetoAuxiliar_1 = _obj_Auxiliar; }
         public override string ToString() { return Descripcion; }
     }

@@ -134,7 +134,8 @@ namespace Selsaro_Aplicacion.General
         public static dynamic G_MDL_INTERNO_VALORESGENERALES_MODELO;
         public static bool G_BOL_MODULO_CONTABILIDAD_ACTIVA;
         public static Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo> G_DCT_CONFIGURACIONPANTALLA = new Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo>();
-        public static List<INTERNO_OpcionesDetalle_Modelo> G_LST_OPCIONESDETALLE;
+        /// <summary>Detalles de las opciones (INTERNO_OpcionesDetalle_Modelo, de Selsaro_Aplicacion_Capas) ya leídos.</summary>
+        public static List<dynamic> G_LST_OPCIONESDETALLE;
         /// <summary>Rutas de ficheros (filas de INF_Rutas) leídas por el host al arrancar.</summary>
         public static List<dynamic> G_LST_RUTAS = new List<dynamic>();
         public static Selsaro_MenuSuperior G_EMS_CONTROL_MENUSUPERIOR = new Selsaro_MenuSuperior();

@@ -23,7 +23,7 @@ namespace Selsaro_Aplicacion.General
                     "SELECT g_int_ID_INTERNO_GENERICO=0, opcion=PRV_Opciones.opcion, nombreLibreria=PRV_Opciones.libreria, " +
                     "descripcion_TituloListado=PRV_OpcionesDetalle.descripcion_TituloListado, descripcion_TituloMantenimiento=PRV_OpcionesDetalle.descripcion_TituloMantenimiento, " +
                     "descripcion_Plural=PRV_OpcionesDetalle.descripcion_Plural, descripcion_Singular=PRV_OpcionesDetalle.descripcion_Singular, " +
-                    "camposMostrar_TituloMantenimiento=PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento " +
+                    "camposMostrar_TituloMantenimiento=PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento, mascara=PRV_OpcionesDetalle.mascara " +
                     "FROM PRV_Opciones LEFT JOIN PRV_OpcionesDetalle ON PRV_OpcionesDetalle.opcion=PRV_Opciones.opcion WHERE PRV_Opciones.opcion=@opcion",
                     new SqlParameter("@opcion", _str_Opcion)).FirstOrDefault();
             }

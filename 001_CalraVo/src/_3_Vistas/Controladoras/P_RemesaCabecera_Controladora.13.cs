@@ -13,19 +13,13 @@ namespace CalraVo._3_Vistas.Controladoras
     public partial class P_RemesaCabecera_Controladora
     {
         #region VARIABLES
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
         private PE_Esperando g_frm_PE_Esperando;
-#endif
         // Declarado también en P_RemesaCabecera_Controladora.cs, que es la copia que se compila.
 #if false
         private P_RemesaCabecera g_frm_P_RemesaCabecera;
 #endif
 
-        // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
-#if false
         public INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo;
-#endif
         public List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera;
         #endregion
         #region METODOS

@@ -374,10 +374,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             else
             {
-                // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
-#if false
                 return g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo;
-#endif
             }
         }
 
