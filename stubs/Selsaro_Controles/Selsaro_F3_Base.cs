@@ -62,6 +62,10 @@ namespace Selsaro_Controles
         /// <summary>Opción y registro padre por los que se filtra la búsqueda (p. ej. la delegación).</summary>
         public string F3_Padre_OPCION { get; set; }
         public long F3_Padre_ID { get; set; } = -1;
+        /// <summary>Nombre del filtro con que llega a la opción el valor F3_Temporal_Long.</summary>
+        public const string FILTRO_TEMPORAL_LONG = "TEMPORAL_LONG";
+        /// <summary>Valor que la pantalla da a la búsqueda para esta vez (p. ej. el artículo de la línea); -1 sin valor. Llega a la opción como filtro TEMPORAL_LONG.</summary>
+        public long F3_Temporal_Long { get; set; } = -1;
         public object F3_Objeto_ParaEnviarAMantenimiento { get; set; }
         /// <summary>Filtros de la opción padre que se aplican a la búsqueda (además del padre único).</summary>
         public List<INTERNO_Filtro_OpcionPadre_Modelo> F3_Relacionados { get; set; }
@@ -130,6 +134,7 @@ namespace Selsaro_Controles
             List<INTERNO_Filtro_OpcionPadre_Modelo> lst = new List<INTERNO_Filtro_OpcionPadre_Modelo>();
             if (F3_Relacionados != null) lst.AddRange(F3_Relacionados);
             if (!string.IsNullOrEmpty(F3_Padre_OPCION) && F3_Padre_ID >= 0) lst.Add(new INTERNO_Filtro_OpcionPadre_Modelo(F3_Padre_OPCION, F3_Padre_ID));
+            if (F3_Temporal_Long >= 0) lst.Add(new INTERNO_Filtro_OpcionPadre_Modelo(FILTRO_TEMPORAL_LONG, F3_Temporal_Long));
             return lst.Count > 0 ? lst : null;
         }
 

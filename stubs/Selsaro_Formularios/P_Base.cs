@@ -36,6 +36,11 @@ namespace Selsaro_Formularios
         public string P_Base_TituloPantalla_CaminoHormigas { get; set; }
         public List<INTERNO_Listado_CamposClave_Modelo> P_Base_Objetos_Filtrados { get; set; }
         public List<INTERNO_Listado_CamposClave_Modelo> P_Base_Objetos_Filtrados_AUX1 { get; set; }
+        /// <summary>Filas del listado de la pantalla (clave y datos auxiliares), en su orden.</summary>
+        public List<INTERNO_Listado_CamposClave_Modelo> P_Base_Objetos_Listado { get; set; }
+        /// <summary>Valores que la pantalla de origen da para los dos primeros campos de un registro nuevo.</summary>
+        public string P_Base_Campo_1 { get; set; }
+        public string P_Base_Campo_2 { get; set; }
 
         /// <summary>Título de la pantalla (el texto de la ventana).</summary>
         public string P_Base_TituloPantalla

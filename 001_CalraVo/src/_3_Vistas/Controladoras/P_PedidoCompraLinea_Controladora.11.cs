@@ -73,7 +73,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception ex)
             {
-                Control_Errores.Errores_Log(strMensaje: "", ex: ex, strMetodo: "P_PedidoCompraLinea_Controladora/Rellenar_DataGrid_Lineas");
+                Control_Errores.Errores_Log("", ex, "P_PedidoCompraLinea_Controladora/Rellenar_DataGrid_Lineas");
             }
         }
 
@@ -158,7 +158,7 @@ namespace CalraVo._3_Vistas.Controladoras
             catch (Exception es)
             {
                 e.Cancel = true;
-                Control_Errores.Errores_Log(strMensaje: "", ex: es, strMetodo: "P_PedidoCompraLinea_Controladora/TareaAsincrona_Rellenar_DataGrid_Lineas_DoWork");
+                Control_Errores.Errores_Log("", es, "P_PedidoCompraLinea_Controladora/TareaAsincrona_Rellenar_DataGrid_Lineas_DoWork");
             }
         }
 
@@ -356,7 +356,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception es)
             {
-                Control_Errores.Errores_Log(strMensaje: "", ex: es, strMetodo: "P_PedidoCompraLinea_Controladora/Ubicacion_Actualizar");
+                Control_Errores.Errores_Log("", es, "P_PedidoCompraLinea_Controladora/Ubicacion_Actualizar");
             }
         }
 
@@ -410,7 +410,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception es)
             {
-                Control_Errores.Errores_Log(strMensaje: "", ex: es, strMetodo: "P_PedidoCompraLinea_Controladora/Ubicacion_EnPromocion_Actualizar");
+                Control_Errores.Errores_Log("", es, "P_PedidoCompraLinea_Controladora/Ubicacion_EnPromocion_Actualizar");
             }
         }
         #endregion

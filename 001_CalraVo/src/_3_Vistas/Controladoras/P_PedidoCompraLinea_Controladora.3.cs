@@ -178,7 +178,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // Control_Errores exceptions are swallowed above without logging. Only other
                 // exceptions are logged, and loading stops at the first failure, leaving the form
                 // partly filled.
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/CargarDatos_EnPantalla");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/CargarDatos_EnPantalla");
             }
         }
 
@@ -254,7 +254,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 g_frm_P_PedidoCompraLinea.Enabled = true;
 
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/GrabarDatos");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/GrabarDatos");
 
                 Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA());
             }
@@ -289,7 +289,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // A ThreadAbortException is rethrown automatically once this catch ends. It is
                 // logged and the result is filled in first, so the finally block can still set
                 // e.Result.
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
 
                 c_INTERNO_ValorDevuelto_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA();
                 c_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = false;
@@ -303,7 +303,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception exc)
             {
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
 
                 c_INTERNO_ValorDevuelto_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA();
                 c_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = false;
@@ -400,7 +400,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception exc)
             {
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_Completed");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/TareaAsincrona_GrabarDatos_Completed");
             }
         }
 
@@ -459,7 +459,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception exc)
             {
-                Control_Errores.Errores_Log(_str_ObjetoMaestroOpcionId: "", _exc_Error: exc, _str_LugarError: "P_PedidoCompraLinea_Controladora/Validar_ParaAvisos");
+                Control_Errores.Errores_Log("", exc, "P_PedidoCompraLinea_Controladora/Validar_ParaAvisos");
 
                 c_mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = false;
                 c_mdl_INTERNO_ValorDevuelto_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_VALIDARDATOSPANTALLA();
