@@ -11,6 +11,12 @@ namespace Selsaro_General
     public static partial class Datos_Generales
     {
         /// <summary>
+        /// Permission that lets a maintenance screen modify its record (Permisos_Comprobar's code: 1 add,
+        /// 2 modify, as the screens ask for them).
+        /// </summary>
+        public const int G_INT_MODOS_PERMISOS_MANTENIMIENTO = 2;
+
+        /// <summary>
         /// Ejercicio por id (null si no hay id), cargando si se pide su empresa, sus impuestos y su moneda.
         /// </summary>
         public static GEN_EjerciciosActivos_Empresa GEN_EjerciciosActivos_Empresa_Obtener_Por_Id(long? _lng_id, bool _bol_Empresa, bool _bol_ImpuestosCabecera, bool _bol_Moneda)

@@ -114,5 +114,23 @@ namespace Selsaro_Aplicacion.General
             object obj_Valor = prp == null ? null : prp.GetValue(_obj, null);
             return obj_Valor == null ? default(T) : (T)obj_Valor;
         }
+            /// <summary>
+        /// A new list with a copy of each item (member-wise), so that two combo boxes bound to "the same"
+        /// items do not share their selection (AlleMex's journal fills four order combos from one list).
+        /// </summary>
+        public static List<T> Clonar<T>(List<T> _lst_Origen)
+        {
+            if (_lst_Origen == null)
+            {
+                return null;
+            }
+            System.Reflection.MethodInfo met_Clonar = typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            List<T> lst_Copia = new List<T>(_lst_Origen.Count);
+            foreach (T obj in _lst_Origen)
+            {
+                lst_Copia.Add(obj == null || typeof(T).IsValueType || obj is string ? obj : (T)met_Clonar.Invoke(obj, null));
+            }
+            return lst_Copia;
+        }
     }
 }
