@@ -456,11 +456,13 @@ namespace AlleMex._3_Vistas
                     //Comprobar si estamos ante la apertura para añadir un nueva (0) o no (1,2,3)
                     if (P_Base_TipoAperturaPantalla == 0)
                     {
-                        g_obj_Controladora.GrabarDatos(true);
+                        // New line: save and clear the form for the next one (GrabarDatos takes clear, exit).
+                        g_obj_Controladora.GrabarDatos(true, false);
                     }
                     else
                     {
-                        g_obj_Controladora.GrabarDatos();
+                        // Existing line: save and stay on it.
+                        g_obj_Controladora.GrabarDatos(false, false);
                     }
                 }
                 else

@@ -524,7 +524,7 @@ namespace AlleMex._3_Vistas
         /// </summary>
         private void ex_btn_P_InformeContableCabecera_Desglose_Filtros_Click(object sender, EventArgs e)
         {
-            MostrarOcultar_Columnas_Y_Fitros_Desglose(ex_btn_P_InformeContableCabecera_Desglose_Filtros.Location.X);
+            MostrarOcultar_Columnas_Y_Fitros_Desglose(ex_btn_P_InformeContableCabecera_Desglose_Filtros.Location.X, 0);
         }
         #endregion
 
