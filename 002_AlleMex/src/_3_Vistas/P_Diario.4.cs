@@ -1,3 +1,4 @@
+// Calls mended to the host methods' signatures: positional arguments where this file named parameters the host does not have.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -224,7 +225,7 @@ namespace AlleMex._3_Vistas
                     // Columns hidden only by user settings still are.
                     if (!_mdl.Oculto)
                     {
-                        this.ex_cbo_P_Diario_Cabeceras_OrdenListado.Items.Add(new INTERNO_ComboBox_Modelo(identificador: _mdl.Descripcion_Interna, descripcion: _mdl.Descripcion_AMostrar, Valor: null));
+                        this.ex_cbo_P_Diario_Cabeceras_OrdenListado.Items.Add(new INTERNO_ComboBox_Modelo(_mdl.Descripcion_Interna, _mdl.Descripcion_AMostrar, null));
                     }
                 }
                 // The saved display order is applied only after every column exists, because the

@@ -1,3 +1,4 @@
+// Calls mended to the host methods' signatures: positional arguments where this file named parameters the host does not have.
 // P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 #region Codigo envuelto por Using
 
@@ -118,9 +119,9 @@ namespace AlleMex._3_Vistas
 
                 // Si la opción no es de escritura o el usuario no tiene acceso, todos los objetos en modo solo lectura
                 if (base.P_Base_TipoAperturaPantalla == 0
-                || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, mostrar_menssaje: false) == false)
+                || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, false) == false)
                 {
-                    SoloLectura.Empezar(this, bol_Bloqueo_Mantimientos: true);
+                    SoloLectura.Empezar(this, true);
                 }
 
                 // Titulo pantalla
@@ -338,8 +339,8 @@ namespace AlleMex._3_Vistas
         {
             // Adding needs the NUEVO permission and editing needs MODIFICAR. The first GrabarDatos
             // argument tells the controller which case applies.
-            if ((base.P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.NUEVO, mostrar_menssaje: true) == true)
-                || (base.P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, mostrar_menssaje: true) == true))
+            if ((base.P_Base_TipoAperturaPantalla == 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.NUEVO, true) == true)
+                || (base.P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.MODIFICAR, true) == true))
             {
                 // Si estamos añadiendo
                 if (base.P_Base_TipoAperturaPantalla == 0)
@@ -367,7 +368,7 @@ namespace AlleMex._3_Vistas
         private void Borrar()
         {
             // Delete is gated only by BORRAR, whatever the opening mode.
-            if (Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.BORRAR, mostrar_menssaje: true) == true)
+            if (Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Variables.G_ENUM_PERMISOS.BORRAR, true) == true)
             {
                 g_obj_Controladora.BorrarDatos();
             }

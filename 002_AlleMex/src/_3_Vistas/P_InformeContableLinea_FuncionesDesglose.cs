@@ -1,3 +1,4 @@
+// Calls mended to the host methods' signatures: positional arguments where this file named parameters the host does not have.
 // P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
@@ -25,7 +26,7 @@ namespace AlleMex._3_Vistas
             if (ex_cbo_P_InformeContableLinea_Especial.SelectedItem != null && (((INTERNO_ComboBox_Modelo)ex_cbo_P_InformeContableLinea_Especial.SelectedItem).Identificador.Equals(Variables_Contabilidad.G_MDL_INFORMECONTABLECAMPOESPECIAL_TITULO.Codigo) || ((INTERNO_ComboBox_Modelo)ex_cbo_P_InformeContableLinea_Especial.SelectedItem).Identificador.Equals(Variables_Contabilidad.G_MDL_INFORMECONTABLECAMPOESPECIAL_SALTALINEA.Codigo)))
             {
                 //Comprobamos que el Usuario tenga los permisos suficientes
-                if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 1, Verdadero_Falso: true))
+                if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 1, true))
                 {
                     //Comprobaciones ----------------------------------
                     if (g_obj_Controladora.ComprobarCambios_AfectaLineas())
@@ -100,7 +101,7 @@ namespace AlleMex._3_Vistas
             // Permission level 3 is checked before opening. Adding uses level 1 and deleting uses
             // level 4, all on the same breakdown option, so each action can be granted separately.
             // If the check fails, nothing else runs.
-            if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 3, Verdadero_Falso: true))
+            if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 3, true))
             {
                 // Both counts must be positive, because only the first selected row is opened.
                 // Clicking with nothing selected shows the "no records selected" message instead
@@ -167,7 +168,7 @@ namespace AlleMex._3_Vistas
             // Deleting needs permission level 4. Every selected row is collected into a single
             // list, so one call removes them all. With a multi-row selection the user is not
             // warned about how many will be deleted.
-            if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 4, Verdadero_Falso: true))
+            if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_INFORMESCONTABLESLINEADESGLOSE, g_lst_INTERNO_Permisos_Modelo, 4, true))
             {
                 //Compruebo si han seleccionado algún elemento del Listado
                 if (ex_dgv_P_InformeContableLinea_Desglose.Rows.Count > 0 && ex_dgv_P_InformeContableLinea_Desglose.SelectedRows.Count > 0)

@@ -247,7 +247,7 @@ namespace AlleMex._3_Vistas.Controladoras
             }
             catch (Exception ex)
             {
-                Control_Errores.Errores_Log(ex.Message, "P_Predefinido_Controladora/Rellenar_DataGrid_PredefinidoLinea");
+                Control_Errores.Errores_Log(ex.Message, ex, "P_Predefinido_Controladora/Rellenar_DataGrid_PredefinidoLinea");
             }
         }
         /// <summary>

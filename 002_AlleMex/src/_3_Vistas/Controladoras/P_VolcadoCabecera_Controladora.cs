@@ -138,7 +138,7 @@ namespace AlleMex._3_Vistas.Controladoras
             }
             catch (Exception ex)
             {
-                Control_Errores.Errores_Log(ex.Message, "P_VolcadoCabecera_Controladora/Rellenar_DataGrid_VolcadoLinea");
+                Control_Errores.Errores_Log(ex.Message, ex, "P_VolcadoCabecera_Controladora/Rellenar_DataGrid_VolcadoLinea");
             }
         }
 
