@@ -265,6 +265,8 @@ namespace Selsaro_Aplicacion.General
             DELETE,
             SAVE,
             Flecha_Izquierda_Corta_16,
+            _095_COMERCIAL__CONVERTIR_CARRO,
+            _017_GENERICOS__COPIOS,
             // used by AlleMex
             Actualizar_listados,
             Agregar,
