@@ -132,5 +132,36 @@ namespace Selsaro_Aplicacion.General
             }
             return lst_Copia;
         }
+            /// <summary>
+        /// Full name of a file the program writes: folder + name + extension, with each parameter code of the
+        /// name (e.g. "[FECHA]", "[HORA]") replaced by its value (INTERNO_CodigoDescripcion_Modelo: Codigo ->
+        /// Descripcion). The folder is created when missing unless _bol_CrearCarpeta is false.
+        /// Needed by AlleMex (Contaplus export); shared with CalraVo's callers.
+        /// </summary>
+        public static string Transformar_Ruta(string _str_Ruta, string _str_NombreFichero, string _str_Extension, List<INTERNO_CodigoDescripcion_Modelo> _lst_Sustituir, bool _bol_CrearCarpeta = true)
+        {
+            string str_Nombre = _str_NombreFichero ?? "";
+            if (_lst_Sustituir != null)
+            {
+                foreach (INTERNO_CodigoDescripcion_Modelo mdl in _lst_Sustituir)
+                {
+                    if (!string.IsNullOrEmpty(mdl.Codigo))
+                    {
+                        str_Nombre = str_Nombre.Replace(mdl.Codigo, mdl.Descripcion ?? "");
+                    }
+                }
+            }
+            string str_Extension = _str_Extension ?? "";
+            if (str_Extension.Length > 0 && !str_Nombre.EndsWith(str_Extension, StringComparison.OrdinalIgnoreCase))
+            {
+                str_Nombre = str_Nombre + str_Extension;
+            }
+            string str_Ruta = string.IsNullOrEmpty(_str_Ruta) ? "" : _str_Ruta;
+            if (_bol_CrearCarpeta && str_Ruta.Length > 0 && !System.IO.Directory.Exists(str_Ruta))
+            {
+                System.IO.Directory.CreateDirectory(str_Ruta);
+            }
+            return str_Ruta.Length > 0 ? System.IO.Path.Combine(str_Ruta, str_Nombre) : str_Nombre;
+        }
     }
 }
