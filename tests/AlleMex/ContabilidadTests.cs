@@ -86,5 +86,20 @@ namespace Tests.AlleMex
             Assert.Equal(71m, lst[0].Importe);
             Assert.Equal(50m, lst[1].Importe);
         }
+            // A9: other modules reach AlleMex.Datos_Contabilidad by reflection with the procedure names of Variables.
+        [Fact]
+        public void Datos_Contabilidad_PorReflexion_ClaveAnalitica()
+        {
+            long lng_id;
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                lng_id = ctx.Database.SqlQuery<long>("INSERT INTO CTA_ClavesAnaliticas (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('CA1', 'Clave de prueba', 1)").First();
+            }
+            Type typ = typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD, true);
+            System.Reflection.MethodInfo met = typ.GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTACLAVESANALITICAS_OBTENERMODELO_POR_ID, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.NotNull(met);
+            CTA_ClavesAnaliticas mdl = (CTA_ClavesAnaliticas)met.Invoke(Activator.CreateInstance(typ), new object[] { lng_id });
+            Assert.Equal("Clave de prueba", mdl.descripcion);
+        }
     }
 }
