@@ -93,7 +93,7 @@ namespace AlleMex._3_Vistas.Listados
                 Nombre_Procedimiento = Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_INFORMECONTABLE_IMPRESION,
                 Opcion_Principal = "",
                 Opcion_Secundaria = null,
-                Tecla_AccesoRapido = null,
+                Tecla_AccesoRapido = System.Windows.Forms.Keys.None, // no shortcut (the button model's key is not nullable)
                 TipoPermiso = Enumerados.G_ENUM_PERMISOS.IMPRIMIR_INFORME_CONTABLE,
                 Tipo_Seleccion_Registros = Enumerados.G_ENUM_TIPOSELECCION_LISTADO.UNA_SELECCION_DE_LISTADO_ACTUAL
             };;
