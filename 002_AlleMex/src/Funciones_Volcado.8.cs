@@ -67,7 +67,7 @@ namespace AlleMex
                 // The closed-year check must run before anything is deleted. If the date falls in
                 // a year with an accounting close, the journal entry and the source record are
                 // left untouched and only the message is returned.
-                if (Selsaro_General.Datos_Generales.ComprobarBloquear_EjercicioCierre(null, null, _lst_Ejercicios, null, _dtt_Fecha).Equals(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.TIENE_CIERRE_CONTABLE))
+                if (Selsaro_General.Datos_Generales.ComprobarBloquear_EjercicioCierre(null, null, _lst_Ejercicios, null, _dtt_Fecha).Equals(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.CierreContable) /* the host check answers CierreContable (not TIENE_CIERRE_CONTABLE) */)
                 {
                     VolverDatos.TodoCorrecto = false;
                     VolverDatos.Mensaje = Mensajes.G_STR_MENSAJES_FECHASEJERCICIOS_ETIQUETA_TIENECIERRECONTABLE();
