@@ -689,7 +689,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 else
                 {
                     //Comprobar / Bloquear por Ejercicio Cierre
-                    g_obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE = Datos_Generales.ComprobarBloquear_EjercicioCierre(g_frm_P_VolcadoCabecera, g_frm_P_VolcadoCabecera.P_Base_ValoresGenerales.EjercicioActivo, g_frm_P_VolcadoCabecera.P_Base_ValoresGenerales.Ejercicios_Listado.ToList(), g_frm_P_VolcadoCabecera.Selsaro_Label_SinColor_Advertencia_Ejercicio, g_mdl_INTERNO_CTA_VolcadoCabecera_Modelo.fecha, Selsaro_Aplicacion.General.Enumerados.G_ENUM_VALIDACIONFECHAS_QUEUSA.Fecha);
+                    g_obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE = Datos_Generales.ComprobarBloquear_EjercicioCierre(g_frm_P_VolcadoCabecera, g_frm_P_VolcadoCabecera.P_Base_ValoresGenerales.EjercicioActivo, g_frm_P_VolcadoCabecera.P_Base_ValoresGenerales.Ejercicios_Listado.ToList(), g_frm_P_VolcadoCabecera.Selsaro_Label_SinColor_Advertencia_Ejercicio, g_mdl_INTERNO_CTA_VolcadoCabecera_Modelo.fecha, (int)Selsaro_Aplicacion.General.Enumerados.G_ENUM_VALIDACIONFECHAS_QUEUSA.Fecha); // the host check takes its mode as an int
                 }
             }
             catch (Exception ex)
