@@ -17,6 +17,10 @@ namespace Selsaro_General
         /// 2 modify, as the screens ask for them).
         /// </summary>
         public const int G_INT_MODOS_PERMISOS_MANTENIMIENTO = 2;
+        /// <summary>Permission to add a record (Permisos_Comprobar's code 1).</summary>
+        public const int G_INT_MODOS_PERMISOS_ANADIR = 1;
+        /// <summary>Permission to delete a record (Permisos_Comprobar's code 3).</summary>
+        public const int G_INT_MODOS_PERMISOS_BORRAR = 3;
 
         /// <summary>
         /// Ejercicio por id (null si no hay id), cargando si se pide su empresa, sus impuestos y su moneda.

@@ -1049,7 +1049,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
                 // Lines are written in the order of the collection, with no sort by "linea". The
                 // row layout follows whatever order the loaded collection has.
-                g_mdl_CTA_InformesContablesCabecera.CTA_InformesContablesLinea.ForEach(_mdl_Linea =>
+                g_mdl_CTA_InformesContablesCabecera.CTA_InformesContablesLinea.ToList().ForEach(_mdl_Linea => // the navigation is an ICollection: ForEach is List's
                 {
                     //LINEA DE NUEVA HOJA
                     if (_mdl_Linea.lineaEspecial?.Equals("P") ?? false)
