@@ -5,11 +5,23 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using BrireRio;
+using System.Windows.Forms;
+using Selsaro_Aplicacion.General;
 
 namespace Selsaro_General
 {
     public static partial class Datos_Generales
     {
+        /// <summary>
+        /// Permission that lets a maintenance screen modify its record (Permisos_Comprobar's code: 1 add,
+        /// 2 modify, as the screens ask for them).
+        /// </summary>
+        public const int G_INT_MODOS_PERMISOS_MANTENIMIENTO = 2;
+        /// <summary>Permission to add a record (Permisos_Comprobar's code 1).</summary>
+        public const int G_INT_MODOS_PERMISOS_ANADIR = 1;
+        /// <summary>Permission to delete a record (Permisos_Comprobar's code 3).</summary>
+        public const int G_INT_MODOS_PERMISOS_BORRAR = 3;
+
         /// <summary>
         /// Ejercicio por id (null si no hay id), cargando si se pide su empresa, sus impuestos y su moneda.
         /// </summary>
@@ -81,5 +93,5 @@ namespace Selsaro_General
                     new System.Data.SqlClient.SqlParameter("@estado", _str_Estado));
             }
         }
-    }
+        }
 }
