@@ -9,7 +9,7 @@ using Selsaro_Aplicacion.General;
 
 namespace Selsaro_ContratosPublicos
 {
-    public class Datos_ContratosPublicos
+    public partial class Datos_ContratosPublicos
     {
         internal CTP_Contratos CTP_Contratos_Obtener_Modelo_Por_Id(long _lng_id)
         {

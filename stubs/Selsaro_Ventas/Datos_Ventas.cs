@@ -9,7 +9,7 @@ using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Ventas
 {
-    public class Datos_Ventas
+    public partial class Datos_Ventas
     {
         #region Obtener por id
         // Los llamadores pasan, tras el id, dos valores auxiliares que siempre valen -1; la consulta por id no los usa.
