@@ -49,6 +49,36 @@ namespace Selsaro_Maestros
         }
 
         /// <summary>
+        /// Primera fila de la consulta como registro del tipo dado (para las opciones, cuyo tipo se decide al llamar), o null.
+        /// </summary>
+        internal object Consultar_Registro(Type _typ_Tipo, string _str_SQL, string _str_Origen, params SqlParameter[] _arr_Parametros)
+        {
+            Selsaro_Entities MyCnxSelsaro = null;
+            try
+            {
+                MyCnxSelsaro = new Selsaro_Entities();
+                MyCnxSelsaro.Configuration.LazyLoadingEnabled = false;
+                foreach (object obj_Registro in MyCnxSelsaro.Database.SqlQuery(_typ_Tipo, _str_SQL, _arr_Parametros))
+                {
+                    return obj_Registro;
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw new Control_Errores("", ex, "Datos_Maestros/" + _str_Origen, true);
+            }
+            finally
+            {
+                if (MyCnxSelsaro != null)
+                {
+                    MyCnxSelsaro.Database.Connection.Close();
+                    MyCnxSelsaro.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
         /// Registro de la tabla por su id (sin mirar la fecha de borrado: lo pide quien ya lo referencia).
         /// </summary>
         private T Consultar_Modelo_Por_Id<T>(string _str_Tabla, long _lng_id, string _str_Origen)

@@ -8,7 +8,7 @@ using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Maestros
 {
-    public class Opciones
+    public partial class Opciones
     {
         #region MÉTODOS PRIVADOS
 
