@@ -93,5 +93,14 @@ namespace Selsaro_General
                     new System.Data.SqlClient.SqlParameter("@estado", _str_Estado));
             }
         }
+                /// <summary>
+        /// Next code of a table's field within one filter (an empty field name skips it): the next number of the
+        /// common Buscar_CodigoSiguiente_Numerico, empty when it no longer fits the field's maximum length.
+        /// The form AlleMex's departments, fixed assets and posting templates ask for.
+        /// </summary>
+        public static string Buscar_CodigoSiguiente(string _str_Tabla, string _str_Campo, string _str_CampoFiltro, object _obj_ValorFiltro, bool _bol_EmpresasCompartidas, int _int_Longitud)
+        {
+            return Buscar_CodigoSiguiente_Numerico(_str_Tabla, _str_Campo, string.IsNullOrEmpty(_str_CampoFiltro) ? null : _str_CampoFiltro, _obj_ValorFiltro, _bol_EmpresasCompartidas, _int_Longitud);
         }
+    }
 }

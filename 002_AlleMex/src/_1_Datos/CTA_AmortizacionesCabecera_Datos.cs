@@ -404,7 +404,7 @@ namespace AlleMex._1_Datos
         /// Loads one run that is not marked deleted and fills its branch, entry template and ledger
         /// account on parallel threads. Returns null when the run is missing or deleted.
         /// </summary>
-        public override Object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
 

@@ -69,7 +69,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         private dynamic g_dnm_Modelo_Obtener = null;
         private bool[] g_bol_Hilos_Terminados_Obtener = new bool[g_int_TotalHilos_Obtener];
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {    
             BrireRio.Selsaro_Entities _obj_Selsaro_Entities = null;
             try

@@ -210,7 +210,7 @@ namespace AlleMex._1_Datos
         }
         #endregion
         #region Obtener
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities objSelsaro_Entities = null;
             try

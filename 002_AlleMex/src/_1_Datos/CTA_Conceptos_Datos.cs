@@ -352,7 +352,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         /// <param name="_lng_id"></param>
         /// <returns></returns>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
 			Selsaro_Entities _obj_Selsaro_Entities = null;
 

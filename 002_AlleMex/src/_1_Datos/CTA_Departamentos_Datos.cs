@@ -264,7 +264,7 @@ namespace AlleMex._1_Datos
         /// Loads one active department by id, then fills its e-mail list on a worker thread and
         /// waits for that thread to finish. Returns null when no active row matches.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
 

@@ -79,7 +79,7 @@ namespace AlleMex._1_Datos
         private object g_dnm_Modelo_Obtener = null;
 
         //Obtener por id
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
             try

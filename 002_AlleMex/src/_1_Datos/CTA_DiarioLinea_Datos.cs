@@ -206,7 +206,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         /// <param name="_lng_id">Id a Obtener</param>
         /// <returns>g_dnm_Modelo_Obtener</returns>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities db = null;
             try

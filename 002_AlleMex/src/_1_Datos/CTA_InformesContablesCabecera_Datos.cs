@@ -246,7 +246,7 @@ namespace AlleMex._1_Datos
             }			
         }
 		
-		public override object Obtener(long _lng_id)
+		public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities objSelsaro_Entities = null;
             try

@@ -146,7 +146,7 @@ namespace AlleMex._1_Datos
         /// <summary>
         /// Se obtiene datos referentes a un registro
         /// </summary>                
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities obj_Selsaro_Entities = null;
 

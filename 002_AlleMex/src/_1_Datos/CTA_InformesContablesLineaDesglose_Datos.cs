@@ -71,7 +71,7 @@ namespace AlleMex._1_Datos
         static int g_int_TotalHilos_Obtener = 2;
         bool[] g_bol_Hilos_Terminados_Obtener = new bool[g_int_TotalHilos_Obtener];
 
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             BrireRio.Selsaro_Entities obj_Selsaro_Entities = null;
 

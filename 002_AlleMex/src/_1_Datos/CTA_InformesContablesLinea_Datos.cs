@@ -323,7 +323,7 @@ catch (Exception e)
         /// Reads one row by id whether or not it is soft-deleted, and returns null when the id is
         /// missing.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
             {
             Selsaro_Entities obj_Selsaro_Entities = null;
 

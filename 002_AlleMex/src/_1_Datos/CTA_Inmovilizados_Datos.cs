@@ -451,7 +451,7 @@ namespace AlleMex._1_Datos
         /// null when the id does not exist or the row is soft-deleted, and in that case no thread
         /// is started.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities obj_Selsaro_Entities = null;
             try

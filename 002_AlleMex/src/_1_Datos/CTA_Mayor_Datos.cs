@@ -539,7 +539,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         /// <param name="_lng_id">Id del registro</param>
         /// <returns>Devuelve el registro</returns>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             // BaseDatos
             Selsaro_Entities _obj_Selsaro_Entities = null;

@@ -265,7 +265,7 @@ namespace AlleMex._1_Datos
         /// This loads one header by id and attaches its lines on a worker thread, blocking until
         /// the worker is done. It returns null when the id does not exist.
         /// </summary>
-        public override Object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
             try

@@ -374,7 +374,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         /// <param name="_lng_id"></param>
         /// <returns>Retorna un objeto del tipo INTERNO_CTA_Modelo347Lineas_Modelo</returns>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities dbSelsaroEntities = null;
 

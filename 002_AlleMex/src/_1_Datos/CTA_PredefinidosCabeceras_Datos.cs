@@ -323,7 +323,7 @@ namespace AlleMex._1_Datos
 
         #region "Obtener"
 
-            public override object Obtener(long _lng_id)
+            public override dynamic Obtener(long _lng_id)
             {
                 Selsaro_Entities obj_Selsaro_Entities = null;
 

@@ -303,7 +303,7 @@ namespace AlleMex._1_Datos
 
         #region "Obtener"
 
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             // Full records are obtained through Obtener_Modelo_Por_Id instead.
             throw new NotImplementedException();

@@ -187,7 +187,7 @@ namespace AlleMex._1_Datos
         /// parallel threads. The result is null when the id is missing or the line is marked
         /// deleted.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities Selsaro_Entities;
             Selsaro_Entities = null;

@@ -71,7 +71,7 @@ namespace AlleMex._1_Datos
 
         #region Obtener
 
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             EF.Selsaro_Entities _obj_Selsaro_Entities = null;
 

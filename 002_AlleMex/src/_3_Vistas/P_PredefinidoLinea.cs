@@ -98,7 +98,7 @@ namespace AlleMex._3_Vistas
                 // The screen is made read-only in create mode, or when the option lacks
                 // maintenance permission. The change must come after the Bloqueable flags above,
                 // or the save and delete buttons would be locked too.
-                Visualizacion.SoloLectura.Empezar(this, true);
+                Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
             }
 
             // The title is the option's maintenance title plus the caller's extra text, e.g.

@@ -132,5 +132,14 @@ namespace Selsaro_Aplicacion.General
             }
             return lst_Copia;
         }
+                /// <summary>
+        /// The text indented by _int_Espacios steps of _int_AnchoPaso spaces (the report lines of AlleMex's
+        /// accounting reports carry their indentation as a number of steps). Null text gives "".
+        /// </summary>
+        public static string RellenarConEspacios(string _str_Texto, int? _int_Espacios, int _int_AnchoPaso)
+        {
+            int int_Total = Math.Max(0, (_int_Espacios ?? 0) * Math.Max(0, _int_AnchoPaso));
+            return new string(' ', int_Total) + (_str_Texto ?? "");
         }
+    }
 }

@@ -950,7 +950,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
                 // Without this permission, each new line is made read-only as soon as it is added.
                 if (Selsaro_General.Datos_Generales.Permisos_Comprobar(this.g_frm_P_Departamentos.g_mdl_PRV_OpcionesDetalle.opcion, this.g_frm_P_Departamentos.g_lst_INTERNO_Permisos_Modelo, 2, false) == false)
-                { Visualizacion.SoloLectura.Empezar(controlusuario, true); }
+                { Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(controlusuario, true); }
             }
         }
 
