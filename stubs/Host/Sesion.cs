@@ -69,7 +69,7 @@ namespace Selsaro_Host
                     Ejercicios_Listado = Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Listado_Por_Empresa(_lng_idEmpresa),
                     Control = Por_Perfil<GEN_Control>(_ctx, "GEN_Control", _lng_idPerfil),
                     Control_Contabilidad = Por_Perfil<GEN_ControlContabilidad>(_ctx, "GEN_ControlContabilidad", _lng_idPerfil),
-                    Control_Pantallas = Por_Perfil<GEN_ControlPantallas>(_ctx, "GEN_ControlPantallas", _lng_idPerfil),
+                    Control_Pantallas = _ctx.Database.SqlQuery<GEN_ControlPantallas>("SELECT * FROM GEN_ControlPantallas WHERE idPerfilFuncionalidad = @idPerfil", new SqlParameter("@idPerfil", _lng_idPerfil)).ToList(),
                     Control_SGA = Por_Perfil<GEN_ControlSGA>(_ctx, "GEN_ControlSGA", _lng_idPerfil)
                 };
             }

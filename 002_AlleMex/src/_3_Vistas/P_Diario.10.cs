@@ -32,7 +32,7 @@ namespace AlleMex._3_Vistas
 
                 // Columns of type Clase, and those flagged with EsBoton = 1, become button
                 // columns. All others are text columns.
-                if (m.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Clase) || m.EsBoton == 1)
+                if (m.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Clase) || m.EsBoton /* a bool (the column model's constructor takes it as one) */)
                 {
                     //Creación de la columna
                     ocl_Columna = new DataGridViewButtonColumn();                    

@@ -637,7 +637,7 @@ namespace AlleMex._3_Vistas
                 //Comprobar que si es de tipo boton, crearlas como ese tipo, pero si no, hacerlo normal
                 dynamic dc = null;
                 // A column becomes a button if its type is BOTON or it has the EsBoton flag set.
-                if (cd.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.BOTON) || cd.EsBoton == 1)
+                if (cd.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.BOTON) || cd.EsBoton /* a bool (the column model's constructor takes it as one) */)
                 {
                     dc = new DataGridViewButtonColumn();
                 }

@@ -18,7 +18,8 @@ namespace Selsaro_Aplicacion.General
         public List<GEN_EjerciciosActivos_Empresa> Ejercicios_Listado { get; set; }
         public GEN_Control Control { get; set; }
         public GEN_ControlContabilidad Control_Contabilidad { get; set; }
-        public GEN_ControlPantallas Control_Pantallas { get; set; }
+        /// <summary>The profile's screen rows (one per screen type: AlleMex looks up the sales due-dates screen by its tipo).</summary>
+        public List<GEN_ControlPantallas> Control_Pantallas { get; set; }
         public GEN_ControlSGA Control_SGA { get; set; }
     }
 }
