@@ -33,6 +33,8 @@ namespace Selsaro_Host
         public P_Principal(Boolean _bol_Conectado, List<string> _lst_OpcionesSinListado)
         {
             g_lst_OpcionesSinListado = _lst_OpcionesSinListado;
+            // Every screen carries an identifier in Tag; the screens an option opens keep their origin's (Opciones reads it).
+            this.Tag = "P_PRINCIPAL";
             this.Text = "Selsaro - " + Variables.G_STR_CONEXION_BASEDATOS;
             this.Size = new Size(900, 600);
             this.StartPosition = FormStartPosition.CenterScreen;
