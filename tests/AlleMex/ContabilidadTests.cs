@@ -22,18 +22,22 @@ namespace Tests.AlleMex
             return _obj.GetType().GetProperty(_str_Nombre).GetValue(_obj, null);
         }
 
-        // A3: a concept saved through CTA_Conceptos_Datos is listed, and is gone once deleted.
-        [Fact]
-        public void Conceptos_Grabar_Listar_Borrar()
+        // A1 (auxiliary ledger accounts), A3 (concepts), A4 (reasons for retirement): a record saved through the
+        // option's data class is listed, and is gone once deleted. The data classes are internal to AlleMex: the
+        // host reaches them, as here, through ABS_Datos.
+        [Theory]
+        [InlineData("CTA_MayorAuxiliar_Datos")]
+        [InlineData("CTA_Conceptos_Datos")]
+        [InlineData("CTA_InmovilizadosMotivosBaja_Datos")]
+        public void MantenimientoSimple_Grabar_Listar_Borrar(string _str_Clase)
         {
-            // The data class is internal to AlleMex: the host reaches it, as here, through ABS_Datos.
-            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_Conceptos_Datos", true));
-            INTERNO_ValorDevuelto_Modelo mdl_Grabado = obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = -1, codigo = "T01", descripcion = "Concepto de prueba" });
+            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos." + _str_Clase, true));
+            INTERNO_ValorDevuelto_Modelo mdl_Grabado = obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = -1, codigo = "T01", descripcion = "Prueba " + _str_Clase, idEmpresa = 1 });
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
             long lng_id = Convert.ToInt64(mdl_Grabado.Id);
 
             List<object> lst_Listado = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null);
-            Assert.Contains(lst_Listado, m => (long)Propiedad(m, "id") == lng_id && (string)Propiedad(m, "descripcion") == "Concepto de prueba");
+            Assert.Contains(lst_Listado, m => (long)Propiedad(m, "id") == lng_id && (string)Propiedad(m, "descripcion") == "Prueba " + _str_Clase);
 
             Assert.True(obj_Datos.Borrar(lng_id).TodoCorrecto);
             List<object> lst_Despues = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null) ?? new List<object>();
