@@ -59,6 +59,13 @@ namespace Selsaro_Formularios
         {
         }
 
+        /// <summary>La pantalla de origen recibe los ids de los registros que otra pantalla (un proceso) cambió: uno a uno.</summary>
+        public virtual void P_Base_ActualizarRegistro(List<long> _lst_Ids, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
+        {
+            if (_lst_Ids == null) return;
+            foreach (long lng_Id in _lst_Ids) P_Base_ActualizarRegistro(lng_Id, _enum_TipoAccion);
+        }
+
         /// <summary>La pantalla de origen recibe el registro que otra pantalla grabó o borró.</summary>
         public virtual void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
         {

@@ -435,7 +435,7 @@ namespace CalraVo._3_Vistas
                                             // Only a true value is exported, as "X". False and
                                             // null both give an empty text cell.
                                             String _str_Columna = _bol_Columna != null && _bol_Columna.Value ? "X" : "";
-                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                         }
                                         else if (mdl_Columna_Configuracion.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL))
                                         {
@@ -448,7 +448,7 @@ namespace CalraVo._3_Vistas
                                             // comma culture becomes "12.50". A null value becomes
                                             // an empty string.
                                             String _str_Columna = (dcm_Valor != null ? dcm_Valor.ToString() : "").Replace(",", ".");
-                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.NumberFormat.Format = "0.0#?";
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                         }
@@ -458,7 +458,7 @@ namespace CalraVo._3_Vistas
                                             // matching row property must have exactly that type.
                                             long? lng_Valor = (long?)_obj.GetType().GetProperty(mdl_Columna_Configuracion.Descripcion_Interna).GetValue(_obj, null);
                                             String _str_Columna = (lng_Valor != null ? lng_Valor.GetValueOrDefault().ToString() : "");
-                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.NumberFormat.Format = "0";
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                         }
@@ -466,14 +466,14 @@ namespace CalraVo._3_Vistas
                                         {
                                             int? int_Valor = (int?)_obj.GetType().GetProperty(mdl_Columna_Configuracion.Descripcion_Interna).GetValue(_obj, null);
                                             String _str_Columna = (int_Valor != null ? int_Valor.GetValueOrDefault().ToString() : "");
-                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna.ToString()).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.NumberFormat.Format = "0";
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                         }
                                         else
                                         {
                                             String _str_Columna = (String)_obj.GetType().GetProperty(mdl_Columna_Configuracion.Descripcion_Interna).GetValue(_obj, null);
-                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                            hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).SetValue(_str_Columna).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                             hojaTrabajo.Cell(_int_Fila + 2, _int_Columna + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Left;
                                         }
                                     }

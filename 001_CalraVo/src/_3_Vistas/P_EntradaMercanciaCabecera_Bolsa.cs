@@ -721,7 +721,7 @@ namespace CalraVo._3_Vistas
                                             string str_Valor = (bol_valor != null && (bool)bol_valor == true) ? "X" : string.Empty;
 
 
-                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLCellValues.Text);
+                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLDataType.Text);
                                         }
                                         else if (mdlColumna.TipoDato.Equals(Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOSDATOS.DECIMAL) == true)
                                         {
@@ -732,7 +732,7 @@ namespace CalraVo._3_Vistas
                                             // becomes "12.5". Null becomes an empty string.
                                             string str_Valor = (decValor != null ? decValor.ToString() : string.Empty).Replace(",", ".");
 
-                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             ws.Cell(rw + 2, col2 + 1).Style.NumberFormat.Format = "0.0#?";
                                             ws.Cell(rw + 2, col2 + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                         }
@@ -743,7 +743,7 @@ namespace CalraVo._3_Vistas
 
                                             string str_Valor = (intValor != null ? intValor.ToString() : string.Empty);
 
-                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             ws.Cell(rw + 2, col2 + 1).Style.NumberFormat.Format = "0";
                                             ws.Cell(rw + 2, col2 + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                         }
@@ -754,7 +754,7 @@ namespace CalraVo._3_Vistas
 
                                             string str_Valor = (lngValor != null ? lngValor.ToString() : string.Empty);
 
-                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             ws.Cell(rw + 2, col2 + 1).Style.NumberFormat.Format = "0";
                                             ws.Cell(rw + 2, col2 + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                         }
@@ -765,7 +765,7 @@ namespace CalraVo._3_Vistas
                                             // such a property must be of type string.
                                             string str_Valor = (string)row.GetType().GetProperty(mdlColumna.Descripcion_Interna).GetValue(row, null);
 
-                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLCellValues.Text);
+                                            ws.Cell(rw + 2, col2 + 1).SetValue(str_Valor).SetDataType(XLDataType.Text);
                                             ws.Cell(rw + 2, col2 + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left;
 
                                         }

@@ -541,7 +541,7 @@ namespace CalraVo._3_Vistas
                                             // give an empty cell.
                                             string strInsertar = (boolInsertar != null && ((bool)boolInsertar)) ? "X" : "";
 
-                                            ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                            ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                         }
                                         else
                                         {
@@ -554,7 +554,7 @@ namespace CalraVo._3_Vistas
                                                 // The decimal text uses the current culture, so any
                                                 // comma is swapped for a dot before it is typed as a
                                                 // number. For example "1234,5" becomes "1234.5".
-                                                ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar.Replace(",", ".")).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                                ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar.Replace(",", ".")).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                                 ws.Cell(fila + 2, colExcel + 1).Style.NumberFormat.Format = "0.0#?";
                                                 ws.Cell(fila + 2, colExcel + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                             }
@@ -566,7 +566,7 @@ namespace CalraVo._3_Vistas
                                                     long? numInsertar = ((long?)row.GetType().GetProperty(mdl_ListadoCampos.Descripcion_Interna).GetValue(row));
                                                     string strInsertar = (numInsertar != null) ? numInsertar.ToString() : "";
 
-                                                    ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                                    ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                                     ws.Cell(fila + 2, colExcel + 1).Style.NumberFormat.Format = "0";
                                                     ws.Cell(fila + 2, colExcel + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                                 }
@@ -578,7 +578,7 @@ namespace CalraVo._3_Vistas
                                                         int? numInsertar = ((int?)row.GetType().GetProperty(mdl_ListadoCampos.Descripcion_Interna).GetValue(row));
                                                         string strInsertar = (numInsertar != null) ? numInsertar.ToString() : "";
 
-                                                        ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                                        ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                                         ws.Cell(fila + 2, colExcel + 1).Style.NumberFormat.Format = "0";
                                                         ws.Cell(fila + 2, colExcel + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                                     }
@@ -586,7 +586,7 @@ namespace CalraVo._3_Vistas
                                                     {
                                                         // Campo String
                                                         string strInsertar = ((string)row.GetType().GetProperty(mdl_ListadoCampos.Descripcion_Interna).GetValue(row));
-                                                        ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                                        ws.Cell(fila + 2, colExcel + 1).SetValue(strInsertar).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                                         ws.Cell(fila + 2, colExcel + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Left;
                                                     }
                                                 }

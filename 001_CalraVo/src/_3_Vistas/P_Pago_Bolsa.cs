@@ -680,7 +680,7 @@ namespace CalraVo._3_Vistas
                                             }
                                             // Written as text, so "X" and empty cells are not read
                                             // as numbers.
-                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLCellValues.Text);
+                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLDataType.Text);
                                         }
                                         else if (mdl_Columnas.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimal))
                                         {
@@ -693,7 +693,7 @@ namespace CalraVo._3_Vistas
                                             // The comma is swapped for a dot before the cell is
                                             // typed as Number. For example, "1234,5" becomes
                                             // 1234.5.
-                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor.Replace(",", ".")).SetDataType(XLCellValues.Number);
+                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor.Replace(",", ".")).SetDataType(XLDataType.Number);
                                             // "0.0#?" shows at least one decimal, and up to two,
                                             // with space reserved for a third.
                                             xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).Style.NumberFormat.Format = "0.0#?";
@@ -710,7 +710,7 @@ namespace CalraVo._3_Vistas
                                             string dsc_Valor = mdl_Valor.HasValue ? mdl_Valor.ToString() : "";
                                             // No separator swap is needed here, because integers
                                             // have no decimal part.
-                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLCellValues.Number);
+                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLDataType.Number);
                                             // "0" shows whole numbers with no decimals.
                                             xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).Style.NumberFormat.Format = "0";
                                             // Right aligned, as in the grid.
@@ -725,7 +725,7 @@ namespace CalraVo._3_Vistas
                                             // empty.
                                             string dsc_Valor = mdl_Valor.HasValue ? mdl_Valor.ToString() : "";
                                             // The cell is typed as Number.
-                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLCellValues.Number);
+                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLDataType.Number);
                                             // "0" shows whole numbers with no decimals.
                                             xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).Style.NumberFormat.Format = "0";
                                             // Right aligned, as in the grid.
@@ -739,7 +739,7 @@ namespace CalraVo._3_Vistas
                                             string dsc_Valor = mdl_Modelo.GetType().GetProperty(mdl_Columnas.Descripcion_Interna).GetValue(mdl_Modelo, null);
                                             // Typed as text, so values made of digits keep leading
                                             // zeros.
-                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLCellValues.Text);
+                                            xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).SetValue(dsc_Valor).SetDataType(XLDataType.Text);
                                             // Left aligned, as in the grid.
                                             xlWrkHoja_1.Cell(int_NumFila + 2, int_NumColumnaDatos + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left;
                                         }

@@ -556,7 +556,7 @@ namespace CalraVo._3_Vistas
                                                 str_Valor = "X";
                                             }
 
-                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLCellValues.Text);
+                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLDataType.Text);
                                         }
                                         else if (mdl_Columna_Info.TipoDato.Equals(Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOSDATOS.TIPODATO_NUMERICO_DECIMAL) == true)
                                         {
@@ -569,7 +569,7 @@ namespace CalraVo._3_Vistas
                                             String str_Valor = DC != null ? DC.ToString() : "";
                                             str_Valor = str_Valor.Replace(",", ".");
 
-                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             // Shows at least one decimal and up to two more, with
                                             // a trailing space-aligned digit, e.g. 3 is shown as
                                             // 3.0 and 3.456 as 3.46.
@@ -584,7 +584,7 @@ namespace CalraVo._3_Vistas
                                             int? IN = obj_Objeto.GetType().GetProperty(mdl_Columna_Info.Descripcion_Interna).GetValue(obj_Objeto, null);
 
                                             String str_Valor = IN != null ? IN.ToString() : "";
-                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             ws1.Cell(f + 2, c + 1).Style.NumberFormat.Format = "0";
                                             ws1.Cell(f + 2, c + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                         }
@@ -593,7 +593,7 @@ namespace CalraVo._3_Vistas
                                             long? IN = obj_Objeto.GetType().GetProperty(mdl_Columna_Info.Descripcion_Interna).GetValue(obj_Objeto, null);
 
                                             String str_Valor = IN != null ? IN.ToString() : "";
-                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLCellValues.Number);
+                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLDataType.Number);
                                             ws1.Cell(f + 2, c + 1).Style.NumberFormat.Format = "0";
                                             ws1.Cell(f + 2, c + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                         }
@@ -603,7 +603,7 @@ namespace CalraVo._3_Vistas
                                             // text, left aligned.
                                             String str_Valor = obj_Objeto.GetType().GetProperty(mdl_Columna_Info.Descripcion_Interna).GetValue(obj_Objeto, null);
 
-                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLCellValues.Text);
+                                            ws1.Cell(f + 2, c + 1).SetValue(str_Valor).SetDataType(XLDataType.Text);
                                             ws1.Cell(f + 2, c + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left;
                                         }
                                     }

@@ -564,7 +564,7 @@ namespace CalraVo._3_Vistas
                                         // empty text cell.
                                         Boolean? Logic = (Boolean?)m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m, null);
                                         string cellVal = Logic.HasValue && Logic.Value ? "X" : "";
-                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLCellValues.Text);
+                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLDataType.Text);
                                     }
                                     else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimal))
                                     {
@@ -574,7 +574,7 @@ namespace CalraVo._3_Vistas
                                         decimal? valor = (decimal?)m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m, null);
 
                                         string cellVal = (valor.HasValue ? valor.ToString() : "").Replace(",", ".");
-                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLDataType.Number);
                                         worksheet.Cell(l + 2, k + 1).Style.NumberFormat.Format = "0.0#?";
                                         worksheet.Cell(l + 2, k + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -587,7 +587,7 @@ namespace CalraVo._3_Vistas
                                         long? valor = (long?)m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m, null);
 
                                         string cellVal = valor.HasValue ? valor.ToString() : "";
-                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLDataType.Number);
                                         worksheet.Cell(l + 2, k + 1).Style.NumberFormat.Format = "0";
                                         worksheet.Cell(l + 2, k + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -596,7 +596,7 @@ namespace CalraVo._3_Vistas
                                         int? valor = (int?)m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m, null);
 
                                         string cellVal = valor.HasValue ? valor.ToString() : "";
-                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLDataType.Number);
                                         worksheet.Cell(l + 2, k + 1).Style.NumberFormat.Format = "0";
                                         worksheet.Cell(l + 2, k + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -605,7 +605,7 @@ namespace CalraVo._3_Vistas
                                         // Any type not handled above is read as a string. A
                                         // property of another type throws in the same way.
                                         string cellVal = (string)m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m, null);
-                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLCellValues.Text);
+                                        worksheet.Cell(l + 2, k + 1).SetValue(cellVal).SetDataType(XLDataType.Text);
                                         worksheet.Cell(l + 2, k + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left;
                                     }
                                 }

@@ -527,7 +527,7 @@ namespace CalraVo._3_Vistas
                                         // True is written as "X". False and null are both written
                                         // as an empty cell.
                                         string str_Valor = (_bol_Valor.HasValue && _bol_Valor.Value) ? "X" : "";
-                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                     }
                                     else if (_mdl_ModeloColumnaDatos.TipoDato.Equals(Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOSDATOS.DOBLE))
                                     {
@@ -539,7 +539,7 @@ namespace CalraVo._3_Vistas
                                         // point before the value is stored as a number. For
                                         // example, "12,50" becomes "12.50".
                                         string str_Valor = (_dec_Valor.HasValue ? _dec_Valor.ToString() : "").Replace(",", ".");
-                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                         // With the format "0.0#?", 12.5 is shown as 12.5, 3 is
                                         // shown as 3.0, and 1.234 is shown with two decimals.
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.NumberFormat.Format = "0.0#?";
@@ -552,7 +552,7 @@ namespace CalraVo._3_Vistas
                                         // its nullable form.
                                         int? _int_Valor = (int?)_obj_Objeto.GetType().GetProperty(_mdl_ModeloColumnaDatos.Descripcion_Interna).GetValue(_obj_Objeto);
                                         string str_Valor = (_int_Valor.HasValue ? _int_Valor.ToString() : "");
-                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.NumberFormat.Format = "0";
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                     }
@@ -560,7 +560,7 @@ namespace CalraVo._3_Vistas
                                     {
                                         long? _lng_Valor = (long?)_obj_Objeto.GetType().GetProperty(_mdl_ModeloColumnaDatos.Descripcion_Interna).GetValue(_obj_Objeto);
                                         string str_Valor = (_lng_Valor.HasValue ? _lng_Valor.ToString() : "");
-                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLCellValues.Number);
+                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLDataType.Number);
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.NumberFormat.Format = "0";
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Right;
                                     }
@@ -570,7 +570,7 @@ namespace CalraVo._3_Vistas
                                         // property of another type makes this cast throw, and the
                                         // whole export then fails through the catch.
                                         string str_Valor = (string)_obj_Objeto.GetType().GetProperty(_mdl_ModeloColumnaDatos.Descripcion_Interna).GetValue(_obj_Objeto);
-                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLCellValues.Text);
+                                        ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).SetValue<string>(str_Valor).SetDataType(ClosedXML.Excel.XLDataType.Text);
                                         ws_Excel.Cell(int_FilaActual + 2, int_ColumnaActual2 + 1).Style.Alignment.Horizontal = ClosedXML.Excel.XLAlignmentHorizontalValues.Left;
                                     }
                                 }

@@ -76,7 +76,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                         // Only true becomes "X". Both false and null leave the
                                         // cell empty, so they cannot be told apart in the sheet.
                                         string nuevoValor = (valorMostrar == true ? "X" : "");
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLCellValues.Text);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLDataType.Text);
                                     }
                                     else if (columnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimal))
                                     {
@@ -86,7 +86,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                         // replacement it becomes "3.5", which can be parsed once
                                         // the cell is set to Number.
                                         string nuevoValor = (valorMostrar.HasValue ? valorMostrar.ToString() : "").Replace(",", ".");
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLDataType.Number);
                                         // The format shows one fixed decimal and one optional one,
                                         // with "?" padding for alignment. For example, 3 shows as
                                         // 3.0 and 3.456 shows as 3.46.
@@ -97,7 +97,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                     {
                                         int? valorMostrar = (int?)item.GetType().GetProperty(columnaDatos.Descripcion_Interna).GetValue(item, null);
                                         string nuevoValor = (valorMostrar.HasValue ? valorMostrar.ToString() : "");
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLDataType.Number);
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.NumberFormat.Format = "0";
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -105,7 +105,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                     {
                                         long? valorMostrar = (long?)item.GetType().GetProperty(columnaDatos.Descripcion_Interna).GetValue(item, null);
                                         string nuevoValor = (valorMostrar.HasValue ? valorMostrar.ToString() : "");
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLDataType.Number);
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.NumberFormat.Format = "0";
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -116,7 +116,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                         // rather than as its display text.
                                         long? valorMostrar = (long?)item.GetType().GetProperty(columnaDatos.Descripcion_Interna + "_Long").GetValue(item, null);
                                         string nuevoValor = (valorMostrar.HasValue ? valorMostrar.ToString() : "");
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLCellValues.Number);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(nuevoValor).SetDataType(XLDataType.Number);
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.NumberFormat.Format = "0";
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
                                     }
@@ -125,7 +125,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                         // This branch casts straight to string, so it expects
                                         // every other data type to be held in a string property.
                                         string valorMostrar = (string)item.GetType().GetProperty(columnaDatos.Descripcion_Interna).GetValue(item, null);
-                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(valorMostrar).SetDataType(XLCellValues.Text);
+                                        worksheet.Cell(fila + 2, colIndex + 1).SetValue(valorMostrar).SetDataType(XLDataType.Text);
                                         worksheet.Cell(fila + 2, colIndex + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left;
                                     }
                                 }

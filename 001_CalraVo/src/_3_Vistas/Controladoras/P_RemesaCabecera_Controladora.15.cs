@@ -24,7 +24,7 @@ namespace CalraVo._3_Vistas.Controladoras
 #if false
     public List<_0_Modelos.INTERNO_COM_RemesasLinea_Listado_Modelo> g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo;
 #endif
-    // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
+    // Declarado también en P_RemesaCabecera_Controladora.cs, que es la copia que se compila.
 #if false
     public List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo> g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo;
 #endif

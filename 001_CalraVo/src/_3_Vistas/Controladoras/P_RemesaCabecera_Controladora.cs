@@ -59,10 +59,7 @@ namespace CalraVo._3_Vistas.Controladoras
         BackgroundWorker g_obj_TareaAsincrona_BorrarDatos_RemesaLinea;
         BackgroundWorker g_TareaAsincrona_Rellenar_DataGrid_RemesaLinea;
 
-        // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
-#if false
         public List<INTERNO_COM_RemesasAcumulados_Listado_Modelo> g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = null;
-#endif
         public List<string> g_lst_ColumnasAMostrar_COM_RemesaAcumulados = new List<string>();
         public ABS_Listado g_obj_ABS_Listado_RemesaAcumulados = new ABS_Listado_COM_RemesasAcumulados();
         public Dictionary<string, object> g_dct_ListadoFiltros_COM_RemesaAcumulados = new Dictionary<string, object>();
