@@ -37,5 +37,11 @@ namespace Selsaro_General
                 MessageBox.Show("No hay ningún usuario validado: no tiene permiso para esta acción (" + _str_Opcion + ").", "Permisos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
         }
+
+        /// <summary>Permiso de una acción de la opción (exportar, borrar, filtro avanzado): como Permisos_Comprobar.</summary>
+        public static bool Permisos_Comprobar(string _str_Opcion, List<INTERNO_Permisos_Modelo> _lst_INTERNO_Permisos_Modelo, Enumerados.G_ENUM_PERMISOSACCIONES _enm_Accion, bool _bol_MostrarMensaje = true, string _str_Control = "")
+        {
+            return Permisos_Comprobar(_str_Opcion, _lst_INTERNO_Permisos_Modelo, (int)_enm_Accion, _bol_MostrarMensaje, _str_Control);
+        }
     }
 }

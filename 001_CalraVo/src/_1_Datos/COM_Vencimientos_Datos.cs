@@ -364,6 +364,12 @@ namespace CalraVo._1_Datos
             }
         }
 
+        /// <summary>Ids de los vencimientos (no borrados) de una factura, por fecha de vencimiento.</summary>
+        public List<long> Obtener_PorFactura(long _lng_idFacturaCabecera)
+        {
+            return Obtener_ModeloListado_Por_IdFacturaCabecera(_lng_idFacturaCabecera, false).Select(m => m.id).ToList();
+        }
+
         /// <summary>Importe, pagos y devoluciones de cada vencimiento (no borrado) de la factura.</summary>
         public List<AUX_Vencimientos_Importes_Modelo> Obtener_ImportesTotales_Por_FacturaCabecera(long _lng_idFacturaCabecera)
         {

@@ -65,7 +65,7 @@ namespace CalraVo._3_Vistas
 
             try
             {
-                Visualizacion.Repintar.Empezar(this);
+                Selsaro_Aplicacion.Visualizacion.Repintar.Empezar(this);
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;
@@ -89,7 +89,7 @@ namespace CalraVo._3_Vistas
                 // Crear permission.
                 if (this.P_Base_TipoAperturaPantalla == Selsaro_Formularios.P_Base.G_ENUM_TIPOAPERTURAPANTALLAS.PorPrimeraVez || !Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, G_ENUM_Permisos.Crear, false))
                 {
-                    Visualizacion.SoloLectura.Empezar(this);
+                    Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this);
                 }
 
                 this.P_Base_TituloPantalla = _mdl_PRV_OpcionesDetalle.descripcion_TituloMantenimiento;

@@ -158,7 +158,7 @@ namespace CalraVo._3_Vistas
                                                     (int)Enumerados.G_ENUM_PERMISOS_MANTENIMIENTOS.MODIFICAR,
                                                     false) == false)
                 {
-                    Visualizacion.SoloLectura.Empezar(this, true);
+                    Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
                 }
 
 

@@ -335,7 +335,7 @@ namespace CalraVo._3_Vistas
             try
             {
                 #region Repintar PadreInicio
-                Visualizacion.Repintar.Empezar(this);
+                Selsaro_Aplicacion.Visualizacion.Repintar.Empezar(this);
                 #endregion
 
                 //Para poder ver los errores realizados en el Load.
@@ -381,7 +381,7 @@ namespace CalraVo._3_Vistas
                     // Read-only is applied here, before the F3 selectors are set up further down.
                     // The Grabar and Borrar buttons were marked non-lockable just above, so this
                     // call leaves them usable.
-                    Visualizacion.SoloLectura.Empezar(this, true);
+                    Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
                 }
                 #endregion
 

@@ -79,7 +79,7 @@ namespace CalraVo._3_Vistas
             {
                 // Starts the shared repaint handling for this form before any property that
                 // changes the layout is set.
-                Visualizacion.Repintar.Empezar(this);
+                Selsaro_Aplicacion.Visualizacion.Repintar.Empezar(this);
                 CheckForIllegalCrossThreadCalls = false;
 
                 P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;

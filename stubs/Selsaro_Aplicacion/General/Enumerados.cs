@@ -192,6 +192,15 @@ namespace Selsaro_Aplicacion.General
             Nuevo,
             VALIDACION
         }
+        /// <summary>Permisos de una opción por acción (Visualizar 1, Crear/Agregar 2... como G_ENUM_PERMISOS).</summary>
+        public enum G_ENUM_Permisos
+        {
+            Visualizar = 1,
+            Crear = 2,
+            Agregar = 2,
+            Modificar = 3,
+            Borrar = 4
+        }
         public enum G_ENUM_PERMISOSACCIONES
         {
             PERMISOACCION_EXPORTAREXCEL,

@@ -10,5 +10,11 @@ namespace Selsaro_Aplicacion.General
         {
             return Funciones.RedondearDecimal(_dcm_Valor, _int_Decimales);
         }
+
+        /// <summary>Si el texto es un número (Funciones.IsNumeric).</summary>
+        public static bool IsNumeric(this string _str_Valor)
+        {
+            return Funciones.IsNumeric(_str_Valor);
+        }
     }
 }

@@ -53,10 +53,11 @@ namespace Selsaro_Aplicacion.General
         public long VALOR { get; set; }
         public object VALOR_AUXILIAR { get; set; }
         public INTERNO_Filtro_OpcionPadre_Modelo() { }
-        public INTERNO_Filtro_OpcionPadre_Modelo(string _str_NombreCampo, long _lng_Valor)
+        /// <summary>Filtro por la opción padre _int_CodigoOpcionPadre (su nombre; el parámetro se llama así en los módulos) con el id _int_Id.</summary>
+        public INTERNO_Filtro_OpcionPadre_Modelo(string _int_CodigoOpcionPadre, long _int_Id)
         {
-            NOMBRE_CAMPO = _str_NombreCampo;
-            VALOR = _lng_Valor;
+            NOMBRE_CAMPO = _int_CodigoOpcionPadre;
+            VALOR = _int_Id;
         }
         public INTERNO_Filtro_OpcionPadre_Modelo(string _str_NombreCampo, long _lng_Valor, object _obj_ValorAuxiliar) : this(_str_NombreCampo, _lng_Valor)
         {
