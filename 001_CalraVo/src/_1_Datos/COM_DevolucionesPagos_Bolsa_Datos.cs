@@ -366,7 +366,7 @@ namespace CalraVo._1_Datos
         /// Single-record retrieval is not used for the basket and returns null. Use
         /// Obtener_RegistroListado instead.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

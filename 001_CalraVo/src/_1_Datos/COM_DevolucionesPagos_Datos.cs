@@ -336,7 +336,7 @@ namespace CalraVo._1_Datos
         }
 
         private dynamic g_dnm_Modelo_Obtener = null;
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities OBJ_Selsaro_Entities = null;
             try

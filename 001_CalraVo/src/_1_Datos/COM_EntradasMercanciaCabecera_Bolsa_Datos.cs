@@ -231,7 +231,7 @@ namespace CalraVo._1_Datos
         /// <summary>
         /// Single-record lookup by id is not offered here and returns null.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

@@ -17,7 +17,7 @@ namespace CalraVo._1_Datos
         /// before returning. Returns null when no undeleted row has that id; in that case no
         /// threads are started.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             
 

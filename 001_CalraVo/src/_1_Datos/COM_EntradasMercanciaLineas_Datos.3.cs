@@ -12,7 +12,7 @@ namespace CalraVo._1_Datos
     {
         #region Obtener
 
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             // This starts as null so the finally block can refer to it. The context is created
             // inside the try, so its connection is closed and disposed on every exit path,

@@ -280,7 +280,7 @@ INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id
         #endregion
 
         #region Rellenar
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

@@ -407,7 +407,7 @@ namespace CalraVo._1_Datos
         /// </summary>
         /// <param name="_lng_id">Id</param>
         /// <returns>Devuelve un objeto o devuelve un valor nulo</returns>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             // Tray rows are not read individually, so this always returns null.
             return null;

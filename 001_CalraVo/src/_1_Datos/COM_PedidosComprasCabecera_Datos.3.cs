@@ -13,7 +13,7 @@ namespace CalraVo._1_Datos
         /// Returns the header model for an active order by id, with its related data filled in by
         /// parallel threads. It returns null when no row matches.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities g_ent_Entidad = null;
 

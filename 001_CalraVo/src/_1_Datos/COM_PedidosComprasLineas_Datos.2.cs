@@ -25,7 +25,7 @@ namespace CalraVo._1_Datos
 		/// deletion date; otherwise returns the line only after every related-data thread has
 		/// reported finished.
 		/// </summary>
-		public override object Obtener(long _lng_id)
+		public override dynamic Obtener(long _lng_id)
 		{  Selsaro_Entities modelo = null;
 		   // Control_Errores exceptions are rethrown unchanged; any other exception is wrapped in
 		   // Control_Errores with this method's location.

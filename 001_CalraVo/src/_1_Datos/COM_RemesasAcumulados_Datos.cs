@@ -66,7 +66,7 @@ namespace CalraVo._1_Datos
         /// instance field that the threads write to, so one instance must not run two Obtener calls
         /// at the same time.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
             try

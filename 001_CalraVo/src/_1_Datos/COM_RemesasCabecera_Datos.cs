@@ -403,7 +403,7 @@ namespace CalraVo._1_Datos
         /// does not filter on fechaBorrado, so a soft-deleted header is also returned. When no row
         /// matches, no threads start and null is returned.
         /// </summary>
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities db = null;
             try

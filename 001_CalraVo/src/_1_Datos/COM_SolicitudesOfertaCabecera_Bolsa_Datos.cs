@@ -299,7 +299,7 @@ namespace CalraVo._1_Datos
 
         #region Publicos
 
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

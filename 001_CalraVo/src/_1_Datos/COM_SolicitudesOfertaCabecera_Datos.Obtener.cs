@@ -9,7 +9,7 @@ namespace CalraVo._1_Datos
 		/// Returns the header with its related data filled in, or null when no row has this id or
 		/// the row is marked deleted (fechaBorrado set).
 		/// </summary>
-		public override object Obtener(long _lng_id)
+		public override dynamic Obtener(long _lng_id)
 		{
 			BrireRio.Selsaro_Entities db = null;
 			

@@ -15,7 +15,7 @@ namespace CalraVo._1_Datos
     {
         //########################################################################
         //OBTENER
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             // Declared outside the try so the finally block can close and dispose it; if the
             // constructor throws, this is still null when the finally block runs.

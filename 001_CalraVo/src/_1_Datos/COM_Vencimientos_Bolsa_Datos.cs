@@ -272,7 +272,7 @@ namespace CalraVo._1_Datos
         {
 
         }
-        public override object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

@@ -66,7 +66,7 @@ namespace Selsaro_Aplicacion.Herencia.Capas
         #endregion
 
         #region Registro
-        public virtual object Obtener(long _lng_id)
+        public virtual dynamic Obtener(long _lng_id)
         {
             throw No_Implementado("Obtener");
         }
