@@ -45,9 +45,11 @@ namespace AlleMex
             {
 
                 // Comprobar si la fecha del asiento está bloqueada por cierre contable
-                var val_tipobloqueo = Selsaro_General.Datos_Generales.ComprobarBloquear_EjercicioCierre(null, null, _lst_Ejercicios, null, _dtt_Fecha, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Contabilidad);
+                // The host check answers CierreContable for a date in an accounting-closed period (the names this call
+                // passed and compared with, Contabilidad / CerradoContabilidad, are not the ones it answers with).
+                var val_tipobloqueo = Selsaro_General.Datos_Generales.ComprobarBloquear_EjercicioCierre(null, null, _lst_Ejercicios, null, _dtt_Fecha);
                 // -bloqueo ya cerrado
-                if (val_tipobloqueo.Equals(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.CerradoContabilidad))
+                if (val_tipobloqueo.Equals(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.CierreContable))
                 {
                     obj_Return.TodoCorrecto = false;
                     obj_Return.Mensaje = Mensajes.G_STR_MENSAJES_FECHASEJERCICIOS_ETIQUETA_TIENECIERRECONTABLE();
