@@ -43,5 +43,10 @@ namespace Selsaro_General
         {
             return Permisos_Comprobar(_str_Opcion, _lst_INTERNO_Permisos_Modelo, (int)_enm_Accion, _bol_MostrarMensaje, _str_Control);
         }
+
+        public static bool Permisos_Comprobar(string _str_Opcion, List<INTERNO_Permisos_Modelo> _lst_INTERNO_Permisos_Modelo, Enumerados.G_ENUM_Permisos _enm_Permiso, bool _bol_MostrarMensaje = true, string _str_Control = "")
+        {
+            return Permisos_Comprobar(_str_Opcion, _lst_INTERNO_Permisos_Modelo, (int)_enm_Permiso, _bol_MostrarMensaje, _str_Control);
+        }
     }
 }

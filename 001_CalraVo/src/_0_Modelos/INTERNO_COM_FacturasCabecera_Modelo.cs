@@ -10,9 +10,9 @@ namespace CalraVo._0_Modelos
     /// </summary>
     public partial class INTERNO_COM_FacturasCabecera_Modelo : COM_FacturasCabecera
     {
-        public decimal Importe_Vencimientos { get; set; }
-        public decimal Importe_Pagos { get; set; }
-        public decimal Importe_Devoluciones { get; set; }
+        public decimal? Importe_Vencimientos { get; set; }
+        public decimal? Importe_Pagos { get; set; }
+        public decimal? Importe_Devoluciones { get; set; }
         public COM_FacturasCabecera_Anexos Anexos { get; set; }
         public GEN_EjerciciosActivos_Empresa Ejercicio { get; set; }
         public MAE_CuentasBancariasSEPA_Pagos CuentaBancaria_PorDefecto { get; set; }

@@ -131,7 +131,7 @@ namespace CalraVo._1_Datos
         {
 
         }
-        public override Object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
             Object _dnm_Retorno = null;

@@ -20,7 +20,7 @@ namespace CalraVo._1_Datos
         #region ObtenerPorId
 
         // OBTENER POR Id
-        public override Object Obtener(Int64 _lng_id)
+        public override dynamic Obtener(Int64 _lng_id)
         {
             // This is declared outside the try so finally can close it. If the constructor throws,
             // finally runs with it still null.

@@ -66,7 +66,7 @@ namespace CalraVo._1_Datos
         { }
         #endregion
         #region " Registro "
-        public override Object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
             return null;
         }

@@ -217,7 +217,7 @@ namespace CalraVo._1_Datos
         /// line has fechaBorrado set. When found, it loads the related entities on parallel threads
         /// before returning.
         /// </summary>
-        public override Object Obtener(long _lng_id)
+        public override dynamic Obtener(long _lng_id)
         {
 
 

@@ -62,7 +62,7 @@ namespace Selsaro_Aplicacion.General
                     LISTADO_ORDEN_COLUMNA_PORDEFECTO = (string)xel.Element("OrdenColumna"),
                     LISTADO_ORDEN_DIRECCION_PORDEFECTO = (string)xel.Element("OrdenDireccion"),
                     CENTROINFORMACION_Ancho = int.TryParse((string)xel.Element("CentroInformacionAncho"), out int_Valor) ? int_Valor : 0,
-                    P_TAB_ACTIVO = int.TryParse((string)xel.Element("TabActivo"), out int_Valor) ? int_Valor : 0,
+                    P_TAB_ACTIVO = int.TryParse((string)xel.Element("TabActivo"), out int_Valor) ? (int?)int_Valor : null,
                 };
             }
         }

@@ -94,7 +94,7 @@ namespace Selsaro_Aplicacion.General
         public string LISTADO_ORDEN_DIRECCION_PORDEFECTO { get; set; }
         public string LISTADO_ORDEN_COLUMNA_PORDEFECTO { get; set; }
         public int CENTROINFORMACION_Ancho { get; set; }
-        public int P_TAB_ACTIVO { get; set; }
+        public int? P_TAB_ACTIVO { get; set; }
     }
 
 

@@ -49,8 +49,8 @@ namespace CalraVo._3_Vistas.Controladoras
         public bool g_bol_CancelarTareaAsincrona_MarcarDesmarca_ProveedoresASeleccionar_COPIAR = false;
 
         // Listado temporal para operaciones que se realizan en el dataGridView de ProveedoresASeleccionar.
-        List<object> g_lst_ListadoRegistros_Filtrados_ProveedoresASeleccionar_COPIAR = null;
-        List<object> g_lst_ListadoRegistros_Proveedores_COPIAR = null;
+        List<dynamic> g_lst_ListadoRegistros_Filtrados_ProveedoresASeleccionar_COPIAR = null;
+        List<dynamic> g_lst_ListadoRegistros_Proveedores_COPIAR = null;
 
         // Variables con tareas asíncronas.
         System.ComponentModel.BackgroundWorker g_obj_TareaAsincrona_Rellenar_DataGrid_ProveedoresASeleccionar_COPIAR = null;

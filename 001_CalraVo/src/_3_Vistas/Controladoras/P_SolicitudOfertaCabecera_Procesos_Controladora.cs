@@ -34,8 +34,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
         private BackgroundWorker g_obj_TareaAsincrona_MarcarDesmarcar_ProveedoresASeleccionar_COPIAR = null;
         public bool g_bol_CancelarTareaAsincrona_MarcarDesmarca_ProveedoresASeleccionar_COPIAR = false;
-        private List<object> g_lst_ListadoRegistros_Filtrados_ProveedoresASeleccionar_COPIAR = null;
-        private List<object> g_lst_ListadoRegistros_Proveedores_COPIAR = null;
+        private List<dynamic> g_lst_ListadoRegistros_Filtrados_ProveedoresASeleccionar_COPIAR = null;
+        private List<dynamic> g_lst_ListadoRegistros_Proveedores_COPIAR = null;
         private BackgroundWorker g_obj_TareaAsincrona_Rellenar_DataGrid_ProveedoresASeleccionar_COPIAR = null;
         public bool g_bol_CancelarTareaAsincrona_ProveedoresASeleccionar_COPIAR = false;
         public List<string> g_lst_ColumnasAMostrar_ProveedoresASeleccionar_COPIAR = new List<string>();
