@@ -25,7 +25,7 @@ namespace CalraVo._3_Vistas
         private bool g_bol_ConstructorPantalla_Terminado_Correctamente = true;
 
         /*** REGION VARIABLES ***/
-        PRV_OpcionesDetalle             g_mdl_PRV_OpcionesDetalle                                   = null;
+        internal PRV_OpcionesDetalle             g_mdl_PRV_OpcionesDetalle                                   = null;
         List<INTERNO_Permisos_Modelo>   g_lst_INTERNO_Permisos_Modelo                               = null;
 
         //Configuración Pantalla
@@ -43,7 +43,7 @@ namespace CalraVo._3_Vistas
         private         bool            g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria          = false;
 
         //Variables del Paginador
-        Funciones_Paginador             g_obj_Funciones_Paginador;
+        internal Funciones_Paginador             g_obj_Funciones_Paginador;
         /*** FIN REGION VARIABLES ***/
 
         /*REGION VARIABLES CONTROLADORAS*/
@@ -60,7 +60,7 @@ namespace CalraVo._3_Vistas
         //************************** Variables configuración mantenimiento  *********************************
         /***************************************************************************************************/
         System.Windows.Forms.TabPage            TabPage_TarifasPromociones_Principal                = null;
-        System.Windows.Forms.TabPage            TabPage_TarifasPromociones_ArticuloEnPromocion      = null;
+        internal System.Windows.Forms.TabPage            TabPage_TarifasPromociones_ArticuloEnPromocion      = null;
 
         #endregion
 

@@ -29,7 +29,7 @@ namespace CalraVo._3_Vistas
         private Selsaro_Entities g_obj_Contexto;
 
         //Modelos
-        private PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle = null;
+        internal PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle = null;
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES = null;
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS = null;
 
