@@ -126,15 +126,6 @@ namespace Selsaro_Maestros
         //Fin: MAE_Proveedores_CodigosArticuloProveedor_Grabar
 
         /// <summary>
-        /// Proveedores (no borrados) de la empresa, por código, como filas de listado seleccionables.
-        /// </summary>
-        internal List<INTERNO_MAE_Proveedores_Listado_Modelo> MAE_Proveedores_Obtener_Listado(long _lng_idEmpresa)
-        {
-            return Consultar_Listado<INTERNO_MAE_Proveedores_Listado_Modelo>("SELECT * FROM MAE_Proveedores WHERE idEmpresa = @idEmpresa AND fechaBorrado IS NULL ORDER BY codigo",
-                "MAE_Proveedores_Obtener_Listado", new SqlParameter("@idEmpresa", _lng_idEmpresa));
-        }
-
-        /// <summary>
         /// Códigos (no borrados) con que el proveedor conoce el artículo.
         /// </summary>
         internal List<MAE_Proveedores_CodigosArticuloProveedor> MAE_Proveedores_CodigosArticuloProveedor_Obtener_ModeloListado(long _lng_idArticulo, long _lng_idProveedor)

@@ -49,20 +49,16 @@ namespace Selsaro_Maestros
         }
 
         /// <summary>
-        /// Primera fila de la consulta como registro del tipo dado (para las opciones, cuyo tipo se decide al llamar), o null.
+        /// Filas de la consulta como registros del tipo dado (para las opciones, cuyo tipo se decide al llamar).
         /// </summary>
-        internal object Consultar_Registro(Type _typ_Tipo, string _str_SQL, string _str_Origen, params SqlParameter[] _arr_Parametros)
+        internal List<object> Consultar_Registros(Type _typ_Tipo, string _str_SQL, string _str_Origen, params SqlParameter[] _arr_Parametros)
         {
             Selsaro_Entities MyCnxSelsaro = null;
             try
             {
                 MyCnxSelsaro = new Selsaro_Entities();
                 MyCnxSelsaro.Configuration.LazyLoadingEnabled = false;
-                foreach (object obj_Registro in MyCnxSelsaro.Database.SqlQuery(_typ_Tipo, _str_SQL, _arr_Parametros))
-                {
-                    return obj_Registro;
-                }
-                return null;
+                return MyCnxSelsaro.Database.SqlQuery(_typ_Tipo, _str_SQL, _arr_Parametros).Cast<object>().ToList();
             }
             catch (Exception ex)
             {
