@@ -67,8 +67,8 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_LIBRERIA_DATOSPERSONAL = "Datos_Personal";
         public static string G_STR_LIBRERIA_PREVISIONES = "Selsaro_Previsiones";
         public static string G_STR_LIBRERIA_DATOSPREVISIONES = "Datos_Previsiones";
-        public static string G_STR_LIBRERIA_KAIROSPRO = "Selsaro_KairosPro";
-        public static string G_STR_LIBRERIA_DATOSKAIROSPRO = "Datos_KairosPro";
+        public static string G_STR_LIBRERIA_KAIROSPRO = "Selsaro_KairosPRO";
+        public static string G_STR_LIBRERIA_DATOSKAIROSPRO = "Datos_KairosPRO";
 
         public static string G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_BORRAR_REGISTRO = "BORRAR_REGISTRO";
         public static string G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_DESVOLCAR_DOCUMENTOS = "DESVOLCAR_DOCUMENTOS";
