@@ -105,5 +105,26 @@ namespace Tests.AlleMex
             CTA_ClavesAnaliticas mdl = (CTA_ClavesAnaliticas)met.Invoke(Activator.CreateInstance(typ), new object[] { lng_id });
             Assert.Equal("Clave de prueba", mdl.descripcion);
         }
+            // A2: a journal entry's lines show in the account's monthly balance panel (CTU_Contabilidad_Saldo, which reads
+        // through AlleMex.Datos_Contabilidad by reflection, as the host's panel does).
+        [Fact]
+        public void Diario_SaldoDeLaCuenta_EnElPanel()
+        {
+            long lng_idMayor = 900000 + DateTime.Now.Millisecond;
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                long lng_idCabecera = ctx.Database.SqlQuery<long>("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (1, '2026-03-15', 1)").First();
+                ctx.Database.ExecuteSqlCommand("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 1, 100, 'D')");
+                ctx.Database.ExecuteSqlCommand("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 2, 40, 'H')");
+            }
+            Assert.NotNull(typeof(CTA_PredefinidosFechas_Datos).Assembly); // AlleMex loaded, as in the host
+            Selsaro_Controles.ControlesAuxiliares.CTU_Contabilidad_Saldo usc = new Selsaro_Controles.ControlesAuxiliares.CTU_Contabilidad_Saldo();
+            usc.Cargar_DatosAuxiliares(null, new DateTime(2026, 6, 1));
+            usc.Recargar_Datos(lng_idMayor, "43000001", "Cliente de prueba", new GEN_EjerciciosActivos_Empresa() { temporadaFechaInicio = new DateTime(2026, 1, 1), temporadaFechaFin = new DateTime(2026, 12, 31) });
+            List<INTERNO_Contabilidad_Saldo_Modelo> lst = ((System.Collections.IEnumerable)usc.Selsaro_DataGridView.DataSource).Cast<INTERNO_Contabilidad_Saldo_Modelo>().ToList();
+            INTERNO_Contabilidad_Saldo_Modelo mdl_Marzo = lst.Single(m => m.Mes == 3 && m.Anyo == 2026);
+            Assert.Equal(100m, mdl_Marzo.Debe);
+            Assert.Equal(40m, mdl_Marzo.Haber);
+        }
     }
 }
