@@ -126,5 +126,16 @@ namespace Tests.AlleMex
             Assert.Equal(100m, mdl_Marzo.Debe);
             Assert.Equal(40m, mdl_Marzo.Haber);
         }
+            // A7: a report definition saved through CTA_InformesContablesCabecera_Datos is read back by id.
+        [Fact]
+        public void InformesContables_Grabar_Obtener()
+        {
+            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_InformesContablesCabecera_Datos", true));
+            INTERNO_ValorDevuelto_Modelo mdl_Grabado = obj_Datos.Grabar(new CTA_InformesContablesCabecera() { id = -1, codigo = "BAL", descripcion = "Balance de prueba", idEmpresa = 1 });
+            Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
+            object obj = obj_Datos.Obtener(Convert.ToInt64(mdl_Grabado.Id));
+            Assert.NotNull(obj);
+            Assert.Equal("Balance de prueba", (string)Propiedad(obj, "descripcion"));
+        }
     }
 }
