@@ -137,5 +137,23 @@ namespace Tests.AlleMex
             Assert.NotNull(obj);
             Assert.Equal("Balance de prueba", (string)Propiedad(obj, "descripcion"));
         }
+            // A8: the official journal book lists an entry's lines with their account (CTA_DiarioLinea_Datos, internal to
+        // AlleMex, reached through reflection as its screen's controller reaches it directly).
+        [Fact]
+        public void InformesOficiales_LibroDiario()
+        {
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                long lng_idMayor = ctx.Database.SqlQuery<long>("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200001', 'Banco de prueba', 1)").First();
+                long lng_idCabecera = ctx.Database.SqlQuery<long>("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (777, '2026-04-02', 1)").First();
+                ctx.Database.ExecuteSqlCommand("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, concepto) VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 1, 250, 'D', 'Ingreso de prueba')");
+            }
+            Type typ = typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_DiarioLinea_Datos", true);
+            System.Collections.IEnumerable lst = (System.Collections.IEnumerable)typ.GetMethod("Obtener_ParaInformeOficialLibroDiario").Invoke(Activator.CreateInstance(typ),
+                new object[] { 1L, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30), 777L, 777L, "", "" });
+            Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo mdl = lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Single(m => m.concepto == "Ingreso de prueba");
+            Assert.Equal(250m, mdl.importeDebe);
+            Assert.Equal("57200001", mdl.cuentaCodigo);
+        }
     }
 }
