@@ -206,7 +206,7 @@ namespace Selsaro_Aplicacion.General
         {
             long lng_Empresa = P_Base_ValoresGenerales != null ? P_Base_ValoresGenerales.lng_idEmpresa : -1;
             long lng_Ejercicio = P_Base_ValoresGenerales != null && P_Base_ValoresGenerales.EjercicioActivo != null ? P_Base_ValoresGenerales.EjercicioActivo.id : -1;
-            IEnumerable lst = (IEnumerable)Invocar("OBTENER_LISTADO", g_str_Opcion, lng_Empresa, lng_Ejercicio, null, g_lst_FiltrosPadre, g_lst_Filtros);
+            IEnumerable lst = (IEnumerable)Invocar("OBTENER_LISTADO", g_str_Opcion, lng_Empresa, lng_Ejercicio, Campos_ConRelacion(), g_lst_FiltrosPadre, g_lst_Filtros);
             g_lst_Todos = lst == null ? new List<object>() : lst.Cast<object>().ToList();
             g_lst_Todos = Funciones_Listado.Filtrar_Listado(g_lst_Todos, g_obj_ABS, g_dct_Filtros);
             g_hs_Marcados.Clear();
