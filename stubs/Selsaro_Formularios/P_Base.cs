@@ -67,7 +67,7 @@ namespace Selsaro_Formularios
         }
 
         /// <summary>La pantalla de origen recibe el registro que otra pantalla grabó o borró.</summary>
-        public virtual void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
+        public virtual void P_Base_ActualizarRegistro_ConObjeto(object _lis_object, Enumerados.G_ENUM_TIPOACCION _enu_TipoAccion)
         {
         }
 

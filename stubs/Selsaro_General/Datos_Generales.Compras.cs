@@ -19,13 +19,13 @@ namespace Selsaro_General
     {
         #region Ejercicios
         /// <summary>Ejercicio de la empresa que contiene la fecha (null si ninguno).</summary>
-        public static GEN_EjerciciosActivos_Empresa GEN_EjerciciosActivos_Empresa_Obtener_Por_FechaEmpresa(DateTime _dtt_Fecha, long _lng_idEmpresa)
+        public static GEN_EjerciciosActivos_Empresa GEN_EjerciciosActivos_Empresa_Obtener_Por_FechaEmpresa(DateTime _dtt_Fecha, long _idempresa_Predefinido)
         {
             DateTime dtt_Fecha = _dtt_Fecha.Date;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
                 return dbc.GEN_EjerciciosActivos_Empresa.AsNoTracking()
-                    .Where(m => m.idEmpresa == _lng_idEmpresa && m.fechaBorrado == null && m.temporadaFechaInicio <= dtt_Fecha && m.temporadaFechaFin >= dtt_Fecha)
+                    .Where(m => m.idEmpresa == _idempresa_Predefinido && m.fechaBorrado == null && m.temporadaFechaInicio <= dtt_Fecha && m.temporadaFechaFin >= dtt_Fecha)
                     .OrderByDescending(m => m.temporadaFechaInicio).FirstOrDefault();
             }
         }
@@ -245,6 +245,14 @@ namespace Selsaro_General
         public static string Buscar_CodigoSiguiente_Numerico(string _str_Tabla, string _str_Campo, string _str_CampoFiltro1, object _obj_ValorFiltro1, bool _bol_EmpresasCompartidas, int _int_Longitud)
         {
             return Buscar_CodigoSiguiente_Numerico(_str_Tabla, _str_Campo, _str_CampoFiltro1, _obj_ValorFiltro1, null, null, _bol_EmpresasCompartidas, _int_Longitud);
+        }
+
+        /// <summary>Siguiente número del documento entre las filas de los filtros cuya fecha está en el rango (el ejercicio); "-1" si no cabe en _int_Longitud.</summary>
+        public static string Buscar_CodigoSiguiente(string _str_Tabla, string _str_Campo, string _str_CampoFiltro1, object _obj_ValorFiltro1, string _str_CampoFiltro2, object _obj_ValorFiltro2,
+            string _str_CampoFecha, DateTime _dtt_Desde, DateTime _dtt_Hasta, bool _bol_EmpresasCompartidas, int _int_Longitud)
+        {
+            string str = Buscar_CodigoSiguiente_Numerico(_str_Tabla, _str_Campo, _str_CampoFiltro1, _obj_ValorFiltro1, _str_CampoFiltro2, _obj_ValorFiltro2, _bol_EmpresasCompartidas, _int_Longitud, _str_CampoFecha, _dtt_Desde, _dtt_Hasta);
+            return string.IsNullOrEmpty(str) ? "-1" : str;
         }
 
         /// <summary>Si otra fila (de id distinto de _obj_Id) de los filtros tiene ya ese código.</summary>

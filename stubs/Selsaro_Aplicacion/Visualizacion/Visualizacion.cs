@@ -55,7 +55,7 @@ namespace Selsaro_Aplicacion.Visualizacion
     public static partial class SoloLectura
     {
         /// <summary>Deja los controles de entrada de la pantalla en solo lectura (true) o editables (false).</summary>
-        public static void Empezar(Control _ctl_Contenedor, bool _bol_SoloLectura)
+        public static void Empezar(Control _ctl_Contenedor, bool _bol_SoloLectura = true)
         {
             foreach (Control ctl in _ctl_Contenedor.Controls)
             {
