@@ -86,14 +86,8 @@ namespace CalraVo._3_Vistas
                 this.P_Base_FechaTrabajo = _dtt_FechaTrabajo;
 
                 //Obtenemos TaPage para quitar y/o cambiar de posición dependiendo si se trata de promoción o no.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 TabPage_TarifasPromociones_ArticuloEnPromocion = ex_tbc_P_PedidoCompraLinea_TarifasPromociones.TabPages["tbc_TarifasPromociones_ArticuloEnPromocion"];
-#endif
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 TabPage_TarifasPromociones_Principal = ex_tbc_P_PedidoCompraLinea_TarifasPromociones.TabPages["tbc_TarifasPromociones_Principal"];
-#endif
 
                 //Obtención de la controladora de la pantalla
                 g_obj_Controladora = new P_PedidoCompraLinea_Controladora(this, _mdl_INTERNO_COM_PedidosCompraCabecera_Modelo, _lst_INTERNO_ImportesImpuestos_Modelo, _int_TotalLineas);
@@ -106,16 +100,10 @@ namespace CalraVo._3_Vistas
                 g_obj_Controladora.g_mdl_GEN_EjerciciosActivos_Empresa = Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo;
 
                 //Obtención permisos 
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_mdl_PRV_OpcionesDetalle = _mdl_PRV_OpcionesDetalle;
-#endif
                 // Permissions are read once per window for this option. Both the read-only check
                 // and every save use this same list.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_lst_INTERNO_Permisos_Modelo = Selsaro_General.Datos_Generales.Permisos_Buscar(g_mdl_PRV_OpcionesDetalle.opcion);
-#endif
 
                 //Propiedades de Bloqueo de Rutinas de F3 del Botones de su utilización
                 ex_btn_P_PedidoCompraLinea_Borrar.Selsaro_Button_Bloqueable = false;
@@ -155,10 +143,7 @@ namespace CalraVo._3_Vistas
                         // The listing configuration is looked up by the storage name each listing
                         // reports. When that key is absent, the field stays null and the defaults
                         // apply.
-                        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                         g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES = Selsaro_Aplicacion.General.Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_COM_PedidosCompraLineas_TarifasPromociones.NOMBRELISTADO_ALMACENARCONFIGURACION()];
-#endif
                     }
 
                     //Configuración personalizada listado Líneas
@@ -166,10 +151,7 @@ namespace CalraVo._3_Vistas
                     {
                         // The same lookup rule applies to the lines listing. This value feeds the
                         // default order choice in Load.
-                        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                         g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS = Selsaro_Aplicacion.General.Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_COM_PedidosComprasLineas_P_PedidoCompraLinea.NOMBRELISTADO_ALMACENARCONFIGURACION()];
-#endif
                     }
 
                     //Control de la pestaña activa
@@ -298,19 +280,13 @@ namespace CalraVo._3_Vistas
             {
                 // A failure here does not close the window. The flag is read in Shown, which then
                 // shows the load error and calls Salir_P_Base, so the form is still created.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
             }
             catch (Exception ec1)
             {
                 // Unexpected exceptions are logged first, then marked as a failed construction.
                 // Control_Errores exceptions are not logged again here.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
                 Control_Errores.Errores_Log("", ec1, "P_PedidoCompraLinea/P_PedidoCompraLinea");
             }
             finally
@@ -355,10 +331,7 @@ namespace CalraVo._3_Vistas
 
                 //Lineas.
                 //Indicamos que estamos modificando la variable orden lineas para que automáticamente al cargar los datos por defecto la variable no esté a true y no ordene por lo primero que sea.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = true;
-#endif
                 // The flag is set to true before the columns are created and the default order is
                 // chosen. This lets the order-combo handlers tell a programmatic selection from
                 // one made by the user. It is cleared at the end of Load.
@@ -427,20 +400,14 @@ namespace CalraVo._3_Vistas
                 }
 
                 //Indicamos que estamos modificando la variable orden lineas para que automáticamente al cargar los datos por defecto la variable no esté a true y sí pueda ordenar.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = false;
-#endif
             }
             catch (Exception _exc)
             {
                 // A failure in Load sets the same flag as the constructor does. Shown then reports
                 // the error and closes the window.
                 Control_Errores.Errores_Log("", _exc, "P_PedidoCompraLinea/P_PedidoCompraLinea_Load");
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
             }
         }
 

@@ -195,10 +195,7 @@ namespace CalraVo._3_Vistas
             // Any key press marks the quantity as edited. LostFocus only pushes the value to the
             // controller when this flag is set, so focus passing through the box without typing
             // does not recalculate the line.
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Cantidad = true;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Cantidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -210,10 +207,7 @@ namespace CalraVo._3_Vistas
                     // The flag is cleared before calling the controller and again after the block.
                     // A parse failure or controller error therefore cannot leave it set, which
                     // would cause a second, unwanted recalculation on the next focus loss.
-                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_Cantidad = false;
-#endif
 
                     if (ex_txt_P_PedidoCompraLinea_Cantidad.Text.Trim().Length > 0)
                     {
@@ -228,10 +222,7 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Cantidad = false;
-#endif
             }
             catch (Exception ex)
             {
@@ -252,10 +243,7 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_PedidoCompraLinea_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_CantidadSecundaria = true;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -264,10 +252,7 @@ namespace CalraVo._3_Vistas
             {
                 if (g_bol_Cambio_CantidadSecundaria == true)
                 {
-                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_CantidadSecundaria = false;
-#endif
 
                     if (ex_txt_P_PedidoCompraLinea_SegundaUnidad.Text.Trim().Length > 0)
                     {
@@ -279,10 +264,7 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_CantidadSecundaria = false;
-#endif
             }
             catch (Exception ex)
             {
@@ -324,20 +306,14 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Precio = true;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Precio == true)
             {
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Precio = false;
-#endif
 
                 if (ex_txt_P_PedidoCompraLinea_Precio.Text.Trim().Length > 0)
                 {
@@ -350,28 +326,19 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_Precio(null);
                 }
             }
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Precio = false;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Descuento_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Descuento = true;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_Descuento_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Descuento == true)
             {
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Descuento = false;
-#endif
 
                 if (ex_txt_P_PedidoCompraLinea_Descuento.Text.Trim().Length > 0)
                 {
@@ -384,10 +351,7 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_DescuentoGeneral(null);
                 }
             }
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Descuento = false;
-#endif
         }
 
         private void ex_btn_P_PedidoCompraLinea_ArticuloEnPromocion_Borrar_Click(object sender, EventArgs e)
@@ -442,10 +406,7 @@ namespace CalraVo._3_Vistas
         {
             // This KeyDown handler belongs to the CantidadRelacional box, yet its flag is read by
             // the promotion second-unit LostFocus.
-            // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = true;
-#endif
         }
 
         private void ex_txt_P_PedidoCompraLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -454,10 +415,7 @@ namespace CalraVo._3_Vistas
             {
                 if (g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria == true)
                 {
-                    // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
-#endif
 
                     // A blank box sends null to clear the promotion's second quantity, and parse
                     // errors are logged.
@@ -471,10 +429,7 @@ namespace CalraVo._3_Vistas
                     }
                 }
 
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
-#endif
             }
             catch (Exception ex)
             {

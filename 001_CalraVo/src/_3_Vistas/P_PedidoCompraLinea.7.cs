@@ -236,10 +236,7 @@ namespace CalraVo._3_Vistas
                 // Records the panel width after any user drag, so the next form resize and the
                 // layout saved on close both use it. With Width 1000 and SplitterDistance 700, 300
                 // is kept.
-                // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
-#if false
                 g_int_CentroInformacion_Ancho = spl_P_PedidoCompraLinea_Principal.Width - spl_P_PedidoCompraLinea_Principal.SplitterDistance;
-#endif
             }
             catch (Exception) { }
         }

@@ -294,10 +294,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_trv_P_SolicitudOfertaCabecera_ArbolSecundarioSeleccion;
-#endif
             }
         }
 
@@ -310,10 +307,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_pgb_BarraProgreso_Lineas;
-#endif
             }
         }
 
@@ -321,10 +315,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Borrar;
-#endif
             }
         }
 
@@ -332,10 +323,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_btn_P_SolicitudOfertaCabecera_CerrarAbrir;
-#endif
             }
         }
 
@@ -343,10 +331,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Pendiente;
-#endif
             }
         }
 
@@ -354,10 +339,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Rechazado;
-#endif
             }
         }
 
@@ -365,10 +347,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_btn_P_SolicitudOfertaCabecera_Situacion_Aceptado;
-#endif
             }
         }
 
@@ -376,10 +355,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_chk_P_SolicitudOfertaCabecera_RecargoEquivalencia;
-#endif
             }
         }
 
@@ -387,10 +363,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_dgv_P_SolicitudOfertaCabecera_Lineas;
-#endif
             }
         }
 
@@ -398,10 +371,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_dgv_P_SolicitudOfertaCabecera_Resumen;
-#endif
             }
         }
 
@@ -409,10 +379,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_P_SolicitudOfertaCabecera_Fecha;
-#endif
             }
         }
 
@@ -420,10 +387,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Moneda;
-#endif
             }
         }
 
@@ -431,10 +395,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_ImpuestoCabecera;
-#endif
             }
         }
 
@@ -442,10 +403,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Empleado;
-#endif
             }
         }
 
@@ -453,10 +411,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Delegacion;
-#endif
             }
         }
 
@@ -464,10 +419,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_usc_F3_P_SolicitudOfertaCabecera_Proveedor;
-#endif
             }
         }
 
@@ -475,10 +427,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_NumeroDocumento;
-#endif
             }
         }
 
@@ -486,10 +435,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_lbl_Advertencia_Ejercicio;
-#endif
             }
         }
 
@@ -497,10 +443,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_TotalImporte_Valor;
-#endif
             }
         }
 
@@ -508,10 +451,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_lbl_P_SolicitudOfertaCabecera_PedidoCompra;
-#endif
             }
         }
 
@@ -519,10 +459,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_Paginador;
-#endif
             }
         }
 
@@ -530,10 +467,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_NumeroDocumento;
-#endif
             }
         }
 
@@ -541,10 +475,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Descripcion;
-#endif
             }
         }
 
@@ -552,10 +483,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Observaciones;
-#endif
             }
         }
 
@@ -563,10 +491,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_SuOferta;
-#endif
             }
         }
 
@@ -574,10 +499,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_PlazoEntrega;
-#endif
             }
         }
 
@@ -585,10 +507,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Transporte;
-#endif
             }
         }
 
@@ -596,10 +515,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_CondicionesEspeciales;
-#endif
             }
         }
 
@@ -607,10 +523,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_PuntoDestino;
-#endif
             }
         }
 
@@ -618,10 +531,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Documentacion;
-#endif
             }
         }
 
@@ -629,10 +539,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_Descuentos;
-#endif
             }
         }
 
@@ -640,10 +547,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_Anexo_AtencionDe;
-#endif
             }
         }
 
@@ -651,10 +555,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_DescuentoProntoPago;
-#endif
             }
         }
 
@@ -662,10 +563,7 @@ namespace CalraVo._3_Vistas
         {
             get
             {
-                // Declarado también en P_SolicitudOfertaCabecera.Designer.cs, que es la copia que se compila.
-#if false
                 return ex_txt_P_SolicitudOfertaCabecera_DescuentoFinalFactura;
-#endif
             }
         }
 

@@ -37,10 +37,7 @@ namespace CalraVo._3_Vistas
 
                 // The controller must exist before the preference lookup below, because that
                 // lookup uses the storage names of the controller's two supplier lists.
-                // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
                 g_obj_Controladora = new P_SolicitudOfertaCabecera_Procesos_Controladora(this, _lst_SolicitudOferta_Seleccionados, _bol_UtilizarBolsa_Pordefecto);
-#endif
 
                 g_lst_INTERNO_Permisos_Modelo = Selsaro_General.Datos_Generales.Permisos_Buscar(((BrireRio.PRV_OpcionesDetalle)g_mdl_INTERNO_OpcionesDetalle_Modelo).opcion);
 
@@ -54,10 +51,7 @@ namespace CalraVo._3_Vistas
                     // back to the list defaults.
                     if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()))
                     {
-                        // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
                         g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()];
-#endif
                     }
 
                     if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()))

@@ -253,10 +253,7 @@ namespace CalraVo._3_Vistas
             {
                 if (!g_bol_Modificando_ProveedoresASeleccionar_COPIAR)
                 {
-                    // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
                     g_bol_Modificando_ProveedoresASeleccionar_COPIAR = true;
-#endif
 
                     // Only acts when the list defines a "Seleccionar" column of Boolean type; for
                     // any other list layout the edit is ignored. The edited column itself is not
@@ -274,18 +271,12 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Procesos_Copiar_Actualizar_ProveedoresSeleccionados_Individual(v_int_Id, v_bol_Valor);
                     }
 
-                    // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
                     g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
-#endif
                 }
             }
             catch (Exception)
             {
-                // Declarado también en P_SolicitudOfertaCabecera_Procesos.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
-#endif
             }
         }        
 

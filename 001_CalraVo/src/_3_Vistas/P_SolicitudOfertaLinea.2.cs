@@ -75,28 +75,16 @@ namespace CalraVo._3_Vistas
 
                 P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;
                 P_Base_FechaTrabajo = _dtt_FechaTrabajo;
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 TabPage_TarifasPromociones_Principal = ex_tbc_P_SolicitudOfertaLinea_TarifasPromociones.TabPages["tbc_TarifasPromociones_Principal"];
-#endif
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 TabPage_TarifasPromociones_ArticuloEnPromocion = ex_tbc_P_SolicitudOfertaLinea_TarifasPromociones.TabPages["tbc_TarifasPromociones_ArticuloEnPromocion"];
-#endif
 
                 g_obj_Controladora = new P_SolicitudOfertaLinea_Controladora(this, _mdl_INTERNO_COM_SolicitudesOfertasCabecera_Modelo, _lst_INTERNO_ImportesImpuestos_Modelo, _int_TotalLineas);
                 g_obj_Controladora.g_obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE = _obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE;
                 g_obj_Controladora.g_str_Estado = _str_Estado;
                 g_obj_Controladora.g_mdl_GEN_EjerciciosActivos_Empresa = Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo;
 
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_mdl_PRV_OpcionesDetalle = _mdl_PRV_OpcionesDetalle;
-#endif
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_lst_INTERNO_Permisos_Modelo = Datos_Generales.Permisos_Buscar(g_mdl_PRV_OpcionesDetalle.opcion);
-#endif
 
                 ex_btn_P_SolicitudOfertaLinea_Borrar.Selsaro_Button_Bloqueable = false; //No boqueable porque debe estar activado siempre pero solo ejercerá de botón si parámetros es el que aperturó la pantalla
                 ex_btn_P_SolicitudOfertaLinea_Grabar.Selsaro_Button_Bloqueable = false;
@@ -122,18 +110,12 @@ namespace CalraVo._3_Vistas
                 {
                     if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_COM_SolicitudesOfertasLineas_TarifasPromociones.NOMBRELISTADO_ALMACENARCONFIGURACION()))
                     {
-                        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                         g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_COM_SolicitudesOfertasLineas_TarifasPromociones.NOMBRELISTADO_ALMACENARCONFIGURACION()];
-#endif
                     }
 
                     if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_COM_SolicitudesOfertaLineas_P_SolicitudOfertaLinea.NOMBRELISTADO_ALMACENARCONFIGURACION()))
                     {
-                        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                         g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS = Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_COM_SolicitudesOfertaLineas_P_SolicitudOfertaLinea.NOMBRELISTADO_ALMACENARCONFIGURACION()];
-#endif
                     }
 
                     if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(ex_tbc_P_SolicitudOfertaLinea_Principal.Name))
@@ -214,17 +196,11 @@ namespace CalraVo._3_Vistas
             }
             catch (Control_Errores ex_errores)
             {
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
             }
             catch (Exception ex)
             {
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
                 
                 //Error Log
                 Control_Errores.Errores_Log("", ex, "P_SolicitudOfertaLinea/P_SolicitudOfertaLinea");
@@ -263,10 +239,7 @@ namespace CalraVo._3_Vistas
 
                 CrearColumnas_Listado_TarifasPromociones();
 
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = true;
-#endif
                 CrearColumnas_Listado_Lineas();
 
                 if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_ORDEN_DIRECCION_PORDEFECTO != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_ORDEN_DIRECCION_PORDEFECTO.Trim().Length > 0)
@@ -314,19 +287,13 @@ namespace CalraVo._3_Vistas
                         ex_cbo_P_SolicitudOfertaLinea_Lineas_OrdenListado.SelectedItem = ex_cbo_P_SolicitudOfertaLinea_Lineas_OrdenListado.Items.Cast<INTERNO_ComboBox_Modelo>().FirstOrDefault();
                     }
                 }
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = false;
-#endif
             }
             catch (Exception ex)
             {
                 //Error Log
                 Control_Errores.Errores_Log("", ex, "P_SolicitudOfertaLinea/P_SolicitudOfertaLinea_Load");
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_ConstructorPantalla_Terminado_Correctamente = false;
-#endif
             }
         }
 

@@ -145,10 +145,7 @@ namespace CalraVo._3_Vistas
             // Any key press marks the quantity as edited; LostFocus sends the value to the
             // controller only when this flag is set, which avoids recalculation when the field is
             // merely tabbed through.
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Cantidad = true;
-#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Cantidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -159,10 +156,7 @@ namespace CalraVo._3_Vistas
                 {
                     // The flag is cleared before parsing so that a parse failure does not leave it
                     // set for the next focus loss.
-                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_Cantidad = false;
-#endif
                     if (ex_txt_P_SolicitudOfertaLinea_Cantidad.Text.Trim().Length > 0)
                     {
                         // Text that is not a valid decimal throws; the error is logged and the
@@ -176,10 +170,7 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_CantidadPrincipal(null);
                     }
                 }
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Cantidad = false;
-#endif
             }
             catch (Exception ex)
             {
@@ -240,10 +231,7 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_CantidadSecundaria = true;
-#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -254,10 +242,7 @@ namespace CalraVo._3_Vistas
                 {
                     // The same edit flag pattern as the main quantity applies: clear it first,
                     // then send the parsed value or null when the field is empty.
-                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_CantidadSecundaria = false;
-#endif
                     if (ex_txt_P_SolicitudOfertaLinea_SegundaUnidad.Text.Trim().Length > 0)
                     {
                         g_obj_Controladora.Cambio_CantidadSecundaria(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_SegundaUnidad.Text.Trim()));
@@ -267,10 +252,7 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_CantidadSecundaria(null);
                     }
                 }
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_CantidadSecundaria = false;
-#endif
             }
             catch (Exception ex)
             {
@@ -292,10 +274,7 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = true;
-#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
@@ -306,10 +285,7 @@ namespace CalraVo._3_Vistas
                 {
                     // The same edit flag pattern applies to the per-unit promotion secondary
                     // quantity.
-                    // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                     g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
-#endif
                     if (ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad.Text.Trim().Length > 0)
                     {
                         g_obj_Controladora.Cambio_PromocionPorUnidad_CantidadSecundaria(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_ArticuloEnPromocion_SegundaUnidad.Text.Trim()));
@@ -319,10 +295,7 @@ namespace CalraVo._3_Vistas
                         g_obj_Controladora.Cambio_PromocionPorUnidad_CantidadSecundaria(null);
                     }
                 }
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria = false;
-#endif
             }
             catch (Exception ex)
             {
@@ -359,20 +332,14 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Precio = true;
-#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Precio)
             {
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Precio = false;
-#endif
                 if (ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim().Length > 0)
                 {
                     // Unlike the quantity handlers, this parse has no try, so invalid text throws
@@ -384,10 +351,7 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_Precio(null);
                 }
             }
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Precio = false;
-#endif
         }
 
         #endregion
@@ -396,20 +360,14 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Descuento = true;
-#endif
         }
 
         private void ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
             if (g_bol_Cambio_Descuento)
             {
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Cambio_Descuento = false;
-#endif
                 if (ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim().Length > 0)
                 {
                     // This parse also has no try, so invalid text throws out of the event handler.
@@ -420,10 +378,7 @@ namespace CalraVo._3_Vistas
                     g_obj_Controladora.Cambio_DescuentoGeneral(null);
                 }
             }
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
             g_bol_Cambio_Descuento = false;
-#endif
         }
 
         #endregion

@@ -146,10 +146,7 @@ namespace CalraVo._3_Vistas
         {
             try
             {
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = true;
-#endif
                 if (e.Button == MouseButtons.Left)
                 {
                     string str_Identificador = "";
@@ -177,19 +174,13 @@ namespace CalraVo._3_Vistas
                     }
                     g_obj_Controladora.Rellenar_DataGrid_Lineas(false);
                 }
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = false;
-#endif
             }
             catch
             {
                 // The flag is cleared on failure as well; left set, the order combo would stop
                 // reloading the grid from then on.
-                // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
-#if false
                 g_bol_Modificando_Orden_Lineas = false;
-#endif
             }
         }
 

@@ -283,10 +283,7 @@ namespace CalraVo._3_Vistas.Controladoras
                             {
                                 // The lines list is replaced only when the loaded header brings
                                 // lines; otherwise the list left by VaciarDatos stays.
-                                // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
-#if false
                                 g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.EntradaMercanciaLineas;
-#endif
                             }
                         }
                     }

@@ -18,10 +18,7 @@ namespace CalraVo._3_Vistas.Controladoras
             bool g_blg_Funcion = true; string g_strMayNom_EMS = ""; int g_int_IdSegunClave;
             try
             {
-                // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
-#if false
                 g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener(_lng_id);
-#endif
                 if (g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo != null)
                 {
                     if (g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen != null && g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados != null && g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Count() > 0)

@@ -359,10 +359,7 @@ namespace CalraVo._3_Vistas.Controladoras
         public void VaciarDatos()
         {
             //CABECERA
-            // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
-#if false
             g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = null;
-#endif
 
             g_frm_P_EntradaMercanciaCabecera.Selsaro_TextBox_NumeroDocumento.Text = "";
             // The closing type goes back to HASTA_AÑO before Mostrar_CerradoAbierto runs, so the
@@ -424,10 +421,7 @@ namespace CalraVo._3_Vistas.Controladoras
             g_frm_P_EntradaMercanciaCabecera.Selsaro_FechaSeleccion_FechaAlbaran.Selsaro_FechaSeleccion_Fecha = "";
 
             //LINEAS
-            // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
-#if false
             g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo>();
-#endif
 
             g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.Rows.Clear();
             // Both counters are set to zero before they are pushed to the progress bar, so the bar

@@ -313,10 +313,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
@@ -367,10 +364,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
 
             g_frm_P_RemesaCabecera.Enabled = true;
@@ -522,10 +516,7 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 // Mensaje de Esperando
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = new PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_CERRANDO_DOCUMENTO());
-#endif
 
                 // Tarea Asíncrona
                 BackgroundWorker g_TareaAsincrona_Cerrar_Documento = new BackgroundWorker();
@@ -541,10 +532,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", ex, "P_RemesaCabecera_Controladora/Cerrar_Documento");

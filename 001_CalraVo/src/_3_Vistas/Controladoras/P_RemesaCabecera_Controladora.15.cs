@@ -35,10 +35,7 @@ namespace CalraVo._3_Vistas.Controladoras
     {
       try
       {
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
         g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_GENERANDO_CUADERNO19());
-#endif
 
         System.ComponentModel.BackgroundWorker backgroundWorker = new System.ComponentModel.BackgroundWorker();
         backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork);
@@ -56,10 +53,7 @@ namespace CalraVo._3_Vistas.Controladoras
         if (g_frm_PE_Esperando != null)
         {
           g_frm_PE_Esperando.Close();
-          // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
           g_frm_PE_Esperando = null;
-#endif
         }
 
         Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", ex, "P_RemesaCabecera_Controladora/Generar_AdeudosDirectos_Cuaderno19");
@@ -281,10 +275,7 @@ namespace CalraVo._3_Vistas.Controladoras
       if (g_frm_PE_Esperando != null)
       {
         g_frm_PE_Esperando.Close();
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
         g_frm_PE_Esperando = null;
-#endif
       }
 
       Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo obj_Respuesta = (Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo)e.Result;

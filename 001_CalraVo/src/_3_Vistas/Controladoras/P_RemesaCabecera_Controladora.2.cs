@@ -27,10 +27,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // Closing and clearing the wait form before anything else keeps it from staying
                 // open if the result handling below throws.
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
             g_frm_P_RemesaCabecera.Enabled = true;
 

@@ -20,10 +20,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
             try
             {
-                // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
-#if false
                 g_mdl_INTERNO_COM_RemesasCabecera_Modelo = g_obj_COM_RemesasCabecera_Datos.Obtener(_lng_id);
-#endif
 
                 if (g_mdl_INTERNO_COM_RemesasCabecera_Modelo != null)
                 {
@@ -183,18 +180,12 @@ namespace CalraVo._3_Vistas.Controladoras
                     // null collection leaves the previous list in place.
                     if (g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaLineas != null)
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaLineas;
-#endif
                     }
 
                     if (g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaAcumulados != null)
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaAcumulados;
-#endif
                     }
                     
 

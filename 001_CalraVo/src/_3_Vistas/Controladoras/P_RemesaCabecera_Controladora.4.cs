@@ -27,10 +27,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 g_frm_P_RemesaCabecera.Enabled = false;
 
                 //Iniciamos el formulario de que estamos esperando.
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = new PE_Esperando(Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
-#endif
 
                 //Iniciamos la tarea asíncrona.
                 g_obj_TareaAsincrona_GrabarDatos = new System.ComponentModel.BackgroundWorker();
@@ -53,10 +50,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 //Desbloqueamos la ventana.
@@ -131,10 +125,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
 
             //Desbloqueamos la ventana.

@@ -277,32 +277,20 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     if (g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaLineas != null)
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaLineas;
-#endif
                     }
                     else
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = null;
-#endif
                     }
 
                     if (g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaAcumulados != null)
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.RemesaAcumulados;
-#endif
                     }
                     else
                     {
-                        // Declarado también en P_RemesaCabecera_Controladora.7.cs, que es la copia que se compila.
-#if false
                         g_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = null;
-#endif
                     }
 
                     // The code box is filled from the stored record, so a code generated during
@@ -352,10 +340,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // after ShowDialog returns.
                 g_bol_GrabarDatos_TerminoCorrectamente = true;
                 g_frm_P_RemesaCabecera.Enabled = false;
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = new PE_Esperando(Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
-#endif
                 g_obj_TareaAsincrona_GrabarDatos = new BackgroundWorker();
                 g_obj_TareaAsincrona_GrabarDatos.DoWork += new DoWorkEventHandler(this.TareaAsincrona_GrabarDatosSEPA_DoWork);
                 g_obj_TareaAsincrona_GrabarDatos.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.TareaAsincrona_GrabarDatosSEPA_Completed);
@@ -372,10 +357,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
                 g_frm_P_RemesaCabecera.Enabled = true;
                 Control_Errores.Errores_Log("", ex, "P_RemesaCabecera_Controladora/GrabarDatos");
@@ -444,10 +426,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
             g_frm_P_RemesaCabecera.Enabled = true;
             try

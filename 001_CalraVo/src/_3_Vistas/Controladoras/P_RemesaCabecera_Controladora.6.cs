@@ -141,10 +141,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // the form again.
                     g_frm_P_RemesaCabecera.Enabled = false;
 
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = new PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_BORRANDODATOS());
-#endif
 
                     g_obj_TareaAsincrona_BorrarDatos = new System.ComponentModel.BackgroundWorker();
                     g_obj_TareaAsincrona_BorrarDatos.DoWork += new DoWorkEventHandler(TareaAsincrona_BorrarDatos_DoWork);
@@ -161,10 +158,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
@@ -216,10 +210,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
 
             g_frm_P_RemesaCabecera.Enabled = true;
@@ -441,18 +432,12 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
                 else
                 {
-                    // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
                     return g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo;
-#endif
                 }
             }
             else
             {
-                // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
-#if false
                 return g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo;
-#endif
             }
         }
 

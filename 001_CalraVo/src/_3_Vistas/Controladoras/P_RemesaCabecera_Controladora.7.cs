@@ -30,10 +30,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     // The wait dialog is created before the worker starts so that the Completed
                     // handler always finds it and can close it.
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_BORRANDODATOS());
-#endif
 
                     // Arguments go to the worker wrapped in a list, and DoWork reads them back by
                     // position. Slot 0 must stay the id/amount dictionary.
@@ -60,10 +57,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
@@ -151,10 +145,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (g_frm_PE_Esperando != null)
             {
                 g_frm_PE_Esperando.Close();
-                // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                 g_frm_PE_Esperando = null;
-#endif
             }
 
             g_frm_P_RemesaCabecera.Enabled = true;
@@ -580,10 +571,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 {
                     g_frm_P_RemesaCabecera.Enabled = false;
 
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_BORRANDODATOS());
-#endif
 
                     List<object> objetos = new List<object>();
                     objetos.Add(_lst_id);
@@ -601,10 +589,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (g_frm_PE_Esperando != null)
                 {
                     g_frm_PE_Esperando.Close();
-                    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
-#if false
                     g_frm_PE_Esperando = null;
-#endif
                 }
 
                 g_frm_P_RemesaCabecera.Enabled = true;
