@@ -1,8 +1,10 @@
 -- Esquema de la base de datos: una tabla por clase de entidad de BrireRio (columnas y tipos de la clase;
 -- longitudes y precisiones de los scripts de actualización que las declaran) y las filas base de las
--- opciones de CalraVo y AlleMex, tal como las insertan los scripts de actualización.
--- Al final, las opciones que despachan los Opciones de CalraVo y AlleMex y que son anteriores al
--- primer script de actualización (sin INSERT en ellos): una fila de PRV_Opciones y de PRV_OpcionesDetalle.
+-- opciones de CalraVo y AlleMex, y de las de los módulos hermanos (Selsaro_Maestros, ...) que buscan sus
+-- controles F3 y listados, tal como las insertan los scripts de actualización.
+-- Al final, las opciones que despachan los Opciones de CalraVo y AlleMex, o que buscan sus controles F3 y
+-- listados en los módulos hermanos, y que son anteriores al primer script de actualización (sin INSERT
+-- en ellos): una fila de PRV_Opciones y de PRV_OpcionesDetalle.
 -- Se ejecuta con Conexion.Ejecutar_Script, un lote tras otro.
 CREATE TABLE [AGD_Citas] (
     [id] bigint IDENTITY(1,1) PRIMARY KEY,
@@ -6878,6 +6880,76 @@ INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mos
 INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('COM_DEVOLUCIONPAGO_BOLSA',4,NULL,'COM_DEVOLUCIONPAGO',1)
 INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('COM_DEVOLUCIONPAGO_BOLSA',7,NULL,'COM_DEVOLUCIONPAGO',1)
 SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_CUENTABANCARIA_PROVEEDOR','Cuentas Bancarias','Cuenta Bancaria','Cuentas Bancarias','Cuenta Bancaria',null)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_CUENTABANCARIA_PROVEEDOR','Selsaro_Maestros','Cuentas Bancarias',0,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',1,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',2,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',3,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',4,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',6,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',8,NULL,'MAE_PROVEEDOR',1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_CUENTABANCARIA_PROVEEDOR',9,NULL,'MAE_PROVEEDOR',1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR','Códigos art. proveedor','Código art. proveedor','Códigos art. proveedor','Código art. proveedor',null)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR','Selsaro_Maestros','Códigos art. proveedor',1,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',1,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',2,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',3,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',4,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',5,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',6,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',7,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',8,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR',9,NULL,NULL,1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_TARIFAPROMOCION','Tarifas/promociones','Tarifa/promoción','Tarifas/promociones','Tarifa/promoción ','codigo,descripcion')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_TARIFAPROMOCION','Selsaro_Maestros','Detalle tarifas/promociones',1,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',1,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',2,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',3,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',4,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',5,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',6,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',7,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',8,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('MAE_TARIFAPROMOCION',9,NULL,NULL,1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTP_CONTRATOS','Contratos (CTP)','Contrato (CTP)','Contratos (CTP)','Contrato (CTP)','codigo')
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTP_CONTRATOS','Selsaro_ContratosPublicos','Contratos (CTP)',1,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',1,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',2,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',3,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',4,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',5,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',6,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',7,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',8,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTP_CONTRATOS',9,NULL,NULL,1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTG_EXPEDIENTES','Expedientes (CTG)','Expedientes (CTG)','Expedientes (CTG)','Expedientes (CTG)',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTG_EXPEDIENTES','Selsaro_ControlGastos','Expedientes (CTG)',1,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',1,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',2,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',3,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',4,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',5,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',6,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',7,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',8,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_EXPEDIENTES',9,NULL,NULL,1)
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTG_CONCEPTO','Conceptos','Concepto','Conceptos','Concepto',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTG_CONCEPTO','Selsaro_ControlGastos','Concepto',1,GETDATE())
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',1,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',2,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',3,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',4,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',5,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',6,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',7,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',8,NULL,NULL,1)
+INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) VALUES('CTG_CONCEPTO',9,NULL,NULL,1)
+SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('COM_SOLICITUDOFERTACABECERA','Solicitudes de oferta','Solicitud de oferta','Solicitudes de oferta','Solicitud de oferta','numeroDocumento,descripcion')
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('COM_SOLICITUDOFERTACABECERA','CalraVo','Solicitudes de oferta',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
@@ -6886,6 +6958,27 @@ INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fe
 SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_PROVEEDOR','Proveedores','Proveedor','Proveedores','Proveedor',NULL)
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_PROVEEDOR','Selsaro_Maestros','Proveedores',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_ARTICULO','Artículos','Artículo','Artículos','Artículo',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_ARTICULO','Selsaro_Maestros','Artículos',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_ARTICULOS_TRAZABILIDAD','Trazabilidad de artículos','Trazabilidad de artículo','Trazabilidad de artículos','Trazabilidad de artículo',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_ARTICULOS_TRAZABILIDAD','Selsaro_Maestros','Trazabilidad de artículos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_UBICACION','Ubicaciones','Ubicación','Ubicaciones','Ubicación',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_UBICACION','Selsaro_Maestros','Ubicaciones',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_TESORERIA','Tesorerías','Tesorería','Tesorerías','Tesorería',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_TESORERIA','Selsaro_Maestros','Tesorerías',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_FORMADEPAGO','Formas de pago','Forma de pago','Formas de pago','Forma de pago',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_FORMADEPAGO','Selsaro_Maestros','Formas de pago',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_EMPLEADO','Empleados','Empleado','Empleados','Empleado',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_EMPLEADO','Selsaro_Maestros','Empleados',1,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_NOMENCLATURAPRECIO','Nomenclaturas de precios','Nomenclatura de precio','Nomenclaturas de precios','Nomenclatura de precio',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_NOMENCLATURAPRECIO','Selsaro_Maestros','Nomenclaturas de precios',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_MAYOR','Cuentas de mayor','Cuenta de mayor','Cuentas de mayor','Cuenta de mayor','codigo,descripcion')
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_MAYOR','AlleMex','Cuentas de mayor',1,GETDATE())
