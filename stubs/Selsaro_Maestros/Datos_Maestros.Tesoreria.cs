@@ -1,9 +1,11 @@
 // Stand-in for the host's sibling module Selsaro_Maestros: Datos_Maestros procedures on payment methods, treasuries,
-// bank accounts for payments, employees and customers (MAE_FormasPago, MAE_Tesorerias, MAE_CuentasBancariasSEPA_Pagos,
+// bank accounts for payments (one, the default one, those of the purchases remittance lines), employees and customers (MAE_FormasPago, MAE_Tesorerias, MAE_CuentasBancariasSEPA_Pagos,
 // MAE_Empleados, MAE_Clientes).
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using BrireRio;
+using CalraVo._0_Modelos;
 using Selsaro_Aplicacion.General;
 
 namespace Selsaro_Maestros
@@ -44,6 +46,38 @@ namespace Selsaro_Maestros
                 "MAE_CuentasBancariasSEPA_Pagos_Obtener_Por_Defecto",
                 new SqlParameter("@idEntidad", _lng_idEntidad),
                 new SqlParameter("@idEmpresa", _lng_idEmpresa));
+        }
+
+        /// <summary>
+        /// Cuentas bancarias (no borradas ni canceladas) que pueden ir en las líneas de remesas de compras: las de los
+        /// proveedores de la lista (contenido de un IN, ids separados por comas; vacía: todos los proveedores) y las de
+        /// los empleados de la lista (vacía: ninguno).
+        /// </summary>
+        internal List<INTERNO_CuentasBancarias_Pagos_Modelo> MAE_CuentasBancariasSEPA_Pagos_Obtener_Listado_RelacionRemesasLineas_Compra(string _str_Condicion_Empleados, string _str_Condicion_Proveedores)
+        {
+            List<SqlParameter> lst_Parametros = new List<SqlParameter>();
+            string str_Proveedores = Condicion_IN("idProveedor", _str_Condicion_Proveedores, "@idProveedor", lst_Parametros);
+            string str_Empleados = Condicion_IN("idEmpleado", _str_Condicion_Empleados, "@idEmpleado", lst_Parametros);
+            return Consultar_Listado<INTERNO_CuentasBancarias_Pagos_Modelo>(
+                "SELECT * FROM MAE_CuentasBancariasSEPA_Pagos WHERE fechaBorrado IS NULL AND fecha_Cancelado IS NULL " +
+                "AND ((idProveedor IS NOT NULL" + (str_Proveedores.Length > 0 ? " AND " + str_Proveedores : "") + ")" +
+                (str_Empleados.Length > 0 ? " OR " + str_Empleados : "") + ") ORDER BY id",
+                "MAE_CuentasBancariasSEPA_Pagos_Obtener_Listado_RelacionRemesasLineas_Compra", lst_Parametros.ToArray());
+        }
+
+        /// <summary>
+        /// "campo IN (@p0, @p1, ...)" con un parámetro por id del contenido (ids separados por comas); "" si no hay ids.
+        /// </summary>
+        private static string Condicion_IN(string _str_Campo, string _str_Contenido, string _str_Prefijo, List<SqlParameter> _lst_Parametros)
+        {
+            List<long> lst_ids = (_str_Contenido ?? "").Split(',').Where(s => s.Trim().Length > 0).Select(s => long.Parse(s.Trim())).ToList();
+            if (lst_ids.Count == 0)
+            {
+                return "";
+            }
+            List<SqlParameter> lst_Nuevos = lst_ids.Select((id, i) => new SqlParameter(_str_Prefijo + i, id)).ToList();
+            _lst_Parametros.AddRange(lst_Nuevos);
+            return _str_Campo + " IN (" + string.Join(", ", lst_Nuevos.Select(p => p.ParameterName)) + ")";
         }
 
         #endregion
