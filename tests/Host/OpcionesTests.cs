@@ -1,0 +1,82 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using BrireRio;
+using Selsaro_Aplicacion.General;
+using Tests.BrireRio;
+using Xunit;
+
+namespace Tests.Host
+{
+    /// <summary>
+    /// The host's calls to an option's library, on the schema database: the library named by PRV_Opciones is loaded from
+    /// the program's folder and its Opciones' private methods are called by name, with the arguments the host passes.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class OpcionesTests
+    {
+        public OpcionesTests() { BaseDatosEsquema.Conectar(); }
+
+        private static object Opciones(string _str_Opcion, string _str_Metodo, params object[] _arr_Argumentos)
+        {
+            string str_Libreria = Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_Opcion).nombreLibreria;
+            Assembly asm = Assembly.LoadFrom(Path.Combine(Variables.G_STR_LIBRERIA_RUTAINICIAL, str_Libreria + ".dll"));
+            object obj = Activator.CreateInstance(asm.GetType(str_Libreria + "." + Variables.G_STR_LIBRERIA_OPCIONES, true), true);
+            return obj.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, _arr_Argumentos);
+        }
+
+        // The listing window's rows (P_Listado.Cargar): OBTENER_LISTADO with the company, the fiscal year, no relations and the listing's filters.
+        private static object[] Listado(string _str_Opcion)
+        {
+            return ((IEnumerable)Opciones(_str_Opcion, "OBTENER_LISTADO", _str_Opcion, 1L, 1L, null, null, null)).Cast<object>().ToArray();
+        }
+
+        private static object Leer(object _obj, string _str_Campo) { return _obj.GetType().GetProperty(_str_Campo).GetValue(_obj, null); }
+
+        private static long Insertar(string _str_SQL)
+        {
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) return ctx.Database.SqlQuery<long>(_str_SQL).First();
+        }
+
+        private static long Insertar_Proveedor(string _str_Codigo)
+        {
+            return Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Codigo + "', 'Proveedor " + _str_Codigo + "', 1, 1, 1, 1)");
+        }
+
+        // A3: the concepts listing of AlleMex shows the concepts in the table.
+        [Fact]
+        public void AlleMex_Listado_Conceptos()
+        {
+            long lng_id1 = Insertar("INSERT INTO CTA_Conceptos (codigo, descripcion) OUTPUT INSERTED.id VALUES ('L1', 'Concepto listado 1')");
+            long lng_id2 = Insertar("INSERT INTO CTA_Conceptos (codigo, descripcion) OUTPUT INSERTED.id VALUES ('L2', 'Concepto listado 2')");
+            object[] arr = Listado(Variables.G_STR_OPCION_CTA_CONCEPTO);
+            Assert.Contains(arr, f => (long)Leer(f, "id") == lng_id1 && (string)Leer(f, "descripcion") == "Concepto listado 1");
+            Assert.Contains(arr, f => (long)Leer(f, "id") == lng_id2 && (string)Leer(f, "codigo") == "L2");
+        }
+
+        // C2: the purchase orders listing of CalraVo shows an order of a supplier.
+        [Fact(Skip = "CalraVo's Opciones is not in the build yet (001_CalraVo/CalraVo.csproj: Compile Remove src/Opciones*.cs)")]
+        public void CalraVo_Listado_PedidosCompras()
+        {
+            long lng_idProveedor = Insertar_Proveedor("PP1");
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, situacion) OUTPUT INSERTED.id " +
+                "VALUES (901, 1, 1, GETDATE(), " + lng_idProveedor + ", 1, 1, 0)");
+            Assert.Contains(Listado(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA), f => (long)Leer(f, "id") == lng_id);
+        }
+
+        // C2: the supplier look-up of a purchase order finds the supplier by its code (Selsaro_F3_Base.Buscar_PorCodigo's calls).
+        [Fact]
+        public void Maestros_F3_Proveedor_PorCodigo()
+        {
+            long lng_id = Insertar_Proveedor("F3P1");
+            string str_Opcion = Variables.G_STR_OPCION_MAE_PROVEEDOR;
+            ABS_F3 obj_ABS_F3 = (ABS_F3)Opciones(str_Opcion, "OBTENCION_ABS_F3", str_Opcion);
+            object obj = Opciones(str_Opcion, "OBTENER_REGISTRO_F3", str_Opcion, "F3P1", obj_ABS_F3.NOMBRE_CAMPO_CODIGO(), 1L, 1L, null, null, null);
+            Assert.Equal(lng_id, (long)Leer(obj, obj_ABS_F3.NOMBRE_CAMPO_ID()));
+            Assert.Equal("Proveedor F3P1", Leer(obj, obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()));
+            Assert.Null(Opciones(str_Opcion, "OBTENER_REGISTRO_F3", str_Opcion, "NOEXISTE", obj_ABS_F3.NOMBRE_CAMPO_CODIGO(), 1L, 1L, null, null, null));
+        }
+    }
+}
