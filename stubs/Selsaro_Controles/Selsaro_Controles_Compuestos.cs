@@ -61,6 +61,8 @@ namespace Selsaro_Controles
         private bool Es_Numerico()
         {
             string str_Tipo = Selsaro_TextBox_Tipos.ToString().ToUpperInvariant();
+            // Letters-and-numbers types (LETROSNUMEROS, ALFANUMERICO...) take any character.
+            if (str_Tipo.Contains("LETR") || str_Tipo.Contains("ALFA")) return false;
             return str_Tipo.Contains("DECIMAL") || str_Tipo.Contains("ENTERO") || str_Tipo.Contains("NUMER") || str_Tipo == "IMPORTE" || str_Tipo == "I4";
         }
 
