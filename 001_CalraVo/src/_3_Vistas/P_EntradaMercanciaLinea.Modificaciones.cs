@@ -6,5 +6,13 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_EntradaMercanciaLinea
     {
+        /// <summary>Un cambio hecho por el usuario (no la carga de la pantalla) marca la pantalla como modificada.</summary>
+        private void Controlar_Modificaciones()
+        {
+            if (this.Enabled && g_obj_Controladora != null && g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial)
+            {
+                this.P_Base_SeModificoDatosPantalla = true;
+            }
+        }
     }
 }
