@@ -17,9 +17,10 @@ namespace Selsaro_Formularios
             AÑADIR_OBJETO
         }
 
-        public enum G_ENUM_TIPOAPERTURAPANTALLAS
+        /// <summary>Valores de P_Base_TipoAperturaPantalla (un entero): PorPrimeraVez, la pantalla se abre para un registro nuevo.</summary>
+        public static class G_ENUM_TIPOAPERTURAPANTALLAS
         {
-            PorPrimeraVez
+            public const int PorPrimeraVez = 0;
         }
 
         /// <summary>Valores de la sesión con que se abrió la pantalla.</summary>

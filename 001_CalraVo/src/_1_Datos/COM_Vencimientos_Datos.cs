@@ -364,6 +364,23 @@ namespace CalraVo._1_Datos
             }
         }
 
+        /// <summary>Ids de los vencimientos del listado (empresa y ejercicio) que cumplen los filtros del listado, para pasarlos a la bolsa.</summary>
+        public List<long> Obtener_Registros_Para_Bolsa(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, Dictionary<string, object> _dct_ListadoFiltros)
+        {
+            try
+            {
+                List<INTERNO_COM_Vencimientos_Listado_Modelo> lst = Obtener_Listado(_lng_idEmpresaSeleccionada, _lng_idEjercicioActual, _lst_CamposConRelacionABuscar ?? new List<string>(), null, null)
+                    .Cast<INTERNO_COM_Vencimientos_Listado_Modelo>().ToList();
+                if (_dct_ListadoFiltros == null || _dct_ListadoFiltros.Count == 0) return lst.Select(m => m.id).ToList();
+                INTERNO_ValoresGenerales_Modelo mdl_Valores = new INTERNO_ValoresGenerales_Modelo { lng_idEmpresa = _lng_idEmpresaSeleccionada };
+                return lst.AsQueryable()
+                    .Where(Funciones_Lambda.Formar_EmpresionLambda_Filtrado<INTERNO_COM_Vencimientos_Listado_Modelo>(_dct_ListadoFiltros, new CalraVo._3_Vistas.Listados.ABS_Listado_COM_Vencimientos(mdl_Valores)))
+                    .Select(m => m.id).ToList();
+            }
+            catch (Control_Errores) { throw; }
+            catch (Exception ex) { throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Registros_Para_Bolsa", true); }
+        }
+
         /// <summary>Ids de los vencimientos (no borrados) de una factura, por fecha de vencimiento.</summary>
         public List<long> Obtener_PorFactura(long _lng_idFacturaCabecera)
         {

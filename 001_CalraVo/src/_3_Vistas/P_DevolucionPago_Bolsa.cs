@@ -340,7 +340,7 @@ namespace CalraVo._3_Vistas
                     String str_NombreCampoClave = "id";
                     INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo_ColumnaClave = g_obj_Controladora.g_obj_ABS_Listado_COM_DevolucionesPagos_Bolsa.LISTADO_COLUMNAS().Values.Where(m => m.ColumnaClave == true).FirstOrDefault();
                     if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo_ColumnaClave != null) { str_NombreCampoClave = mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo_ColumnaClave.Descripcion_Interna; }
-                    P_Base_Objetos_Filtrados = g_obj_Controladora.g_lst_Valores.Select(m => new INTERNO_Listado_CamposClave_Modelo { ID = m.GetType().GetProperty(str_NombreCampoClave).GetValue(m) }).ToList();
+                    P_Base_Objetos_Filtrados = g_obj_Controladora.g_lst_Valores.Select(m => new INTERNO_Listado_CamposClave_Modelo { ID = Convert.ToInt64(m.GetType().GetProperty(str_NombreCampoClave).GetValue(m)) }).ToList();
 
                     // After sorting, only the first row is left selected.
                     ex_dgv_P_DevolucionPago_Bolsa_Listado.ClearSelection();

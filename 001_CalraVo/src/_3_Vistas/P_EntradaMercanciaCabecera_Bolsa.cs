@@ -567,7 +567,7 @@ namespace CalraVo._3_Vistas
                     base.P_Base_Objetos_Filtrados = (from m in this.g_obj_Controladora.g_lst_Valores
                                                      select new Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_CamposClave_Modelo
                                                      {
-                                                         ID = m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null)
+                                                         ID = Convert.ToInt64(m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null))
                                                      }).ToList();
 
 

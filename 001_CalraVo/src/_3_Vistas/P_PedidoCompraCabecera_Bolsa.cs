@@ -434,7 +434,7 @@ namespace CalraVo._3_Vistas
                     base.P_Base_Objetos_Filtrados = g_obj_Controladora.g_lst_Valores.Select(m =>
                     {
                         Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_CamposClave_Modelo mdl = new Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_CamposClave_Modelo();
-                        mdl.ID = m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null);
+                        mdl.ID = Convert.ToInt64(m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null));
 
                         return mdl;
                     }).ToList();

@@ -447,7 +447,7 @@ namespace CalraVo._3_Vistas
 
                 //Solo podemos elegir vencimientos donde el campo Pendiente sea igual a Parcial o Total pendiente
                 Dictionary<String, Object> _col_FiltrosAvanzados_Vencimiento = new Dictionary<String, object>();
-                Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Opciones_Modelo _mdl_INTERNO_Listado_Filtros_Opciones_Modelo = new Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Opciones_Modelo();
+                Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Opciones_Modelo _mdl_INTERNO_Listado_Filtros_Opciones_Modelo = new Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Opciones_Modelo();
                 _mdl_INTERNO_Listado_Filtros_Opciones_Modelo.CAMPO = "Pendiente";
                 _mdl_INTERNO_Listado_Filtros_Opciones_Modelo.VALOR_TEXTO = new List<String>();
                 // The filter takes codes, not descriptions. Both entries come from

@@ -460,7 +460,7 @@ namespace CalraVo._3_Vistas
                     }
                     // Publishes the key of every item in the sorted order to the base screen, one
                     // entry per item.
-                    P_Base_Objetos_Filtrados = g_obj_Controladora.g_lst_Valores.Select(m => new Modelos_Listado_Filtros.INTERNO_Listado_CamposClave_Modelo() { ID = m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null) }).ToList();
+                    P_Base_Objetos_Filtrados = g_obj_Controladora.g_lst_Valores.Select(m => new Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_CamposClave_Modelo() { ID = Convert.ToInt64(m.GetType().GetProperty(str_NombreCampoClave).GetValue(m, null)) }).ToList();
 
                     //Limpiamos los marcados en el DataGridView
                     ex_dgv_P_SolicitudOfertaCabecera_Bolsa_Listado.ClearSelection();

@@ -250,6 +250,13 @@ namespace Selsaro_Aplicacion.Modelos_Listado_Filtros
         }
     }
 
+    /// <summary>Filtro avanzado de un listado por una columna de opciones: las filas cuyo CAMPO tiene uno de los valores VALOR_TEXTO.</summary>
+    public partial class INTERNO_Listado_Filtros_Opciones_Modelo
+    {
+        public string CAMPO { get; set; }
+        public List<string> VALOR_TEXTO { get; set; }
+    }
+
     /// <summary>Valores fijos (opciones) de una columna, para filtrarla.</summary>
     public partial class INTERNO_Filtro_Opciones_Modelo
     {

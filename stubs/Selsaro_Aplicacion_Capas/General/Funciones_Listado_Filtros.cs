@@ -41,6 +41,14 @@ namespace Selsaro_Aplicacion.General
                         lst_Condiciones.Add(x => { object v = pi.GetValue(x, null); return v != null && hs_ids.Contains(Convert.ToInt64(v)); });
                         continue;
                     }
+                    if (kvp.Value is INTERNO_Listado_Filtros_Opciones_Modelo mdl_Opciones)
+                    {
+                        PropertyInfo pi = typeof(T).GetProperty(mdl_Opciones.CAMPO ?? kvp.Key);
+                        if (pi == null || mdl_Opciones.VALOR_TEXTO == null || mdl_Opciones.VALOR_TEXTO.Count == 0) continue;
+                        HashSet<string> hs_Textos = new HashSet<string>(mdl_Opciones.VALOR_TEXTO);
+                        lst_Condiciones.Add(x => hs_Textos.Contains(Convert.ToString(pi.GetValue(x, null), CultureInfo.InvariantCulture)));
+                        continue;
+                    }
                     PropertyInfo pi_Campo = typeof(T).GetProperty(kvp.Key);
                     if (pi_Campo == null) continue;
                     if (kvp.Value is string str_Texto)
