@@ -1,3 +1,5 @@
+using Selsaro_Aplicacion.Modelos_Generales;
+using System.Reflection;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -379,6 +381,198 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores) { throw; }
             catch (Exception ex) { throw new Control_Errores("", ex, "COM_Vencimientos_Datos/Obtener_Registros_Para_Bolsa", true); }
+        }
+
+        /// <summary>Vencimientos de la empresa (no borrados ni abiertos, de formas de pago que generan remesa si _bol_GeneraRemesa, de los
+        /// proveedores de la bolsa si _bol_UtilizarBolsa) con fecha de vencimiento entre las dos fechas, con lo pagado, lo devuelto y la
+        /// cuenta bancaria por defecto del proveedor: lo que una remesa automática por fechas captura. Igual que
+        /// COM_FacturasCabecera_Datos.Obtener_Facturas_ParaRemesas, por rango de fechas de vencimiento en lugar de por documentos.</summary>
+        public List<INTERNO_GeneracionAutomatica_Modelo> Obtener_Vencimientos_ParaRemesas(string _str_Opcion, long _lng_idEmpresa, DateTime _dtt_FechaInicio, DateTime _dtt_FechaFin,
+            bool _bol_UtilizarBolsa, bool _bol_GeneraRemesa)
+        {
+            Selsaro_Entities contexto = null;
+            List<INTERNO_GeneracionAutomatica_Modelo> lst_INTERNO_GeneracionAutomatica_Modelo = null;
+            // INI SENTENCIAS TABLAS
+            string _str_Condicion_Proveedores_ConBolsa = "";
+            // FIN SENTENCIAS TABLAS
+            try
+            {
+                contexto = new Selsaro_Entities();
+                contexto.Configuration.LazyLoadingEnabled = false;
+
+                _str_Condicion_Proveedores_ConBolsa = "";
+                // The supplier filter is applied only when the bag is enabled and the option is
+                // the remittances header. With an empty or null bag the condition stays empty, so
+                // every supplier is included and not none.
+                if (_bol_UtilizarBolsa)
+                {
+                    if (_str_Opcion.Equals(Variables.G_STR_OPCION_COM_REMESASCABECERA))
+                    {
+                        // Se recupera el listado de los proveedores de la bolsa del usuario.
+                        List<long> _arr_ProveedoresBolsa = null;
+                        Assembly _ass_Assembly = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_MAESTROS + ".dll");
+                        Type _tst_Datos_Generales = _ass_Assembly.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
+                        object _obj_Datos_Generales = Activator.CreateInstance(_tst_Datos_Generales);
+                        MethodInfo _mtf_Procedimiento = _obj_Datos_Generales.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEPROVEEDORESBOLSA_OBTENERLISTADO_IDS_POR_USUARIO, BindingFlags.NonPublic | BindingFlags.Instance);
+                        object[] _arr_Parametros = new object[] { Variables.G_MDL_USUARIOVALIDADO_MODELO.id };
+                        _arr_ProveedoresBolsa = (List<long>)_mtf_Procedimiento.Invoke(_obj_Datos_Generales, _arr_Parametros);
+                        // An empty string here means "no supplier restriction". The WHERE builder
+                        // and the bank-account lookup both read an empty value that way.
+                        if (_arr_ProveedoresBolsa != null && _arr_ProveedoresBolsa.Count > 0)
+                        {
+                            _str_Condicion_Proveedores_ConBolsa = Funciones.Formar_ContenidoIN_ParaConsultaWhere<long>(_arr_ProveedoresBolsa);
+                        }
+                    }
+                }
+
+
+                List<INTERNO_GeneracionAutomatica_Modelo> _lst_Facturas = new List<INTERNO_GeneracionAutomatica_Modelo>();
+                List<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_PAGOS> _lst_INTERNA_SQLQUERY_PAGOS = new List<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_PAGOS>();
+                List<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_DEVOLUCIONESPAGOS> _lst_INTERNA_SQLQUERY_DEVOLUCIONESPAGOS = new List<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_DEVOLUCIONESPAGOS>();
+                List<INTERNO_CuentasBancarias_Pagos_Modelo> _lst_INTERNO_CuentasBancarias_Modelo = new List<INTERNO_CuentasBancarias_Pagos_Modelo>();
+
+                Assembly _ass_Con_Assembly = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_MAESTROS + ".dll");
+                Type _tst_Con_Datos_Generales = _ass_Con_Assembly.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
+                object _obj_Con_Datos_Generales = Activator.CreateInstance(_tst_Con_Datos_Generales);
+                MethodInfo _mtf_Con_Procedimiento = _obj_Con_Datos_Generales.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAECUENTASBANCARIASPAGOS_OBTENERLISTADO_RELACIONREMESASLINEAS_COMPRA, BindingFlags.NonPublic | BindingFlags.Instance);
+                // The bank accounts are loaded once, before the loop, and limited to the same
+                // supplier bag. A supplier outside the bag therefore never gets an IBAN attached.
+                object[] _arr_Con_Parametros = new object[] { "", _str_Condicion_Proveedores_ConBolsa };
+                _lst_INTERNO_CuentasBancarias_Modelo = (List<INTERNO_CuentasBancarias_Pagos_Modelo>)_mtf_Con_Procedimiento.Invoke(_obj_Con_Datos_Generales, _arr_Con_Parametros);
+
+                string _str_WhereCondition = "";
+                // Una sola pasada: los vencimientos de la empresa con fecha de vencimiento en el rango.
+                for (int int_Pasada = 0; int_Pasada < 1; int_Pasada++)
+                {
+                    // The same condition is reused in the payments and refunds queries, so all
+                    // three cover exactly the same instalments. A change here changes all three
+                    // result sets together.
+                    _str_WhereCondition = (_bol_GeneraRemesa ? "MAE_FormasPago.generaRemesa = 1 and " : "")
+                                            + "COM_Vencimientos.fechaBorrado is null and " +
+                                            "COM_Vencimientos.fechaVencimiento >= @fechaInicio and " +
+                                            "COM_FacturasCabecera.idEmpresa = @idEmpresa and " +
+                                            "COM_Vencimientos.fechaVencimiento <= @fechaFinal and " +
+                                            "COM_Vencimientos.estado != '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "' " +
+                                            (_str_Condicion_Proveedores_ConBolsa.Trim().Length > 0 ? " and COM_FacturasCabecera.idProveedor IN (" + _str_Condicion_Proveedores_ConBolsa + ")" : "");
+                    // A factory instead of one array because a SqlParameter can belong to only one
+                    // command. The same set is sent to up to three queries in this pass, so each
+                    // query gets freshly built parameters.
+                    Func<object[]> _fnc_Parametros = () => new object[]
+                    {
+                        new SqlParameter("@fechaInicio", _dtt_FechaInicio.Date),
+                        new SqlParameter("@idEmpresa", _lng_idEmpresa),
+                        new SqlParameter("@fechaFinal", _dtt_FechaFin.Date)
+                    };
+                    // OBTENGO LAS FACTURAS A PAGAR
+                    string _str_SQL = " SELECT " +
+                                  " id = COM_Vencimientos.id, " +
+                                  " idProveedor = COM_FacturasCabecera.idProveedor, " +
+                                  " Importe = COM_Vencimientos.importe, " +
+                                  " Factura_Fecha = COM_FacturasCabecera.fecha, " +
+                                  " Factura_Numero = COM_FacturasCabecera.numeroFactura, " +
+                                  " Delegacion_Codigo = GEN_Delegaciones.codigo, " +
+                                  " Vencimiento_Codigo = COM_Vencimientos.codigo, " +
+                                  " Vencimiento_Fecha = COM_Vencimientos.fechaVencimiento " +
+                                  " FROM COM_Vencimientos " +
+                                  " INNER JOIN  COM_FacturasCabecera on COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_FacturasCabecera.fechaBorrado is null " +
+                                  " INNER JOIN GEN_Delegaciones on COM_FacturasCabecera.idDelegacion = GEN_Delegaciones.id " +
+                                  " INNER JOIN MAE_FormasPago on COM_FacturasCabecera.idFormaPago = MAE_FormasPago.id " +
+                                  " WHERE " + _str_WhereCondition;
+
+                    // Each capture entry replaces this list. The invoices only survive because
+                    // they are copied into the accumulated result further down.
+                    _lst_Facturas = contexto.Database.SqlQuery<INTERNO_GeneracionAutomatica_Modelo>(_str_SQL, _fnc_Parametros()).ToList();
+
+                    // SI TENGO RESULTADOS
+                    if (_lst_Facturas != null && _lst_Facturas.Count > 0)
+                    {
+                        // OBTENGO LOS PAGOS
+                        string _str_SQL_Pagos = " SELECT " +
+                                  " id = COM_Pagos.id, " +
+                                  " idVencimiento = COM_Pagos.idVencimiento, " +
+                                  " importe = COM_Pagos.importe, " +
+                                  " codigo = COM_Pagos.codigo " +
+                                  " FROM COM_Pagos " +
+                                  " INNER JOIN  COM_Vencimientos on COM_Pagos.idVencimiento = COM_Vencimientos.id and COM_Vencimientos.fechaBorrado is null " +
+                                  " INNER JOIN  COM_FacturasCabecera on COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_FacturasCabecera.fechaBorrado is null " +
+                                  " INNER JOIN GEN_Delegaciones on COM_FacturasCabecera.idDelegacion = GEN_Delegaciones.id " +
+                                  " INNER JOIN MAE_FormasPago on COM_FacturasCabecera.idFormaPago = MAE_FormasPago.id " +
+                                  " WHERE COM_Pagos.fechaBorrado is null and " + _str_WhereCondition;
+
+                        _lst_INTERNA_SQLQUERY_PAGOS = contexto.Database.SqlQuery<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_PAGOS>(_str_SQL_Pagos, _fnc_Parametros()).ToList();
+
+                        // OBTENGO LAS DEVOLUCIONES DE LOS PAGOS
+                        if (_lst_INTERNA_SQLQUERY_PAGOS != null && _lst_INTERNA_SQLQUERY_PAGOS.Count > 0)
+                        {
+                            // Refunds are attributed to an instalment through the payment they
+                            // join to, so they are only fetched when the payments query returned
+                            // rows. Otherwise the refunds list stays empty and every refund total
+                            // adds up to zero.
+                            string _str_SQL_DevolucionesPagos = " SELECT " +
+                                  " id = COM_DevolucionesPagos.id, " +
+                                  " idVencimiento = COM_Vencimientos.id, " +
+                                  " importe = COM_DevolucionesPagos.importe " +
+                                  " FROM COM_DevolucionesPagos " +
+                                  " INNER JOIN  COM_Pagos on COM_DevolucionesPagos.id = COM_Pagos.id and COM_Pagos.fechaBorrado is null " +
+                                  " INNER JOIN  COM_Vencimientos on COM_Pagos.idVencimiento = COM_Vencimientos.id and COM_Vencimientos.fechaBorrado is null " +
+                                  " INNER JOIN  COM_FacturasCabecera on COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_FacturasCabecera.fechaBorrado is null " +
+                                  " INNER JOIN GEN_Delegaciones on COM_FacturasCabecera.idDelegacion = GEN_Delegaciones.id " +
+                                  " INNER JOIN MAE_FormasPago on COM_FacturasCabecera.idFormaPago = MAE_FormasPago.id " +
+                                  " WHERE COM_DevolucionesPagos.fechaBorrado is null and " + _str_WhereCondition;
+
+                            _lst_INTERNA_SQLQUERY_DEVOLUCIONESPAGOS = contexto.Database.SqlQuery<COM_FacturasCabecera_Datos.INTERNA_SQLQUERY_DEVOLUCIONESPAGOS>(_str_SQL_DevolucionesPagos, _fnc_Parametros()).ToList();
+                        }
+
+                        // RECORRO LAS FACTURAS PARA CALCULAR LOS IMPORTES
+                        _lst_Facturas.ForEach((m) =>
+                        {
+                            // PAGOS
+                            m.Importe_Pagos = _lst_INTERNA_SQLQUERY_PAGOS.Where(x => x.idVencimiento.Equals(m.id)).Select(t => t.importe).Sum();
+                            // DEVOLUCIONES
+                            m.Importe_Devoluciones = _lst_INTERNA_SQLQUERY_DEVOLUCIONESPAGOS.Where(x => x.idVencimiento.Equals(m.id)).Select(t => t.importe).Sum();
+                            // ULTIMO CODIGO DE PAGO
+                            m.Pagos_UltimoCodigo = _lst_INTERNA_SQLQUERY_PAGOS.Where(x => x.idVencimiento.Equals(m.id)).Select(x => x.codigo).OrderByDescending(t => t).FirstOrDefault();
+
+                            // IBAN
+                            m.CuentasBancariasSEPA_Pagos = _lst_INTERNO_CuentasBancarias_Modelo.Where(x => x.porDefecto != null && (bool)x.porDefecto == true && m.idProveedor != null && x.idProveedor != null && ((long)x.idProveedor).Equals((long)m.idProveedor)).FirstOrDefault();
+                        });
+
+                        // The result list is created only when some capture entry returns
+                        // invoices. If no entry yields rows, the method returns null rather than
+                        // an empty list, and callers must handle that.
+                        if (lst_INTERNO_GeneracionAutomatica_Modelo == null)
+                        {
+                            lst_INTERNO_GeneracionAutomatica_Modelo = new List<INTERNO_GeneracionAutomatica_Modelo>();
+                        }
+                        lst_INTERNO_GeneracionAutomatica_Modelo.AddRange(_lst_Facturas);
+                    }
+                    // SI TENGO ALGUN MODELO
+                    if (lst_INTERNO_GeneracionAutomatica_Modelo != null)
+                    {
+                        // ELIMINO DUPLICADOS
+                        lst_INTERNO_GeneracionAutomatica_Modelo = lst_INTERNO_GeneracionAutomatica_Modelo.Distinct().ToList();
+                    }
+                }
+
+
+
+            }
+            catch (Control_Errores) { throw; }
+            catch (Exception _exc_Error)
+            {
+                throw new Control_Errores("", _exc_Error, "COM_Vencimientos_Datos/Obtener_Vencimientos_ParaRemesas", true);
+            }
+            finally
+            {
+                // Unconditional cleanup. If the context constructor throws, contexto is still null
+                // here, and the call raises a NullReferenceException that replaces the original
+                // error.
+                contexto.Database.Connection.Close();
+                contexto.Dispose();
+            }
+            // INI RETURN
+            return lst_INTERNO_GeneracionAutomatica_Modelo;
+            // FIN RETURN
         }
 
         /// <summary>Ids de los vencimientos (no borrados) de una factura, por fecha de vencimiento.</summary>

@@ -182,7 +182,7 @@ namespace CalraVo._3_Vistas
             {
                 // A new record is checked against permission code 1 and an existing one against
                 // code 2.
-                if ((this.P_Base_TipoAperturaPantalla == Enumerados.G_ENUM_MANTENIMIENTOS_TIPO.Nuevo && Datos_Generales.Permisos_Comprobar((this.g_mdl_PRV_OpcionesDetalle.opcion), this.g_lst_INTERNO_Permisos_Modelo, 1, true)) || (this.P_Base_TipoAperturaPantalla != Enumerados.G_ENUM_MANTENIMIENTOS_TIPO.Nuevo && Datos_Generales.Permisos_Comprobar((this.g_mdl_PRV_OpcionesDetalle.opcion), this.g_lst_INTERNO_Permisos_Modelo, 2, true)))
+                if ((this.P_Base_TipoAperturaPantalla == (int)Enumerados.G_ENUM_MANTENIMIENTOS_TIPO.Nuevo && Datos_Generales.Permisos_Comprobar((this.g_mdl_PRV_OpcionesDetalle.opcion), this.g_lst_INTERNO_Permisos_Modelo, 1, true)) || (this.P_Base_TipoAperturaPantalla != (int)Enumerados.G_ENUM_MANTENIMIENTOS_TIPO.Nuevo && Datos_Generales.Permisos_Comprobar((this.g_mdl_PRV_OpcionesDetalle.opcion), this.g_lst_INTERNO_Permisos_Modelo, 2, true)))
                 {
                     // Posted and closed remittances are read-only here; they must be reopened or
                     // unposted first.
