@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using BrireRio;
 using Selsaro_Aplicacion.General;
 using Selsaro_General;
-// using CalraVo._1_Datos;  -- nothing in this file uses it (CalraVo is called by reflection); CalraVo._1_Datos does not compile yet
+// using CalraVo._1_Datos;  -- dead: nothing in this file uses it (CalraVo is called by reflection)
 using System.Reflection;
 using System.IO;
 using AlleMex._1_Datos;

@@ -8,7 +8,7 @@ using Selsaro_General;
 using System.Windows.Forms;
 
 
-// using Selsaro_Formularios;  -- nothing in this file uses it; the Selsaro_Formularios stand-in has no compiled type yet
+// using Selsaro_Formularios;  -- dead: nothing in this file uses it
 using AlleMex._0_Modelos;
 using BrireRio;
 
