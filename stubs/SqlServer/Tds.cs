@@ -121,6 +121,15 @@ sealed class TdsReader
                 if (b == null) return DBNull.Value;
                 return unicode ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
             }
+            case 0x63: case 0x23: case 0x22: // ntext, text, image (SqlClient: statements over 4000 characters)
+            {
+                U32(); // max length
+                if (tipo != 0x22) Pos += 5; // collation
+                uint n = U32();
+                if (n == 0xFFFFFFFF) return DBNull.Value;
+                var b = Bytes((int)n);
+                return tipo == 0x63 ? Encoding.Unicode.GetString(b) : tipo == 0x23 ? Encoding.Latin1.GetString(b) : b;
+            }
             case 0xA5: case 0xAD: // varbinary, binary
             {
                 ushort max = U16();

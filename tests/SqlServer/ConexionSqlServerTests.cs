@@ -136,6 +136,19 @@ namespace Tests.SqlServer
         }
 
         [Fact]
+        public void SqlQuery_SentenciaDeMasDe4000Caracteres_ConParametro_DevuelveLasFilas()
+        {
+            // SqlClient sends a statement over 4000 characters to sp_executesql as NTEXT.
+            Conectar(G_STR_BASEDATOS);
+            using (var db = new Selsaro_Entities())
+            {
+                var lst = db.Database.SqlQuery<string>("SELECT codigo FROM GEN_Empresas WHERE codigo = @codigo /*" + new string('x', 4100) + "*/",
+                    new SqlParameter("@codigo", "E1")).ToList();
+                Assert.Equal(new[] { "E1" }, lst);
+            }
+        }
+
+        [Fact]
         public void Insert_OutputInserted_DevuelveElId_Update_DevuelveLasFilas()
         {
             Conectar(G_STR_BASEDATOS);
