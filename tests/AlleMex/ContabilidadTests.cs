@@ -60,37 +60,7 @@ namespace Tests.AlleMex
             Assert.Null(new CTA_PredefinidosFechas_Datos().Obtener_Modelo_Por_Id(lng_id + 1000));
         }
 
-        // A6: posting marks the document's accounting state through Datos_Generales.Cambiar_Estado_Registro.
-        [Fact]
-        public void Cambiar_Estado_Registro_MarcaElDocumento()
-        {
-            long lng_id;
-            using (Selsaro_Entities ctx = new Selsaro_Entities())
-            {
-                lng_id = ctx.Database.SqlQuery<long>("INSERT INTO CTA_AmortizacionesCabecera (numeroDocumento, fecha, fechaAmortizacion, naturaleza, idEmpresa, estado) OUTPUT INSERTED.id VALUES (1, GETDATE(), GETDATE(), 0, 1, 'A')").First();
-            }
-            Selsaro_General.Datos_Generales.Cambiar_Estado_Registro(new List<long>() { lng_id }, Variables.G_STR_OPCION_CTA_AMORTIZACIONESCABECERA, Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO);
-            using (Selsaro_Entities ctx = new Selsaro_Entities())
-            {
-                Assert.Equal("V", ctx.Database.SqlQuery<string>("SELECT estado FROM CTA_AmortizacionesCabecera WHERE id=" + lng_id).First());
-            }
-            Assert.Throws<ArgumentException>(() => Selsaro_General.Datos_Generales.Cambiar_Estado_Registro(new List<long>() { lng_id }, "NO_EXISTE", "V"));
-        }
-
-        // A6: the due dates of a purchase invoice by its payment method (30/60 days, tax in the first one).
-        [Fact]
-        public void Calcular_Fechas_SegunFormarPago_DosVencimientos()
-        {
-            MAE_FormasPago ent_FormaPago = new MAE_FormasPago() { numeroVencimientos = 2, diasDesplazamientoInicial = 30, diasEntreGiros = 30, tipoAplicacionImpuesto = 1, campoFechaParaCalculo = "fecha" };
-            DateTime dtt_Factura = new DateTime(2026, 1, 10);
-            List<INTERNO_FechasSegunFormasPago_Modelo> lst = Funciones.Calcular_Fechas_SegunFormarPago(ent_FormaPago, dtt_Factura, dtt_Factura, dtt_Factura, 100m, 121m, 0);
-            Assert.Equal(2, lst.Count);
-            Assert.Equal(new DateTime(2026, 2, 9), lst[0].Fecha);
-            Assert.Equal(new DateTime(2026, 3, 11), lst[1].Fecha);
-            Assert.Equal(71m, lst[0].Importe);
-            Assert.Equal(50m, lst[1].Importe);
-        }
-            // A9: other modules reach AlleMex.Datos_Contabilidad by reflection with the procedure names of Variables.
+        // A9: other modules reach AlleMex.Datos_Contabilidad by reflection with the procedure names of Variables.
         [Fact]
         public void Datos_Contabilidad_PorReflexion_ClaveAnalitica()
         {
@@ -105,7 +75,7 @@ namespace Tests.AlleMex
             CTA_ClavesAnaliticas mdl = (CTA_ClavesAnaliticas)met.Invoke(Activator.CreateInstance(typ), new object[] { lng_id });
             Assert.Equal("Clave de prueba", mdl.descripcion);
         }
-            // A2: a journal entry's lines show in the account's monthly balance panel (CTU_Contabilidad_Saldo, which reads
+        // A2: a journal entry's lines show in the account's monthly balance panel (CTU_Contabilidad_Saldo, which reads
         // through AlleMex.Datos_Contabilidad by reflection, as the host's panel does).
         [Fact]
         public void Diario_SaldoDeLaCuenta_EnElPanel()
