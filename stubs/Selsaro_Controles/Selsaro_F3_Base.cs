@@ -46,9 +46,9 @@ namespace Selsaro_Controles
         public string F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
         public DateTime? F3_FechaBorrado { get; set; }
         public long? F3_IdEjercicio_Baja { get; set; }
-        public string F3_DatosAuxiliares_1 { get; set; }
-        public string F3_DatosAuxiliares_2 { get; set; }
-        public string F3_DatosAuxiliares_3 { get; set; }
+        public object F3_DatosAuxiliares_1 { get; set; }
+        public object F3_DatosAuxiliares_2 { get; set; }
+        public object F3_DatosAuxiliares_3 { get; set; }
         /// <summary>Opción (PRV_Opciones) cuyos datos busca el control.</summary>
         public string F3_Opcion { get; set; }
         public bool F3_Obligatorio { get; set; }
@@ -172,9 +172,9 @@ namespace Selsaro_Controles
             F3_FechaBorrado = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()) as DateTime?;
             object obj_Ejercicio = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_IDEJERCICIO_BAJA());
             F3_IdEjercicio_Baja = obj_Ejercicio == null ? (long?)null : Convert.ToInt64(obj_Ejercicio);
-            F3_DatosAuxiliares_1 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_1()));
-            F3_DatosAuxiliares_2 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_2()));
-            F3_DatosAuxiliares_3 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_3()));
+            F3_DatosAuxiliares_1 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_1());
+            F3_DatosAuxiliares_2 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_2());
+            F3_DatosAuxiliares_3 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_3());
             if (F3_Hijos() != null)
             {
                 foreach (Selsaro_F3_Base usc_Hijo in F3_Hijos())

@@ -16,9 +16,9 @@ namespace Selsaro_Controles
         public string Selsaro_F3_SoloSeleccion_Titulo { get { return F3_Titulo; } set { F3_Titulo = value; } }
         public DateTime? Selsaro_F3_SoloSeleccion_FechaBorrado { get { return F3_FechaBorrado; } set { F3_FechaBorrado = value; } }
         public long? Selsaro_F3_SoloSeleccion_IdEjercicio_Baja { get { return F3_IdEjercicio_Baja; } set { F3_IdEjercicio_Baja = value; } }
-        public string Selsaro_F3_SoloSeleccion_DatosAuxiliares_1 { get { return F3_DatosAuxiliares_1; } set { F3_DatosAuxiliares_1 = value; } }
-        public string Selsaro_F3_SoloSeleccion_DatosAuxiliares_2 { get { return F3_DatosAuxiliares_2; } set { F3_DatosAuxiliares_2 = value; } }
-        public string Selsaro_F3_SoloSeleccion_DatosAuxiliares_3 { get { return F3_DatosAuxiliares_3; } set { F3_DatosAuxiliares_3 = value; } }
+        public object Selsaro_F3_SoloSeleccion_DatosAuxiliares_1 { get { return F3_DatosAuxiliares_1; } set { F3_DatosAuxiliares_1 = value; } }
+        public object Selsaro_F3_SoloSeleccion_DatosAuxiliares_2 { get { return F3_DatosAuxiliares_2; } set { F3_DatosAuxiliares_2 = value; } }
+        public object Selsaro_F3_SoloSeleccion_DatosAuxiliares_3 { get { return F3_DatosAuxiliares_3; } set { F3_DatosAuxiliares_3 = value; } }
         public string Selsaro_F3_SoloSeleccion_PRINCIPAL_Opcion_BuscarDatos { get { return F3_Opcion; } set { F3_Opcion = value; } }
         public bool Selsaro_F3_SoloSeleccion_PRINCIPAL_Obligatorio { get { return F3_Obligatorio; } set { F3_Obligatorio = value; } }
         public bool Selsaro_F3_SoloSeleccion_PRINCIPAL_AutoCompletado_Mayor { get { return F3_AutoCompletado_Mayor; } set { F3_AutoCompletado_Mayor = value; } }

@@ -121,7 +121,7 @@ namespace Selsaro_Aplicacion.General
         public string Embalaje_Operacion { get; set; }
         public decimal Embalaje_Relacion { get; set; }
         public int? PrecioCantidadSegundaUnidad { get; set; }
-        public decimal? Cantidad { get; set; }
+        public decimal Cantidad { get; set; }
         public long? EmbalajeSegundaUnidad_id { get; set; }
         public decimal? EmbalajeSegundaUnidad_Relacion { get; set; }
         public decimal? Cantidad_SegundaUnidad { get; set; }

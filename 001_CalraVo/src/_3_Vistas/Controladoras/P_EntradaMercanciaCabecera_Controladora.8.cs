@@ -277,14 +277,14 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => !m.id.Equals(_lng_idEntradaMercanciaLinea_Modificada)).ToList().ForEach(m => m.numeroLinea = 0);
 
                     // Numbering starts at the modified line's own number. For example, if the
-                    // modified line is set to 3, the other lines, taken in cabeceraId order, get
+                    // modified line is set to 3, the other lines, taken in idEntradaMercanciaCabecera order, get
                     // 3, 4, 5 and so on.
                     int int_NuevoNumeroLinea = _int_NumeroLinea_Modificado;
 
                     // The Where is evaluated lazily while the loop runs. A promotional line that
                     // gets its number as an associated line is then no longer zero, so it is not
                     // numbered a second time as an ordinary line.
-                    foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo in g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.numeroLinea == 0).OrderBy(o => o.cabeceraId))
+                    foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo in g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.numeroLinea == 0).OrderBy(o => o.idEntradaMercanciaCabecera))
                     {
                         mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.numeroLinea = int_NuevoNumeroLinea;
 
@@ -304,7 +304,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         int_NuevoNumeroLinea = int_NuevoNumeroLinea + 1;
 
                         // Comprobar si existe su línea asociada.
-                        INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo_ASOCIADA = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.Linea_EnPromocion != null && m.Linea_EnPromocion_id == mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.id).FirstOrDefault();
+                        INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo_ASOCIADA = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.idEntradaMercanciaLinea_Padre != null && m.idEntradaMercanciaLinea_Padre == mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.id).FirstOrDefault();
 
                         if (mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo_ASOCIADA != null)
                         {

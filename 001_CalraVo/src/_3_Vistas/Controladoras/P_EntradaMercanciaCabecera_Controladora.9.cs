@@ -529,5 +529,49 @@ namespace CalraVo._3_Vistas.Controladoras
             return obj_DataGridViewRow;
         }
         #endregion
+
+        #region Grabar_ImportesImpuestos_Resumen
+        /// <summary>
+        /// Graba el resumen de impuestos calculado (COM_EntradasMercanciaCabecera_Resumen) y los totales de la cabecera.
+        /// </summary>
+        private INTERNO_ValorDevuelto_Modelo Grabar_ImportesImpuestos_Resumen(GEN_ImpuestosCabecera _mdl_GEN_ImpuestosCabecera, DateTime _dti_FechaReferencia, decimal _dec_DescuentoProntoPago, decimal _dec_DescuentoFinalFactura, bool _bol_RecargoEquivalencia)
+        {
+            INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
+            mdl_ValorDevuelto.TodoCorrecto = true;
+
+            try
+            {
+                long lng_IdEntradaMercanciaCabecera = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+
+                mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaCabecera_Resumen_Datos.Insertar(g_lst_INTERNO_ImportesImpuestos_Modelo, lng_IdEntradaMercanciaCabecera);
+
+                if (mdl_ValorDevuelto.TodoCorrecto)
+                {
+                    mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaCabecera_Datos.Actualizar_Totales(lng_IdEntradaMercanciaCabecera,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Bruto,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.DescuentoProntoPago_Calculado,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.DescuentoFacturaFinal_Calculado,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.BaseImponible,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Impuesto_Calculado,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Recargo_Calculado,
+                        g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Total);
+                }
+            }
+            catch (Control_Errores)
+            {
+                mdl_ValorDevuelto.TodoCorrecto = false;
+                mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+            }
+            catch (Exception ex)
+            {
+                mdl_ValorDevuelto.TodoCorrecto = false;
+                mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+                Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaCabecera_Controladora/Grabar_ImportesImpuestos_Resumen");
+            }
+
+            return mdl_ValorDevuelto;
+        }
+        //Fin: Grabar_ImportesImpuestos_Resumen
+        #endregion
     }
 }

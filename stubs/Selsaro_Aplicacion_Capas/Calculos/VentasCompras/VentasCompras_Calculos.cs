@@ -130,6 +130,20 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             g_bol_PromocionDesactivada = false;
         }
 
+        /// <summary>Carga una línea de otro documento (p. ej. de pedido a entrada) con sus tarifas y genera su línea de promoción por unidades;
+        /// la cantidad de segunda unidad de la promoción, si se da, es la que se conserva.</summary>
+        public void CargaInicial(INTERNO_VentasCompras_Calculos_Modelo _mdl_Linea, decimal? _dcm_CantidadSegundaUnidad_Promocion, List<INTERNO_TarifaPromocion_VentasCompras_Modelo> _lst_TarifasPromociones)
+        {
+            g_lin = Linea_Desde_Modelo(_mdl_Linea) ?? new INTERNO_Linea();
+            g_lin_Promocion = null;
+            g_lst_TarifasPromociones = _lst_TarifasPromociones != null ? _lst_TarifasPromociones : new List<INTERNO_TarifaPromocion_VentasCompras_Modelo>();
+            g_bol_PromocionDesactivada = false;
+            decimal dcm_Importe_Bruto = (g_lin.PrecioPor_SegundaUnidad ? g_lin.Cantidad_Relacional.GetValueOrDefault() : g_lin.Cantidad_Principal) * g_lin.Precio;
+            INTERNO_TarifaPromocion_VentasCompras_Modelo mdl_AB = g_lst_TarifasPromociones.OrderBy(m => m.Orden).FirstOrDefault(m => m.TarifaPromocion_Tipo == TIPO_PROMOCION_AB && m.Desactivado != true && m.NoAplicarTarifa != true && m.TarifaPromocion_AB_Cancelado != true && Condicionantes_Cumplen(m, g_lin.Cantidad_Principal, dcm_Importe_Bruto));
+            Recalcular_PromocionPorUnidad(mdl_AB);
+            if (_dcm_CantidadSegundaUnidad_Promocion.HasValue) Cambio_PromocionPorUnidad_CantidadSecundaria(_dcm_CantidadSegundaUnidad_Promocion);
+        }
+
         private static INTERNO_Linea Linea_Desde_Modelo(INTERNO_VentasCompras_Calculos_Modelo _mdl)
         {
             if (_mdl == null) return null;
