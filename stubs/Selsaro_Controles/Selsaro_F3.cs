@@ -35,7 +35,7 @@ namespace Selsaro_Controles
         public bool Selsaro_F3_PRINCIPAL_PermitirAdd { get { return F3_PermitirAdd; } set { F3_PermitirAdd = value; } }
         public bool Selsaro_F3_Bloquear_F3_Descripcion { get { return F3_Bloquear_Descripcion; } set { F3_Bloquear_Descripcion = value; } }
         public TextBox Selsaro_F3_PRINCIPAL_TextBox_Codigo { get { return F3_TextBox_Codigo; } }
-        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return F3_TextBox_Descripcion; } }
+        public Selsaro_TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return F3_TextBox_Descripcion; } }
         public Selsaro_F3_TipoRelacion Selsaro_F3_RELACIONAL_TipoRelacion { get; set; }
         public List<Selsaro_F3> Selsaro_F3_RELACIONADOS_Objetos_Hijos { get; set; }
         public event EventHandler Selsaro_F3_Evento_TerminoBusqueda { add { F3_Evento_TerminoBusqueda += value; } remove { F3_Evento_TerminoBusqueda -= value; } }

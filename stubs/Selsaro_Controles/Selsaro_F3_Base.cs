@@ -18,7 +18,7 @@ namespace Selsaro_Controles
         private readonly Label g_lbl_Titulo = new Label();
         private readonly TextBox g_txt_Codigo = new TextBox();
         private readonly Button g_btn_Buscar = new Button();
-        private readonly TextBox g_txt_Descripcion = new TextBox();
+        private readonly Selsaro_TextBox g_txt_Descripcion = new Selsaro_TextBox();
         private Enumerados.G_ENUM_F3_CODIGO g_enm_Ancho_Codigo = Enumerados.G_ENUM_F3_CODIGO.Normal;
         private Enumerados.G_ENUM_F3_TITULO g_enm_Ancho_Titulo = Enumerados.G_ENUM_F3_TITULO.Normal;
 
@@ -72,7 +72,7 @@ namespace Selsaro_Controles
         /// <summary>Filtros avanzados que se pasan al listado de selección.</summary>
         public Dictionary<string, object> F3_FiltrosAvanzados { get; set; }
         public TextBox F3_TextBox_Codigo { get { return g_txt_Codigo; } }
-        public TextBox F3_TextBox_Descripcion { get { return g_txt_Descripcion; } }
+        public Selsaro_TextBox F3_TextBox_Descripcion { get { return g_txt_Descripcion; } }
 
         public Enumerados.G_ENUM_F3_CODIGO F3_Ancho_Codigo { get { return g_enm_Ancho_Codigo; } set { g_enm_Ancho_Codigo = value; Colocar_Controles(); } }
         public Enumerados.G_ENUM_F3_TITULO F3_Ancho_Titulo { get { return g_enm_Ancho_Titulo; } set { g_enm_Ancho_Titulo = value; Colocar_Controles(); } }

@@ -158,7 +158,7 @@ namespace CalraVo._3_Vistas
                 DataGridViewColumn _Columna = null;
                 // A column becomes a button column if either its data type or its EsBoton flag
                 // says so.
-                if (_columna.TipoDato.Equals(G_ENUM_TIPOSDATOS.BOTON) || _columna.EsBoton == 1)
+                if (_columna.TipoDato.Equals(G_ENUM_TIPOSDATOS.BOTON) || _columna.EsBoton)
                     _Columna = new DataGridViewButtonColumn();
                 else
                     _Columna = new DataGridViewTextBoxColumn();

@@ -1,0 +1,8 @@
+// Stand-in for the host's Selsaro_Aplicacion.General.Permisos_Funciones: the permission kinds a screen checks by function.
+namespace Selsaro_Aplicacion.General
+{
+    public enum Permisos_Funciones
+    {
+        Modificar = 1
+    }
+}
