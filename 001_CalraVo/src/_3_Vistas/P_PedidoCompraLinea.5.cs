@@ -23,7 +23,7 @@ namespace CalraVo._3_Vistas
 
                 // A column becomes a button when either its data type is EsBoton or its EsBoton
                 // flag equals 1; every other column is text.
-                if (columna.TipoDato.Equals(Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOSDATOS.EsBoton) || columna.EsBoton == 1)
+                if (columna.TipoDato.Equals(Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOSDATOS.EsBoton) || columna.EsBoton)
                 {
                     objNuevo = new DataGridViewButtonColumn();
                 }

@@ -26,7 +26,7 @@ namespace CalraVo._3_Vistas
                 dynamic obj_TipoColumna = null;
                 // A column becomes a button when its data type is the button type or when EsBoton
                 // is 1; either condition is enough.
-                if (Col.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.ENUM_TD_BOTON) || Col.EsBoton.Equals(1))
+                if (Col.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.ENUM_TD_BOTON) || Col.EsBoton)
                 {
                     obj_TipoColumna = new DataGridViewButtonColumn();
                 }
