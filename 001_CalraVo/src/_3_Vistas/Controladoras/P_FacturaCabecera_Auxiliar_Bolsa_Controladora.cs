@@ -105,7 +105,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                                                                                , g_frm_P_FacturaCabecera_Auxiliar_Bolsa.P_Base_ValoresGenerales != null 
                                                                                                   && g_frm_P_FacturaCabecera_Auxiliar_Bolsa.P_Base_ValoresGenerales.EjercicioActivo != null 
                                                                                                   ? g_frm_P_FacturaCabecera_Auxiliar_Bolsa.P_Base_ValoresGenerales.EjercicioActivo.id : -1
-                                                                                               , g_lst_ColumnasAMostrar_BOLSA);
+                                                                                               , g_lst_ColumnasAMostrar_BOLSA, null, null);
 
                 //###
                 // Si tenemos valores, los insertamos en el datagridview
