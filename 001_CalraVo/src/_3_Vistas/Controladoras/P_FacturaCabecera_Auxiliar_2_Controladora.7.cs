@@ -451,14 +451,14 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
                 if (g_Array_ListadoLineas_Resumen != null && g_Array_ListadoLineas_Resumen.Count > 0)
                 {
-                    CTU_P_FacturaCabecera_Auxiliar_LineaResumen obj_CTU_P_FacturaCabecera_LineaResumen = null;
+                    CTU_P_FacturaCabecera_Auxiliar_2_LineaResumen obj_CTU_P_FacturaCabecera_LineaResumen = null;
                     // The list is copied so the loop does not run over the shared list while other
                     // code may change it.
                     List<int> Array_ListadoLineas_Resumen = new List<int>(g_Array_ListadoLineas_Resumen);
 
                     foreach (int int_ValorLinea in Array_ListadoLineas_Resumen)
                     {
-                        obj_CTU_P_FacturaCabecera_LineaResumen = (CTU_P_FacturaCabecera_Auxiliar_LineaResumen)g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.Find("controlusuario_CTU_P_FacturaCabecera_LineaResumen" + int_ValorLinea.ToString(), true).FirstOrDefault();
+                        obj_CTU_P_FacturaCabecera_LineaResumen = (CTU_P_FacturaCabecera_Auxiliar_2_LineaResumen)g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.Find("controlusuario_CTU_P_FacturaCabecera_LineaResumen" + int_ValorLinea.ToString(), true).FirstOrDefault();
                         if (obj_CTU_P_FacturaCabecera_LineaResumen != null)
                         {
                             obj_CTU_P_FacturaCabecera_LineaResumen.Actualizar_CambioRetencion(g_mdl_GEN_Retenciones);

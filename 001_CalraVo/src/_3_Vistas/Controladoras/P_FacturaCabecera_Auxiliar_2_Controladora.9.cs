@@ -213,7 +213,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // Validaciones previas, como por ejemplo los campos vacíos.
                 // Antes de guardar, miramos que todos los datos requeridos esten rellenos.
 
-                List<COM_FacturasCabecera_Resumen> lst_COM_FacturasCabecera_Resumen = Obtener_LineasResumen_Panel();
+                List<COM_FacturasCabecera_Resumen> lst_COM_FacturasCabecera_Resumen = Obtener_LineasResumen_Panel(g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null ? g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id : -1);
                 if (lst_COM_FacturasCabecera_Resumen == null || lst_COM_FacturasCabecera_Resumen.Count == 0)
                 {
                     mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = false;
