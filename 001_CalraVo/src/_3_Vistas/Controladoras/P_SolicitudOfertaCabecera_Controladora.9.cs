@@ -58,7 +58,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // The tax change was saved. Totals are recomputed with the taxes reloaded and
                     // no message shown. The screen is then marked unmodified so no pending change
                     // is reported.
-                    Actualizar_ImportesImpuestos(activarMensaje: false, recargarImpuestos: true);
+                    Actualizar_ImportesImpuestos(false, true);
                     g_frm_P_SolicitudOfertaCabecera.P_Base_SeModificoDatosPantalla = false;
                 }
             }
