@@ -399,8 +399,8 @@ namespace CalraVo._3_Vistas.Controladoras
                     // Objeto_Auxiliar_1. The casts assume those exact types. A different type
                     // throws, and the catch below then turns the whole result into null.
                     l_mdl_COM_PedidosComprasCabecera.COM_PedidosComprasCabecera_Resumen = (List<COM_PedidosComprasCabecera_Resumen>)l_mdl_GEN_ValorDevuelto.Objeto;
-                    Modelos_Generales.INTERNO_ImportesImpuestos_Modelo l_mdl_ImporteImpuestos
-                        = (Modelos_Generales.INTERNO_ImportesImpuestos_Modelo)l_mdl_GEN_ValorDevuelto.Objeto_Auxiliar_1;
+                    Selsaro_Aplicacion.Modelos_Generales.INTERNO_ImportesImpuestos_Modelo l_mdl_ImporteImpuestos
+                        = (Selsaro_Aplicacion.Modelos_Generales.INTERNO_ImportesImpuestos_Modelo)l_mdl_GEN_ValorDevuelto.Objeto_Auxiliar_1;
                     // When the summary succeeds but returns no amounts, the order is kept with the
                     // zero totals set above.
                     if (l_mdl_ImporteImpuestos != null)

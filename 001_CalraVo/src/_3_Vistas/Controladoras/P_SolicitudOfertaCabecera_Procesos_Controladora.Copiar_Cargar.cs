@@ -101,7 +101,7 @@ namespace CalraVo._3_Vistas.Controladoras {
                                             // FormatException. It is caught per request, so that
                                             // whole request counts as one error and the remaining
                                             // suppliers for it are skipped.
-                                            INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_IMPUESTOS = Procesos_Copiar_Validar_Impuestos(this, DateTime.ParseExact(g_frm_P_SolicitudOfertaCabecera_Procesos.Selsaro_FechaSeleccion_Copiar_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idImpuestoCabecera, mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.SolicitudOfertaLineas, dyn_Proveedor.GetType().GetProperty("idImpuestoCabecera").GetValue(dyn_Proveedor, null));
+                                            INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_IMPUESTOS = Procesos_Copiar_Validar_Impuestos(DateTime.ParseExact(g_frm_P_SolicitudOfertaCabecera_Procesos.Selsaro_FechaSeleccion_Copiar_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idImpuestoCabecera, mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.SolicitudOfertaLineas, dyn_Proveedor.GetType().GetProperty("idImpuestoCabecera").GetValue(dyn_Proveedor, null));
                                             if (mdl_INTERNO_ValorDevuelto_Modelo_IMPUESTOS.TodoCorrecto) {
                                                 #region Siguiente codigo documento.
                                                 // The fiscal year is found from the target copy
@@ -117,7 +117,7 @@ namespace CalraVo._3_Vistas.Controladoras {
                                                     INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_CODIGO = Procesos_Copiar_Buscar_CodigoSiguiente(mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idDelegacion, mdl_GEN_EjerciciosActivos_Empresa);
                                                     if (mdl_INTERNO_ValorDevuelto_Modelo_CODIGO.TodoCorrecto) {
                                                         #region CABECERA
-                                                        INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_CABECERA = Procesos_Copiar_SolicitudeOfertaCabecera_AGrabar(this, mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo, lng_idProveedor, mdl_INTERNO_ValorDevuelto_Modelo_CODIGO.Objeto.ToString(), dyn_Proveedor, mdl_GEN_EjerciciosActivos_Empresa);
+                                                        INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_CABECERA = Procesos_Copiar_SolicitudeOfertaCabecera_AGrabar(mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo, lng_idProveedor, mdl_INTERNO_ValorDevuelto_Modelo_CODIGO.Objeto.ToString(), dyn_Proveedor, mdl_GEN_EjerciciosActivos_Empresa);
                                                         if (mdl_INTERNO_ValorDevuelto_Modelo_CABECERA.TodoCorrecto) {
                                                             #region COPIAMOS.
                                                             COM_SolicitudesOfertaCabecera mdl_COM_SolicitudesOfertaCabecera = (COM_SolicitudesOfertaCabecera)mdl_INTERNO_ValorDevuelto_Modelo_CABECERA.Objeto;
@@ -126,7 +126,7 @@ namespace CalraVo._3_Vistas.Controladoras {
                                                             mdl_COM_SolicitudesOfertaCabecera.COM_SolicitudesOfertaCabecera_Anexos = null;
 
                                                             // Recalculamos las tarifas y promociones de cada linea de la solicitud de oferta.
-                                                            INTERNO_ValorDevuelto_Modelo INTERNO_ValorDevuelto_Modelo_LINEAS = Procesos_Copiar_Recalcular_TarifasPromociones_PorLineas(this, dyn_Proveedor, mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo);
+                                                            INTERNO_ValorDevuelto_Modelo INTERNO_ValorDevuelto_Modelo_LINEAS = Procesos_Copiar_Recalcular_TarifasPromociones_PorLineas(dyn_Proveedor, mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo);
                                                             if (INTERNO_ValorDevuelto_Modelo_LINEAS.TodoCorrecto) {
                                                                 #region Grabamos.
                                                                 // Lines are recalculated for the target supplier
@@ -177,15 +177,15 @@ namespace CalraVo._3_Vistas.Controladoras {
                                                                         // are updated, so the visible grid reflects the
                                                                         // closed state without reloading.
                                                                         if (g_lst_SolicitudesOferta_Seleccionadas != null && g_lst_SolicitudesOferta_Seleccionadas.Count > 0)
-                                                                            if (g_lst_SolicitudesOferta_Seleccionadas.Exists(m => m.id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id)) {
+                                                                            if (g_lst_SolicitudesOferta_Seleccionadas.Exists(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id)) {
                                                                                 // Exists above guarantees a match, so IndexOf never
                                                                                 // returns -1 here.
-                                                                                int intEvol = g_lst_SolicitudesOferta_Seleccionadas.IndexOf(g_lst_SolicitudesOferta_Seleccionadas.Where(m => m.id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id).FirstOrDefault());
+                                                                                int intEvol = g_lst_SolicitudesOferta_Seleccionadas.IndexOf(g_lst_SolicitudesOferta_Seleccionadas.Where(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id).FirstOrDefault());
                                                                                 // The state value comes from a string constant and
                                                                                 // is parsed to int. A non-numeric constant would
                                                                                 // throw and be counted as an internal error for this
                                                                                 // request.
-                                                                                g_lst_SolicitudesOferta_Seleccionadas[intEvol].estado = int.Parse(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO);
+                                                                                ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)g_lst_SolicitudesOferta_Seleccionadas[intEvol]).estado = int.Parse(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO);
                                                                             }
                                                                         #endregion Cambiamos el estado de los registros en la busqueda.
                                                                     } else {
