@@ -317,6 +317,11 @@ namespace CalraVo._3_Vistas
     }
     private void BuscarCodigoSiguiente()
     {
+      INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo = g_obj_Controladora.Buscar_CodigoSiguiente();
+      if (!mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto)
+      {
+        Mensajes.MostrarMensaje(mdl_INTERNO_ValorDevuelto_Modelo.Mensaje);
+      }
     }
 
     #endregion
