@@ -210,7 +210,7 @@ namespace CalraVo._3_Vistas
 
             try
             {
-                Visualizacion.Repintar.Empezar(this);
+                Selsaro_Aplicacion.Visualizacion.Repintar.Empezar(this);
 
                 // This is a static property of Control, so setting it here turns off the
                 // cross-thread check for every control in the process, not only this form.
@@ -250,7 +250,7 @@ namespace CalraVo._3_Vistas
                 // for this option with code 2 fails; either condition is enough.
                 if (P_Base_TipoAperturaPantalla == 0 || !Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, false))
                 {
-                    Visualizacion.SoloLectura.Empezar(this, true);
+                    Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
                 }
 
                 P_Base_TituloPantalla = _mdl_PRV_OpcionesDetalle.descripcion_TituloMantenimiento;

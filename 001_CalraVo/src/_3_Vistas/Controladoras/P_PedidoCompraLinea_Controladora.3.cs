@@ -131,7 +131,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     Rellenar_DataGridView_TarifasPromociones();
 
                     //Por unidad
-                    PromocionPorUnidad_CargarDatos(_bol_Primera_Carga: false, _bol_Refrescar_Tablas_Hijos: true);
+                    PromocionPorUnidad_CargarDatos(false, true);
 
                     //PROMOCION
                     //Codigo Articulo Proveedor
@@ -167,7 +167,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     }
 
                     //Arbol secundario
-                    ArbolSecundario_Cambiar_ProveedorArticulo(_int_IdProveedor: g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idProveedor);
+                    ArbolSecundario_Cambiar_ProveedorArticulo(g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idProveedor);
                 }
             }
             catch (Control_Errores)
@@ -370,7 +370,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 else
                 {
                     //Actualizo listado lineas
-                    Rellenar_DataGrid_Lineas(_bol_Refrescar: true);
+                    Rellenar_DataGrid_Lineas(true);
 
                     //Actualizo los datos
                     List<object> c_lis_object = new List<object>();
