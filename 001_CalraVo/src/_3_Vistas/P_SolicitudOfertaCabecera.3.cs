@@ -114,7 +114,7 @@ namespace CalraVo._3_Vistas
                                                                                                   g_obj_Controladora.g_str_Estado,
                                                                                                   g_obj_Controladora.g_lst_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo != null ? g_obj_Controladora.g_lst_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo.Count : 0)
                             {
-                                P_Base_TipoAperturaPantalla = DEV.Enumerados.G_ENUM_APERTURA_PANTALLA.Alta,
+                                P_Base_TipoAperturaPantalla = (int)DEV.Enumerados.G_ENUM_APERTURA_PANTALLA.Alta,
                                 P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString(),
                                 P_Base_PantallaOrigen = this,
                                 P_Base_TituloPantalla_CaminoHormigas = string.Format("{0} -> {1}", obj_OpcionDetalle.descripcion_TituloMantenimiento.ToUpper(), "Alta")
@@ -221,7 +221,7 @@ namespace CalraVo._3_Vistas
 
                         // The line screen opens in Mantenimiento mode on the line chosen above,
                         // through P_Base_id.
-                        obj_pantalla.P_Base_TipoAperturaPantalla = DEV.Enumerados.G_ENUM_APERTURA_PANTALLA.Mantenimiento;
+                        obj_pantalla.P_Base_TipoAperturaPantalla = (int)DEV.Enumerados.G_ENUM_APERTURA_PANTALLA.Mantenimiento;
                         obj_pantalla.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
                         obj_pantalla.P_Base_PantallaOrigen = this;
                         obj_pantalla.P_Base_id = lng_id;

@@ -25,6 +25,8 @@ namespace Selsaro_Aplicacion.Modelos_Informes
         public INTERNO_Informes_Compras_Proveedor Proveedor { get; set; }
         public List<INTERNO_Informes_Ventas_PedidoLinea> Lineas { get; set; }
         public List<INTERNO_Informes_Ventas_PedidoResumen> Resumen { get; set; }
+        /// <summary>Logo de la esquina superior izquierda (configuración de informes del ejercicio).</summary>
+        public byte[] Logo_Superior_Izquierda { get; set; }
     }
 
     /// <summary>Datos de la empresa que encabezan el informe.</summary>

@@ -300,7 +300,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 //Comprobamos las fechas del ejercicio actual
                 g_obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE = Datos_Generales.ComprobarBloquear_EjercicioCierre(
-                            (object)g_frm_P_SolicitudOfertaCabecera,
+                            g_frm_P_SolicitudOfertaCabecera,
                             g_frm_P_SolicitudOfertaCabecera.P_Base_ValoresGenerales.EjercicioActivo,
                             g_frm_P_SolicitudOfertaCabecera.P_Base_ValoresGenerales.Ejercicios_Listado.ToList(),
                             g_frm_P_SolicitudOfertaCabecera.Selsaro_Label_SinColor_Advertencia_Ejercicio,
