@@ -1,5 +1,5 @@
 // Stand-in for the host's Selsaro_Formularios.P_Base: the check a screen runs before it is left (P_Base_Evento_AntesSalir);
-// the screen answers in P_Base_MensajeAdvertenciaError_SeguirEjecutandose whether it may close.
+// the screen answers in P_Base_MensajeAdvertenciaError_SeguirEjecutandose whether it may close; the parent screen's name a designer sets.
 using System;
 using System.Windows.Forms;
 
@@ -7,6 +7,9 @@ namespace Selsaro_Formularios
 {
     public partial class P_Base
     {
+        /// <summary>Nombre de la pantalla padre (lo fija el diseñador).</summary>
+        public string P_Base_PantallaPadre_Nombre { get; set; }
+
         public event EventHandler P_Base_Evento_AntesSalir;
 
         /// <summary>Lo pone la pantalla en P_Base_Evento_AntesSalir: false la mantiene abierta.</summary>
