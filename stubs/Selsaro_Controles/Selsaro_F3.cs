@@ -16,9 +16,9 @@ namespace Selsaro_Controles
         public string Selsaro_F3_Titulo { get { return F3_Titulo; } set { F3_Titulo = value; } }
         public DateTime? Selsaro_F3_FechaBorrado { get { return F3_FechaBorrado; } set { F3_FechaBorrado = value; } }
         public long? Selsaro_F3_IdEjercicio_Baja { get { return F3_IdEjercicio_Baja; } set { F3_IdEjercicio_Baja = value; } }
-        public string Selsaro_F3_DatosAuxiliares_1 { get { return F3_DatosAuxiliares_1; } set { F3_DatosAuxiliares_1 = value; } }
-        public string Selsaro_F3_DatosAuxiliares_2 { get { return F3_DatosAuxiliares_2; } set { F3_DatosAuxiliares_2 = value; } }
-        public string Selsaro_F3_DatosAuxiliares_3 { get { return F3_DatosAuxiliares_3; } set { F3_DatosAuxiliares_3 = value; } }
+        public object Selsaro_F3_DatosAuxiliares_1 { get { return F3_DatosAuxiliares_1; } set { F3_DatosAuxiliares_1 = value; } }
+        public object Selsaro_F3_DatosAuxiliares_2 { get { return F3_DatosAuxiliares_2; } set { F3_DatosAuxiliares_2 = value; } }
+        public object Selsaro_F3_DatosAuxiliares_3 { get { return F3_DatosAuxiliares_3; } set { F3_DatosAuxiliares_3 = value; } }
         public string Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos { get { return F3_Opcion; } set { F3_Opcion = value; } }
         public bool Selsaro_F3_PRINCIPAL_Obligatorio { get { return F3_Obligatorio; } set { F3_Obligatorio = value; } }
         public bool Selsaro_F3_PRINCIPAL_AutoCompletado_Mayor { get { return F3_AutoCompletado_Mayor; } set { F3_AutoCompletado_Mayor = value; } }
@@ -35,7 +35,7 @@ namespace Selsaro_Controles
         public bool Selsaro_F3_PRINCIPAL_PermitirAdd { get { return F3_PermitirAdd; } set { F3_PermitirAdd = value; } }
         public bool Selsaro_F3_Bloquear_F3_Descripcion { get { return F3_Bloquear_Descripcion; } set { F3_Bloquear_Descripcion = value; } }
         public TextBox Selsaro_F3_PRINCIPAL_TextBox_Codigo { get { return F3_TextBox_Codigo; } }
-        public TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return F3_TextBox_Descripcion; } }
+        public Selsaro_TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion { get { return F3_TextBox_Descripcion; } }
         public Selsaro_F3_TipoRelacion Selsaro_F3_RELACIONAL_TipoRelacion { get; set; }
         public List<Selsaro_F3> Selsaro_F3_RELACIONADOS_Objetos_Hijos { get; set; }
         public event EventHandler Selsaro_F3_Evento_TerminoBusqueda { add { F3_Evento_TerminoBusqueda += value; } remove { F3_Evento_TerminoBusqueda -= value; } }

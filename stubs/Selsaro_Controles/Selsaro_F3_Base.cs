@@ -18,7 +18,7 @@ namespace Selsaro_Controles
         private readonly Label g_lbl_Titulo = new Label();
         private readonly TextBox g_txt_Codigo = new TextBox();
         private readonly Button g_btn_Buscar = new Button();
-        private readonly TextBox g_txt_Descripcion = new TextBox();
+        private readonly Selsaro_TextBox g_txt_Descripcion = new Selsaro_TextBox();
         private Enumerados.G_ENUM_F3_CODIGO g_enm_Ancho_Codigo = Enumerados.G_ENUM_F3_CODIGO.Normal;
         private Enumerados.G_ENUM_F3_TITULO g_enm_Ancho_Titulo = Enumerados.G_ENUM_F3_TITULO.Normal;
 
@@ -46,9 +46,9 @@ namespace Selsaro_Controles
         public string F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
         public DateTime? F3_FechaBorrado { get; set; }
         public long? F3_IdEjercicio_Baja { get; set; }
-        public string F3_DatosAuxiliares_1 { get; set; }
-        public string F3_DatosAuxiliares_2 { get; set; }
-        public string F3_DatosAuxiliares_3 { get; set; }
+        public object F3_DatosAuxiliares_1 { get; set; }
+        public object F3_DatosAuxiliares_2 { get; set; }
+        public object F3_DatosAuxiliares_3 { get; set; }
         /// <summary>Opción (PRV_Opciones) cuyos datos busca el control.</summary>
         public string F3_Opcion { get; set; }
         public bool F3_Obligatorio { get; set; }
@@ -72,7 +72,7 @@ namespace Selsaro_Controles
         /// <summary>Filtros avanzados que se pasan al listado de selección.</summary>
         public Dictionary<string, object> F3_FiltrosAvanzados { get; set; }
         public TextBox F3_TextBox_Codigo { get { return g_txt_Codigo; } }
-        public TextBox F3_TextBox_Descripcion { get { return g_txt_Descripcion; } }
+        public Selsaro_TextBox F3_TextBox_Descripcion { get { return g_txt_Descripcion; } }
 
         public Enumerados.G_ENUM_F3_CODIGO F3_Ancho_Codigo { get { return g_enm_Ancho_Codigo; } set { g_enm_Ancho_Codigo = value; Colocar_Controles(); } }
         public Enumerados.G_ENUM_F3_TITULO F3_Ancho_Titulo { get { return g_enm_Ancho_Titulo; } set { g_enm_Ancho_Titulo = value; Colocar_Controles(); } }
@@ -172,9 +172,9 @@ namespace Selsaro_Controles
             F3_FechaBorrado = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()) as DateTime?;
             object obj_Ejercicio = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_IDEJERCICIO_BAJA());
             F3_IdEjercicio_Baja = obj_Ejercicio == null ? (long?)null : Convert.ToInt64(obj_Ejercicio);
-            F3_DatosAuxiliares_1 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_1()));
-            F3_DatosAuxiliares_2 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_2()));
-            F3_DatosAuxiliares_3 = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_3()));
+            F3_DatosAuxiliares_1 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_1());
+            F3_DatosAuxiliares_2 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_2());
+            F3_DatosAuxiliares_3 = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DATOSAUXILIARES_3());
             if (F3_Hijos() != null)
             {
                 foreach (Selsaro_F3_Base usc_Hijo in F3_Hijos())
