@@ -444,6 +444,8 @@ namespace CalraVo
 
         #endregion
 
+        // Comes in when P_FacturaCabecera_Auxiliar_2 builds (the invoice screens are still out of the project).
+#if CALRAVO_FORMULARIOS_PENDIENTES
         /// <summary>
         /// Opens the invoice screen embedded in the main panel for the given case file. The opening
         /// mode, record id and parent screen are set before loading so the form has them when it is
@@ -474,6 +476,7 @@ namespace CalraVo
                 return;
             }
         }
+#endif
 
     }
 }
