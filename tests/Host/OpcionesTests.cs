@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,7 +18,12 @@ namespace Tests.Host
     [Collection("BaseDatos")]
     public class OpcionesTests
     {
-        public OpcionesTests() { BaseDatosEsquema.Conectar(); }
+        // As the host at its start: connected, and signed in with a user, a company and a fiscal year (the listings read the user's bag).
+        public OpcionesTests()
+        {
+            BaseDatosEsquema.Conectar();
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+        }
 
         private static object Opciones(string _str_Opcion, string _str_Metodo, params object[] _arr_Argumentos)
         {
@@ -27,10 +33,10 @@ namespace Tests.Host
             return obj.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, _arr_Argumentos);
         }
 
-        // The listing window's rows (P_Listado.Cargar): OBTENER_LISTADO with the company, the fiscal year, no relations and the listing's filters.
+        // The listing window's rows (P_Listado.Cargar): OBTENER_LISTADO with the company, the fiscal year, no relations (an empty list: the data classes read it) and the listing's filters.
         private static object[] Listado(string _str_Opcion)
         {
-            return ((IEnumerable)Opciones(_str_Opcion, "OBTENER_LISTADO", _str_Opcion, 1L, 1L, null, null, null)).Cast<object>().ToArray();
+            return ((IEnumerable)Opciones(_str_Opcion, "OBTENER_LISTADO", _str_Opcion, 1L, 1L, new List<string>(), null, null)).Cast<object>().ToArray();
         }
 
         private static object Leer(object _obj, string _str_Campo) { return _obj.GetType().GetProperty(_str_Campo).GetValue(_obj, null); }
@@ -57,7 +63,7 @@ namespace Tests.Host
         }
 
         // C2: the purchase orders listing of CalraVo shows an order of a supplier.
-        [Fact(Skip = "CalraVo's Opciones is not in the build yet (001_CalraVo/CalraVo.csproj: Compile Remove src/Opciones*.cs)")]
+        [Fact]
         public void CalraVo_Listado_PedidosCompras()
         {
             long lng_idProveedor = Insertar_Proveedor("PP1");
