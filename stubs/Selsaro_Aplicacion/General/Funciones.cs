@@ -52,6 +52,9 @@ namespace Selsaro_Aplicacion.General
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.IN_AND:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Usar_AND_Final:
                     return str_Resultado + " AND ";
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.MULTPARAMETROSINTERNO:
+                    // Inside "( Table.field=value ... )": the other ids joined with OR; none, nothing.
+                    return str_Contenido.Length > 0 ? " OR " + str_Resultado : "";
                 default:
                     return str_Resultado;
             }
