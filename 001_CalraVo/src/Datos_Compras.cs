@@ -444,8 +444,6 @@ namespace CalraVo
 
         #endregion
 
-        // Comes in when P_FacturaCabecera_Auxiliar_2 builds (the invoice screens are still out of the project).
-#if CALRAVO_FORMULARIOS_PENDIENTES
         /// <summary>
         /// Opens the invoice screen embedded in the main panel for the given case file. The opening
         /// mode, record id and parent screen are set before loading so the form has them when it is
@@ -476,7 +474,6 @@ namespace CalraVo
                 return;
             }
         }
-#endif
 
     }
 }
