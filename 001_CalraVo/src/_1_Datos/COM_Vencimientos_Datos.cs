@@ -274,13 +274,15 @@ namespace CalraVo._1_Datos
             {
                 using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
                 {
-                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
-                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
-                    if (_bol_Cargar_Relaciones)
+                    COM_Vencimientos mdl = obj_Selsaro_Entities.Database.SqlQuery<COM_Vencimientos>(
+                        "SELECT * FROM COM_Vencimientos WHERE id = @id AND fechaBorrado IS NULL", new SqlParameter("@id", _lng_id)).FirstOrDefault();
+                    if (mdl != null && _bol_Cargar_Relaciones)
                     {
-                        qry = qry.Include(m => m.MAE_Tesorerias).Include(m => m.COM_Pagos);
+                        Cargar_Relaciones(obj_Selsaro_Entities, mdl);
+                        mdl.COM_Pagos = obj_Selsaro_Entities.Database.SqlQuery<COM_Pagos>(
+                            "SELECT * FROM COM_Pagos WHERE idVencimiento = @id", new SqlParameter("@id", mdl.id)).ToList();
                     }
-                    return qry.FirstOrDefault(m => m.id == _lng_id && m.fechaBorrado == null);
+                    return mdl;
                 }
             }
             catch (Exception ex)
@@ -327,6 +329,13 @@ namespace CalraVo._1_Datos
             }
         }
 
+        /// <summary>La tesorería del vencimiento.</summary>
+        private static void Cargar_Relaciones(Selsaro_Entities _obj_Selsaro_Entities, COM_Vencimientos _mdl_COM_Vencimientos)
+        {
+            _mdl_COM_Vencimientos.MAE_Tesorerias = _obj_Selsaro_Entities.Database.SqlQuery<MAE_Tesorerias>(
+                "SELECT * FROM MAE_Tesorerias WHERE id = @id", new SqlParameter("@id", (object)_mdl_COM_Vencimientos.idTesoreria ?? DBNull.Value)).FirstOrDefault();
+        }
+
         /// <summary>Vencimientos (no borrados) de los ids; _bol_Cargar_Relaciones carga también su tesorería.</summary>
         public List<COM_Vencimientos> Obtener_ModeloListado_Por_Ids(List<long> _lst_ids, bool _bol_Cargar_Relaciones)
         {
@@ -335,10 +344,10 @@ namespace CalraVo._1_Datos
             {
                 using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
                 {
-                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
-                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
-                    if (_bol_Cargar_Relaciones) qry = qry.Include(m => m.MAE_Tesorerias);
-                    return qry.Where(m => _lst_ids.Contains(m.id) && m.fechaBorrado == null).ToList();
+                    List<COM_Vencimientos> lst = obj_Selsaro_Entities.Database.SqlQuery<COM_Vencimientos>(
+                        "SELECT * FROM COM_Vencimientos WHERE id IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") AND fechaBorrado IS NULL").ToList();
+                    if (_bol_Cargar_Relaciones) lst.ForEach(m => Cargar_Relaciones(obj_Selsaro_Entities, m));
+                    return lst;
                 }
             }
             catch (Exception ex)
@@ -354,10 +363,11 @@ namespace CalraVo._1_Datos
             {
                 using (Selsaro_Entities obj_Selsaro_Entities = new Selsaro_Entities())
                 {
-                    obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
-                    IQueryable<COM_Vencimientos> qry = obj_Selsaro_Entities.COM_Vencimientos.AsNoTracking();
-                    if (_bol_Cargar_Relaciones) qry = qry.Include(m => m.MAE_Tesorerias);
-                    return qry.Where(m => m.idFacturaCabecera == _lng_idFacturaCabecera && m.fechaBorrado == null).OrderBy(m => m.fechaVencimiento).ToList();
+                    List<COM_Vencimientos> lst = obj_Selsaro_Entities.Database.SqlQuery<COM_Vencimientos>(
+                        "SELECT * FROM COM_Vencimientos WHERE idFacturaCabecera = @idFacturaCabecera AND fechaBorrado IS NULL ORDER BY fechaVencimiento",
+                        new SqlParameter("@idFacturaCabecera", _lng_idFacturaCabecera)).ToList();
+                    if (_bol_Cargar_Relaciones) lst.ForEach(m => Cargar_Relaciones(obj_Selsaro_Entities, m));
+                    return lst;
                 }
             }
             catch (Exception ex)
