@@ -97,7 +97,10 @@ namespace Tests.CalraVo
         [Fact]
         public void Datos_Compras_PorReflexion_Volcado_Pago()
         {
-            long lng_idVencimiento = Insertar_Vencimiento(9104);
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9104', 'Proveedor del pago', 1, 1, 1, 1)");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES (1, 1, " + lng_idProveedor + ", 1, 1, 1, '2026-02-01', '2026-02-01', 42, 42)");
+            long lng_idVencimiento = Insertar_Vencimiento(lng_idFactura);
             long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (3, " + lng_idVencimiento + ", '2026-02-15', 42, 'A')");
             Type typ = typeof(COM_Vencimientos_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_COMPRAS + "." + Variables.G_STR_LIBRERIA_DATOSCOMPRAS, true);
             MethodInfo met = typ.GetMethod(Variables.G_STR_LIBRERIA_DATOSCOMPRAS_PROCEDIMIENTO_COMPAGOS_OBTENER_VOLCADO, BindingFlags.NonPublic | BindingFlags.Instance);
@@ -106,6 +109,7 @@ namespace Tests.CalraVo
             Assert.NotNull(mdl);
             Assert.Equal(lng_idVencimiento, mdl.idVencimiento);
             Assert.Equal(42m, mdl.importe);
+            Assert.Equal("Proveedor del pago", mdl.Proveedor.razonSocial);
         }
     }
 }

@@ -281,6 +281,16 @@ namespace CalraVo._1_Datos
                         Cargar_Relaciones(obj_Selsaro_Entities, mdl);
                         mdl.COM_Pagos = obj_Selsaro_Entities.Database.SqlQuery<COM_Pagos>(
                             "SELECT * FROM COM_Pagos WHERE idVencimiento = @id", new SqlParameter("@id", mdl.id)).ToList();
+                        // La factura del vencimiento, con su proveedor y su delegación (los lee el volcado de los pagos).
+                        mdl.COM_FacturasCabecera = obj_Selsaro_Entities.Database.SqlQuery<COM_FacturasCabecera>(
+                            "SELECT * FROM COM_FacturasCabecera WHERE id = @id", new SqlParameter("@id", mdl.idFacturaCabecera)).FirstOrDefault();
+                        if (mdl.COM_FacturasCabecera != null)
+                        {
+                            mdl.COM_FacturasCabecera.MAE_Proveedores = obj_Selsaro_Entities.Database.SqlQuery<MAE_Proveedores>(
+                                "SELECT * FROM MAE_Proveedores WHERE id = @id", new SqlParameter("@id", mdl.COM_FacturasCabecera.idProveedor)).FirstOrDefault();
+                            mdl.COM_FacturasCabecera.GEN_Delegaciones = obj_Selsaro_Entities.Database.SqlQuery<GEN_Delegaciones>(
+                                "SELECT * FROM GEN_Delegaciones WHERE id = @id", new SqlParameter("@id", mdl.COM_FacturasCabecera.idDelegacion)).FirstOrDefault();
+                        }
                     }
                     return mdl;
                 }
