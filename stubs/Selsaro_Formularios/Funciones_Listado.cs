@@ -144,7 +144,7 @@ namespace Selsaro_Aplicacion.General
             g_txt_Filtro = new TextBox { Width = 220 };
             g_txt_Filtro.TextChanged += (s, e) => { g_int_Pagina = 0; Aplicar(); };
             g_lbl_Pagina = new Label { AutoSize = true, Padding = new Padding(0, 6, 0, 0) };
-            g_pnl_Botones = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34, WrapContents = false, AutoScroll = true };
+            g_pnl_Botones = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 66, WrapContents = true };
             g_pnl_Botones.Controls.Add(new Label { Text = "Buscar:", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
             g_pnl_Botones.Controls.Add(g_txt_Filtro);
             if (g_bol_Seleccionable) Boton("Seleccionar", Seleccionar);
