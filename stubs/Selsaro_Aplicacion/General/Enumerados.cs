@@ -28,8 +28,8 @@ namespace Selsaro_Aplicacion.General
         }
         public enum G_ENUM_CBO_COLUMNA_ORDEN
         {
-            DESCENDENTE,
-            ASCENDENTE
+            ASCENDENTE,
+            DESCENDENTE
         }
         public enum G_ENUM_CTU_CARTERA_COMPRAS_TIPODOCUMENTOFILTRO
         {
@@ -385,8 +385,8 @@ namespace Selsaro_Aplicacion.General
         }
         public enum G_ENUM_TIPOORDENLISTADO
         {
-            ASCENDENTE,
-            DESCENDENTE
+            DESCENDENTE,
+            ASCENDENTE
         }
         public enum G_ENUM_TIPOPERMISO
         {

@@ -11,19 +11,19 @@ namespace Selsaro_Aplicacion.General
 {
     public static partial class Funciones
     {
-        /// <summary>El botón de orden de un listado muestra el orden (Enumerados.G_ENUM_CBO_COLUMNA_ORDEN) y lo guarda en su Tag.</summary>
+        /// <summary>El botón de orden de un listado cambia de sentido: _int_Orden es el sentido que tenía (su Tag,
+        /// "1" descendente, "0" ascendente); guarda en el Tag el contrario y lo muestra.</summary>
         public static void Cambiar_Imagen_Boton_Orden(int _int_Orden, Control _btn_Orden)
         {
             if (_btn_Orden == null) return;
-            bool bol_Ascendente = _int_Orden == (int)Enumerados.G_ENUM_CBO_COLUMNA_ORDEN.ASCENDENTE;
-            _btn_Orden.Tag = _int_Orden;
-            _btn_Orden.Text = bol_Ascendente ? "▲" : "▼";
+            _btn_Orden.Tag = (1 - _int_Orden).ToString();
+            Poner_Imagen_Boton_Orden_Inicial(_btn_Orden);
         }
 
-        /// <summary>El botón de orden empieza en orden ascendente.</summary>
+        /// <summary>El botón de orden muestra el sentido que guarda su Tag (sin Tag, ascendente).</summary>
         public static void Poner_Imagen_Boton_Orden_Inicial(Control _btn_Orden)
         {
-            Cambiar_Imagen_Boton_Orden((int)Enumerados.G_ENUM_CBO_COLUMNA_ORDEN.ASCENDENTE, _btn_Orden);
+            _btn_Orden.Text = "1".Equals(Convert.ToString(_btn_Orden.Tag)) ? "▼" : "▲";
         }
 
         /// <summary>Pone el foco en el control _obj_Objeto de la pantalla _frm_Tabulador, mostrando antes las pestañas que lo contienen.</summary>
