@@ -202,7 +202,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     if (g_lst_idsEntradasMercancias != null && g_lst_idsEntradasMercancias.Count > 0)
                     {
                         //Asignarlo al Model
-                        List<object> lst_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo = g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener_RegistroListado(((P_Base)g_frm_P_FacturaCabecera_Auxiliar).P_Base_ValoresGenerales.lng_idEmpresa, ((P_Base)g_frm_P_FacturaCabecera_Auxiliar).P_Base_ValoresGenerales.EjercicioActivo.id, g_lst_ColumnasAMostrar_COM_EntradasMercanciaCabecera, null, null, -1, g_lst_idsEntradasMercancias);
+                        List<object> lst_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo = (List<object>)g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener_RegistroListado(((P_Base)g_frm_P_FacturaCabecera_Auxiliar).P_Base_ValoresGenerales.lng_idEmpresa, ((P_Base)g_frm_P_FacturaCabecera_Auxiliar).P_Base_ValoresGenerales.EjercicioActivo.id, g_lst_ColumnasAMostrar_COM_EntradasMercanciaCabecera, null, null, -1, g_lst_idsEntradasMercancias);
 
                         // A null result leaves the earlier list in place instead of clearing it.
                         if (lst_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo != null)

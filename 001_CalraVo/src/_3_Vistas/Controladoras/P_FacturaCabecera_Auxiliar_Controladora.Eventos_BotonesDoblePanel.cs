@@ -76,7 +76,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // that exact type.
                 Int64 lint_idEntradaMercancia = (Int64)e.Argument;
 
-                List<Object> llst_COM_EntradasMercanciaCabecera = this.g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener_RegistroListado(this.g_frm_P_FacturaCabecera_Auxiliar.P_Base_ValoresGenerales.lng_idEmpresa,
+                List<Object> llst_COM_EntradasMercanciaCabecera = (List<Object>)this.g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener_RegistroListado(this.g_frm_P_FacturaCabecera_Auxiliar.P_Base_ValoresGenerales.lng_idEmpresa,
                                                                                                                                     this.g_frm_P_FacturaCabecera_Auxiliar.P_Base_ValoresGenerales.EjercicioActivo.id,
                                                                                                                                     this.g_lst_ColumnasAMostrar_COM_EntradasMercanciaCabecera,
                                                                                                                                     null,
