@@ -26,9 +26,9 @@ namespace CalraVo._3_Vistas
         /// </summary>
         public Boolean g_bol_Modificando_ProveedoresASeleccionar_COPIAR = false;
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR;
-        private Timer g_timer_PROVEEDORESASELECCIONAR_Filtrar_COPIAR;
+        private Timer g_timer_PROVEEDORESASELECCIONAR_Filtrar_COPIAR = new Timer();
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR;
-        private Timer g_timer_PROVEEDORESSELECCIONADOS_Filtrar_COPIAR;
+        private Timer g_timer_PROVEEDORESSELECCIONADOS_Filtrar_COPIAR = new Timer();
 
         /// <summary>
         /// These internal tab pages are separate from the designer's tbp_ fields. Nothing shown
@@ -334,6 +334,9 @@ namespace CalraVo._3_Vistas
             get { return ex_txt_P_SolicitudOfertaCabecera_Procesos_Rechazar_Resumen; }
         }
 
+        // Constructor de la versión anterior de la pantalla (la del Load de abajo); el que se compila es el de
+        // P_SolicitudOfertaCabecera_Procesos.2.cs, y los temporizadores se crean en su declaración.
+#if false
         public P_SolicitudOfertaCabecera_Procesos()
         {
             InitializeComponent();
@@ -371,6 +374,7 @@ namespace CalraVo._3_Vistas
             // own handler.
             ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.MouseWheel += ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado_MouseWheel;
         }
+#endif
 
         // Declarado también en P_SolicitudOfertaCabecera_Procesos.2.cs, que es la copia que se compila.
 #if false
@@ -409,6 +413,9 @@ namespace CalraVo._3_Vistas
         }
 #endif
 
+        // De la versión anterior de la pantalla: usa su modelo de pantallas secundarias (g_mdl_INTERNO_Formulario_Modelo),
+        // que P_Base_Mantenimientos no tiene, y nada lo conecta.
+#if false
         private void P_SolicitudOfertaCabecera_Procesos_Activated(object sender, EventArgs e)
         {
             //Al activar la pantalla, si es que el proceso de la pantalla si ha sido terminado exitosamente
@@ -422,13 +429,14 @@ namespace CalraVo._3_Vistas
                 this.P_Close(DialogResult.OK);
             }
         }
+#endif
 
         private void P_SolicitudOfertaCabecera_Procesos_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape closes the screen straight away and skips the Ctrl+Enter shortcuts below.
             if (e.KeyCode == Keys.Escape)
             {
-                this.P_Close();
+                this.Salir_P_Base();
                 return;
             }
 

@@ -155,19 +155,19 @@ namespace CalraVo._3_Vistas.Controladoras
                             // call, or loading twice shows duplicated tax totals.
                             g_lst_INTERNO_ImportesImpuestos_Modelo.Add(
                                 new INTERNO_ImportesImpuestos_Modelo(
-                                    _fkImpuestoTipo: item.idImpuestoTipo,
-                                    _nombreImpuestoTipo: item.GEN_ImpuestosTipos != null ? item.GEN_ImpuestosTipos.descripcion : "",
-                                    _fkImpuestoLinea: item.idImpuestoLinea,
-                                    _bruto: item.bruto,
-                                    _descuentoProntoPago: item.descuentoProntoPago_Valor,
-                                    _descuentoFinalFactura: item.descuentoFinalFactura_Valor,
-                                    _baseImponible: item.baseImponible,
-                                    _impuestoPorcentaje: item.impuesto_Porcentaje,
-                                    _impuestoValor: item.impuesto_Valor,
-                                    _recargoPorcentaje: item.recargo_Porcentaje,
-                                    _recargoValor: item.recargo_Valor,
-                                    _total: item.total,
-                                    _solo_Lectura: false));
+                                    item.idImpuestoTipo,
+                                    item.GEN_ImpuestosTipos != null ? item.GEN_ImpuestosTipos.descripcion : "",
+                                    item.idImpuestoLinea,
+                                    item.bruto,
+                                    item.descuentoProntoPago_Valor,
+                                    item.descuentoFinalFactura_Valor,
+                                    item.baseImponible,
+                                    item.impuesto_Porcentaje,
+                                    item.impuesto_Valor,
+                                    item.recargo_Porcentaje,
+                                    item.recargo_Valor,
+                                    item.total,
+                                    false));
                         }
                     }
 
