@@ -111,5 +111,52 @@ namespace Tests.CalraVo
             Assert.Equal(42m, mdl.importe);
             Assert.Equal("Proveedor del pago", mdl.Proveedor.razonSocial);
         }
+        // C3: a goods receipt saved as its screens save it (header, line, the line's lot) is read back by its header
+        // with the line and the line's traceability attached (the receipt screen's lines and traceability grids).
+        [Fact]
+        public void EntradasMercancia_Cabecera_Linea_Trazabilidad()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9201', 'Articulo con lote', 1, 1, '2026-01-01')");
+            long lng_idLote = Insertar("INSERT INTO MAE_Articulos_Trazabilidad (idArticulo, lote) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 'L-9201')");
+            INTERNO_ValorDevuelto_Modelo mdl_Cabecera = new COM_EntradasMercanciaCabecera_Datos().Grabar(new COM_EntradasMercanciaCabecera() { id = -1, numeroDocumento = 9201, descripcion = "Entrada 9201", idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 5, 4), fechaAlbaran = new DateTime(2026, 5, 3), estado = "A", idProveedor = 1, idMoneda = 1, idImpuestoCabecera = 1 });
+            Assert.True(mdl_Cabecera.TodoCorrecto, mdl_Cabecera.Mensaje);
+            long lng_idCabecera = Convert.ToInt64(mdl_Cabecera.Id);
+            INTERNO_ValorDevuelto_Modelo mdl_Linea = new COM_EntradasMercanciaLineas_Datos().Grabar(new COM_EntradasMercanciaLineas() { id = -1, idEntradaMercanciaCabecera = lng_idCabecera, idTipoCompraVenta = 1, idArticulo = lng_idArticulo, numeroLinea = 1, idAlmacen = 1, cantidad = 12m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 2.5m, importe = 30m, embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 2.5m });
+            Assert.True(mdl_Linea.TodoCorrecto, mdl_Linea.Mensaje);
+            long lng_idLinea = Convert.ToInt64(mdl_Linea.Id);
+            INTERNO_ValorDevuelto_Modelo mdl_Traza = new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Grabar(new COM_EntradasMercanciaLineas_Trazabilidad() { id = -1, idArticulo_Trazabilidad = lng_idLote, idEntradaMercanciaLinea = lng_idLinea, cantidad = 12m });
+            Assert.True(mdl_Traza.TodoCorrecto, mdl_Traza.Mensaje);
+
+            INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_Leida = Assert.Single(new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_idCabecera));
+            Assert.Equal(lng_idLinea, mdl_Leida.id);
+            Assert.Equal(12m, mdl_Leida.cantidad);
+            Assert.Equal(30m, mdl_Leida.importe);
+            INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(mdl_Leida.EntradasMercanciaLineas_Trazabilidad_AUX);
+            Assert.Equal(12m, mdl_Lote.cantidad);
+            Assert.Equal("L-9201", mdl_Lote.Articulos_Trazabilidad_Modelo.lote);
+        }
+
+        // C4: an invoice saved as its screen saves it (header, tax summary) and tied to a goods receipt, with a due date:
+        // the receipt shows its invoice, the invoice's receipts' totals (its posting reads them), its tax lines and due dates.
+        [Fact]
+        public void Facturas_DesdeEntradaMercancia_Impuestos_Vencimientos()
+        {
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, total_bruto, total_baseImponible, total) " +
+                "OUTPUT INSERTED.id VALUES (9202, 1, 1, '2026-05-04', 1, 1, 1, 100, 100, 121)");
+            INTERNO_ValorDevuelto_Modelo mdl_Factura = new COM_FacturasCabecera_Datos().Grabar(new COM_FacturasCabecera() { id = -1, numeroFactura = "FC-9202", idEmpresa = 1, idDelegacion = 1, idProveedor = 1, idFormaPago = 1, idImpuestoCabecera = 1, idEmpleado = 1,
+                fecha = new DateTime(2026, 5, 10), fechaIntroduccion = new DateTime(2026, 5, 10), estado = "A", descripcion = "Factura 9202", total_sinRetencion = 121m, total = 121m, total_bruto = 100m, total_baseImponible = 100m, total_impuesto = 21m });
+            Assert.True(mdl_Factura.TodoCorrecto, mdl_Factura.Mensaje);
+            long lng_idFactura = Convert.ToInt64(mdl_Factura.Id);
+            new COM_FacturasCabecera_EntradasMercanciaCabecera_Datos().Insertar(new COM_FacturasCabecera_EntradasMercanciaCabecera() { idFacturaCabecera = lng_idFactura, idEntradaMercanciaCabecera = lng_idEntrada });
+            Assert.True(new COM_FacturasCabecera_Resumen_Datos().Insertar(new List<COM_FacturasCabecera_Resumen>() { new COM_FacturasCabecera_Resumen() { idImpuestoTipo = 1, idImpuestoLinea = 1, bruto = 100m, baseImponible = 100m, impuesto_Porcentaje = 21m, impuesto_Valor = 21m, total_sinRetencion = 121m, total = 121m } }, lng_idFactura).TodoCorrecto);
+            Assert.True(new COM_Vencimientos_Datos().Grabar(new COM_Vencimientos() { codigo = 1, idFacturaCabecera = lng_idFactura, importe = 121m, fechaVencimiento = new DateTime(2026, 6, 10), estado = "A" }).TodoCorrecto);
+
+            Assert.Equal("FC-9202", new COM_FacturasCabecera_EntradasMercanciaCabecera_Datos().Obtener_EntradaMercanciaAsociada(lng_idEntrada));
+            Assert.Equal(121m, new COM_EntradasMercanciaCabecera_Datos().Obtener_Totales_Volcado_Por_IdFacturaCabeceraCompra(lng_idFactura).Total);
+            COM_FacturasCabecera_Resumen mdl_Impuesto = Assert.Single(new COM_FacturasCabecera_Resumen_Datos().Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false));
+            Assert.Equal(21m, mdl_Impuesto.impuesto_Valor);
+            Assert.Equal(121m, new COM_FacturasCabecera_Datos().Obtener_Modelo_Por_Id(lng_idFactura, false, false, false).total);
+            Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
+        }
     }
 }
