@@ -22,6 +22,11 @@ namespace Tests.AlleMex
             return _obj.GetType().GetProperty(_str_Nombre).GetValue(_obj, null);
         }
 
+        private static long Insertar(string _str_SQL)
+        {
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) return ctx.Database.SqlQuery<long>(_str_SQL).First();
+        }
+
         // A1 (auxiliary ledger accounts), A3 (concepts), A4 (reasons for retirement): a record saved through the
         // option's data class is listed, and is gone once deleted. The data classes are internal to AlleMex: the
         // host reaches them, as here, through ABS_Datos.
@@ -124,6 +129,65 @@ namespace Tests.AlleMex
             Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo mdl = lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Single(m => m.concepto == "Ingreso de prueba");
             Assert.Equal(250m, mdl.importeDebe);
             Assert.Equal("57200001", mdl.cuentaCodigo);
+        }
+        // A6: a purchase payment closed, posted, unposted and reopened as CalraVo's payment processes do it, through
+        // AlleMex.Datos_Contabilidad by reflection: closing writes the template's posting lines (supplier debit, bank
+        // credit), posting makes the journal entry, unposting removes it, reopening removes the posting; the payment's
+        // state follows (C, V, C, A).
+        [Fact]
+        public void Volcado_PagoCompra_Cerrar_Volcar_Desvolcar_Abrir()
+        {
+            // The fiscal year's control row with an ordinary accounting type (the posting code branches only on 6 to 9).
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE GEN_Control SET tipoContabilidad = '1' WHERE tipoContabilidad IS NULL");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            INTERNO_ValoresGenerales_Modelo mdl_Sesion = (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
+            long lng_idEmpresa = mdl_Sesion.lng_idEmpresa, lng_idFichero = Variables.G_PREDEFINIDOFICHEROS_PAGOS.Id;
+            DateTime dtt_Fecha = new DateTime(DateTime.Today.Year, 2, 15);
+            long lng_idCuentaProveedor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40000906', 'Proveedor volcado', " + lng_idEmpresa + ")");
+            long lng_idCuentaBanco = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200906', 'Banco volcado', " + lng_idEmpresa + ")");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, idMayor_Tesoreria) OUTPUT INSERTED.id VALUES ('T906', 'Banco volcado', " + lng_idEmpresa + ", 0, " + lng_idCuentaBanco + ")");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda, idMayor_CuentaContable) OUTPUT INSERTED.id VALUES ('P906', 'Proveedor volcado', " + lng_idEmpresa + ", 1, 1, 1, " + lng_idCuentaProveedor + ")");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('FC-906', " + lng_idEmpresa + ", " + mdl_Sesion.Delegacion.id + ", " + lng_idProveedor + ", 1, 1, 1, '" + dtt_Fecha.ToString("yyyy-MM-dd") + "', '" + dtt_Fecha.ToString("yyyy-MM-dd") + "', 'C', 250, 250)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 250, '" + dtt_Fecha.ToString("yyyy-MM-dd") + "', 'C')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado, idTesoreria) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '" + dtt_Fecha.ToString("yyyy-MM-dd") + "', 250, 'A', " + lng_idTesoreria + ")");
+            // La plantilla del pago: fecha del pago (vector 3), importe (30), cuenta del proveedor (1) al debe y de la tesorería (32) al haber.
+            long lng_idFecha = Insertar("INSERT INTO CTA_PredefinidosFechas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('F906', 'Fecha pago', '3', " + lng_idFichero + ")");
+            long lng_idPlantilla = Insertar("INSERT INTO CTA_PredefinidosCabeceras (codigo, descripcion, idPredefinidoFichero, idPredefinidoFechas, activarHistorico) OUTPUT INSERTED.id VALUES ('P906', 'Pago proveedor', " + lng_idFichero + ", " + lng_idFecha + ", 0)");
+            long lng_idImporte = Insertar("INSERT INTO CTA_PredefinidosImportes (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('I906', 'Importe', '30', " + lng_idFichero + ")");
+            foreach (string str_Linea in new[] { "1, 'D', '1'", "2, 'H', '32'" })
+            {
+                string[] arr = str_Linea.Split(',');
+                long lng_idCuenta = Insertar("INSERT INTO CTA_PredefinidosCuentas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('C906" + arr[0] + "', 'Cuenta', " + arr[2] + ", " + lng_idFichero + ")");
+                Insertar("INSERT INTO CTA_PredefinidosLineas (idPredefinidoCabecera, idPredefinidoImporte, idPredefinidoCuenta, debeHaber, linea, conceptoFijo, signoPositivo, repetir, acumulado) OUTPUT INSERTED.id VALUES (" +
+                    lng_idPlantilla + ", " + lng_idImporte + ", " + lng_idCuenta + "," + arr[1] + ", " + arr[0] + ", 'Pago', '0', 0, 0)");
+            }
+            object obj_Datos = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD, true));
+            Func<string, object[], INTERNO_ValorDevuelto_Modelo> Accion = (str_Procedimiento, arr_Argumentos) => (INTERNO_ValorDevuelto_Modelo)obj_Datos.GetType()
+                .GetMethod(str_Procedimiento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(obj_Datos, arr_Argumentos);
+            Func<string> Estado = () => { using (Selsaro_Entities ctx = new Selsaro_Entities()) return ctx.Database.SqlQuery<string>("SELECT estado FROM COM_Pagos WHERE id = " + lng_idPago).First(); };
+            Func<string, decimal> Diario = (str_DebeHaber) => { using (Selsaro_Entities ctx = new Selsaro_Entities()) return ctx.Database.SqlQuery<decimal>("SELECT COALESCE(SUM(l.importe), 0) FROM CTA_DiarioLinea l INNER JOIN CTA_DiarioCabecera c ON c.id = l.idDiarioCabecera " +
+                "WHERE c.fechaBorrado IS NULL AND l.fechaBorrado IS NULL AND l.idMayor = " + (str_DebeHaber == "D" ? lng_idCuentaProveedor : lng_idCuentaBanco) + " AND l.debeHaber = '" + str_DebeHaber + "'").First(); };
+
+            INTERNO_ValorDevuelto_Modelo mdl_Cerrar = Accion(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_CERRAR, new object[] { new List<long>() { lng_idPlantilla }, lng_idPago, Variables.G_STR_OPCION_COM_PAGO, null });
+            Assert.True(mdl_Cerrar.TodoCorrecto, mdl_Cerrar.Mensaje);
+            long lng_idVolcado = Assert.Single(mdl_Cerrar.Listado_Id);
+            Assert.Equal("C", Estado());
+            INTERNO_ValorDevuelto_Modelo mdl_Volcar = Accion(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_VOLCAR, new object[] { lng_idVolcado, lng_idEmpresa, mdl_Sesion.EjercicioActivo.id, dtt_Fecha, mdl_Sesion.Ejercicios_Listado, lng_idFichero, false, null, lng_idPago, Variables.G_STR_OPCION_COM_PAGO, null });
+            Assert.True(mdl_Volcar.TodoCorrecto, mdl_Volcar.Mensaje);
+            Assert.Equal("V", Estado());
+            Assert.Equal(250m, Diario("D"));
+            Assert.Equal(250m, Diario("H"));
+            INTERNO_ValorDevuelto_Modelo mdl_Desvolcar = Accion(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_DESVOLCAR, new object[] { lng_idVolcado, dtt_Fecha, mdl_Sesion.Ejercicios_Listado, lng_idFichero, null, lng_idPago, Variables.G_STR_OPCION_COM_PAGO, null });
+            Assert.True(mdl_Desvolcar.TodoCorrecto, mdl_Desvolcar.Mensaje);
+            Assert.Equal("C", Estado());
+            Assert.Equal(0m, Diario("D"));
+            INTERNO_ValorDevuelto_Modelo mdl_Abrir = Accion(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_ABRIR, new object[] { lng_idPago, null, lng_idVolcado, Variables.G_STR_OPCION_COM_PAGO, null, lng_idFichero });
+            Assert.True(mdl_Abrir.TodoCorrecto, mdl_Abrir.Mensaje);
+            Assert.Equal("A", Estado());
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_VolcadoCabecera WHERE fechaBorrado IS NULL AND id = " + lng_idVolcado).ToList());
         }
     }
 }

@@ -158,5 +158,28 @@ namespace Tests.CalraVo
             Assert.Equal(121m, new COM_FacturasCabecera_Datos().Obtener_Modelo_Por_Id(lng_idFactura, false, false, false).total);
             Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
         }
+
+        // C9: the supplier's purchases portfolio (P_Cartera_Compras; its panel reads CalraVo.Datos_Compras by reflection):
+        // the invoice row carries its due dates, payments and returns and its balance (total - payments + returns).
+        [Fact]
+        public void CarteraCompras_Proveedor_Saldo()
+        {
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9203', 'Proveedor cartera', 1, 1, 1, 1)");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('FC-9203', 1, " + Insertar("INSERT INTO GEN_Delegaciones (codigo, descripcion, idEmpresa, rectificativa) OUTPUT INSERTED.id VALUES ('D93', 'Delegacion cartera', 1, 0)") + ", " + lng_idProveedor + ", 1, 1, 1, '2026-03-01', '2026-03-01', 'A', 1000, 1000)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 1000, '2026-04-01', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-04-01', 600, 'A')");
+            Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-04-05', 100, 'A')");
+
+            Type typ = typeof(COM_Vencimientos_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_COMPRAS + "." + Variables.G_STR_LIBRERIA_DATOSCOMPRAS, true);
+            List<INTERNO_CTU_Cartera_Compras_Modelo> lst = (List<INTERNO_CTU_Cartera_Compras_Modelo>)typ.GetMethod(Selsaro_Controles.ControlesAuxiliares.CTU_Cartera_Compras.PROCEDIMIENTO_POR_PROVEEDOR, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Activator.CreateInstance(typ), new object[] { lng_idProveedor, 1L });
+            INTERNO_CTU_Cartera_Compras_Modelo mdl_Factura = lst.Single(m => m.Documento_Tipo == Variables.G_MDL_TIPODOCUMENTOS_COMPRA_FACTURA.Codigo);
+            Assert.Equal("FC-9203", mdl_Factura.Factura_Numero);
+            Assert.Equal(1000m, mdl_Factura.Vencimiento_Importe);
+            Assert.Equal(600m, mdl_Factura.Pago_Importe);
+            Assert.Equal(500m, mdl_Factura.Saldo);
+            Assert.Equal(4, lst.Count);
+        }
     }
 }
