@@ -16,6 +16,8 @@ sealed class Traductor
     /// <summary>@@ROWCOUNT and friends.</summary>
     readonly Func<string, string> global;
     bool quitarInsertedDeleted;
+    /// <summary>Bare NULLs of a UNION's first branch, written with the type of another branch (see <see cref="Union"/>).</summary>
+    readonly Dictionary<TSqlFragment, string> nulosTipados = new();
 
     public Traductor(Func<string, string> variable, Func<string, string> global)
     {
@@ -134,9 +136,11 @@ sealed class Traductor
     /// <summary>PostgreSQL text of a fragment.</summary>
     public string T(TSqlFragment f)
     {
+        if (f != null && nulosTipados.TryGetValue(f, out var tipado)) return tipado;
         switch (f)
         {
             case null: return "";
+            case BinaryQueryExpression b: return Union(b);
             case Identifier i: return Ident(i.Value);
             case StringLiteral s: return "'" + s.Value.Replace("'", "''") + "'";
             case NullLiteral: return "NULL";
@@ -266,6 +270,48 @@ sealed class Traductor
         string s = Generico(q, sust);
         // SELECT DISTINCT with TOP: the TOP token sits after DISTINCT, both handled above.
         return limite != null ? s + " LIMIT " + limite : s;
+    }
+
+    /// <summary>
+    /// SQL Server types a column that is a bare NULL in some branches of a UNION by the other branches; PostgreSQL
+    /// resolves the branches pairwise from the left, so NULL, NULL, then a number fails (text against bigint).
+    /// Each bare NULL of the first branch is written as a NULL of the type of the first branch that has an expression
+    /// there: that expression in a subquery over that branch's FROM that returns no row.
+    /// </summary>
+    string Union(BinaryQueryExpression b)
+    {
+        var ramas = new List<QuerySpecification>();
+        void Hojas(QueryExpression q)
+        {
+            switch (q)
+            {
+                case BinaryQueryExpression x: Hojas(x.FirstQueryExpression); Hojas(x.SecondQueryExpression); break;
+                case QueryParenthesisExpression p: Hojas(p.QueryExpression); break;
+                case QuerySpecification s: ramas.Add(s); break;
+            }
+        }
+        Hojas(b);
+        static ScalarExpression Expresion(SelectElement e)
+        {
+            var x = (e as SelectScalarExpression)?.Expression;
+            while (x is ParenthesisExpression p) x = p.Expression;
+            return x;
+        }
+        if (ramas.Count > 1 && ramas.All(r => r.SelectElements.All(e => e is SelectScalarExpression)))
+        {
+            var primera = ramas[0];
+            for (int k = 0; k < primera.SelectElements.Count; k++)
+            {
+                if (Expresion(primera.SelectElements[k]) is not NullLiteral) continue;
+                var otra = ramas.Skip(1).FirstOrDefault(r => k < r.SelectElements.Count && Expresion(r.SelectElements[k]) is not NullLiteral);
+                if (otra == null) continue;
+                var nulo = ((SelectScalarExpression)primera.SelectElements[k]).Expression;
+                if (nulosTipados.ContainsKey(nulo)) continue;
+                nulosTipados[nulo] = "(SELECT " + T(Expresion(otra.SelectElements[k])) + (otra.FromClause != null ? " " + T(otra.FromClause) : "")
+                                     + " WHERE false" + (otra.GroupByClause != null ? " " + T(otra.GroupByClause) : "") + ")";
+            }
+        }
+        return Generico(b);
     }
 
     string Funcion(FunctionCall fc)
