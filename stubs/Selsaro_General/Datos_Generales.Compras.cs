@@ -224,21 +224,25 @@ namespace Selsaro_General
             return lst.Count == 0 ? "" : " AND " + string.Join(" AND ", lst);
         }
 
-        /// <summary>Siguiente código numérico de la tabla (el mayor numérico + 1) entre las filas de los filtros; si no cabe en _int_Longitud, "".</summary>
+        /// <summary>
+        /// Siguiente código numérico de la tabla (el mayor numérico + 1) entre las filas de los filtros; si no cabe en _int_Longitud, "".
+        /// El campo puede ser un número (bigint) o un texto: se lee como texto y sólo cuentan los que son todo cifras.
+        /// </summary>
         public static string Buscar_CodigoSiguiente_Numerico(string _str_Tabla, string _str_Campo, string _str_CampoFiltro1, object _obj_ValorFiltro1, string _str_CampoFiltro2, object _obj_ValorFiltro2,
             bool _bol_EmpresasCompartidas, int _int_Longitud, string _str_CampoFecha = null, DateTime? _dtt_Desde = null, DateTime? _dtt_Hasta = null)
         {
             List<SqlParameter> lst_Parametros = new List<SqlParameter>();
             string str_Where = Filtros_Where(_str_Tabla, lst_Parametros, _bol_EmpresasCompartidas, _str_CampoFecha, _dtt_Desde, _dtt_Hasta, _str_CampoFiltro1, Valor_Filtro(_obj_ValorFiltro1), _str_CampoFiltro2, Valor_Filtro(_obj_ValorFiltro2));
             string str_Campo = Identificador(_str_Campo);
-            string str_SQL = "SELECT MAX(CAST(" + str_Campo + " AS DECIMAL(38,0))) FROM " + Identificador(_str_Tabla) +
-                             " WHERE " + str_Campo + " IS NOT NULL AND LEN(" + str_Campo + ") > 0 AND " + str_Campo + " NOT LIKE '%[^0-9]%'" + str_Where;
-            decimal? dcm_Maximo;
+            string str_SQL = "SELECT DISTINCT CAST(" + str_Campo + " AS NVARCHAR(50)) FROM " + Identificador(_str_Tabla) + " WHERE " + str_Campo + " IS NOT NULL" + str_Where;
+            List<string> lst_Codigos;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                dcm_Maximo = dbc.Database.SqlQuery<decimal?>(str_SQL, lst_Parametros.Cast<object>().ToArray()).FirstOrDefault();
+                lst_Codigos = dbc.Database.SqlQuery<string>(str_SQL, lst_Parametros.Cast<object>().ToArray()).ToList();
             }
-            string str_Siguiente = ((dcm_Maximo ?? 0m) + 1m).ToString("0");
+            decimal dcm_Maximo = lst_Codigos.Where(c => c.Length > 0 && c.Length <= 28 && c.All(ch => ch >= '0' && ch <= '9'))
+                                            .Select(c => decimal.Parse(c, System.Globalization.CultureInfo.InvariantCulture)).DefaultIfEmpty(0m).Max();
+            string str_Siguiente = (dcm_Maximo + 1m).ToString("0");
             return _int_Longitud > 0 && str_Siguiente.Length > _int_Longitud ? "" : str_Siguiente;
         }
 
