@@ -45,8 +45,10 @@ namespace Selsaro_Host
                     "OUTPUT INSERTED.id VALUES (@idEmpresa, @codigo, @codigo, @idPerfil, @inicio, @fin)",
                     new SqlParameter("@codigo", _str_Ejercicio), new SqlParameter("@idEmpresa", _lng_idEmpresa), new SqlParameter("@idPerfil", _lng_idPerfil),
                     new SqlParameter("@inicio", new DateTime(_int_Anio, 1, 1)), new SqlParameter("@fin", new DateTime(_int_Anio, 12, 31)));
+                // Ordinary accounting type: the posting code branches only on 6 to 9.
                 Obtener_O_Crear(_ctx, "SELECT id FROM GEN_Control WHERE idPerfilFuncionalidad = @idPerfil",
-                    "INSERT INTO GEN_Control (idPerfilFuncionalidad) OUTPUT INSERTED.id VALUES (@idPerfil)", new SqlParameter("@idPerfil", _lng_idPerfil));
+                    "INSERT INTO GEN_Control (idPerfilFuncionalidad, tipoContabilidad) OUTPUT INSERTED.id VALUES (@idPerfil, @tipoContabilidad)",
+                    new SqlParameter("@idPerfil", _lng_idPerfil), new SqlParameter("@tipoContabilidad", "1"));
                 Obtener_O_Crear(_ctx, "SELECT id FROM GEN_ControlContabilidad WHERE idPerfilFuncionalidad = @idPerfil",
                     "INSERT INTO GEN_ControlContabilidad (idPerfilFuncionalidad, numeroDigitosContabilidad) OUTPUT INSERTED.id VALUES (@idPerfil, @digitos)",
                     new SqlParameter("@idPerfil", _lng_idPerfil), new SqlParameter("@digitos", _int_DigitosContabilidad));
