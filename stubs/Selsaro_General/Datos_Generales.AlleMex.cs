@@ -2,7 +2,6 @@
 // (AlleMex) calls, run through BrireRio.Selsaro_Entities.
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
 using BrireRio;
 using System.Windows.Forms;
@@ -31,15 +30,12 @@ namespace Selsaro_General
             {
                 return null;
             }
-            using (Selsaro_Entities dbc = Nueva_Conexion())
-            {
-                IQueryable<GEN_EjerciciosActivos_Empresa> qry = dbc.GEN_EjerciciosActivos_Empresa.AsNoTracking();
-                if (_bol_Empresa) qry = qry.Include(m => m.GEN_Empresas);
-                if (_bol_ImpuestosCabecera) qry = qry.Include(m => m.GEN_ImpuestosCabecera);
-                if (_bol_Moneda) qry = qry.Include(m => m.GEN_Monedas);
-                long lng_id = _lng_id.Value;
-                return qry.FirstOrDefault(m => m.id == lng_id);
-            }
+            GEN_EjerciciosActivos_Empresa mdl = Obtener_Por_Id<GEN_EjerciciosActivos_Empresa>(_lng_id.Value);
+            if (mdl == null) return null;
+            if (_bol_Empresa) mdl.GEN_Empresas = Obtener_Por_Id<GEN_Empresas>(mdl.idEmpresa);
+            if (_bol_ImpuestosCabecera && mdl.idImpuestoCabecera.HasValue) mdl.GEN_ImpuestosCabecera = Obtener_Por_Id<GEN_ImpuestosCabecera>(mdl.idImpuestoCabecera.Value);
+            if (_bol_Moneda && mdl.idMoneda.HasValue) mdl.GEN_Monedas = Obtener_Por_Id<GEN_Monedas>(mdl.idMoneda.Value);
+            return mdl;
         }
             /// <summary>
         /// Tabla de cada opción (opcion de PRV_Opciones) cuyos documentos cambian de estado contable al

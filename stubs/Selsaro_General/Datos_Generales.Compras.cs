@@ -5,7 +5,6 @@
 // that the callers pass are checked to be plain identifiers before they go into the SQL.
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -24,9 +23,9 @@ namespace Selsaro_General
             DateTime dtt_Fecha = _dtt_Fecha.Date;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_EjerciciosActivos_Empresa.AsNoTracking()
-                    .Where(m => m.idEmpresa == _idempresa_Predefinido && m.fechaBorrado == null && m.temporadaFechaInicio <= dtt_Fecha && m.temporadaFechaFin >= dtt_Fecha)
-                    .OrderByDescending(m => m.temporadaFechaInicio).FirstOrDefault();
+                return dbc.Database.SqlQuery<GEN_EjerciciosActivos_Empresa>(
+                    "SELECT TOP 1 * FROM GEN_EjerciciosActivos_Empresa WHERE idEmpresa=@idEmpresa AND fechaBorrado IS NULL AND temporadaFechaInicio<=@fecha AND temporadaFechaFin>=@fecha " +
+                    "ORDER BY temporadaFechaInicio DESC", new SqlParameter("@idEmpresa", _idempresa_Predefinido), new SqlParameter("@fecha", dtt_Fecha)).FirstOrDefault();
             }
         }
 
@@ -99,8 +98,10 @@ namespace Selsaro_General
             long lng_Cab = _lng_idImpuestoCabecera.Value, lng_Tipo = _lng_idImpuestoTipo.Value;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_ImpuestosLineas.AsNoTracking().Any(l => l.idImpuestoCabecera == lng_Cab && l.idImpuestoTipo == lng_Tipo && l.fechaBorrado == null
-                    && l.fechaDesde <= dtt_Fecha && (l.fechaHasta == null || l.fechaHasta >= dtt_Fecha));
+                return dbc.Database.SqlQuery<int>(
+                    "SELECT COUNT(*) FROM GEN_ImpuestosLineas WHERE idImpuestoCabecera=@idCabecera AND idImpuestoTipo=@idTipo AND fechaBorrado IS NULL " +
+                    "AND fechaDesde<=@fecha AND (fechaHasta IS NULL OR fechaHasta>=@fecha)",
+                    new SqlParameter("@idCabecera", lng_Cab), new SqlParameter("@idTipo", lng_Tipo), new SqlParameter("@fecha", dtt_Fecha)).First() > 0;
             }
         }
 
@@ -110,7 +111,9 @@ namespace Selsaro_General
             long lng_Cab = _lng_idImpuestoCabecera.Value;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_ImpuestosLineas.AsNoTracking().Where(l => l.idImpuestoCabecera == lng_Cab && l.fechaBorrado == null).OrderBy(l => l.idImpuestoTipo).ThenBy(l => l.fechaDesde).ToList();
+                return dbc.Database.SqlQuery<GEN_ImpuestosLineas>(
+                    "SELECT * FROM GEN_ImpuestosLineas WHERE idImpuestoCabecera=@idCabecera AND fechaBorrado IS NULL ORDER BY idImpuestoTipo, fechaDesde",
+                    new SqlParameter("@idCabecera", lng_Cab)).ToList();
             }
         }
 
@@ -120,9 +123,10 @@ namespace Selsaro_General
             DateTime dtt_Fecha = _dtt_Fecha.Date;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_Retenciones.AsNoTracking()
-                    .Where(r => r.idRetencionTipo == _lng_idRetencionTipo && r.fechaBorrado == null && (r.fechaDesde == null || r.fechaDesde <= dtt_Fecha) && (r.fechaHasta == null || r.fechaHasta >= dtt_Fecha))
-                    .OrderByDescending(r => r.fechaDesde).FirstOrDefault();
+                return dbc.Database.SqlQuery<GEN_Retenciones>(
+                    "SELECT TOP 1 * FROM GEN_Retenciones WHERE idRetencionTipo=@idTipo AND fechaBorrado IS NULL AND (fechaDesde IS NULL OR fechaDesde<=@fecha) " +
+                    "AND (fechaHasta IS NULL OR fechaHasta>=@fecha) ORDER BY fechaDesde DESC",
+                    new SqlParameter("@idTipo", _lng_idRetencionTipo), new SqlParameter("@fecha", dtt_Fecha)).FirstOrDefault();
             }
         }
         #endregion
@@ -133,7 +137,8 @@ namespace Selsaro_General
         {
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_TiposCompraVenta.AsNoTracking().Where(t => t.tipo == _int_Tipo && t.fechaBorrado == null).OrderBy(t => t.codigo).FirstOrDefault();
+                return dbc.Database.SqlQuery<GEN_TiposCompraVenta>("SELECT TOP 1 * FROM GEN_TiposCompraVenta WHERE tipo=@tipo AND fechaBorrado IS NULL ORDER BY codigo",
+                    new SqlParameter("@tipo", _int_Tipo)).FirstOrDefault();
             }
         }
 
@@ -141,9 +146,12 @@ namespace Selsaro_General
         {
             List<long> lst_Empresas = GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresa, "GEN_Delegaciones");
             lst_Empresas.Add(_lng_idEmpresa);
+            List<SqlParameter> lst_Parametros = lst_Empresas.Distinct().Select((id, i) => new SqlParameter("@idEmpresa" + i, id)).ToList();
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_Delegaciones.AsNoTracking().Where(d => lst_Empresas.Contains(d.idEmpresa) && d.fechaBorrado == null).OrderBy(d => d.codigo).ToList();
+                return dbc.Database.SqlQuery<GEN_Delegaciones>(
+                    "SELECT * FROM GEN_Delegaciones WHERE idEmpresa IN (" + string.Join(",", lst_Parametros.Select(p => p.ParameterName)) + ") AND fechaBorrado IS NULL ORDER BY codigo",
+                    lst_Parametros.Cast<object>().ToArray()).ToList();
             }
         }
 
@@ -151,7 +159,8 @@ namespace Selsaro_General
         {
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                return dbc.GEN_Configuracion_Informes.AsNoTracking().FirstOrDefault(c => c.idEjercicio == _lng_idEjercicio);
+                return dbc.Database.SqlQuery<GEN_Configuracion_Informes>("SELECT TOP 1 * FROM GEN_Configuracion_Informes WHERE idEjercicio=@idEjercicio",
+                    new SqlParameter("@idEjercicio", _lng_idEjercicio)).FirstOrDefault();
             }
         }
 

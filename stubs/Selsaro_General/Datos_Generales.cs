@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
@@ -30,6 +29,12 @@ namespace Selsaro_General
             {
                 return dbc.Database.SqlQuery<T>("SELECT * FROM " + typeof(T).Name + " WHERE id=@id", new SqlParameter("@id", _lng_id)).FirstOrDefault();
             }
+        }
+
+        /// <summary>Filas de la tabla (de nombre el de la entidad) cuyo campo vale el valor.</summary>
+        private static List<T> Obtener_Por_Campo<T>(Selsaro_Entities _dbc, string _str_Campo, object _obj_Valor) where T : class
+        {
+            return _dbc.Database.SqlQuery<T>("SELECT * FROM " + typeof(T).Name + " WHERE " + _str_Campo + "=@valor", new SqlParameter("@valor", _obj_Valor)).ToList();
         }
 
         /// <summary>Filas de la tabla cuyo id está en la lista (se ignoran los nulos y repetidos).</summary>
@@ -79,15 +84,16 @@ namespace Selsaro_General
         /// <summary>Empresa por id; _bol_Direcciones carga también sus direcciones (GEN_Direcciones).</summary>
         public static GEN_Empresas GEN_Empresas_Obtener_Modelo_Por_Id(long _lng_id, bool _bol_Direcciones, bool _bol_Logos, bool _bol_RegistrosSanitarios, bool _bol_ValoresGenerales)
         {
+            GEN_Empresas mdl = Obtener_Por_Id<GEN_Empresas>(_lng_id);
+            if (mdl == null) return null;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                IQueryable<GEN_Empresas> qry = dbc.GEN_Empresas.AsNoTracking();
-                if (_bol_Direcciones) qry = qry.Include(m => m.GEN_Direcciones);
-                if (_bol_Logos) qry = qry.Include(m => m.GEN_EmpresasLogos);
-                if (_bol_RegistrosSanitarios) qry = qry.Include(m => m.GEN_Empresas_RegistrosSanitarios);
-                if (_bol_ValoresGenerales) qry = qry.Include(m => m.GEN_ValoresGenerales);
-                return qry.FirstOrDefault(m => m.id == _lng_id);
+                if (_bol_Direcciones) mdl.GEN_Direcciones = Obtener_Por_Campo<GEN_Direcciones>(dbc, "idEmpresa", mdl.id);
+                if (_bol_Logos) mdl.GEN_EmpresasLogos = Obtener_Por_Campo<GEN_EmpresasLogos>(dbc, "idEmpresa", mdl.id);
+                if (_bol_RegistrosSanitarios) mdl.GEN_Empresas_RegistrosSanitarios = Obtener_Por_Campo<GEN_Empresas_RegistrosSanitarios>(dbc, "idEmpresa", mdl.id);
+                if (_bol_ValoresGenerales) mdl.GEN_ValoresGenerales = Obtener_Por_Campo<GEN_ValoresGenerales>(dbc, "idEmpresa", mdl.id);
             }
+            return mdl;
         }
         #endregion
 
@@ -131,12 +137,15 @@ namespace Selsaro_General
         /// <summary>Cabecera de impuestos por id; _bol_Lineas carga también sus líneas (GEN_ImpuestosLineas).</summary>
         public static GEN_ImpuestosCabecera GEN_ImpuestosCabecera_Obtener_Modelo_Por_Id_Aux_1(long _lng_id, bool _bol_Lineas)
         {
-            using (Selsaro_Entities dbc = Nueva_Conexion())
+            GEN_ImpuestosCabecera mdl = Obtener_Por_Id<GEN_ImpuestosCabecera>(_lng_id);
+            if (mdl != null && _bol_Lineas)
             {
-                IQueryable<GEN_ImpuestosCabecera> qry = dbc.GEN_ImpuestosCabecera.AsNoTracking();
-                if (_bol_Lineas) qry = qry.Include(m => m.GEN_ImpuestosLineas);
-                return qry.FirstOrDefault(m => m.id == _lng_id);
+                using (Selsaro_Entities dbc = Nueva_Conexion())
+                {
+                    mdl.GEN_ImpuestosLineas = Obtener_Por_Campo<GEN_ImpuestosLineas>(dbc, "idImpuestoCabecera", mdl.id);
+                }
             }
+            return mdl;
         }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long _lng_id) { return Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id); }
         public static GEN_ImpuestosTipos GEN_ImpuestosTipos_Obtener_Modelo_Por_Id(long? _lng_id) { return _lng_id.HasValue ? Obtener_Por_Id<GEN_ImpuestosTipos>(_lng_id.Value) : null; }
@@ -184,16 +193,24 @@ namespace Selsaro_General
         public static List<GEN_Direcciones> GEN_Direcciones_Obtener_Modelo_Listado_Por_IdsProveedorTipoDireccion(List<long> _lst_idsProveedor, string _str_TipoDireccion, bool _bol_Pais, bool _bol_Provincia, bool _bol_Municipio, bool _bol_Poblacion, bool _bol_TipoVia)
         {
             if (_lst_idsProveedor == null || _lst_idsProveedor.Count == 0) return new List<GEN_Direcciones>();
+            List<GEN_Direcciones> lst;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                IQueryable<GEN_Direcciones> qry = dbc.GEN_Direcciones.AsNoTracking();
-                if (_bol_Pais) qry = qry.Include(m => m.GEN_Paises);
-                if (_bol_Provincia) qry = qry.Include(m => m.GEN_Provincias);
-                if (_bol_Municipio) qry = qry.Include(m => m.GEN_Municipios);
-                if (_bol_Poblacion) qry = qry.Include(m => m.GEN_Poblaciones);
-                if (_bol_TipoVia) qry = qry.Include(m => m.GEN_TiposVias);
-                return qry.Where(m => m.idProveedor != null && _lst_idsProveedor.Contains(m.idProveedor.Value) && m.tipoDireccion == _str_TipoDireccion).ToList();
+                List<SqlParameter> lst_Parametros = _lst_idsProveedor.Distinct().Select((id, i) => new SqlParameter("@id" + i, id)).ToList();
+                string str_SQL = "SELECT * FROM GEN_Direcciones WHERE idProveedor IN (" + string.Join(",", lst_Parametros.Select(p => p.ParameterName)) + ")" +
+                                 " AND (tipoDireccion=@tipo OR (tipoDireccion IS NULL AND @tipo IS NULL))";
+                lst_Parametros.Add(new SqlParameter("@tipo", (object)_str_TipoDireccion ?? DBNull.Value));
+                lst = dbc.Database.SqlQuery<GEN_Direcciones>(str_SQL, lst_Parametros.Cast<object>().ToArray()).ToList();
             }
+            foreach (GEN_Direcciones mdl in lst)
+            {
+                if (_bol_Pais) mdl.GEN_Paises = Obtener_Por_Id<GEN_Paises>(mdl.idPais);
+                if (_bol_Provincia) mdl.GEN_Provincias = Obtener_Por_Id<GEN_Provincias>(mdl.idProvincia);
+                if (_bol_Municipio && mdl.idMunicipio.HasValue) mdl.GEN_Municipios = Obtener_Por_Id<GEN_Municipios>(mdl.idMunicipio.Value);
+                if (_bol_Poblacion && mdl.idPoblacion.HasValue) mdl.GEN_Poblaciones = Obtener_Por_Id<GEN_Poblaciones>(mdl.idPoblacion.Value);
+                if (_bol_TipoVia && mdl.idTipoVia.HasValue) mdl.GEN_TiposVias = Obtener_Por_Id<GEN_TiposVias>(mdl.idTipoVia.Value);
+            }
+            return lst;
         }
         #endregion
 
