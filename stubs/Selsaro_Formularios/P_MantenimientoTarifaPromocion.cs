@@ -7,7 +7,7 @@
 // The screen that opened it is told to refresh (P_Base_ActualizarRegistro_ConObjeto with the engine).
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -65,9 +65,10 @@ namespace Selsaro_Formularios
                 {
                     dbc.Configuration.LazyLoadingEnabled = false;
                     List<long> lst_Actuales = g_obj_Calculos.PROPIEDAD_TarifaPromocion_Listado.Select(m => m.TarifaPromocion_Id).ToList();
-                    g_dgv.DataSource = dbc.MAE_TarifasPromociones.AsNoTracking()
-                        .Where(t => t.fechaBorrado == null && t.desactivada == null && t.idEmpresa == lng_Empresa && t.clienteProveedor == g_int_TipoClienteProveedor && !lst_Actuales.Contains(t.id))
-                        .OrderBy(t => t.codigo)
+                    g_dgv.DataSource = dbc.Database.SqlQuery<MAE_TarifasPromociones>(
+                            "SELECT * FROM MAE_TarifasPromociones WHERE fechaBorrado IS NULL AND desactivada IS NULL AND idEmpresa=@idEmpresa AND clienteProveedor=@clienteProveedor ORDER BY codigo",
+                            new SqlParameter("@idEmpresa", lng_Empresa), new SqlParameter("@clienteProveedor", g_int_TipoClienteProveedor)).ToList()
+                        .Where(t => !lst_Actuales.Contains(t.id))
                         .Select(t => new { t.id, t.codigo, t.descripcion, t.tipo, t.precio, t.descuento_1, t.descuento_2, t.descuento_3, t.incremento, t.AB_Cantidad_A, t.AB_Cantidad_B })
                         .ToList();
                 }

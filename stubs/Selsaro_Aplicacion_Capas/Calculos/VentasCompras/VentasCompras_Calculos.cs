@@ -13,7 +13,7 @@
 // Each PROPIEDAD_* is the current result; each Cambio_* recalculates what depends on the changed value.
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using BrireRio;
@@ -316,7 +316,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             }
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                MAE_TarifasPromociones mdl_Tarifa = dbc.MAE_TarifasPromociones.AsNoTracking().FirstOrDefault(m => m.id == _lng_IdTarifaPromocion && m.fechaBorrado == null);
+                MAE_TarifasPromociones mdl_Tarifa = Filas<MAE_TarifasPromociones>(dbc, "id=@p0 AND fechaBorrado IS NULL", _lng_IdTarifaPromocion).FirstOrDefault();
                 if (mdl_Tarifa == null)
                 {
                     mdl_Retorno.TodoCorrecto = false;
@@ -476,13 +476,20 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             return dbc;
         }
 
+        /// <summary>Filas de la tabla (de nombre el de la entidad) que cumplen la condición, con los valores como parámetros @p0, @p1...</summary>
+        private static List<T> Filas<T>(Selsaro_Entities _dbc, string _str_Condicion, params object[] _arr_Valores) where T : class
+        {
+            object[] arr_Parametros = _arr_Valores.Select((v, i) => (object)new SqlParameter("@p" + i, v ?? DBNull.Value)).ToArray();
+            return _dbc.Database.SqlQuery<T>("SELECT * FROM " + typeof(T).Name + " WHERE " + _str_Condicion, arr_Parametros).ToList();
+        }
+
         /// <summary>Artículo, embalajes, embalaje principal con sus precios, nomenclatura, impuesto y códigos de proveedor.</summary>
         private INTERNO_Linea Linea_Cargar(long _lng_IdArticulo, long? _lng_IdEmbalaje, string _str_TipoCompraVenta_Opcion, long _lng_IdTipoCompraVenta)
         {
             INTERNO_Linea lin = new INTERNO_Linea { TipoCompraVenta_Opcion = _str_TipoCompraVenta_Opcion ?? "", TipoCompraVenta_Id = _lng_IdTipoCompraVenta };
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                MAE_Articulos mdl_Articulo = dbc.MAE_Articulos.AsNoTracking().FirstOrDefault(m => m.id == _lng_IdArticulo);
+                MAE_Articulos mdl_Articulo = Filas<MAE_Articulos>(dbc, "id=@p0", _lng_IdArticulo).FirstOrDefault();
                 if (mdl_Articulo == null) return lin;
                 bool bol_Compra = g_int_TipoClienteProveedor == Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO;
                 lin.Articulo_Id = mdl_Articulo.id;
@@ -490,13 +497,14 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
                 lin.Articulo_Descripcion = mdl_Articulo.descripcion ?? "";
                 lin.Articulo_TipoTrazabilidad = (bol_Compra ? mdl_Articulo.tipoTrazabilidad_Entradas : mdl_Articulo.tipoTrazabilidad_Salidas) ?? "";
                 lin.ImpuestoTipo_Id = mdl_Articulo.idImpuestoTipo;
-                GEN_ImpuestosTipos mdl_Impuesto = dbc.GEN_ImpuestosTipos.AsNoTracking().FirstOrDefault(m => m.id == mdl_Articulo.idImpuestoTipo);
+                GEN_ImpuestosTipos mdl_Impuesto = Filas<GEN_ImpuestosTipos>(dbc, "id=@p0", mdl_Articulo.idImpuestoTipo).FirstOrDefault();
                 lin.ImpuestoTipo_Texto = mdl_Impuesto != null ? Texto_CodigoDescripcion(mdl_Impuesto.codigo, mdl_Impuesto.descripcion) : "";
-                lin.CodigosArticuloProveedor = dbc.MAE_Proveedores_CodigosArticuloProveedor.AsNoTracking().Where(m => m.idArticulo == _lng_IdArticulo && m.fechaBorrado == null).ToList();
+                lin.CodigosArticuloProveedor = Filas<MAE_Proveedores_CodigosArticuloProveedor>(dbc, "idArticulo=@p0 AND fechaBorrado IS NULL", _lng_IdArticulo);
 
-                List<MAE_Articulos_Embalajes> lst_Embalajes = dbc.MAE_Articulos_Embalajes.AsNoTracking().Where(m => m.idArticulo == _lng_IdArticulo && m.fechaBorrado == null).ToList();
+                List<MAE_Articulos_Embalajes> lst_Embalajes = Filas<MAE_Articulos_Embalajes>(dbc, "idArticulo=@p0 AND fechaBorrado IS NULL", _lng_IdArticulo);
                 List<long> lst_IdsEmbalaje = lst_Embalajes.Select(m => m.idEmbalajePrincipal).Concat(lst_Embalajes.Where(m => m.idEmbalajeRelacional.HasValue).Select(m => m.idEmbalajeRelacional.Value)).Distinct().ToList();
-                Dictionary<long, MAE_Embalajes> dic_Embalajes = dbc.MAE_Embalajes.AsNoTracking().Where(m => lst_IdsEmbalaje.Contains(m.id)).ToDictionary(m => m.id);
+                Dictionary<long, MAE_Embalajes> dic_Embalajes = lst_IdsEmbalaje.Count == 0 ? new Dictionary<long, MAE_Embalajes>()
+                    : Filas<MAE_Embalajes>(dbc, "id IN (" + string.Join(",", lst_IdsEmbalaje.Select((id, i) => "@p" + i)) + ")", lst_IdsEmbalaje.Cast<object>().ToArray()).ToDictionary(m => m.id);
                 Func<long?, string> fnc_Texto = id => id.HasValue && dic_Embalajes.ContainsKey(id.Value) ? dic_Embalajes[id.Value].descripcion : "";
                 lin.Embalajes = lst_Embalajes.Select(m => new INTERNO_ComboBox_Modelo(m.idEmbalajePrincipal.ToString(CultureInfo.InvariantCulture), string.IsNullOrEmpty(m.descripcion) ? fnc_Texto(m.idEmbalajePrincipal) : m.descripcion)).ToList();
 
@@ -510,7 +518,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
                     lin.EP_EmbalajeRelacionado_Id = mdl_Principal.idEmbalajeRelacional;
                     lin.EP_EmbalajeRelacionado_Relacion = mdl_Principal.cantidadEmbalajeRelacional;
                     lin.EP_PrecioPor_SegundaUnidad_Entero = mdl_Principal.precio_Cantidad_SegundaUnidad;
-                    lin.EP_Precios = dbc.MAE_Articulos_EmbalajesPrincipal_Precios.AsNoTracking().Where(m => m.idArticulo_Embalaje == mdl_Principal.id).ToList();
+                    lin.EP_Precios = Filas<MAE_Articulos_EmbalajesPrincipal_Precios>(dbc, "idArticulo_Embalaje=@p0", mdl_Principal.id);
                 }
                 if (mdl_Elegido != null)
                 {
@@ -526,7 +534,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
                 }
 
                 long? lng_IdNomenclatura = bol_Compra ? mdl_Articulo.idNomenclaturaPrecio_Compra_PorDefecto : mdl_Articulo.idNomenclaturaPrecio_Venta_PorDefecto;
-                MAE_NomenclaturasPrecios mdl_Nomenclatura = lng_IdNomenclatura.HasValue ? dbc.MAE_NomenclaturasPrecios.AsNoTracking().FirstOrDefault(m => m.id == lng_IdNomenclatura.Value) : null;
+                MAE_NomenclaturasPrecios mdl_Nomenclatura = lng_IdNomenclatura.HasValue ? Filas<MAE_NomenclaturasPrecios>(dbc, "id=@p0", lng_IdNomenclatura.Value).FirstOrDefault() : null;
                 if (mdl_Nomenclatura != null)
                 {
                     lin.NomenclaturaPrecio_Id = mdl_Nomenclatura.id;
@@ -547,14 +555,13 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             DateTime dtt_Fecha = g_dtt_Fecha.Date;
             using (Selsaro_Entities dbc = Nueva_Conexion())
             {
-                var lst_Asignaciones = dbc.MAE_Proveedores_Articulos.AsNoTracking()
-                    .Where(m => m.idProveedor == g_lng_IdClienteProveedor && m.idEmpresa == g_lng_IdEmpresa && m.idTarifaPromocion != null && m.desactivada == null
-                             && (m.idArticulo == null || m.idArticulo == _lng_IdArticulo)
-                             && (m.fechaDesde == null || m.fechaDesde <= dtt_Fecha) && (m.fechaHasta == null || m.fechaHasta >= dtt_Fecha))
-                    .OrderBy(m => m.orden).ToList();
+                var lst_Asignaciones = Filas<MAE_Proveedores_Articulos>(dbc,
+                    "idProveedor=@p0 AND idEmpresa=@p1 AND idTarifaPromocion IS NOT NULL AND desactivada IS NULL AND (idArticulo IS NULL OR idArticulo=@p2) " +
+                    "AND (fechaDesde IS NULL OR fechaDesde<=@p3) AND (fechaHasta IS NULL OR fechaHasta>=@p3) ORDER BY orden",
+                    g_lng_IdClienteProveedor, g_lng_IdEmpresa, _lng_IdArticulo, dtt_Fecha);
                 foreach (MAE_Proveedores_Articulos mdl_Asignacion in lst_Asignaciones)
                 {
-                    MAE_TarifasPromociones mdl_Tarifa = dbc.MAE_TarifasPromociones.AsNoTracking().FirstOrDefault(m => m.id == mdl_Asignacion.idTarifaPromocion.Value && m.fechaBorrado == null && m.desactivada == null);
+                    MAE_TarifasPromociones mdl_Tarifa = Filas<MAE_TarifasPromociones>(dbc, "id=@p0 AND fechaBorrado IS NULL AND desactivada IS NULL", mdl_Asignacion.idTarifaPromocion.Value).FirstOrDefault();
                     if (mdl_Tarifa == null || lst.Any(m => m.TarifaPromocion_Id == mdl_Tarifa.id)) continue;
                     lst.Add(TarifaPromocion_Modelo(mdl_Tarifa, mdl_Asignacion.orden, dbc));
                 }
@@ -603,7 +610,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             };
             if (_mdl.idNomenclaturaPrecio.HasValue)
             {
-                MAE_NomenclaturasPrecios mdl_Nomenclatura = _dbc.MAE_NomenclaturasPrecios.AsNoTracking().FirstOrDefault(m => m.id == _mdl.idNomenclaturaPrecio.Value);
+                MAE_NomenclaturasPrecios mdl_Nomenclatura = Filas<MAE_NomenclaturasPrecios>(_dbc, "id=@p0", _mdl.idNomenclaturaPrecio.Value).FirstOrDefault();
                 if (mdl_Nomenclatura != null)
                 {
                     mdl.TarifaPromocion_NomenclaturaPrecio_Codigo = mdl_Nomenclatura.codigo;
@@ -613,7 +620,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             }
             if (_mdl.AB_idArticulo.HasValue)
             {
-                MAE_Articulos mdl_Articulo = _dbc.MAE_Articulos.AsNoTracking().FirstOrDefault(m => m.id == _mdl.AB_idArticulo.Value);
+                MAE_Articulos mdl_Articulo = Filas<MAE_Articulos>(_dbc, "id=@p0", _mdl.AB_idArticulo.Value).FirstOrDefault();
                 if (mdl_Articulo != null)
                 {
                     mdl.TarifaPromocion_AB_Articulo_Codigo = mdl_Articulo.codigo;
@@ -623,7 +630,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             }
             if (_mdl.AB_idEmbalaje.HasValue)
             {
-                MAE_Embalajes mdl_Embalaje = _dbc.MAE_Embalajes.AsNoTracking().FirstOrDefault(m => m.id == _mdl.AB_idEmbalaje.Value);
+                MAE_Embalajes mdl_Embalaje = Filas<MAE_Embalajes>(_dbc, "id=@p0", _mdl.AB_idEmbalaje.Value).FirstOrDefault();
                 if (mdl_Embalaje != null)
                 {
                     mdl.TarifaPromocion_AB_Embalaje_Codigo = mdl_Embalaje.codigo;

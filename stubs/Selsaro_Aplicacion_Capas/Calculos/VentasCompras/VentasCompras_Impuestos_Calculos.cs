@@ -8,7 +8,7 @@
 // Objeto_Auxiliar_2 = whether the amounts changed since the previous calculation with this object.
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
+using System.Data.SqlClient;
 using System.Linq;
 using BrireRio;
 using Selsaro_Aplicacion.General;
@@ -46,7 +46,11 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             {
                 dbc.Configuration.LazyLoadingEnabled = false;
                 dbc.Configuration.ProxyCreationEnabled = false;
-                return dbc.MAE_Articulos.AsNoTracking().Include(m => m.MAE_Proveedores_CodigosArticuloProveedor).FirstOrDefault(m => m.id == _lng_IdArticulo);
+                MAE_Articulos mdl = dbc.Database.SqlQuery<MAE_Articulos>("SELECT * FROM MAE_Articulos WHERE id=@id", new SqlParameter("@id", _lng_IdArticulo)).FirstOrDefault();
+                if (mdl != null)
+                    mdl.MAE_Proveedores_CodigosArticuloProveedor = dbc.Database.SqlQuery<MAE_Proveedores_CodigosArticuloProveedor>(
+                        "SELECT * FROM MAE_Proveedores_CodigosArticuloProveedor WHERE idArticulo=@id", new SqlParameter("@id", _lng_IdArticulo)).ToList();
+                return mdl;
             }
         }
 
@@ -138,7 +142,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
                 {
                     dbc.Configuration.LazyLoadingEnabled = false;
                     long lng_Id = _mdl_Cabecera.id;
-                    lst = dbc.GEN_ImpuestosLineas.AsNoTracking().Where(l => l.idImpuestoCabecera == lng_Id).ToList();
+                    lst = dbc.Database.SqlQuery<GEN_ImpuestosLineas>("SELECT * FROM GEN_ImpuestosLineas WHERE idImpuestoCabecera=@id", new SqlParameter("@id", lng_Id)).ToList();
                 }
             }
             DateTime dtt_Fecha = g_dtt_Fecha.Date;
