@@ -74,10 +74,10 @@ namespace AlleMex
                 }
                 else
                 {
-                    // The journal entry is deleted first. The source record is reopened and the
+                    // The journal entries of the dump are deleted first. The source record is reopened and the
                     // dump date cleared only if this delete reports success, so a failed delete
                     // never leaves a reopened document.
-                    VolverDatos = g_obj_CTA_DiarioCabecera_Datos.Borrar(_lng_idVolcadoCabecera);
+                    VolverDatos = g_obj_CTA_DiarioCabecera_Datos.Borrar(_lng_idVolcadoCabecera, -1);
                     if (VolverDatos.TodoCorrecto == true)
                     {
                         // With a non-positive id, nothing is reopened and the result of the delete
