@@ -1,6 +1,7 @@
 // Stand-in for the host's Selsaro_Aplicacion.Visualizacion: the colours and fonts of the host's look, and the helpers that
 // repaint a screen with them (Repintar) or make its input controls read-only (SoloLectura).
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Selsaro_Aplicacion.Visualizacion
@@ -54,11 +55,13 @@ namespace Selsaro_Aplicacion.Visualizacion
 
     public static partial class SoloLectura
     {
-        /// <summary>Deja los controles de entrada de la pantalla en solo lectura (true) o editables (false).</summary>
+        /// <summary>Deja los controles de entrada de la pantalla en solo lectura (true) o editables (false), salvo los que
+        /// la pantalla marca como no bloqueables (su propiedad *_Bloqueable a false).</summary>
         public static void Empezar(Control _ctl_Contenedor, bool _bol_SoloLectura = true)
         {
             foreach (Control ctl in _ctl_Contenedor.Controls)
             {
+                if (ctl.GetType().GetProperties().Any(p => p.Name.EndsWith("Bloqueable") && p.PropertyType == typeof(bool) && !(bool)p.GetValue(ctl, null))) continue;
                 if (ctl is TextBoxBase txt) txt.ReadOnly = _bol_SoloLectura;
                 else if (ctl is ComboBox || ctl is CheckBox || ctl is RadioButton || ctl is DateTimePicker) ctl.Enabled = !_bol_SoloLectura;
                 else if (ctl.HasChildren) Empezar(ctl, _bol_SoloLectura);
