@@ -28,7 +28,18 @@ namespace Selsaro_Controles
         public bool Selsaro_Button_TabStop { get { return TabStop; } set { TabStop = value; } }
         public string Selsaro_Button_ToolTip { get { return g_str_ToolTip; } set { g_str_ToolTip = value; Controles_Comun.Poner_ToolTip(this, value); } }
         /// <summary>Imagen del botón (por su nombre; el texto del botón la nombra si no hay imagen).</summary>
-        public Imagenes.G_ENUM_IMAGENES Selsaro_Button_Imagen { get { return g_enm_Imagen; } set { g_enm_Imagen = value; if (string.IsNullOrEmpty(Text)) AccessibleName = value.ToString(); } }
+        public Imagenes.G_ENUM_IMAGENES Selsaro_Button_Imagen { get { return g_enm_Imagen; } set { g_enm_Imagen = value; g_bol_Imagen = true; if (string.IsNullOrEmpty(Text)) AccessibleName = value.ToString(); } }
+        private bool g_bol_Imagen;
+
+        /// <summary>Sin imagen ni texto, el botón escribe el nombre de su imagen (sin el tamaño), en pequeño.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text) || Image != null || !g_bol_Imagen) return;
+            string str_Nombre = System.Text.RegularExpressions.Regex.Replace(g_enm_Imagen.ToString(), @"\d+x\d+$", "").Replace('_', ' ');
+            using (Font fnt = new Font(Font.FontFamily, 6f))
+                TextRenderer.DrawText(e.Graphics, str_Nombre, fnt, ClientRectangle, BackColor.GetBrightness() < 0.5f ? Color.White : Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public partial class Selsaro_Button_ConBorde : Button

@@ -30,6 +30,7 @@ namespace Selsaro_Controles
             g_btn_Buscar.Width = 24;
             g_btn_Buscar.TabStop = false;
             g_txt_Descripcion.ReadOnly = true;
+            g_txt_Descripcion.Selsaro_TextBox_Bloqueable = false;
             g_txt_Descripcion.TabStop = false;
             Controls.AddRange(new Control[] { g_lbl_Titulo, g_txt_Codigo, g_btn_Buscar, g_txt_Descripcion });
             g_txt_Codigo.Validated += (s, e) => Buscar_PorCodigo(g_txt_Codigo.Text.Trim());

@@ -96,5 +96,13 @@ namespace Selsaro_Formularios
     {
         /// <summary>Texto con la empresa y la fecha de trabajo que la pantalla muestra en su cabecera.</summary>
         public string P_Base_Mantenimientos_InformacionEmpresaSeleccionada { get; set; }
+
+        /// <summary>La pantalla se bloquea al cargarse; un registro nuevo (P_Base_TipoAperturaPantalla 0) queda editable una
+        /// vez mostrado, tras los valores por defecto que pone la pantalla (uno existente lo desbloquea la pantalla según su estado).</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (P_Base_TipoAperturaPantalla == G_ENUM_TIPOAPERTURAPANTALLAS.PorPrimeraVez) Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, false);
+        }
     }
 }
