@@ -36,7 +36,7 @@ namespace Selsaro_Formularios
             g_dtt_FechaDocumento = _dtt_FechaDocumento;
             g_int_TipoClienteProveedor = _int_TipoClienteProveedor;
             g_bol_SoloLectura = string.Equals(_str_Estado, Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, StringComparison.OrdinalIgnoreCase)
-                                || (_enm_TipoCierre != Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre && _enm_TipoCierre != default(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE));
+                                || _enm_TipoCierre != Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre;
             Text = _mdl_OpcionesDetalle != null && !string.IsNullOrEmpty(_mdl_OpcionesDetalle.descripcion_TituloMantenimiento) ? _mdl_OpcionesDetalle.descripcion_TituloMantenimiento : "Tarifas y promociones";
             Size = new Size(760, 420);
             g_dgv = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };

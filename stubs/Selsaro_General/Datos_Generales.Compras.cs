@@ -44,7 +44,7 @@ namespace Selsaro_General
             if (dtt_Cierre.HasValue && dtt_Fecha <= dtt_Cierre.Value.Date)
                 return new INTERNO_ValidacionFechas_Modelo { Accion = Enumerados.G_ENUM_VALIDACIONFECHAS.BLOQUEARFECHA, Retorno = 2, Objeto = mdl_Ejercicio, Mensaje = "El ejercicio " + mdl_Ejercicio.anioControl + " está cerrado hasta el " + dtt_Cierre.Value.ToString("dd/MM/yyyy") + "." };
             if (_mdl_EjercicioActivo != null && mdl_Ejercicio.id != _mdl_EjercicioActivo.id)
-                return new INTERNO_ValidacionFechas_Modelo { Accion = Enumerados.G_ENUM_VALIDACIONFECHAS.CERRARPROVISIONALEJERCICIOACTIVO, Retorno = 3, Objeto = mdl_Ejercicio, Mensaje = "La fecha pertenece al ejercicio " + mdl_Ejercicio.anioControl + ", que no es el ejercicio activo." };
+                return new INTERNO_ValidacionFechas_Modelo { Accion = Enumerados.G_ENUM_VALIDACIONFECHAS.FUERAEJERCICIOACTIVO, Retorno = 1, Objeto = mdl_Ejercicio, Mensaje = "La fecha pertenece al ejercicio " + mdl_Ejercicio.anioControl + ", que no es el ejercicio activo." };
             return new INTERNO_ValidacionFechas_Modelo { Accion = Enumerados.G_ENUM_VALIDACIONFECHAS.Continuar, Retorno = 0, Objeto = mdl_Ejercicio, Mensaje = "" };
         }
 
