@@ -37,6 +37,71 @@ namespace Tests.CalraVo
             return lng_id;
         }
 
+        private static object Invocar(object _obj, string _str_Metodo, params object[] _arr_Argumentos)
+        {
+            return _obj.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(_obj, _arr_Argumentos);
+        }
+
+        // C1: the process "copy to the selected suppliers" (P_SolicitudOfertaCabecera_Procesos, opened from the listing with a
+        // request selected): the suppliers' listing is loaded, one is ticked and selected, and the copy's worker gives a new
+        // request for that supplier, numbered, closed, with the line repriced from the supplier's purchase price list.
+        [Fact]
+        public void SolicitudesOferta_Copiar_ProveedorSeleccionado()
+        {
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9401");
+            Insertar("INSERT INTO GEN_TiposCompraVenta (codigo, descripcion, tipo, opcion) OUTPUT INSERTED.id VALUES ('C94', 'Compra', " + Variables.G_MDL_TIPOCOMPRAVENTA_COMPRA.Codigo + ", 'C')");
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (1, 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idEmbalaje = Insertar("INSERT INTO MAE_Embalajes (codigo, descripcion, embalajeConRelacion) OUTPUT INSERTED.id VALUES ('U94', 'Unidad', 0)");
+            long lng_idNomenclatura = Insertar("INSERT INTO MAE_NomenclaturasPrecios (codigo, descripcion) OUTPUT INSERTED.id VALUES ('PC94', 'Precio compra')");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9401', 'Articulo solicitado', 1, 1, '2026-01-01', " + lng_idNomenclatura + ")");
+            long lng_idArticuloEmbalaje = Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idEmbalaje + ", 1, 1)");
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" + lng_idArticuloEmbalaje + ", " + lng_idNomenclatura + ", 4)");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, nombreComercial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9401', 'Proveedor original', 'Original', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+            long lng_idProveedorCopia = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, nombreComercial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9402', 'Proveedor copia', 'Copia', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+
+            INTERNO_ValorDevuelto_Modelo mdl_Cabecera = new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9401, descripcion = "Solicitud 9401", idDelegacion = 1, idEmpresa = 1,
+                fecha = new DateTime(2026, 7, 1), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = lng_idProveedor, idMoneda = 1, idImpuestoCabecera = lng_idImpuestoCabecera,
+                total_bruto = 30m, total_descuentoProntoPago = 0m, total_descuentoFinalFactura = 0m, total_baseImponible = 30m, total_impuesto = 6.3m, total_recargo = 0m, total = 36.3m });
+            Assert.True(mdl_Cabecera.TodoCorrecto, mdl_Cabecera.Mensaje);
+            long lng_idSolicitud = Convert.ToInt64(mdl_Cabecera.Id);
+            Assert.True(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1, idAlmacen = 1,
+                cantidad = 10m, idEmbalaje = lng_idEmbalaje, relacion = 1m, idNomenclaturaPrecio = lng_idNomenclatura, precio = 3m, importe = 30m, idImpuestoTipo = 1,
+                embalajePrincipalDelArticulo_idEmbalaje = lng_idEmbalaje, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 3m }).TodoCorrecto);
+
+            // The screen as Opciones opens it (not shown), its initial load, the suppliers' listing, the ticked supplier
+            // and the row the user leaves selected in the grid of selected suppliers.
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera_Procesos(Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 7, 15),
+                new List<object>() { new INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo() { id = lng_idSolicitud } }, false);
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Procesos_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Procesos_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            BackgroundWorker obj_Tarea = new BackgroundWorker() { WorkerReportsProgress = true };
+            Invocar(ctl, "TareaAsincrona_CargaInicial_DoWork", obj_Tarea, new DoWorkEventArgs(null));
+            Invocar(ctl, "TareaAsincrona_Procesos_Copiar_Rellenar_DataGrid_ProveedoresASeleccionar_DoWork", obj_Tarea, new DoWorkEventArgs(new List<object>() { "", null, false, false, "codigo", true }));
+            ctl.Procesos_Copiar_Actualizar_ProveedoresSeleccionados_Colectivo(new List<long>() { lng_idProveedorCopia }, true);
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)frm.GetType().GetProperty("Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            dgv.Columns.Add("id", "id");
+            dgv.Rows[dgv.Rows.Add(lng_idProveedorCopia)].Selected = true;
+
+            DoWorkEventArgs obj_Copia = new DoWorkEventArgs(null);
+            Invocar(ctl, "TareaAsincrona_ProcesoCopia_DoWork", obj_Tarea, obj_Copia);
+            INTERNO_ValorDevuelto_Modelo mdl_Resultado = (INTERNO_ValorDevuelto_Modelo)obj_Copia.Result;
+            Assert.StartsWith("Satisfactorias: 1" + Environment.NewLine + "Con error: 0", mdl_Resultado.Mensaje);
+            long lng_idCopia = Assert.Single((List<long>)mdl_Resultado.Objeto);
+
+            INTERNO_COM_SolicitudesOfertaCabecera_Modelo mdl_Copia = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idCopia);
+            Assert.Equal(lng_idProveedorCopia, mdl_Copia.idProveedor);
+            Assert.Equal(new DateTime(2026, 7, 15), mdl_Copia.fecha);
+            Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, mdl_Copia.estado);
+            INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo mdl_Linea = Assert.Single(mdl_Copia.SolicitudOfertaLineas);
+            Assert.Equal(lng_idArticulo, mdl_Linea.idArticulo);
+            Assert.Equal(10m, mdl_Linea.cantidad);
+            Assert.Equal(4m, mdl_Linea.precio);
+            Assert.Equal(40m, mdl_Linea.importe);
+            Assert.Equal(48.4m, mdl_Copia.total);
+        }
+
         // C2: a purchase order saved as its screens save it (header; a line; the tax summary and totals the header
         // screen computes from its lines and saves) is read back by the header screen with its line, summary and totals.
         [Fact]
