@@ -52,6 +52,7 @@ namespace Selsaro_Aplicacion.General
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.IN_AND:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Usar_AND_Final:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.CONDICIONANTE_INICIAL:
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Diferente:
                     return str_Resultado + " AND ";
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.MULTPARAMETROSINTERNO:
                     // Inside "( Table.field=value ... )": the other ids joined with OR; none, nothing.
