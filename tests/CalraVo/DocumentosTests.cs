@@ -141,5 +141,33 @@ namespace Tests.CalraVo
             Assert.Equal(21m, mdl_Leido.total_impuesto);
             Assert.Equal(121m, mdl_Leido.total);
         }
+
+        // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
+        // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
+        [Fact]
+        public void PedidosCompras_Cerrar_SoloConLineas()
+        {
+            string str_SQL = "INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES ({0}, 1, 1, '2026-06-02', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1, 0)";
+            long lng_idConLineas = Insertar(string.Format(str_SQL, 9311));
+            long lng_idSinLineas = Insertar(string.Format(str_SQL, 9312));
+            Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idConLineas + ", 1, 1, 1, 1, 2, 1, 1, 1, 5, 1, 1, 5)");
+
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 2),
+                new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_idConLineas }, new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_idSinLineas } }, false);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            BackgroundWorker obj_Tarea = new BackgroundWorker() { WorkerReportsProgress = true };
+            Invocar(ctl, "TareaAsincrona_CargaInicial_DoWork", obj_Tarea, new DoWorkEventArgs(null));
+            DoWorkEventArgs obj_Cerrar = new DoWorkEventArgs(null);
+            Invocar(ctl, "TareaAsincrona_ProcesoCerrar_DoWork", obj_Tarea, obj_Cerrar);
+
+            INTERNO_ValorDevuelto_Modelo mdl_Resultado = (INTERNO_ValorDevuelto_Modelo)obj_Cerrar.Result;
+            Assert.StartsWith("Satisfactorias: 1" + Environment.NewLine + "Con error: 1", mdl_Resultado.Mensaje);
+            Assert.Equal(new List<long>() { lng_idConLineas }, (List<long>)mdl_Resultado.Objeto);
+            COM_PedidosComprasCabecera_Datos obj_Datos = new COM_PedidosComprasCabecera_Datos();
+            Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, obj_Datos.Obtener_Modelo_Por_Id(lng_idConLineas, false).estado);
+            Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, obj_Datos.Obtener_Modelo_Por_Id(lng_idSinLineas, false).estado);
+        }
     }
 }
