@@ -31,12 +31,13 @@ namespace Selsaro_Controles
         public Imagenes.G_ENUM_IMAGENES Selsaro_Button_Imagen { get { return g_enm_Imagen; } set { g_enm_Imagen = value; g_bol_Imagen = true; if (string.IsNullOrEmpty(Text)) AccessibleName = value.ToString(); } }
         private bool g_bol_Imagen;
 
-        /// <summary>Sin imagen ni texto, el botón escribe el nombre de su imagen (sin el tamaño), en pequeño.</summary>
+        /// <summary>Sin imagen ni texto, el botón escribe en pequeño la primera palabra de su ayuda o, sin ella, el nombre de su imagen.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             if (!string.IsNullOrEmpty(Text) || Image != null || !g_bol_Imagen) return;
-            string str_Nombre = System.Text.RegularExpressions.Regex.Replace(g_enm_Imagen.ToString(), @"\d+x\d+$", "").Replace('_', ' ');
+            string str_Nombre = g_str_ToolTip.Trim().Length > 0 ? g_str_ToolTip.Trim().Split(' ')[0]
+                : System.Text.RegularExpressions.Regex.Replace(g_enm_Imagen.ToString(), @"\d+x\d+$", "").Replace('_', ' ');
             using (Font fnt = new Font(Font.FontFamily, 6f))
                 TextRenderer.DrawText(e.Graphics, str_Nombre, fnt, ClientRectangle, BackColor.GetBrightness() < 0.5f ? Color.White : Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }

@@ -107,6 +107,7 @@ namespace CalraVo._3_Vistas
                 // whether or not construction succeeded.
                 this.Enabled = false;
 
+                g_bol_ConstructorPantalla_Terminado_Correctamente = true;
             }
             catch (Control_Errores ex)
             {
