@@ -51,10 +51,7 @@ namespace CalraVo._3_Vistas
         {
             P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;
             P_Base_FechaTrabajo = _dtt_FechaTrabajo;
-            using (Selsaro_Entities dbc = new Selsaro_Entities())
-            {
-                g_mdl_INTERNO_OpcionesDetalle_Modelo = dbc.PRV_OpcionesDetalle.AsNoTracking().FirstOrDefault(m => m.opcion == _str_Opcion);
-            }
+            g_mdl_INTERNO_OpcionesDetalle_Modelo = Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_Opcion);
             Text = "Procesos de devoluciones de pagos";
             Size = new Size(640, 460);
             Construir_Pantalla();
