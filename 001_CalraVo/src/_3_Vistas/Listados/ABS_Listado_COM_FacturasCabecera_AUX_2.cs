@@ -94,7 +94,7 @@ namespace CalraVo._3_Vistas.Listados
                 Nombre_Libreria = Variables.G_STR_LIBRERIA_COMPRAS,
                 Nombre_Clase = Variables.G_STR_LIBRERIA_OPCIONES,
                 Nombre_Procedimiento = Variables.G_STR_OPCION_COM_LISTADOPROCESOS,
-                Opcion_Principal = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX_2,
+                Opcion_Principal = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX,
                 MenuBotonesIzquierdo = false,
             };
         }
