@@ -6980,6 +6980,45 @@ SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('MAE_NOMENCLATURAPRECIO','Nomenclaturas de precios','Nomenclatura de precio','Nomenclaturas de precios','Nomenclatura de precio',NULL)
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('MAE_NOMENCLATURAPRECIO','Selsaro_Maestros','Nomenclaturas de precios',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_EMPRESA','Empresas','Empresa','Empresas','Empresa',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_EMPRESA','Selsaro_Maestros','Empresas',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_DELEGACION','Delegaciones','Delegación','Delegaciones','Delegación',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_DELEGACION','Selsaro_Maestros','Delegaciones',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_ALMACEN','Almacenes','Almacén','Almacenes','Almacén',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_ALMACEN','Selsaro_Maestros','Almacenes',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_EJERCICIOACTIVO','Ejercicios','Ejercicio','Ejercicios','Ejercicio',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_EJERCICIOACTIVO','Selsaro_Maestros','Ejercicios',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_PAIS','Países','País','Países','País',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_PAIS','Selsaro_Maestros','Países',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_PROVINCIA','Provincias','Provincia','Provincias','Provincia',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_PROVINCIA','Selsaro_Maestros','Provincias',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_MUNICIPIO','Municipios','Municipio','Municipios','Municipio',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_MUNICIPIO','Selsaro_Maestros','Municipios',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_POBLACION','Poblaciones','Población','Poblaciones','Población',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_POBLACION','Selsaro_Maestros','Poblaciones',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_MONEDA','Monedas','Moneda','Monedas','Moneda',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_MONEDA','Selsaro_Maestros','Monedas',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_IMPUESTOCABECERA','Impuestos','Impuesto','Impuestos','Impuesto',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_IMPUESTOCABECERA','Selsaro_Maestros','Impuestos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_IMPUESTOTIPO','Tipos de impuesto','Tipo de impuesto','Tipos de impuesto','Tipo de impuesto',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_IMPUESTOTIPO','Selsaro_Maestros','Tipos de impuesto',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_RETENCIONTIPO','Tipos de retención','Tipo de retención','Tipos de retención','Tipo de retención',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_RETENCIONTIPO','Selsaro_Maestros','Tipos de retención',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('GEN_TIPOCOMPRAVENTA','Tipos compra/venta','Tipo compra/venta','Tipos compra/venta','Tipo compra/venta',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('GEN_TIPOCOMPRAVENTA','Selsaro_Maestros','Tipos compra/venta',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_MAYOR','Cuentas de mayor','Cuenta de mayor','Cuentas de mayor','Cuenta de mayor','codigo,descripcion')
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_MAYOR','AlleMex','Cuentas de mayor',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION

@@ -1,5 +1,5 @@
-// Stand-in for the host's sibling module Selsaro_Maestros: the listing definition (ABS_Listado) of its MAE_* options in
-// the host's listing window: the record's id, code and description, ordered by code.
+// Stand-in for the host's sibling module Selsaro_Maestros: the listing definition (ABS_Listado) of its MAE_* options (and
+// of the GEN_* options it serves) in the host's listing window: the record's id, code and description, ordered by code.
 using System.Collections.Generic;
 using Selsaro_Aplicacion.General;
 

@@ -1,6 +1,7 @@
-// Stand-in for the host's sibling module Selsaro_Maestros: what each MAE_* option that CalraVo and AlleMex reach is made
-// of here (its table and row type, its F3 fields, whether its records belong to a company, the columns its parent
-// options filter on), shared by the Opciones procedures of the listings and the F3 look-ups.
+// Stand-in for the host's sibling module Selsaro_Maestros: what each MAE_* option that CalraVo and AlleMex reach, and each
+// GEN_* option of the host's general tables that their F3 look-ups reach, is made of here (its table and row type, its F3
+// fields, whether its records belong to a company, the columns its parent options filter on), shared by the Opciones
+// procedures of the listings and the F3 look-ups.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -56,6 +57,39 @@ namespace Selsaro_Maestros
             if (_str_Opcion.Equals(Variables.G_STR_OPCION_MAE_TARIFAPROMOCION))
                 return new OpcionMaestro { Tipo = typeof(MAE_TarifasPromociones), Tabla = "MAE_TarifasPromociones", F3 = new ABS_F3_MAE_Codigo_Descripcion(), PorEmpresa = true,
                     CamposPadre = { { Variables.G_STR_OPCION_MAE_PROVEEDOR, "clienteProveedor" } }, Condicion_Listado = " AND desactivada IS NULL" };
+            // Tablas generales del host (GEN_*), que los F3 de los documentos buscan también aquí.
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_EMPRESA))
+                return new OpcionMaestro { Tipo = typeof(GEN_Empresas), Tabla = "GEN_Empresas", F3 = new ABS_F3_MAE_Codigo_Descripcion() };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_DELEGACION))
+                return new OpcionMaestro { Tipo = typeof(GEN_Delegaciones), Tabla = "GEN_Delegaciones", F3 = new ABS_F3_MAE_Codigo_Descripcion(), PorEmpresa = true };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_ALMACEN))
+                return new OpcionMaestro { Tipo = typeof(GEN_Almacenes), Tabla = "GEN_Almacenes", F3 = new ABS_F3_MAE_Codigo_Descripcion(), PorEmpresa = true,
+                    CamposPadre = { { Variables.G_STR_OPCION_GEN_DELEGACION, "idDelegacion" } } };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_EJERCICIOACTIVO))
+                return new OpcionMaestro { Tipo = typeof(GEN_EjerciciosActivos_Empresa), Tabla = "GEN_EjerciciosActivos_Empresa", F3 = new ABS_F3_GEN_EjerciciosActivos_Empresa(), PorEmpresa = true };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_PAIS))
+                return new OpcionMaestro { Tipo = typeof(GEN_Paises), Tabla = "GEN_Paises", F3 = new ABS_F3_GEN_Paises() };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_PROVINCIA))
+                return new OpcionMaestro { Tipo = typeof(GEN_Provincias), Tabla = "GEN_Provincias", F3 = new ABS_F3_MAE_Codigo_Descripcion(),
+                    CamposPadre = { { Variables.G_STR_OPCION_GEN_PAIS, "idPais" } } };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_MUNICIPIO))
+                return new OpcionMaestro { Tipo = typeof(GEN_Municipios), Tabla = "GEN_Municipios", F3 = new ABS_F3_GEN_Municipios(),
+                    CamposPadre = { { Variables.G_STR_OPCION_GEN_PROVINCIA, "idProvincia" } } };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_POBLACION))
+                return new OpcionMaestro { Tipo = typeof(GEN_Poblaciones), Tabla = "GEN_Poblaciones", F3 = new ABS_F3_MAE_Codigo_Descripcion(),
+                    CamposPadre = { { Variables.G_STR_OPCION_GEN_MUNICIPIO, "idMunicipio" } } };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_MONEDA))
+                return new OpcionMaestro { Tipo = typeof(GEN_Monedas), Tabla = "GEN_Monedas", F3 = new ABS_F3_GEN_Monedas() };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_IMPUESTOCABECERA))
+                return new OpcionMaestro { Tipo = typeof(GEN_ImpuestosCabecera), Tabla = "GEN_ImpuestosCabecera", F3 = new ABS_F3_MAE_Codigo_Descripcion(), PorEmpresa = true };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_IMPUESTOTIPO))
+                return new OpcionMaestro { Tipo = typeof(GEN_ImpuestosTipos), Tabla = "GEN_ImpuestosTipos", F3 = new ABS_F3_MAE_Codigo_Descripcion() };
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_RETENCIONTIPO))
+                return new OpcionMaestro { Tipo = typeof(GEN_RetencionesTipos), Tabla = "GEN_RetencionesTipos", F3 = new ABS_F3_MAE_Codigo_Descripcion() };
+            // Los tipos de compra/venta se filtran por su tipo: la opción padre "Compras" trae el código del tipo compra.
+            if (_str_Opcion.Equals(Variables.G_STR_OPCION_GEN_TIPOCOMPRAVENTA))
+                return new OpcionMaestro { Tipo = typeof(GEN_TiposCompraVenta), Tabla = "GEN_TiposCompraVenta", F3 = new ABS_F3_MAE_Codigo_Descripcion(),
+                    CamposPadre = { { "Compras", "tipo" } } };
             return null;
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the host's sibling module Selsaro_Maestros: the Opciones procedures that the host's F3 look-up controls
-// call for MAE_* options (OBTENCION_ABS_F3, OBTENER_REGISTRO_F3 by code, OBTENER_REGISTRO_F3_PORID by id).
+// call for MAE_* and GEN_* options (OBTENCION_ABS_F3, OBTENER_REGISTRO_F3 by code, OBTENER_REGISTRO_F3_PORID by id).
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;

@@ -1,6 +1,7 @@
 // Stand-in for the host's sibling module Selsaro_Maestros: class Opciones, the option procedures (named by
 // Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_*) that CalraVo, AlleMex and the host's controls call by reflection for
-// MAE_* options: the listing (in the host's listing window) and its rows, and the saving of the records CalraVo creates.
+// MAE_* options (and the GEN_* options of Opciones.Definiciones.cs): the listing (in the host's listing window) and its
+// rows, and the saving of the records CalraVo creates.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
