@@ -344,10 +344,6 @@ namespace Selsaro_Aplicacion.General
             GRABAR,
             Desvolcar_Documento,
             Eliminar,
-            TipoAccion4,
-            TipoAccion1,
-            TipoAccion2,
-            TipoAccion3,
             BUSCAR,
             NUEVO,
             CREAR,
@@ -360,7 +356,14 @@ namespace Selsaro_Aplicacion.General
             CONTINUAR,
             C_G_ENUM_TIPOACCION_INSERTAR,
             Eliminacion,
-            Recargar
+            Recargar,
+            // What the purchase-order line screen tells its header: line saved (with the list of operations, each line
+            // inserted or modified as its Grabar answers) or deleted. The line sends one name and the header compares
+            // another, so the names of one meaning are one value.
+            TipoAccion4 = GrabadoRegistro,
+            TipoAccion1 = Alta,
+            TipoAccion2 = Modificacion,
+            TipoAccion3 = BORRAR
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
