@@ -81,6 +81,10 @@ namespace Selsaro_Aplicacion.Modelos_Generales
         public decimal Recargo_Calculado { get; set; }
         public decimal Total { get; set; }
         public bool Modificado { get; set; }
+        /// <summary>Tipo de impuesto tal como lo muestran los resúmenes de los documentos (columna ImpuestoTipo).</summary>
+        public string ImpuestoTipo { get { return ImpuestoTipo_Descripcion; } }
+        /// <summary>Fila de totales del resumen (columna EsLineaTotal).</summary>
+        public bool EsLineaTotal { get; set; }
 
         public INTERNO_ImportesImpuestos_Modelo() { }
 

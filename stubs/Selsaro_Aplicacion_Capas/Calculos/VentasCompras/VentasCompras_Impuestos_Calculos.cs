@@ -116,7 +116,7 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
                 INTERNO_ImportesImpuestos_Modelo mdl_Totales = new INTERNO_ImportesImpuestos_Modelo(null, "Totales", null,
                     lst_Resultado.Sum(m => m.Bruto), lst_Resultado.Sum(m => m.DescuentoProntoPago_Calculado), lst_Resultado.Sum(m => m.DescuentoFacturaFinal_Calculado),
                     lst_Resultado.Sum(m => m.Retencion_Calculado), lst_Resultado.Sum(m => m.BaseImponible), null, lst_Resultado.Sum(m => m.Impuesto_Calculado),
-                    null, lst_Resultado.Sum(m => m.Recargo_Calculado), lst_Resultado.Sum(m => m.Total), bol_Modificado);
+                    null, lst_Resultado.Sum(m => m.Recargo_Calculado), lst_Resultado.Sum(m => m.Total), bol_Modificado) { EsLineaTotal = true };
 
                 mdl_Retorno.Objeto = lst_Resultado;
                 mdl_Retorno.Objeto_Auxiliar_1 = mdl_Totales;
