@@ -276,7 +276,6 @@ namespace Selsaro_Aplicacion.General
             INSERT,
             Modificar,
             Nuevo,
-            Modificacion,
             Borrar,
             _Borrar,
             modificar,
@@ -284,7 +283,6 @@ namespace Selsaro_Aplicacion.General
             borrar,
             MODIFICAR,
             ActualizarRegistro,
-            Alta,
             Insert,
             _1_MODIFICAR,
             _0_INSERTAR,
@@ -357,12 +355,14 @@ namespace Selsaro_Aplicacion.General
             C_G_ENUM_TIPOACCION_INSERTAR,
             Eliminacion,
             Recargar,
-            // What the purchase-order line screen tells its header: line saved (with the list of operations, each line
-            // inserted or modified as its Grabar answers) or deleted. The line sends one name and the header compares
-            // another, so the names of one meaning are one value.
+            // What the data classes answer and the screens compare for a saved record (inserted or modified), and what
+            // the purchase-order line screen tells its header (line saved, with the list of operations; or deleted): one
+            // side names it one way and the other another, so the names of one meaning are one value.
+            Alta = INSERTAR,
+            Modificacion = MODIFICAR,
             TipoAccion4 = GrabadoRegistro,
-            TipoAccion1 = Alta,
-            TipoAccion2 = Modificacion,
+            TipoAccion1 = INSERTAR,
+            TipoAccion2 = MODIFICAR,
             TipoAccion3 = BORRAR
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA

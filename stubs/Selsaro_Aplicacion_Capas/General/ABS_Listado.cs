@@ -101,7 +101,7 @@ namespace Selsaro_Aplicacion.General
         public INTERNO_Filtro_Opciones_Modelo Filtro_Opciones { get; set; }
         public INTERNO_Filtro_Relacionadas_Modelo Filtro_Relacionadas { get; set; }
         /// <summary>Columna cuyo valor decide el color de esta (condiciones de color); vacío: la propia.</summary>
-        public string DescripcionInterna_CampoAPintar { get; set; }
+        public string DescripcionInterna_CampoAPintar { get; set; } = "";
         public int Posicion { get; set; }
         public bool EsBoton { get; set; }
 
