@@ -276,7 +276,6 @@ namespace Selsaro_Aplicacion.General
             INSERT,
             Modificar,
             Nuevo,
-            Modificacion,
             Borrar,
             _Borrar,
             modificar,
@@ -284,7 +283,6 @@ namespace Selsaro_Aplicacion.General
             borrar,
             MODIFICAR,
             ActualizarRegistro,
-            Alta,
             Insert,
             _1_MODIFICAR,
             _0_INSERTAR,
@@ -344,10 +342,6 @@ namespace Selsaro_Aplicacion.General
             GRABAR,
             Desvolcar_Documento,
             Eliminar,
-            TipoAccion4,
-            TipoAccion1,
-            TipoAccion2,
-            TipoAccion3,
             BUSCAR,
             NUEVO,
             CREAR,
@@ -360,7 +354,16 @@ namespace Selsaro_Aplicacion.General
             CONTINUAR,
             C_G_ENUM_TIPOACCION_INSERTAR,
             Eliminacion,
-            Recargar
+            Recargar,
+            // What the data classes answer and the screens compare for a saved record (inserted or modified), and what
+            // the purchase-order line screen tells its header (line saved, with the list of operations; or deleted): one
+            // side names it one way and the other another, so the names of one meaning are one value.
+            Alta = INSERTAR,
+            Modificacion = MODIFICAR,
+            TipoAccion4 = GrabadoRegistro,
+            TipoAccion1 = INSERTAR,
+            TipoAccion2 = MODIFICAR,
+            TipoAccion3 = BORRAR
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
