@@ -301,7 +301,21 @@ namespace Selsaro_Aplicacion.General
 
         private void Boton_Auxiliar(INTERNO_Listado_BotonesAuxiliares_Modelo _mdl)
         {
-            List<object> lst_Filas = Seleccion();
+            // Un botón de menú abre la lista de sus botones; cada uno se ejecuta como un botón auxiliar más.
+            if (_mdl.MenuBotonesIzquierdo && _mdl.Listado_Botones_Izquierdos != null)
+            {
+                ContextMenuStrip cms = new ContextMenuStrip();
+                foreach (INTERNO_Listado_BotonesAuxiliares_Modelo mdl in _mdl.Listado_Botones_Izquierdos.Where(m => m.Boton_Visible))
+                {
+                    INTERNO_Listado_BotonesAuxiliares_Modelo mdl_Boton = mdl;
+                    cms.Items.Add(mdl.Boton_Nombre, null, (s, e) => Boton_Auxiliar(mdl_Boton));
+                }
+                cms.Show(Cursor.Position);
+                return;
+            }
+            List<object> lst_Filas = _mdl.Tipo_Seleccion_Registros == Enumerados.G_ENUM_TIPOSELECCION_LISTADO.TODOS ? g_lst_Visibles.ToList() : Seleccion();
+            // Los procedimientos de la bolsa reciben, como desde los botones de la bolsa, los ids de los registros.
+            if (new[] { "AGREGAR_BOLSA", "BORRAR_BOLSA", "MOSTRAR_BOLSA" }.Contains(_mdl.Nombre_Procedimiento)) { Opciones_Lista(_mdl.Nombre_Procedimiento, Ids(lst_Filas)); return; }
             string str_Opcion = string.IsNullOrEmpty(_mdl.Opcion_Principal) ? g_str_Opcion : _mdl.Opcion_Principal;
             if (string.IsNullOrEmpty(_mdl.Nombre_Libreria) || _mdl.Nombre_Libreria == g_str_Libreria)
                 Invocar(_mdl.Nombre_Procedimiento, str_Opcion, this, P_Base_ValoresGenerales, P_Base_FechaTrabajo, lst_Filas);
