@@ -17,7 +17,7 @@ namespace CalraVo._3_Vistas.Controladoras
         #region CAMBIO PROVEEDOR
 
         /// <summary>
-        /// Cambio de proveedor: pone en pantalla sus datos (impuestos, descuentos, recargo) y, si el pedido ya está grabado,
+        /// Cambio de proveedor: pone en pantalla sus datos (impuestos, moneda, descuentos, recargo) y, si el pedido ya está grabado,
         /// actualiza la cabecera y las líneas (recalculándolas o solo su código de artículo del proveedor).
         /// </summary>
         public void Cambio_Proveedor(long _lng_idProveedor, Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR _enum_CambioProveedor)
@@ -30,6 +30,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 ArbolSecundario_Cambiar_ProveedorArticulo(_lng_idProveedor);
 
                 g_frm_P_PedidoCompraCabecera.Selsaro_F3_SoloSeleccion_ImpuestoCabecera.Selsaro_F3_SoloSeleccion_ActualizarRegistro(mdl_MAE_Proveedores.idImpuestoCabecera, Enumerados.G_ENUM_TIPOACCION.Modificar);
+                g_frm_P_PedidoCompraCabecera.Selsaro_F3_SoloSeleccion_Moneda.Selsaro_F3_SoloSeleccion_ActualizarRegistro(mdl_MAE_Proveedores.idMoneda, Enumerados.G_ENUM_TIPOACCION.Modificar);
                 g_frm_P_PedidoCompraCabecera.Selsaro_TextBox_DescuentoProntoPago.Text = mdl_MAE_Proveedores.descuentoProntoPago.HasValue ? mdl_MAE_Proveedores.descuentoProntoPago.Value.ToString() : "";
                 g_frm_P_PedidoCompraCabecera.Selsaro_TextBox_DescuentoFinalFactura.Text = mdl_MAE_Proveedores.descuentoFinalFactura.HasValue ? mdl_MAE_Proveedores.descuentoFinalFactura.Value.ToString() : "";
                 g_bol_Recargo_SEGUNPROVEEDOR = mdl_MAE_Proveedores.recargo;
