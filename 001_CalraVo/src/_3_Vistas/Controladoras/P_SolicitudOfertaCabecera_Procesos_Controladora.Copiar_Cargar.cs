@@ -181,11 +181,8 @@ namespace CalraVo._3_Vistas.Controladoras {
                                                                                 // Exists above guarantees a match, so IndexOf never
                                                                                 // returns -1 here.
                                                                                 int intEvol = g_lst_SolicitudesOferta_Seleccionadas.IndexOf(g_lst_SolicitudesOferta_Seleccionadas.Where(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id).FirstOrDefault());
-                                                                                // The state value comes from a string constant and
-                                                                                // is parsed to int. A non-numeric constant would
-                                                                                // throw and be counted as an internal error for this
-                                                                                // request.
-                                                                                ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)g_lst_SolicitudesOferta_Seleccionadas[intEvol]).estado = int.Parse(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO);
+                                                                                // The state value is the closed-state constant itself.
+                                                                                ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)g_lst_SolicitudesOferta_Seleccionadas[intEvol]).estado = Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO;
                                                                             }
                                                                         #endregion Cambiamos el estado de los registros en la busqueda.
                                                                     } else {
