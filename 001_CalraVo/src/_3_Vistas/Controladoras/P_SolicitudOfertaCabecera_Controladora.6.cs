@@ -159,7 +159,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero))
                 {
-                    var Valor = ((long?)_mdl_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo, null));
+                    var Valor = ((int?)_mdl_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo, null));
                     if (Valor != null)
                     {
                         obj_DataGridViewRow.Cells[int_ContadorColumnasVisibles].Value = Valor;
