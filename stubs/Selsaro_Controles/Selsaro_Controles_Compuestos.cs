@@ -118,10 +118,10 @@ namespace Selsaro_Controles
         }
     }
 
-    /// <summary>Fecha con máscara dd/MM/yyyy y su descripción; la fecha se lee y escribe como texto ("  /  /" vacía).</summary>
+    /// <summary>Fecha con máscara dd/MM/yyyy y su descripción (a su izquierda, del ancho de su texto; sin descripción, toda la caja es la fecha); la fecha se lee y escribe como texto ("  /  /" vacía).</summary>
     public partial class Selsaro_FechaSeleccion : UserControl
     {
-        private readonly Label g_lbl_Descripcion = new Label { Dock = DockStyle.Left, Width = 90, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly Label g_lbl_Descripcion = new Label { Dock = DockStyle.Left, AutoSize = true, Visible = false, TextAlign = ContentAlignment.MiddleLeft };
         private readonly MaskedTextBox g_txt_Fecha = new MaskedTextBox { Dock = DockStyle.Fill, Mask = "00/00/0000", ValidatingType = typeof(DateTime) };
         private bool g_bol_Obligatorio;
         public bool g_bol_Activo = true;

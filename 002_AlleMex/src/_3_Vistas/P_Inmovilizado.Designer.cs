@@ -46,7 +46,6 @@ namespace AlleMex._3_Vistas
             this.ex_cbo_P_Inmovilizado_TipoCalculoTiempo = new Selsaro_Controles.Selsaro_ComboBox();
             this.ex_lbl_P_Inmovilizado_AmortizacionMaxima = new Selsaro_Controles.Selsaro_Label();
             this.ex_txt_P_Inmovilizado_AmortizacionMaxima = new Selsaro_Controles.Selsaro_TextBox();
-            this.ex_lbl_P_Inmovilizado_FechaAmortizacion = new Selsaro_Controles.Selsaro_Label();
             this.ex_usc_P_Inmovilizado_FechaAmortizacion = new Selsaro_Controles.Selsaro_FechaSeleccion();
             this.ex_usc_F3_SoloSeleccion_P_Inmovilizado_Ejercicio = new Selsaro_Controles.Selsaro_F3_SoloSeleccion();
             this.ex_usc_F3_P_Inmovilizado_FacturaCabecera = new Selsaro_Controles.Selsaro_F3_SoloSeleccion_Simple();
@@ -57,7 +56,6 @@ namespace AlleMex._3_Vistas
             this.ex_txt_P_Inmovilizado_DatosFactura_FechaCompra = new Selsaro_Controles.Selsaro_TextBox();
             this.ex_lbl_P_Inmovilizado_DatosFactura_ImporteCompra = new Selsaro_Controles.Selsaro_Label();
             this.ex_txt_P_Inmovilizado_DatosFactura_ImporteCompra = new Selsaro_Controles.Selsaro_TextBox();
-            this.ex_lbl_P_Inmovilizado_FechaBaja = new Selsaro_Controles.Selsaro_Label();
             this.ex_usc_P_Inmovilizado_FechaBaja = new Selsaro_Controles.Selsaro_FechaSeleccion();
             this.ex_usc_F3_P_Inmovilizado_MotivoBaja = new Selsaro_Controles.Selsaro_F3();
             this.ex_Paginador = new Selsaro_Controles.Selsaro_Paginador();
@@ -322,18 +320,12 @@ namespace AlleMex._3_Vistas
             this.ex_txt_P_Inmovilizado_AmortizacionMaxima.Size = new System.Drawing.Size(100, 20);
             this.ex_txt_P_Inmovilizado_AmortizacionMaxima.Selsaro_TextBox_Evento_TextChanged += new System.EventHandler(this.Controlar_Modificaciones_TextBox_TextChanged);
             // 
-            // ex_lbl_P_Inmovilizado_FechaAmortizacion
-            // 
-            this.ex_lbl_P_Inmovilizado_FechaAmortizacion.Name = "ex_lbl_P_Inmovilizado_FechaAmortizacion";
-            this.ex_lbl_P_Inmovilizado_FechaAmortizacion.AutoSize = true;
-            this.ex_lbl_P_Inmovilizado_FechaAmortizacion.Text = "Fecha amortización";
-            this.ex_lbl_P_Inmovilizado_FechaAmortizacion.Location = new System.Drawing.Point(24, 358);
-            // 
             // ex_usc_P_Inmovilizado_FechaAmortizacion
             // 
             this.ex_usc_P_Inmovilizado_FechaAmortizacion.Name = "ex_usc_P_Inmovilizado_FechaAmortizacion";
-            this.ex_usc_P_Inmovilizado_FechaAmortizacion.Location = new System.Drawing.Point(150, 355);
-            this.ex_usc_P_Inmovilizado_FechaAmortizacion.Size = new System.Drawing.Size(110, 22);
+            this.ex_usc_P_Inmovilizado_FechaAmortizacion.Location = new System.Drawing.Point(24, 355);
+            this.ex_usc_P_Inmovilizado_FechaAmortizacion.Size = new System.Drawing.Size(236, 22);
+            this.ex_usc_P_Inmovilizado_FechaAmortizacion.Selsaro_FechaSeleccion_Descripcion = "Fecha amortización";
             this.ex_usc_P_Inmovilizado_FechaAmortizacion.Selsaro_FechaSeleccion_TextBox_TextChanged += new System.EventHandler(this.Controlar_Modificaciones_TextBox_TextChanged);
             // 
             // ex_usc_F3_SoloSeleccion_P_Inmovilizado_Ejercicio
@@ -416,18 +408,12 @@ namespace AlleMex._3_Vistas
             this.ex_txt_P_Inmovilizado_DatosFactura_ImporteCompra.Size = new System.Drawing.Size(100, 20);
             this.ex_txt_P_Inmovilizado_DatosFactura_ImporteCompra.Selsaro_TextBox_ReadOnly = true;
             // 
-            // ex_lbl_P_Inmovilizado_FechaBaja
-            // 
-            this.ex_lbl_P_Inmovilizado_FechaBaja.Name = "ex_lbl_P_Inmovilizado_FechaBaja";
-            this.ex_lbl_P_Inmovilizado_FechaBaja.AutoSize = true;
-            this.ex_lbl_P_Inmovilizado_FechaBaja.Text = "Fecha baja";
-            this.ex_lbl_P_Inmovilizado_FechaBaja.Location = new System.Drawing.Point(24, 470);
-            // 
             // ex_usc_P_Inmovilizado_FechaBaja
             // 
             this.ex_usc_P_Inmovilizado_FechaBaja.Name = "ex_usc_P_Inmovilizado_FechaBaja";
-            this.ex_usc_P_Inmovilizado_FechaBaja.Location = new System.Drawing.Point(150, 467);
-            this.ex_usc_P_Inmovilizado_FechaBaja.Size = new System.Drawing.Size(110, 22);
+            this.ex_usc_P_Inmovilizado_FechaBaja.Location = new System.Drawing.Point(24, 467);
+            this.ex_usc_P_Inmovilizado_FechaBaja.Size = new System.Drawing.Size(236, 22);
+            this.ex_usc_P_Inmovilizado_FechaBaja.Selsaro_FechaSeleccion_Descripcion = "Fecha baja";
             this.ex_usc_P_Inmovilizado_FechaBaja.Selsaro_FechaSeleccion_TextBox_TextChanged += new System.EventHandler(this.Controlar_Modificaciones_TextBox_TextChanged);
             // 
             // ex_usc_F3_P_Inmovilizado_MotivoBaja
@@ -464,7 +450,6 @@ namespace AlleMex._3_Vistas
             this.Controls.Add(this.ex_Paginador);
             this.Controls.Add(this.ex_usc_F3_P_Inmovilizado_MotivoBaja);
             this.Controls.Add(this.ex_usc_P_Inmovilizado_FechaBaja);
-            this.Controls.Add(this.ex_lbl_P_Inmovilizado_FechaBaja);
             this.Controls.Add(this.ex_txt_P_Inmovilizado_DatosFactura_ImporteCompra);
             this.Controls.Add(this.ex_lbl_P_Inmovilizado_DatosFactura_ImporteCompra);
             this.Controls.Add(this.ex_txt_P_Inmovilizado_DatosFactura_FechaCompra);
@@ -475,7 +460,6 @@ namespace AlleMex._3_Vistas
             this.Controls.Add(this.ex_usc_F3_P_Inmovilizado_FacturaCabecera);
             this.Controls.Add(this.ex_usc_F3_SoloSeleccion_P_Inmovilizado_Ejercicio);
             this.Controls.Add(this.ex_usc_P_Inmovilizado_FechaAmortizacion);
-            this.Controls.Add(this.ex_lbl_P_Inmovilizado_FechaAmortizacion);
             this.Controls.Add(this.ex_txt_P_Inmovilizado_AmortizacionMaxima);
             this.Controls.Add(this.ex_lbl_P_Inmovilizado_AmortizacionMaxima);
             this.Controls.Add(this.ex_cbo_P_Inmovilizado_TipoCalculoTiempo);
@@ -544,7 +528,6 @@ namespace AlleMex._3_Vistas
         private Selsaro_Controles.Selsaro_ComboBox ex_cbo_P_Inmovilizado_TipoCalculoTiempo;
         private Selsaro_Controles.Selsaro_Label ex_lbl_P_Inmovilizado_AmortizacionMaxima;
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_Inmovilizado_AmortizacionMaxima;
-        private Selsaro_Controles.Selsaro_Label ex_lbl_P_Inmovilizado_FechaAmortizacion;
         private Selsaro_Controles.Selsaro_FechaSeleccion ex_usc_P_Inmovilizado_FechaAmortizacion;
         private Selsaro_Controles.Selsaro_F3_SoloSeleccion ex_usc_F3_SoloSeleccion_P_Inmovilizado_Ejercicio;
         private Selsaro_Controles.Selsaro_F3_SoloSeleccion_Simple ex_usc_F3_P_Inmovilizado_FacturaCabecera;
@@ -555,7 +538,6 @@ namespace AlleMex._3_Vistas
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_Inmovilizado_DatosFactura_FechaCompra;
         private Selsaro_Controles.Selsaro_Label ex_lbl_P_Inmovilizado_DatosFactura_ImporteCompra;
         private Selsaro_Controles.Selsaro_TextBox ex_txt_P_Inmovilizado_DatosFactura_ImporteCompra;
-        private Selsaro_Controles.Selsaro_Label ex_lbl_P_Inmovilizado_FechaBaja;
         private Selsaro_Controles.Selsaro_FechaSeleccion ex_usc_P_Inmovilizado_FechaBaja;
         private Selsaro_Controles.Selsaro_F3 ex_usc_F3_P_Inmovilizado_MotivoBaja;
         private Selsaro_Controles.Selsaro_Paginador ex_Paginador;
