@@ -222,7 +222,8 @@ namespace Selsaro_General
                 else
                 {
                     _lst_Parametros.Add(new SqlParameter(str_Parametro, obj_Valor));
-                    lst.Add(Identificador(str_Campo) + " = " + str_Parametro);
+                    // Un "campo" que es un número (el "1" = 1 que algunas llamadas pasan como filtro sin efecto) se compara tal cual.
+                    lst.Add((str_Campo.All(char.IsDigit) ? str_Campo : Identificador(str_Campo)) + " = " + str_Parametro);
                 }
             }
             if (!string.IsNullOrEmpty(_str_CampoFecha))
