@@ -7073,3 +7073,15 @@ SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_VOLCADOCABECERA','Volcados','Volcado','Volcados','Volcado',NULL)
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_VOLCADOCABECERA','AlleMex','Volcados',1,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_DIARIOLINEA','Apuntes','Apunte','Apuntes','Apunte',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_DIARIOLINEA','AlleMex','Apuntes',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_AMORTIZACIONESLINEA','Líneas de amortizaciones','Línea de amortización','Líneas de amortizaciones','Línea de amortización',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_AMORTIZACIONESLINEA','AlleMex','Líneas de amortizaciones',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOLINEA_PREDEFINIDOCABECERA','Líneas de predefinidos','Línea de predefinido','Líneas de predefinidos','Línea de predefinido',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_PREDEFINIDOLINEA_PREDEFINIDOCABECERA','AlleMex','Líneas de predefinidos',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_VOLCADOLINEA','Líneas de volcados','Línea de volcado','Líneas de volcados','Línea de volcado',NULL)
+INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_VOLCADOLINEA','AlleMex','Líneas de volcados',0,GETDATE())
+SIGUIENTELINEAPARAEJECUCION
