@@ -134,9 +134,9 @@ namespace Selsaro_Aplicacion.General
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_NOMINAS = new INTERNO_IdDescripcion_Modelo(19, "Nóminas");
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_PAGONOMINAS = new INTERNO_IdDescripcion_Modelo(20, "Pago de nóminas");
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_REMESADENOMINAS = new INTERNO_IdDescripcion_Modelo(21, "Remesa de nóminas");
-        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_ANTICIPOS_CTG = new INTERNO_IdDescripcion_Modelo(22, "Anticipos de gastos");
-        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_GASTOS_CTG = new INTERNO_IdDescripcion_Modelo(23, "Gastos");
-        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_PAGOS_CTG = new INTERNO_IdDescripcion_Modelo(24, "Pagos de gastos");
+        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_ANTICIPOS_CTG = new INTERNO_IdDescripcion_Modelo(50, "Anticipos de gastos");
+        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_GASTOS_CTG = new INTERNO_IdDescripcion_Modelo(52, "Gastos");
+        public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_PAGOS_CTG = new INTERNO_IdDescripcion_Modelo(51, "Pagos de gastos");
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHEROS_AMORTIZACION = new INTERNO_IdDescripcion_Modelo(25, "Amortización");
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHERO_GENERAL_APERTURA = new INTERNO_IdDescripcion_Modelo(26, "Apertura");
         public static INTERNO_IdDescripcion_Modelo G_PREDEFINIDOFICHERO_GENERAL_REGULARIZACION = new INTERNO_IdDescripcion_Modelo(27, "Regularización");
