@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BrireRio;
+using Selsaro_Aplicacion.General;
 
 namespace CalraVo._0_Modelos
 {
@@ -50,5 +52,81 @@ namespace CalraVo._0_Modelos
             return resultado;
         }
         public List<INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo> EntradasMercanciaLineas_Trazabilidad_AUX { get; set; }
+
+        /// <summary>Línea hija de otra (promoción), como en las líneas de pedido.</summary>
+        public bool EnPromocion
+        {
+            get { return idEntradaMercanciaLinea_Padre != null; }
+        }
+
+        public string TipoCompraVenta
+        {
+            get { return Texto_CodigoDescripcion(TipoCompraVenta_Codigo, TipoCompraVenta_Descripcion); }
+        }
+
+        public string Almacen
+        {
+            get { return Texto_CodigoDescripcion(Almacen_Codigo, Almacen_Descripcion); }
+        }
+
+        public bool PrecioPorSegundaUnidad
+        {
+            get { return segundaUnidad_Precio_Cantidad_SegundaUnidad != null && segundaUnidad_Precio_Cantidad_SegundaUnidad == 1; }
+        }
+
+        public string TipoTrazabilidad_Texto
+        {
+            get
+            {
+                string resultado = Variables.G_MDL_TIPOSTRAZABILIDAD_SINTRAZABILIDAD.Descripcion;
+
+                if (Articulo_TipoTrazabilidad != null)
+                {
+                    if (Articulo_TipoTrazabilidad.Equals(Variables.G_MDL_TIPOSTRAZABILIDAD_OBLIGATORIA.Codigo))
+                        resultado = Variables.G_MDL_TIPOSTRAZABILIDAD_OBLIGATORIA.Descripcion;
+                    else if (Articulo_TipoTrazabilidad.Equals(Variables.G_MDL_TIPOSTRAZABILIDAD_OPCIONAL.Codigo))
+                        resultado = Variables.G_MDL_TIPOSTRAZABILIDAD_OPCIONAL.Descripcion;
+                }
+
+                return resultado;
+            }
+        }
+
+        /// <summary>
+        /// Cantidad trazada (suma de las filas de trazabilidad de la línea) frente a la cantidad de la línea:
+        /// nada si el artículo no lleva trazabilidad, vacío sin cantidad trazada, sin completar si es menor,
+        /// correcto si es igual, sobrepasado si es mayor.
+        /// </summary>
+        public string EstadoTrazabilidad
+        {
+            get
+            {
+                if (Articulo_TipoTrazabilidad == null || !(Articulo_TipoTrazabilidad.Equals(Variables.G_MDL_TIPOSTRAZABILIDAD_OBLIGATORIA.Codigo) || Articulo_TipoTrazabilidad.Equals(Variables.G_MDL_TIPOSTRAZABILIDAD_OPCIONAL.Codigo)))
+                    return Variables.G_MDL_TIPOSESTADOSLINEATRAZABILIDAD_NADA.Descripcion;
+
+                decimal decTotalTrazas = EntradasMercanciaLineas_Trazabilidad_AUX != null ? EntradasMercanciaLineas_Trazabilidad_AUX.Sum(m => m.cantidad) : 0;
+
+                if (decTotalTrazas == 0)
+                    return Variables.G_MDL_TIPOSESTADOSLINEATRAZABILIDAD_VACIO.Descripcion;
+                if (decTotalTrazas < cantidad)
+                    return Variables.G_MDL_TIPOSESTADOSLINEATRAZABILIDAD_SINCOMPLETAR.Descripcion;
+                if (decTotalTrazas == cantidad)
+                    return Variables.G_MDL_TIPOSESTADOSLINEATRAZABILIDAD_CORRECTO.Descripcion;
+                return Variables.G_MDL_TIPOSESTADOSLINEATRAZABILIDAD_SOBREPASADO.Descripcion;
+            }
+        }
+
+        private static string Texto_CodigoDescripcion(string _str_Codigo, string _str_Descripcion)
+        {
+            string resultado = "";
+
+            if (_str_Codigo != null && _str_Codigo.Trim().Length > 0)
+                resultado = "(" + _str_Codigo + ") ";
+
+            if (_str_Descripcion != null && _str_Descripcion.Trim().Length > 0)
+                resultado += _str_Descripcion;
+
+            return resultado;
+        }
     }
 }
