@@ -91,6 +91,8 @@ namespace CalraVo._0_Modelos
         public string Concepto_Descripcion { get; set; }
         public DateTime? Concepto_FechaBorrado { get; set; }
         public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
+        /// <summary>Ejercicio de la fecha: el filtro del ejercicio del listado compara idEjercicio.</summary>
+        public long idEjercicio { get { return Ejercicios_Empresa != null ? Ejercicios_Empresa.id : -1; } }
         public decimal? Importe_Vencimientos { get; set; }
         public decimal? Importe_Pagos { get; set; }
         public decimal? Importe_Devoluciones { get; set; }
