@@ -303,7 +303,6 @@ namespace Selsaro_Aplicacion.General
             BORRANDO,
             Update,
             Delete,
-            Edicion,
             Nuevo_Registro,
             AGREGAR,
             ELIMINAR,
@@ -334,7 +333,6 @@ namespace Selsaro_Aplicacion.General
             Añadir,
             MODIFICARREGISTRO,
             NUEVOREGISTRO,
-            Insercion,
             Borrado_Logico,
             BORRARREGISTRO,
             EXEC_NON_QUERY,
@@ -351,7 +349,6 @@ namespace Selsaro_Aplicacion.General
             Crear,
             ED,
             Salir,
-            CONTINUAR,
             C_G_ENUM_TIPOACCION_INSERTAR,
             Eliminacion,
             Recargar,
@@ -363,7 +360,12 @@ namespace Selsaro_Aplicacion.General
             TipoAccion4 = GrabadoRegistro,
             TipoAccion1 = INSERTAR,
             TipoAccion2 = MODIFICAR,
-            TipoAccion3 = BORRAR
+            TipoAccion3 = BORRAR,
+            // The goods-receipt line screen tells its header "saved" (with the list of operations) as GRABAR and each
+            // line's action as the data class answers it (CREAR/MODIFICAR); the header reads them as CONTINUAR, Insercion, Edicion.
+            CONTINUAR = GRABAR,
+            Insercion = CREAR,
+            Edicion = MODIFICAR
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLA
         {
