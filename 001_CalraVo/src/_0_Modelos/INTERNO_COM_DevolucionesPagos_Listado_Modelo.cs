@@ -6,50 +6,10 @@ namespace CalraVo._0_Modelos
 {
     /// <summary>
     /// Fila de COM_DevolucionesPagos_Listado rellenada por Database.SqlQuery: cada propiedad es una columna
-    /// (alias) de la SELECT de su clase de datos, con el tipo de la columna de la tabla.
+    /// (alias) de la SELECT de su clase de datos: las de la fila de la bolsa (INTERNO_COM_DevolucionesPagos_Bolsa_Listado_Modelo) y las suyas.
     /// </summary>
-    public partial class INTERNO_COM_DevolucionesPagos_Listado_Modelo
+    public partial class INTERNO_COM_DevolucionesPagos_Listado_Modelo : INTERNO_COM_DevolucionesPagos_Bolsa_Listado_Modelo
     {
-        public long id { get; set; }
-        public long codigo { get; set; }
-        public long idPago { get; set; }
-        public DateTime fecha { get; set; }
-        public long? idTesoreria { get; set; }
-        public decimal? comision { get; set; }
-        public decimal? correo { get; set; }
-        public decimal? porcentajeComision { get; set; }
-        public decimal? importeComision { get; set; }
-        public string observaciones { get; set; }
-        public long? idClaveAnalitica { get; set; }
-        public long? idPredefinidoCabecera_DevolucionPago { get; set; }
-        public decimal importe { get; set; }
-        public string estado { get; set; }
         public bool Bolsa { get; set; }
-        public long idProveedor { get; set; }
-        public long idEmpresa { get; set; }
-        public long? idVencimiento { get; set; }
-        public string Tesoreria_Codigo { get; set; }
-        public string Tesoreria_Descripcion { get; set; }
-        public DateTime? Tesoreria_FechaBorrado { get; set; }
-        public long? Vencimiento_Codigo { get; set; }
-        public string Vencimiento_Descripcion { get; set; }
-        public DateTime? Vencimiento_FechaBorrado { get; set; }
-        public string ClaveAnalitica_Codigo { get; set; }
-        public string ClaveAnalitica_Descripcion { get; set; }
-        public DateTime? ClaveAnalitica_FechaBorrado { get; set; }
-        public string PredefinidoCabecera_Pago_Codigo { get; set; }
-        public string PredefinidoCabecera_Pago_Descripcion { get; set; }
-        public DateTime? PredefinidoCabecera_Pago_FechaBorrado { get; set; }
-        public string FacturaCabecera_Proveedor_Codigo { get; set; }
-        public string FacturaCabecera_Proveedor_RazonSocial { get; set; }
-        public DateTime? FacturaCabecera_Proveedor_FechaBorrado { get; set; }
-        public string FacturaCabecera_Empresa_Codigo { get; set; }
-        public string FacturaCabecera_Empresa_Descripcion { get; set; }
-        public DateTime? FacturaCabecera_Empresa_FechaBorrado { get; set; }
-        public string FacturaCabecera_NumeroFactura { get; set; }
-        public DateTime FacturaCabecera_Fecha { get; set; }
-        public decimal? Pago_Importe { get; set; }
-        public long? Pago_Codigo { get; set; }
-        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
     }
 }
