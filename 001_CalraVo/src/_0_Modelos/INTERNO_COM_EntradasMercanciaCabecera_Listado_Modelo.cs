@@ -7,63 +7,11 @@ namespace CalraVo._0_Modelos
 {
     /// <summary>
     /// Fila de COM_EntradasMercanciaCabecera_Listado rellenada por Database.SqlQuery: cada propiedad es una columna
-    /// (alias) de la SELECT de su clase de datos, con el tipo de la columna de la tabla.
+    /// (alias) de la SELECT de su clase de datos: las de la fila de la bolsa (INTERNO_COM_EntradasMercanciaCabecera_Bolsa_Listado_Modelo) y las suyas.
     /// </summary>
-    public partial class INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo
+    public partial class INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo : INTERNO_COM_EntradasMercanciaCabecera_Bolsa_Listado_Modelo
     {
-        public long id { get; set; }
-        public long numeroDocumento { get; set; }
-        public string descripcion { get; set; }
-        public DateTime fecha { get; set; }
-        public DateTime? fechaAlbaran { get; set; }
-        public string guid { get; set; }
-        public string estado { get; set; }
-        public DateTime? fechaBorrado { get; set; }
-        public decimal? descuentoProntoPago { get; set; }
-        public decimal? descuentoFinalFactura { get; set; }
-        public string referencia { get; set; }
-        public bool? recargo { get; set; }
-        public long idEmpresa { get; set; }
-        public long idDelegacion { get; set; }
-        public long idProveedor { get; set; }
-        public long idMoneda { get; set; }
-        public long idImpuestoCabecera { get; set; }
-        public long? idEmpleado { get; set; }
-        public long? idPredefinidoCabecera_EntradaMercancia { get; set; }
-        public long? idClaveAnalitica { get; set; }
-        public string Empresa_Codigo { get; set; }
-        public string Empresa_Descripcion { get; set; }
-        public DateTime? Empresa_FechaBorrado { get; set; }
-        public string Delegacion_Codigo { get; set; }
-        public string Delegacion_Descripcion { get; set; }
-        public DateTime? Delegacion_FechaBorrado { get; set; }
-        public string Proveedor_Codigo { get; set; }
-        public string Proveedor_RazonSocial { get; set; }
-        public string Proveedor_NombreComercial { get; set; }
-        public string Moneda_Codigo { get; set; }
-        public string Moneda_Descripcion { get; set; }
-        public DateTime? Moneda_FechaBorrado { get; set; }
-        public string ImpuestoCabecera_Codigo { get; set; }
-        public string ImpuestoCabecera_Descripcion { get; set; }
-        public DateTime? ImpuestoCabecera_FechaBorrado { get; set; }
-        public string Empleado_Codigo { get; set; }
-        public string Empleado_Nombre { get; set; }
-        public DateTime? Empleado_FechaBorrado { get; set; }
-        public string PredefinidoCabeceraEntradaMercancia_Codigo { get; set; }
-        public string PredefinidoCabeceraEntradaMercancia_Descripcion { get; set; }
-        public DateTime? PredefinidoCabeceraEntradaMercancia_FechaBorrado { get; set; }
-        public string ClaveAnalitica_Codigo { get; set; }
-        public string ClaveAnalitica_Descripcion { get; set; }
-        public DateTime? ClaveAnalitica_FechaBorrado { get; set; }
-        public decimal? total { get; set; }
-        public decimal? total_baseImponible { get; set; }
-        public decimal? total_bruto { get; set; }
-        public decimal? total_descuentoFinalFactura { get; set; }
-        public decimal? total_descuentoProntoPago { get; set; }
-        public decimal? total_impuesto { get; set; }
-        public decimal? total_recargo { get; set; }
         public bool Bolsa { get; set; }
-        public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
 
         #region Textos de las columnas del listado
         // Las columnas y filtros de ABS_Listado_COM_EntradasMercanciaCabecera leen estos nombres: "(código) descripción"
