@@ -170,6 +170,9 @@ sealed class Traductor
                 return "CAST(" + T(l.FirstExpression) + " AS text) COLLATE \"und-x-icu\"" + (l.NotDefined ? " NOT ILIKE " : " ILIKE ") + T(l.SecondExpression)
                        + (l.EscapeExpression != null ? " ESCAPE " + T(l.EscapeExpression) : "");
             case DataTypeReference d: return Tipo(d);
+            case BooleanComparisonExpression c when Operador(c.ComparisonType) is string op:
+                // T-SQL reads an operator with blanks inside (`> =`, `< >`) as the operator itself
+                return T(c.FirstExpression) + " " + op + " " + T(c.SecondExpression);
             case ExistsPredicate e: return "EXISTS " + T(e.Subquery);
             case TopRowFilter: return "";
             case ExpressionWithSortOrder o:
@@ -197,6 +200,15 @@ sealed class Traductor
             default: return Generico(f);
         }
     }
+
+    static string Operador(BooleanComparisonType t) => t switch
+    {
+        BooleanComparisonType.Equals => "=", BooleanComparisonType.GreaterThan => ">", BooleanComparisonType.LessThan => "<",
+        BooleanComparisonType.GreaterThanOrEqualTo or BooleanComparisonType.NotLessThan => ">=",
+        BooleanComparisonType.LessThanOrEqualTo or BooleanComparisonType.NotGreaterThan => "<=",
+        BooleanComparisonType.NotEqualToBrackets or BooleanComparisonType.NotEqualToExclamation => "<>",
+        _ => null,
+    };
 
     #region Nombres
     string Tabla(SchemaObjectName n)

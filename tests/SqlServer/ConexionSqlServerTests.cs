@@ -136,6 +136,16 @@ namespace Tests.SqlServer
         }
 
         [Fact]
+        public void SqlQuery_OperadorConBlancosDentro_ComoLoLeeTSql()
+        {
+            // CTA_DiarioCabecera_Datos writes "id > = @ultimoId"; SQL Server reads it as >=.
+            Conectar(G_STR_BASEDATOS);
+            using (var db = new Selsaro_Entities())
+                Assert.Equal(new[] { "E2" }, db.Database.SqlQuery<string>("SELECT codigo FROM GEN_Empresas WHERE id > = @id AND id < = 2 AND codigo < > 'E1' AND codigo ! = '> ='",
+                    new SqlParameter("@id", 1L)).ToList());
+        }
+
+        [Fact]
         public void SqlQuery_SentenciaDeMasDe4000Caracteres_ConParametro_DevuelveLasFilas()
         {
             // SqlClient sends a statement over 4000 characters to sp_executesql as NTEXT.
