@@ -7088,3 +7088,1782 @@ SIGUIENTELINEAPARAEJECUCION
 -- Ficheros de predefinidos contables: los que el código nombra (Variables.G_PREDEFINIDOFICHEROS_*, por su id; 50-52 como los crea la actualización 1280)
 INSERT INTO CTA_PredefinidosFicheros (id,codigo,descripcion,codigoAuxiliar,tipo) VALUES (1,'00001','Pedido de compra',NULL,1),(2,'00002','Pedido de compra anulado',NULL,1),(3,'00003','Pedido de compra cancelado',NULL,1),(4,'00004','Facturas de compra',NULL,1),(5,'00005','Abonos en compra',NULL,1),(6,'00006','Pagos',NULL,1),(7,'00007','Devoluciones de pagos',NULL,1),(8,'00008','Remesas de efectos de compra',NULL,1),(9,'00009','Cancelación de riesgo de remesa de compra',NULL,1),(10,'00010','Facturas de venta',NULL,1),(11,'00011','Facturas de venta sólo crédito',NULL,1),(12,'00012','Cobros',NULL,1),(13,'00013','Cobro por efecto',NULL,1),(14,'00014','Cobro de recibo remesado individual',NULL,1),(15,'00015','Cobro de albarán de venta',NULL,1),(16,'00016','Devoluciones de cobros',NULL,1),(17,'00017','Remesas de efectos de venta',NULL,1),(18,'00018','Cancelación de riesgo de remesa de venta',NULL,1),(19,'00019','Nóminas',NULL,1),(20,'00020','Pago de nóminas',NULL,1),(21,'00021','Remesa de nóminas',NULL,1),(25,'00025','Amortización',NULL,1),(26,'00026','Apertura',NULL,1),(27,'00027','Regularización',NULL,1),(28,'00028','Cierre',NULL,1),(50,'00050','Anticipos de gastos','CTGAT',1),(51,'00051','Pagos de gastos','CTGPG',1),(52,'00052','Gastos','CTGGT',1)
 SIGUIENTELINEAPARAEJECUCION
+-- Claves ajenas: las de las relaciones del modelo (propiedades de navegación de las clases de entidad y su
+-- columna id), con el nombre y el ON DELETE CASCADE que les dan los scripts de actualización. En las tablas de
+-- compras y contabilidad que ningún script declara, en cascada las partes de un documento (líneas, resumen,
+-- anexos, tarifas y condicionantes, trazabilidad, enlaces de la factura con sus entradas), como en los pedidos
+-- de compra que declara la actualización 1140: los borrados de CalraVo y AlleMex no borran esas hijas, y el
+-- borrado de una cabecera aún referida por otro registro acaba en el error 547 que el código espera.
+-- Sin clave: las relaciones con PRV_Opciones/PRV_OpcionesDetalle (sin id), la de PRV_Opcion_Objeto_Permiso con
+-- PRV_Permisos (sus filas base nombran permisos que este esquema no trae) y las de clave compuesta (numero,
+-- linea) de los tickets HPVS/HPVSTMP.
+ALTER TABLE [AGD_Citas] WITH CHECK ADD CONSTRAINT [FK_AGD_Citas_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [AGD_Citas] WITH CHECK ADD CONSTRAINT [FK_AGD_Citas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_DevolucionesPagos] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_COM_Pagos] FOREIGN KEY([idPago]) REFERENCES [COM_Pagos] ([id])
+ALTER TABLE [COM_DevolucionesPagos] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [COM_DevolucionesPagos] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [COM_DevolucionesPagos] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_DevolucionPago]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_DevolucionesPagos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_DevolucionesPagos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_DevolucionesPagos_Bolsa_COM_DevolucionesPagos] FOREIGN KEY([idDevolucionPago]) REFERENCES [COM_DevolucionesPagos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_EntradaMercancia]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_EntradasMercanciaCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_Bolsa_COM_EntradasMercanciaCabecera] FOREIGN KEY([idEntradaMercanciaCabecera]) REFERENCES [COM_EntradasMercanciaCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_Resumen_COM_EntradasMercanciaCabecera] FOREIGN KEY([idEntradaMercanciaCabecera]) REFERENCES [COM_EntradasMercanciaCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_EntradasMercanciaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_EntradasMercanciaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_COM_EntradasMercanciaCabecera] FOREIGN KEY([idEntradaMercanciaCabecera]) REFERENCES [COM_EntradasMercanciaCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_COM_EntradasMercanciaLineas] FOREIGN KEY([idEntradaMercanciaLinea_PromocionesTarifasAsociadas]) REFERENCES [COM_EntradasMercanciaLineas] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_COM_PedidosComprasLineas] FOREIGN KEY([idPedidoCompraLinea]) REFERENCES [COM_PedidosComprasLineas] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Proveedores_CodigosArticuloProveedor] FOREIGN KEY([idProveedorCodigoArticuloProveedor]) REFERENCES [MAE_Proveedores_CodigosArticuloProveedor] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Embalajes1] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_COM_EntradasMercanciaLineas1] FOREIGN KEY([idEntradaMercanciaLinea_Padre]) REFERENCES [COM_EntradasMercanciaLineas] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Embalajes2] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_MAE_Embalajes3] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_TarifasPromociones_COM_EntradasMercanciaLineas] FOREIGN KEY([idEntradaMercanciaLinea]) REFERENCES [COM_EntradasMercanciaLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_EntradasMercanciaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_TarifasPromociones_MAE_Embalajes] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_TarifasPromociones_Condicionantes_COM_EntradasMercanciaLineas_TarifasPromociones] FOREIGN KEY([idEntradaMercanciaLineaTarifaPromocion]) REFERENCES [COM_EntradasMercanciaLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_EntradasMercanciaLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [COM_EntradasMercanciaLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_COM_EntradasMercanciaLineas_Trazabilidad_COM_EntradasMercanciaLineas] FOREIGN KEY([idEntradaMercanciaLinea]) REFERENCES [COM_EntradasMercanciaLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTA_PredefinidosCabeceras_1] FOREIGN KEY([idPredefinidoCabecera_Abono]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTP_Contratos] FOREIGN KEY([idContrato]) REFERENCES [CTP_Contratos] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_CTG_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTG_Conceptos] ([id])
+ALTER TABLE [COM_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Anexos_COM_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [COM_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Anexos_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Anexos_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Anexos_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Anexos_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_FacturasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Bolsa_COM_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [COM_FacturasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_FacturasCabecera_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_EntradasMercanciaCabecera_COM_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [COM_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_EntradasMercanciaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_EntradasMercanciaCabecera_COM_EntradasMercanciaCabecera] FOREIGN KEY([idEntradaMercanciaCabecera]) REFERENCES [COM_EntradasMercanciaCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Resumen_COM_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [COM_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_FacturasCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_Pagos] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_COM_Vencimientos] FOREIGN KEY([idVencimiento]) REFERENCES [COM_Vencimientos] ([id])
+ALTER TABLE [COM_Pagos] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [COM_Pagos] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [COM_Pagos] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Pago]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_Pagos] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_COM_RemesasLinea] FOREIGN KEY([idRemesaLinea]) REFERENCES [COM_RemesasLinea] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_Pagos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_Pagos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_Pagos_Bolsa_COM_Pagos] FOREIGN KEY([idPago]) REFERENCES [COM_Pagos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_CTA_PredefinidosCabeceras_1] FOREIGN KEY([idPredefinidoCabecera_Pedido]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_CTA_PredefinidosCabeceras_2] FOREIGN KEY([idPredefinidoCabecera_Cancelacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_CTA_PredefinidosCabeceras_3] FOREIGN KEY([idPredefinidoCabecera_Anulacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Anexos_COM_PedidosComprasCabecera] FOREIGN KEY([idPedidoCompraCabecera]) REFERENCES [COM_PedidosComprasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_PedidosComprasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Bolsa_COM_PedidosComprasCabecera] FOREIGN KEY([idPedidoCompraCabecera]) REFERENCES [COM_PedidosComprasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Resumen_COM_PedidosComprasCabecera] FOREIGN KEY([idPedidoCompraCabecera]) REFERENCES [COM_PedidosComprasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_PedidosComprasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_PedidosComprasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_COM_PedidosComprasCabecera] FOREIGN KEY([idPedidoCompraCabecera]) REFERENCES [COM_PedidosComprasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Proveedores_CodigosArticuloProveedor] FOREIGN KEY([idProveedorCodigoArticuloProveedor]) REFERENCES [MAE_Proveedores_CodigosArticuloProveedor] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_COM_PedidosComprasLineas] FOREIGN KEY([idPedidoCompraLinea_Padre]) REFERENCES [COM_PedidosComprasLineas] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_PedidosComprasLineas] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_TarifasPromociones_COM_PedidosComprasLineas] FOREIGN KEY([idPedidoCompraLinea]) REFERENCES [COM_PedidosComprasLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_PedidosComprasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_PedidosComprasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_PedidosComprasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_TarifasPromociones_MAE_Embalajes_2] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_PedidosComprasLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_COM_PedidosComprasLineas_TarifasPromociones_Condicionantes_COM_PedidosComprasLineas_TarifasPromociones] FOREIGN KEY([idPedidoCompraLineaTarifaPromocion]) REFERENCES [COM_PedidosComprasLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasAcumulados_MAE_CuentasBancariasSEPA_Pagos] FOREIGN KEY([idCuentaBancariaSEPA_Pago]) REFERENCES [MAE_CuentasBancariasSEPA_Pagos] ([id])
+ALTER TABLE [COM_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasAcumulados_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [COM_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [COM_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [COM_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Remesa]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [COM_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_CTA_PredefinidosCabeceras2] FOREIGN KEY([idPredefinidoCabecera_PagoManual]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_RemesasCabecera_TipoCapturaDocumento] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_TipoCapturaDocumento_COM_RemesasCabecera] FOREIGN KEY([idRemesaCabecera]) REFERENCES [COM_RemesasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_RemesasCabecera_TipoCapturaDocumento] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasCabecera_TipoCapturaDocumento_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasLinea_COM_RemesasCabecera] FOREIGN KEY([idRemesaCabecera]) REFERENCES [COM_RemesasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasLinea_COM_RemesasAcumulados] FOREIGN KEY([idRemesaAcumulado]) REFERENCES [COM_RemesasAcumulados] ([id])
+ALTER TABLE [COM_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasLinea_COM_Vencimientos] FOREIGN KEY([idVencimiento]) REFERENCES [COM_Vencimientos] ([id])
+ALTER TABLE [COM_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_COM_RemesasLinea_MAE_CuentasBancariasSEPA_Pagos] FOREIGN KEY([idCuentaBancariaSEPA_Pago]) REFERENCES [MAE_CuentasBancariasSEPA_Pagos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_COM_PedidosComprasCabecera] FOREIGN KEY([idPedidoCompraCabecera]) REFERENCES [COM_PedidosComprasCabecera] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Anexos_COM_SolicitudesOfertaCabecera] FOREIGN KEY([idSolicitudOfertaCabecera]) REFERENCES [COM_SolicitudesOfertaCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Bolsa_COM_SolicitudesOfertaCabecera] FOREIGN KEY([idSolicitudOfertaCabecera]) REFERENCES [COM_SolicitudesOfertaCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Resumen_COM_SolicitudesOfertaCabecera] FOREIGN KEY([idSolicitudOfertaCabecera]) REFERENCES [COM_SolicitudesOfertaCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_SolicitudesOfertaCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_COM_SolicitudesOfertaCabecera] FOREIGN KEY([idSolicitudOfertaCabecera]) REFERENCES [COM_SolicitudesOfertaCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Proveedores_CodigosArticuloProveedor] FOREIGN KEY([idProveedorCodigoArticuloProveedor]) REFERENCES [MAE_Proveedores_CodigosArticuloProveedor] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Embalajes1] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_COM_SolicitudesOfertaLineas] FOREIGN KEY([idSolicitudOfertaLinea_Padre]) REFERENCES [COM_SolicitudesOfertaLineas] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Embalajes2] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_MAE_Embalajes3] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_TarifasPromociones_COM_SolicitudesOfertaLineas] FOREIGN KEY([idSolicitudOfertaLinea]) REFERENCES [COM_SolicitudesOfertaLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_SolicitudesOfertaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [COM_SolicitudesOfertaLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_TarifasPromociones_MAE_Embalajes] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes_COM_SolicitudesOfertaLineas_TarifasPromociones] FOREIGN KEY([idSolicitudOfertaLineaTarifaPromocion]) REFERENCES [COM_SolicitudesOfertaLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_COM_Vencimientos_COM_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [COM_FacturasCabecera] ([id])
+ALTER TABLE [COM_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_COM_Vencimientos_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [COM_Vencimientos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_Vencimientos_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id]) ON DELETE CASCADE
+ALTER TABLE [COM_Vencimientos_Bolsa] WITH CHECK ADD CONSTRAINT [FK_COM_Vencimientos_Bolsa_COM_Vencimientos] FOREIGN KEY([idVencimiento]) REFERENCES [COM_Vencimientos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_Acciones] WITH CHECK ADD CONSTRAINT [FK_CRM_Acciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_AccionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [CRM_AccionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [CRM_AccionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesCabecera_CRM_Campanyas] FOREIGN KEY([idCampanya]) REFERENCES [CRM_Campanyas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_AccionesLineas] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesLineas_CRM_AccionesCabecera] FOREIGN KEY([idCabecera]) REFERENCES [CRM_AccionesCabecera] ([id])
+ALTER TABLE [CRM_AccionesLineas] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesLineas_CRM_Acciones] FOREIGN KEY([idAccion]) REFERENCES [CRM_Acciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_Campanyas] WITH CHECK ADD CONSTRAINT [FK_CRM_Campanyas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [CRM_ClientesPotenciales] WITH CHECK ADD CONSTRAINT [FK_CRM_ClientesPotenciales_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_EncuestasPreguntas] WITH CHECK ADD CONSTRAINT [FK_CRM_EncuestasPreguntas_CRM_Encuestas] FOREIGN KEY([idEncuesta]) REFERENCES [CRM_Encuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_EncuestasRespuestas] WITH CHECK ADD CONSTRAINT [FK_CRM_EncuestasRespuestas_CRM_EncuestasPreguntas] FOREIGN KEY([idEncuestaPregunta]) REFERENCES [CRM_EncuestasPreguntas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_Terminales] WITH CHECK ADD CONSTRAINT [FK_CRM_Terminales_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRM_Terminales] WITH CHECK ADD CONSTRAINT [FK_CRM_Terminales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRM_Terminales_ClavesTemporales] WITH CHECK ADD CONSTRAINT [FK_CRM_Terminales_ClavesTemporales_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMB_RegistrosSincronizacion] WITH CHECK ADD CONSTRAINT [FK_CRMB_RegistrosSincronizacion_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_CRM_ClientesPotenciales] FOREIGN KEY([idClientePotencial]) REFERENCES [CRM_ClientesPotenciales] ([id])
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_CRM_Encuestas] FOREIGN KEY([idEncuesta]) REFERENCES [CRM_Encuestas] ([id])
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_CRM_EncuestasPreguntas] FOREIGN KEY([idEncuestaPregunta]) REFERENCES [CRM_EncuestasPreguntas] ([id])
+ALTER TABLE [CRMH_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMH_Encuestas_CRM_EncuestasRespuestas] FOREIGN KEY([idEncuestaRespuesta]) REFERENCES [CRM_EncuestasRespuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMH_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMH_Gastos_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMH_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMH_Gastos_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMH_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMH_Gastos_MAE_TiposGastos] FOREIGN KEY([idTipoGasto]) REFERENCES [MAE_TiposGastos] ([id])
+ALTER TABLE [CRMH_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMH_Gastos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMH_Liquidaciones_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMH_Liquidaciones_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMH_Liquidaciones_MAE_Vehiculos] FOREIGN KEY([idVehiculo]) REFERENCES [MAE_Vehiculos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMH_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMH_TrabajosRealizados_CRM_ClientesPotenciales] FOREIGN KEY([idClientePotencial]) REFERENCES [CRM_ClientesPotenciales] ([id])
+ALTER TABLE [CRMH_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMH_TrabajosRealizados_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMH_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMH_TrabajosRealizados_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMH_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMH_TrabajosRealizados_CRM_MotivosNoVisita] FOREIGN KEY([idMotivoNoVisita]) REFERENCES [CRM_MotivosNoVisita] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_CRM_ClientesPotenciales] FOREIGN KEY([idClientePotencial]) REFERENCES [CRM_ClientesPotenciales] ([id])
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_CRM_Encuestas] FOREIGN KEY([idEncuesta]) REFERENCES [CRM_Encuestas] ([id])
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_CRM_EncuestasPreguntas] FOREIGN KEY([idEncuestaPregunta]) REFERENCES [CRM_EncuestasPreguntas] ([id])
+ALTER TABLE [CRMS_Encuestas] WITH CHECK ADD CONSTRAINT [FK_CRMS_Encuestas_CRM_EncuestasRespuestas] FOREIGN KEY([idEncuestaRespuesta]) REFERENCES [CRM_EncuestasRespuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMS_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMS_Gastos_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMS_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMS_Gastos_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMS_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMS_Gastos_MAE_TiposGastos] FOREIGN KEY([idTipoGasto]) REFERENCES [MAE_TiposGastos] ([id])
+ALTER TABLE [CRMS_Gastos] WITH CHECK ADD CONSTRAINT [FK_CRMS_Gastos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMS_Liquidaciones_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMS_Liquidaciones_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_CRMS_Liquidaciones_MAE_Vehiculos] FOREIGN KEY([idVehiculo]) REFERENCES [MAE_Vehiculos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CRMS_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMS_TrabajosRealizados_CRM_ClientesPotenciales] FOREIGN KEY([idClientePotencial]) REFERENCES [CRM_ClientesPotenciales] ([id])
+ALTER TABLE [CRMS_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMS_TrabajosRealizados_CRM_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [CRM_Terminales] ([id])
+ALTER TABLE [CRMS_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMS_TrabajosRealizados_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CRMS_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_CRMS_TrabajosRealizados_CRM_MotivosNoVisita] FOREIGN KEY([idMotivoNoVisita]) REFERENCES [CRM_MotivosNoVisita] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_AmortizacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [CTA_AmortizacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [CTA_AmortizacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesCabecera_CTA_Mayor] FOREIGN KEY([idMayor_CuentaAmortizacionAcumulada]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_AmortizacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_AmortizacionesLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesLinea_CTA_AmortizacionesCabecera] FOREIGN KEY([idAmortizacionCabecera]) REFERENCES [CTA_AmortizacionesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_AmortizacionesLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_AmortizacionesLinea_CTA_Inmovilizados] FOREIGN KEY([idInmovilizado]) REFERENCES [CTA_Inmovilizados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_ClavesAnaliticas] WITH CHECK ADD CONSTRAINT [FK_CTA_ClavesAnaliticas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_Departamentos] WITH CHECK ADD CONSTRAINT [FK_CTA_Departamentos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_DepartamentosEmails] WITH CHECK ADD CONSTRAINT [FK_CTA_DepartamentosEmails_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_DiarioCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioCabecera_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero_Especial]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+ALTER TABLE [CTA_DiarioCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioCabecera_CTA_VolcadoCabecera] FOREIGN KEY([idVolcadoCabecera]) REFERENCES [CTA_VolcadoCabecera] ([id])
+ALTER TABLE [CTA_DiarioCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_DiarioLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioLinea_CTA_DiarioCabecera] FOREIGN KEY([idDiarioCabecera]) REFERENCES [CTA_DiarioCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_DiarioLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioLinea_CTA_Mayor] FOREIGN KEY([idMayor]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_DiarioLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioLinea_CTA_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTA_Conceptos] ([id])
+ALTER TABLE [CTA_DiarioLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioLinea_CTA_VolcadoLineas] FOREIGN KEY([idVolcadoLinea]) REFERENCES [CTA_VolcadoLineas] ([id])
+ALTER TABLE [CTA_DiarioLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_DiarioLinea_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_InformesContablesCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_InformesContablesLinea] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLinea_CTA_InformesContablesCabecera] FOREIGN KEY([idInformeContableCabecera]) REFERENCES [CTA_InformesContablesCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_InformesContablesLineaAcumulados] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLineaAcumulados_CTA_InformesContablesLinea] FOREIGN KEY([idInformeContableLinea]) REFERENCES [CTA_InformesContablesLinea] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_InformesContablesLineaAcumulados] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLineaAcumulados_CTA_InformesContablesLinea_1] FOREIGN KEY([idInformeContableLinea_Operacion]) REFERENCES [CTA_InformesContablesLinea] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_InformesContablesLineaDesglose] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLineaDesglose_CTA_InformesContablesLinea] FOREIGN KEY([idInformeContableLinea]) REFERENCES [CTA_InformesContablesLinea] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_InformesContablesLineaDesglose] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLineaDesglose_CTA_Mayor] FOREIGN KEY([idMayor]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_InformesContablesLineaDesglose] WITH CHECK ADD CONSTRAINT [FK_CTA_InformesContablesLineaDesglose_CTA_PlanGeneralContable] FOREIGN KEY([idPlanGeneralContable]) REFERENCES [CTA_PlanGeneralContable] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_COM_FacturasCabecera] FOREIGN KEY([idFacturaCompraCabecera]) REFERENCES [COM_FacturasCabecera] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_Mayor] FOREIGN KEY([idMayor_CuentaInmovilizado]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_Mayor1] FOREIGN KEY([idMayor_CuentaAmortizacionAcumulada]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_Mayor2] FOREIGN KEY([idMayor_CuentaDotacion]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_MayorAuxiliar] FOREIGN KEY([idMayorAuxiliar]) REFERENCES [CTA_MayorAuxiliar] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_CTA_InmovilizadosMotivosBaja] FOREIGN KEY([idInmovilizadoMotivoBaja]) REFERENCES [CTA_InmovilizadosMotivosBaja] ([id])
+ALTER TABLE [CTA_Inmovilizados] WITH CHECK ADD CONSTRAINT [FK_CTA_Inmovilizados_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_Mayor] WITH CHECK ADD CONSTRAINT [FK_CTA_Mayor_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [CTA_Mayor] WITH CHECK ADD CONSTRAINT [FK_CTA_Mayor_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio_Baja]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_MayorAuxiliar] WITH CHECK ADD CONSTRAINT [FK_CTA_MayorAuxiliar_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_Modelo347Cabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_Modelo347Cabecera_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+ALTER TABLE [CTA_Modelo347Cabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_Modelo347Cabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_Modelo347Lineas] WITH CHECK ADD CONSTRAINT [FK_CTA_Modelo347Lineas_CTA_Modelo347Cabecera] FOREIGN KEY([idModelo347Cabecera]) REFERENCES [CTA_Modelo347Cabecera] ([id])
+ALTER TABLE [CTA_Modelo347Lineas] WITH CHECK ADD CONSTRAINT [FK_CTA_Modelo347Lineas_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [CTA_Modelo347Lineas] WITH CHECK ADD CONSTRAINT [FK_CTA_Modelo347Lineas_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosAuxiliares] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosAuxiliares_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosCabeceras] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosCabeceras_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+ALTER TABLE [CTA_PredefinidosCabeceras] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosCabeceras_CTA_PredefinidosFechas] FOREIGN KEY([idPredefinidoFechas]) REFERENCES [CTA_PredefinidosFechas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosConceptos] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosConceptos_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosCuentas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosCuentas_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosDepartamentos] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosDepartamentos_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosFechas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosFechas_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosImportes] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosImportes_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosAuxiliares] FOREIGN KEY([idPredefinidoAuxiliar]) REFERENCES [CTA_PredefinidosAuxiliares] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosEntidades] FOREIGN KEY([idPredefinidoEntidad]) REFERENCES [CTA_PredefinidosEntidades] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosImportes] FOREIGN KEY([idPredefinidoImporte]) REFERENCES [CTA_PredefinidosImportes] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosCuentas] FOREIGN KEY([idPredefinidoCuenta]) REFERENCES [CTA_PredefinidosCuentas] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_Mayor] FOREIGN KEY([idMayor]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosConceptos] FOREIGN KEY([idPredefinidoConcepto_1]) REFERENCES [CTA_PredefinidosConceptos] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosConceptos1] FOREIGN KEY([idPredefinidoConcepto_2]) REFERENCES [CTA_PredefinidosConceptos] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_PredefinidosConceptos2] FOREIGN KEY([idPredefinidoConcepto_3]) REFERENCES [CTA_PredefinidosConceptos] ([id])
+ALTER TABLE [CTA_PredefinidosLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosLineas_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_PredefinidosPorDefecto] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosPorDefecto_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+ALTER TABLE [CTA_PredefinidosPorDefecto] WITH CHECK ADD CONSTRAINT [FK_CTA_PredefinidosPorDefecto_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_VolcadoCabecera] WITH CHECK ADD CONSTRAINT [FK_CTA_VolcadoCabecera_CTA_PredefinidosFicheros] FOREIGN KEY([idPredefinidoFichero]) REFERENCES [CTA_PredefinidosFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTA_VolcadoLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_VolcadoLineas_CTA_VolcadoCabecera] FOREIGN KEY([idVolcadoCabecera]) REFERENCES [CTA_VolcadoCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTA_VolcadoLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_VolcadoLineas_CTA_Mayor] FOREIGN KEY([idMayor]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTA_VolcadoLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_VolcadoLineas_CTA_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTA_Conceptos] ([id])
+ALTER TABLE [CTA_VolcadoLineas] WITH CHECK ADD CONSTRAINT [FK_CTA_VolcadoLineas_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_Anticipos] WITH CHECK ADD CONSTRAINT [FK_CTG_Anticipos_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id])
+ALTER TABLE [CTG_Anticipos] WITH CHECK ADD CONSTRAINT [FK_CTG_Anticipos_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Anticipo]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [CTG_Anticipos] WITH CHECK ADD CONSTRAINT [FK_CTG_Anticipos_MAE_Empleados] FOREIGN KEY([idEmpleado_Propuesto]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_Anticipos] WITH CHECK ADD CONSTRAINT [FK_CTG_Anticipos_MAE_Empleados_1] FOREIGN KEY([idEmpleado_Autorizado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_Conceptos] WITH CHECK ADD CONSTRAINT [FK_CTG_Conceptos_CTA_Mayor] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTG_Conceptos] WITH CHECK ADD CONSTRAINT [FK_CTG_Conceptos_CTA_Mayor_1] FOREIGN KEY([idMayor_CuentaContraPartida]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [CTG_Conceptos] WITH CHECK ADD CONSTRAINT [FK_CTG_Conceptos_CTG_ConceptosAgrupaciones] FOREIGN KEY([idConceptoAgrupacion]) REFERENCES [CTG_ConceptosAgrupaciones] ([id])
+ALTER TABLE [CTG_Conceptos] WITH CHECK ADD CONSTRAINT [FK_CTG_Conceptos_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_Expedientes] WITH CHECK ADD CONSTRAINT [FK_CTG_Expedientes_MAE_Empleados] FOREIGN KEY([idEmpleado_Propuesto]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_Expedientes] WITH CHECK ADD CONSTRAINT [FK_CTG_Expedientes_MAE_Empleados_1] FOREIGN KEY([idEmpleado_Autorizado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_Expedientes_Documentos] WITH CHECK ADD CONSTRAINT [FK_CTG_Expedientes_Documentos_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_GastosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosCabecera_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id])
+ALTER TABLE [CTG_GastosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_GastoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [CTG_GastosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado_Propuesto]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_GastosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosCabecera_MAE_Empleados_1] FOREIGN KEY([idEmpleado_Autorizado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_GastosLineas] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosLineas_CTG_GastosCabecera] FOREIGN KEY([idGastoCabecera]) REFERENCES [CTG_GastosCabecera] ([id])
+ALTER TABLE [CTG_GastosLineas] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosLineas_CTG_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTG_Conceptos] ([id])
+ALTER TABLE [CTG_GastosLineas] WITH CHECK ADD CONSTRAINT [FK_CTG_GastosLineas_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_OrdenComisionServiciosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosCabecera_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosCabecera_MAE_Empleados_2] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado_Propuesto]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosCabecera] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosCabecera_MAE_Empleados_1] FOREIGN KEY([idEmpleado_Autorizado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_OrdenComisionServiciosGastos] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosGastos_CTG_OrdenComisionServiciosCabecera] FOREIGN KEY([idOrdenComisionServiciosCabecera]) REFERENCES [CTG_OrdenComisionServiciosCabecera] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosGastos] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosGastos_CTG_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTG_Conceptos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_OrdenComisionServiciosHospedaje] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosHospedaje_CTG_OrdenComisionServiciosCabecera] FOREIGN KEY([idOrdenComisionServiciosCabecera]) REFERENCES [CTG_OrdenComisionServiciosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_CTG_OrdenComisionServiciosCabecera] FOREIGN KEY([idOrdenComisionServiciosCabecera]) REFERENCES [CTG_OrdenComisionServiciosCabecera] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Paises] FOREIGN KEY([idPais_Origen]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Provincias] FOREIGN KEY([idProvincia_Origen]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Municipios] FOREIGN KEY([idMunicipio_Origen]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Paises_1] FOREIGN KEY([idPais_Destino]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Provincias_1] FOREIGN KEY([idProvincia_Destino]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_GEN_Municipios_1] FOREIGN KEY([idMunicipio_Destino]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [CTG_OrdenComisionServiciosItinerarios] WITH CHECK ADD CONSTRAINT [FK_CTG_OrdenComisionServiciosItinerarios_CTG_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [CTG_Conceptos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_CTG_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [CTG_Expedientes] ([id])
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_CTG_GastosLineas] FOREIGN KEY([idGastoLinea]) REFERENCES [CTG_GastosLineas] ([id])
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Pago]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_MAE_Empleados] FOREIGN KEY([idEmpleado_Propuesto]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [CTG_Pagos] WITH CHECK ADD CONSTRAINT [FK_CTG_Pagos_MAE_Empleados_1] FOREIGN KEY([idEmpleado_Autorizado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTP_Contratos] WITH CHECK ADD CONSTRAINT [FK_CTP_Contratos_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTP_Contratos_CPV] WITH CHECK ADD CONSTRAINT [FK_CTP_Contratos_CPV_CTP_Contratos] FOREIGN KEY([idContrato]) REFERENCES [CTP_Contratos] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTP_Contratos_CPV] WITH CHECK ADD CONSTRAINT [FK_CTP_Contratos_CPV_CTP_CPV] FOREIGN KEY([idCPV]) REFERENCES [CTP_CPV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [CTP_Licitadores] WITH CHECK ADD CONSTRAINT [FK_CTP_Licitadores_CTP_Contratos] FOREIGN KEY([idContrato]) REFERENCES [CTP_Contratos] ([id]) ON DELETE CASCADE
+ALTER TABLE [CTP_Licitadores] WITH CHECK ADD CONSTRAINT [FK_CTP_Licitadores_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [CTP_Licitadores] WITH CHECK ADD CONSTRAINT [FK_CTP_Licitadores_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [CTP_Licitadores] WITH CHECK ADD CONSTRAINT [FK_CTP_Licitadores_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [CTP_Licitadores] WITH CHECK ADD CONSTRAINT [FK_CTP_Licitadores_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Actores_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [EPD_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Actores_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Asesores] WITH CHECK ADD CONSTRAINT [FK_EPD_Asesores_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [EPD_Asesores] WITH CHECK ADD CONSTRAINT [FK_EPD_Asesores_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Citaciones] WITH CHECK ADD CONSTRAINT [FK_EPD_Citaciones_EPD_Procedimientos] FOREIGN KEY([idProcedimiento]) REFERENCES [EPD_Procedimientos] ([id])
+ALTER TABLE [EPD_Citaciones] WITH CHECK ADD CONSTRAINT [FK_EPD_Citaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [EPD_Citaciones] WITH CHECK ADD CONSTRAINT [FK_EPD_Citaciones_EPD_Asesores] FOREIGN KEY([idAsesor]) REFERENCES [EPD_Asesores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Demandados] WITH CHECK ADD CONSTRAINT [FK_EPD_Demandados_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Expedientes] WITH CHECK ADD CONSTRAINT [FK_EPD_Expedientes_EPD_Asesores] FOREIGN KEY([idAsesor]) REFERENCES [EPD_Asesores] ([id])
+ALTER TABLE [EPD_Expedientes] WITH CHECK ADD CONSTRAINT [FK_EPD_Expedientes_EPD_Demandados] FOREIGN KEY([idDemandado]) REFERENCES [EPD_Demandados] ([id])
+ALTER TABLE [EPD_Expedientes] WITH CHECK ADD CONSTRAINT [FK_EPD_Expedientes_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Expedientes_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Expedientes_Actores_EPD_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [EPD_Expedientes] ([id])
+ALTER TABLE [EPD_Expedientes_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Expedientes_Actores_EPD_Actores] FOREIGN KEY([idActor]) REFERENCES [EPD_Actores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Juzgados] WITH CHECK ADD CONSTRAINT [FK_EPD_Juzgados_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Materias] WITH CHECK ADD CONSTRAINT [FK_EPD_Materias_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Procedimientos] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_EPD_Expedientes] FOREIGN KEY([idExpediente]) REFERENCES [EPD_Expedientes] ([id])
+ALTER TABLE [EPD_Procedimientos] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_EPD_Materias] FOREIGN KEY([idMateria]) REFERENCES [EPD_Materias] ([id])
+ALTER TABLE [EPD_Procedimientos] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [EPD_Procedimientos] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_EPD_Juzgados] FOREIGN KEY([idJuzgado]) REFERENCES [EPD_Juzgados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_Procedimientos_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_Actores_EPD_Procedimientos] FOREIGN KEY([idProcedimiento]) REFERENCES [EPD_Procedimientos] ([id])
+ALTER TABLE [EPD_Procedimientos_Actores] WITH CHECK ADD CONSTRAINT [FK_EPD_Procedimientos_Actores_EPD_Actores] FOREIGN KEY([idActor]) REFERENCES [EPD_Actores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [EPD_ProcedimientosNotificaciones] WITH CHECK ADD CONSTRAINT [FK_EPD_ProcedimientosNotificaciones_EPD_Procedimientos] FOREIGN KEY([idProcedimiento]) REFERENCES [EPD_Procedimientos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [ERP_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_ERP_ValoresGenerales_GEN_ConfiguracionesEmails] FOREIGN KEY([idConfiguracionEmail]) REFERENCES [GEN_ConfiguracionesEmails] ([id])
+ALTER TABLE [ERP_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_ERP_ValoresGenerales_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Almacenes] WITH CHECK ADD CONSTRAINT [FK_GEN_Almacenes_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_Almacenes] WITH CHECK ADD CONSTRAINT [FK_GEN_Almacenes_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Configuracion_Informes] WITH CHECK ADD CONSTRAINT [FK_GEN_Configuracion_Informes_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Control] WITH CHECK ADD CONSTRAINT [FK_GEN_Control_GEN_PerfilesFuncionalidad] FOREIGN KEY([idPerfilFuncionalidad]) REFERENCES [GEN_PerfilesFuncionalidad] ([id])
+ALTER TABLE [GEN_Control] WITH CHECK ADD CONSTRAINT [FK_GEN_Control_GEN_VolcadoExportacion] FOREIGN KEY([idVolcadoExportacion]) REFERENCES [GEN_VolcadoExportacion] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ControlContabilidad] WITH CHECK ADD CONSTRAINT [FK_GEN_ControlContabilidad_GEN_PerfilesFuncionalidad] FOREIGN KEY([idPerfilFuncionalidad]) REFERENCES [GEN_PerfilesFuncionalidad] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ControlPantallas] WITH CHECK ADD CONSTRAINT [FK_GEN_ControlPantallas_GEN_PerfilesFuncionalidad] FOREIGN KEY([idPerfilFuncionalidad]) REFERENCES [GEN_PerfilesFuncionalidad] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ControlSGA] WITH CHECK ADD CONSTRAINT [FK_GEN_ControlSGA_GEN_PerfilesFuncionalidad] FOREIGN KEY([idPerfilFuncionalidad]) REFERENCES [GEN_PerfilesFuncionalidad] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_MAE_Vendedores] FOREIGN KEY([idVendedorCobrador]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_MAE_Clientes] FOREIGN KEY([idCliente_PorDefecto]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_MAE_Tesorerias1] FOREIGN KEY([idTesoreria_Caja]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_CTA_Mayor] FOREIGN KEY([idMayor_OSSA]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_CTA_Mayor1] FOREIGN KEY([idMayor_SSAE]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_CTA_Mayor2] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Delegaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_CTA_Mayor3] FOREIGN KEY([idMayor_CuentaContraPartida]) REFERENCES [CTA_Mayor] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Delegaciones_AlmacenesAControlar] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_AlmacenesAControlar_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [GEN_Delegaciones_AlmacenesAControlar] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_AlmacenesAControlar_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Delegaciones_DelegacionesAsociadas] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_DelegacionesAsociadas_GEN_Delegaciones] FOREIGN KEY([idDelegacion_Principal]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [GEN_Delegaciones_DelegacionesAsociadas] WITH CHECK ADD CONSTRAINT [FK_GEN_Delegaciones_DelegacionesAsociadas_GEN_Delegaciones1] FOREIGN KEY([idDelegacion_Asociada]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_DelegacionesContadores] WITH CHECK ADD CONSTRAINT [FK_GEN_DelegacionesContadores_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_RALVAVEL_Socios] FOREIGN KEY([idSocio]) REFERENCES [RALVAVEL_Socios] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_TiposVias] FOREIGN KEY([idTipoVia]) REFERENCES [GEN_TiposVias] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MYT_OrganismosCertificadores] FOREIGN KEY([idOrganismoCertificador]) REFERENCES [MYT_OrganismosCertificadores] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MYT_EmpresasInstaladoras] FOREIGN KEY([idEmpresaInstaladora]) REFERENCES [MYT_EmpresasInstaladoras] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_HPV_Clientes] FOREIGN KEY([idCliente_HPV]) REFERENCES [HPV_Clientes] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MYT_Administradores] FOREIGN KEY([idAdministrador]) REFERENCES [MYT_Administradores] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_EPD_Juzgados] FOREIGN KEY([idJuzgado]) REFERENCES [EPD_Juzgados] ([id])
+ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Direcciones_HRM_Agencias] FOREIGN KEY([idAgenciaHermes]) REFERENCES [HRM_Agencias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_EjerciciosActivos_Empresa] WITH CHECK ADD CONSTRAINT [FK_GEN_EjerciciosActivos_Empresa_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_EjerciciosActivos_Empresa] WITH CHECK ADD CONSTRAINT [FK_GEN_EjerciciosActivos_Empresa_GEN_PerfilesFuncionalidad] FOREIGN KEY([idPerfilFuncionalidad]) REFERENCES [GEN_PerfilesFuncionalidad] ([id])
+ALTER TABLE [GEN_EjerciciosActivos_Empresa] WITH CHECK ADD CONSTRAINT [FK_GEN_EjerciciosActivos_Empresa_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [GEN_EjerciciosActivos_Empresa] WITH CHECK ADD CONSTRAINT [FK_GEN_EjerciciosActivos_Empresa_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Empresas] WITH CHECK ADD CONSTRAINT [FK_GEN_Empresas_GEN_Administraciones] FOREIGN KEY([idAdministracion]) REFERENCES [GEN_Administraciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Empresas_CompartirDatos] WITH CHECK ADD CONSTRAINT [FK_GEN_Empresas_CompartirDatos_GEN_Empresas] FOREIGN KEY([idEmpresa1]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_Empresas_CompartirDatos] WITH CHECK ADD CONSTRAINT [FK_GEN_Empresas_CompartirDatos_GEN_Empresas1] FOREIGN KEY([idEmpresa2]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Empresas_RegistrosSanitarios] WITH CHECK ADD CONSTRAINT [FK_GEN_Empresas_RegistrosSanitarios_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_EmpresasLogos] WITH CHECK ADD CONSTRAINT [FK_GEN_EmpresasLogos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_EntidadesBancarias] WITH CHECK ADD CONSTRAINT [FK_GEN_EntidadesBancarias_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ImpuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor] FOREIGN KEY([idMayor_Imp_Compras]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor1] FOREIGN KEY([idMayor_Imp_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor2] FOREIGN KEY([idMayor_Rec_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor3] FOREIGN KEY([idMayor_BaseImponible_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor4] FOREIGN KEY([idMayor_BaseImponible_Compras]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_ImpuestosLineas] WITH CHECK ADD CONSTRAINT [FK_GEN_ImpuestosLineas_CTA_Mayor_5] FOREIGN KEY([idMayor_Rec_Compras]) REFERENCES [CTA_Mayor] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_MonedasHistoricos] WITH CHECK ADD CONSTRAINT [FK_GEN_MonedasHistoricos_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Municipios] WITH CHECK ADD CONSTRAINT [FK_GEN_Municipios_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Poblaciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Poblaciones_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Provincias] WITH CHECK ADD CONSTRAINT [FK_GEN_Provincias_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_CTA_Mayor] FOREIGN KEY([idMayor_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_CTA_Mayor1] FOREIGN KEY([idMayor_Compras]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_CTA_Mayor2] FOREIGN KEY([idMayor_BaseRetencion_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [GEN_Retenciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Retenciones_CTA_Mayor3] FOREIGN KEY([idMayor_BaseRetencion_Compras]) REFERENCES [CTA_Mayor] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Terminales] WITH CHECK ADD CONSTRAINT [FK_GEN_Terminales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Terminales_Delegaciones_Configuracion] WITH CHECK ADD CONSTRAINT [FK_GEN_Terminales_Delegaciones_Configuracion_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [GEN_Terminales_Delegaciones_Configuracion] WITH CHECK ADD CONSTRAINT [FK_GEN_Terminales_Delegaciones_Configuracion_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Terminales_Opciones] WITH CHECK ADD CONSTRAINT [FK_GEN_Terminales_Opciones_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_Terminales_ValidacionesHistorico] WITH CHECK ADD CONSTRAINT [FK_GEN_Terminales_ValidacionesHistorico_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GEN_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_GEN_ValoresGenerales_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [GEN_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_GEN_ValoresGenerales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GEN_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_GEN_ValoresGenerales_GEN_Delegaciones] FOREIGN KEY([idDelegacion_Defecto]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [GEN_ValoresGenerales] WITH CHECK ADD CONSTRAINT [FK_GEN_ValoresGenerales_GEN_Almacenes] FOREIGN KEY([idAlmacen_Defecto]) REFERENCES [GEN_Almacenes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GTD_Documentos] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_GTD_DocumentosTipos] FOREIGN KEY([idDocumentoTipo]) REFERENCES [GTD_DocumentosTipos] ([id])
+ALTER TABLE [GTD_Documentos] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_GTD_PlantillasDocumentosCabecera] FOREIGN KEY([idPlantillaDocumentoCabecera]) REFERENCES [GTD_PlantillasDocumentosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos_Archivos] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_Archivos_GTD_Documentos] FOREIGN KEY([idDocumento]) REFERENCES [GTD_Documentos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos_BusquedaEtiquetas] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_BusquedaEtiquetas_GTD_Documentos] FOREIGN KEY([idDocumento]) REFERENCES [GTD_Documentos] ([id]) ON DELETE CASCADE
+ALTER TABLE [GTD_Documentos_BusquedaEtiquetas] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_BusquedaEtiquetas_GTD_DocumentosTipos_Etiquetas] FOREIGN KEY([idDocumentoTipoEtiqueta]) REFERENCES [GTD_DocumentosTipos_Etiquetas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos_BusquedaEtiquetasAuxiliar] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_BusquedaEtiquetasAuxiliar_GTD_Documentos] FOREIGN KEY([idDocumento]) REFERENCES [GTD_Documentos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos_EnTexto] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_EnTexto_GTD_Documentos] FOREIGN KEY([idDocumento]) REFERENCES [GTD_Documentos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_Documentos_Palabras] WITH CHECK ADD CONSTRAINT [FK_GTD_Documentos_Palabras_GTD_Documentos] FOREIGN KEY([idDocumento]) REFERENCES [GTD_Documentos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_DocumentosTipos_CamposRelacionales] WITH CHECK ADD CONSTRAINT [FK_GTD_DocumentosTipos_CamposRelacionales_GTD_DocumentosTipos] FOREIGN KEY([idDocumentoTipo]) REFERENCES [GTD_DocumentosTipos] ([id])
+ALTER TABLE [GTD_DocumentosTipos_CamposRelacionales] WITH CHECK ADD CONSTRAINT [FK_GTD_DocumentosTipos_CamposRelacionales_GTD_DocumentosTipos_Etiquetas] FOREIGN KEY([idDocumentoTipo_Etiqueta]) REFERENCES [GTD_DocumentosTipos_Etiquetas] ([id])
+ALTER TABLE [GTD_DocumentosTipos_CamposRelacionales] WITH CHECK ADD CONSTRAINT [FK_GTD_DocumentosTipos_CamposRelacionales_GTD_ConexionBDExterna] FOREIGN KEY([idConexionBDExterna]) REFERENCES [GTD_ConexionBDExterna] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_DocumentosTipos_Etiquetas] WITH CHECK ADD CONSTRAINT [FK_GTD_DocumentosTipos_Etiquetas_GTD_DocumentosTipos] FOREIGN KEY([idDocumentoTipo]) REFERENCES [GTD_DocumentosTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_PlantillasDocumentosArchivos] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosArchivos_GTD_PlantillasDocumentosCabecera] FOREIGN KEY([idPlantillaDocumentoCabecera]) REFERENCES [GTD_PlantillasDocumentosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_PlantillasDocumentosCabecera] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [GTD_PlantillasDocumentosCabecera] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosCabecera_GTD_DocumentosTipos] FOREIGN KEY([idDocumentoTipo]) REFERENCES [GTD_DocumentosTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [GTD_PlantillasDocumentosLineas] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosLineas_GTD_PlantillasDocumentosCabecera] FOREIGN KEY([idPlantillaDocumentoCabecera]) REFERENCES [GTD_PlantillasDocumentosCabecera] ([id])
+ALTER TABLE [GTD_PlantillasDocumentosLineas] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosLineas_GTD_PlantillasDocumentosArchivos] FOREIGN KEY([idPlantillaDocumentoArchivo]) REFERENCES [GTD_PlantillasDocumentosArchivos] ([id])
+ALTER TABLE [GTD_PlantillasDocumentosLineas] WITH CHECK ADD CONSTRAINT [FK_GTD_PlantillasDocumentosLineas_GTD_DocumentosTipos_Etiquetas] FOREIGN KEY([idDocumentoTipoEtiqueta]) REFERENCES [GTD_DocumentosTipos_Etiquetas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesClientesCabeceras] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesClientesCabeceras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesClientesLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPV_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesClientesLineas_HPV_AgrupacionesClientesCabeceras] FOREIGN KEY([idAgrupacionClienteCabecera]) REFERENCES [HPV_AgrupacionesClientesCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesPLVCabeceras] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVCabeceras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesPLVLineas] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPV_AgrupacionesPLVLineas] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVLineas_HPV_AgrupacionesPLVCabeceras] FOREIGN KEY([idAgrupacionPLVCabecera]) REFERENCES [HPV_AgrupacionesPLVCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesPLVLineas_Impresoras] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVLineas_Impresoras_HPV_AgrupacionesPLVLineas] FOREIGN KEY([idAgrupacionPLVLinea]) REFERENCES [HPV_AgrupacionesPLVLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [HPV_AgrupacionesPLVLineas_Impresoras] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVLineas_Impresoras_HPV_Impresoras] FOREIGN KEY([idImpresora]) REFERENCES [HPV_Impresoras] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesPLVLineasFotos] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesPLVLineasFotos_HPV_AgrupacionesPLVLineas] FOREIGN KEY([idAgrupacionPLVLinea]) REFERENCES [HPV_AgrupacionesPLVLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_AgrupacionesTerminales] WITH CHECK ADD CONSTRAINT [FK_HPV_AgrupacionesTerminales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Camareros] WITH CHECK ADD CONSTRAINT [FK_HPV_Camareros_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [HPV_Camareros] WITH CHECK ADD CONSTRAINT [FK_HPV_Camareros_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [HPV_Camareros] WITH CHECK ADD CONSTRAINT [FK_HPV_Camareros_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPV_Camareros] WITH CHECK ADD CONSTRAINT [FK_HPV_Camareros_HPV_CamarerosPerfiles] FOREIGN KEY([idCamareroPerfil]) REFERENCES [HPV_CamarerosPerfiles] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Salas] WITH CHECK ADD CONSTRAINT [FK_HPV_Salas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Salas_Impresoras] WITH CHECK ADD CONSTRAINT [FK_HPV_Salas_Impresoras_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id]) ON DELETE CASCADE
+ALTER TABLE [HPV_Salas_Impresoras] WITH CHECK ADD CONSTRAINT [FK_HPV_Salas_Impresoras_HPV_Impresoras] FOREIGN KEY([idImpresora]) REFERENCES [HPV_Impresoras] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_SeccionesMenu] WITH CHECK ADD CONSTRAINT [FK_HPV_SeccionesMenu_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Tarifas] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_HPV_Clientes] FOREIGN KEY([idCliente]) REFERENCES [HPV_Clientes] ([id]) ON DELETE CASCADE
+ALTER TABLE [HPV_Tarifas] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_HPV_AgrupacionesClientesLineas] FOREIGN KEY([idAgrupacionClienteLinea]) REFERENCES [HPV_AgrupacionesClientesLineas] ([id])
+ALTER TABLE [HPV_Tarifas] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_HPV_PLV] FOREIGN KEY([idPLV]) REFERENCES [HPV_PLV] ([id]) ON DELETE CASCADE
+ALTER TABLE [HPV_Tarifas] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_HPV_AgrupacionesPLVLineas] FOREIGN KEY([idAgrupacionPLVLinea]) REFERENCES [HPV_AgrupacionesPLVLineas] ([id])
+ALTER TABLE [HPV_Tarifas] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Tarifas_SalasPrecios] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_SalasPrecios_HPV_Tarifas] FOREIGN KEY([idTarifa]) REFERENCES [HPV_Tarifas] ([id])
+ALTER TABLE [HPV_Tarifas_SalasPrecios] WITH CHECK ADD CONSTRAINT [FK_HPV_Tarifas_SalasPrecios_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Terminales] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_HPV_Perfiles] FOREIGN KEY([idPerfil]) REFERENCES [HPV_Perfiles] ([id])
+ALTER TABLE [HPV_Terminales] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Terminales_AgrupacionesTerminales] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_AgrupacionesTerminales_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPV_Terminales_AgrupacionesTerminales] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_AgrupacionesTerminales_HPV_AgrupacionesTerminales] FOREIGN KEY([idAgrupacionTerminal]) REFERENCES [HPV_AgrupacionesTerminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Terminales_Salas] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_Salas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPV_Terminales_Salas] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_Salas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPV_Terminales_ValidacionesHistorico] WITH CHECK ADD CONSTRAINT [FK_HPV_Terminales_ValidacionesHistorico_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Gastos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Gastos_HPV_Camareros] FOREIGN KEY([idCamarero]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Gastos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Gastos_MAE_TiposGastos] FOREIGN KEY([idTipoGasto]) REFERENCES [MAE_TiposGastos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_HPV_Camareros] FOREIGN KEY([idCamarero_Inicial]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_HPV_Camareros1] FOREIGN KEY([idCamarero_Final]) REFERENCES [HPV_Camareros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_HPVH_Liquidaciones_1] FOREIGN KEY([idLiquidacion]) REFERENCES [HPVH_Liquidaciones] ([id]) ON DELETE CASCADE
+ALTER TABLE [HPVH_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_Z_HPVS_Liquidaciones] FOREIGN KEY([idLiquidacion]) REFERENCES [HPVH_Liquidaciones] ([id])
+ALTER TABLE [HPVH_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_Z_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_Z_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVH_Liquidaciones_Z_HPV_AgrupacionesPLVLineas] FOREIGN KEY([idAgrupacionPLVLinea]) REFERENCES [HPV_AgrupacionesPLVLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Clientes] FOREIGN KEY([idCliente]) REFERENCES [HPV_Clientes] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPVH_Tickets_Cabecera] FOREIGN KEY([idTicketCabecera]) REFERENCES [HPVH_Tickets_Cabecera] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_HPVH_Tickets_Cabecera] FOREIGN KEY([idTicketCabecera]) REFERENCES [HPVH_Tickets_Cabecera] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_HPV_Camareros] FOREIGN KEY([idCamarero]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Cobros_HPV_Terminales1] FOREIGN KEY([idTerminal_DelCobro]) REFERENCES [HPV_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPVH_Tickets_Cabecera] FOREIGN KEY([idTicketCabecera]) REFERENCES [HPVH_Tickets_Cabecera] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_HPV_PLV] FOREIGN KEY([idPLV]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_HPVH_Tickets_Lineas] FOREIGN KEY([idTicketLinea]) REFERENCES [HPVH_Tickets_Lineas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_HPVH_Tickets_Lineas] FOREIGN KEY([idTicketLinea]) REFERENCES [HPVH_Tickets_Lineas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_HPV_PLV] FOREIGN KEY([idPLV_Escandallo]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPVH_Tickets_Lineas_Escandallos] FOREIGN KEY([idTicketLineaEscandallo]) REFERENCES [HPVH_Tickets_Lineas_Escandallos] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVH_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_HPVH_Tickets_Cabecera] FOREIGN KEY([idTicketCabecera]) REFERENCES [HPVH_Tickets_Cabecera] ([id])
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [HPVH_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVH_Tickets_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Gastos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Gastos_HPV_Camareros] FOREIGN KEY([idCamarero]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Gastos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Gastos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Gastos_MAE_TiposGastos] FOREIGN KEY([idTipoGasto]) REFERENCES [MAE_TiposGastos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_HPV_Camareros] FOREIGN KEY([idCamarero_Inicial]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_HPV_Camareros_1] FOREIGN KEY([idCamarero_Final]) REFERENCES [HPV_Camareros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_TiposPagos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_TiposPagos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Liquidaciones_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_TiposPagos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_Z_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_Z_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Liquidaciones_Z] WITH CHECK ADD CONSTRAINT [FK_HPVS_Liquidaciones_Z_HPV_AgrupacionesPLVLineas] FOREIGN KEY([idAgrupacionPLVLinea]) REFERENCES [HPV_AgrupacionesPLVLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Clientes] FOREIGN KEY([idCliente]) REFERENCES [HPV_Clientes] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_HPV_Camareros] FOREIGN KEY([idCamarero]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Tickets_Cobros] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Cobros_HPV_Terminales1] FOREIGN KEY([idTerminal_DelCobro]) REFERENCES [HPV_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_HPV_PLV] FOREIGN KEY([idPLV]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_HPV_PLV] FOREIGN KEY([idPLV_Escandallo]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVS_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVS_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Resumen_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVS_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Resumen_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVS_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Resumen_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVS_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [HPVS_Tickets_Resumen] WITH CHECK ADD CONSTRAINT [FK_HPVS_Tickets_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Clientes] FOREIGN KEY([idCliente]) REFERENCES [HPV_Clientes] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_Mesas] FOREIGN KEY([idMesa]) REFERENCES [HPV_Mesas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Cabecera_MesasPuntosBarra_Unidos_HPV_PuntosBarra] FOREIGN KEY([idPuntoBarra]) REFERENCES [HPV_PuntosBarra] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_HPV_Camareros] FOREIGN KEY([idCamarero_Creacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_HPV_Camareros1] FOREIGN KEY([idCamarero_UltimaModificacion]) REFERENCES [HPV_Camareros] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_HPV_PLV] FOREIGN KEY([idPLV]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_HPV_PLV] FOREIGN KEY([idPLV_Escandallo]) REFERENCES [HPV_PLV] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [HPV_Terminales] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Salas] FOREIGN KEY([idSala]) REFERENCES [HPV_Salas] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu]) REFERENCES [HPV_SeccionesMenu] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Ingredientes] FOREIGN KEY([idIngrediente]) REFERENCES [HPV_Ingredientes] ([id])
+ALTER TABLE [HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas] WITH CHECK ADD CONSTRAINT [FK_HPVSTMP_Tickets_Lineas_Escandallos_Caracteristicas_HPV_Caracteristicas] FOREIGN KEY([idCaracteristica]) REFERENCES [HPV_Caracteristicas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_Agencias] WITH CHECK ADD CONSTRAINT [FK_HRM_Agencias_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [HRM_Agencias] WITH CHECK ADD CONSTRAINT [FK_HRM_Agencias_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_Agencias_TarifasCabecera] WITH CHECK ADD CONSTRAINT [FK_HRM_Agencias_TarifasCabecera_HRM_Agencias] FOREIGN KEY([idAgencia]) REFERENCES [HRM_Agencias] ([id]) ON DELETE CASCADE
+ALTER TABLE [HRM_Agencias_TarifasCabecera] WITH CHECK ADD CONSTRAINT [FK_HRM_Agencias_TarifasCabecera_HRM_TarifasCabecera] FOREIGN KEY([idTarifaCabecera]) REFERENCES [HRM_TarifasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_AlbaranPerfil_Lineas] WITH CHECK ADD CONSTRAINT [FK_HRM_AlbaranPerfil_Lineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [HRM_AlbaranPerfil_Lineas] WITH CHECK ADD CONSTRAINT [FK_HRM_AlbaranPerfil_Lineas_MAE_ArticulosComodin] FOREIGN KEY([idArticuloComodin]) REFERENCES [MAE_ArticulosComodin] ([id])
+ALTER TABLE [HRM_AlbaranPerfil_Lineas] WITH CHECK ADD CONSTRAINT [FK_HRM_AlbaranPerfil_Lineas_HRM_AlbaranPerfil_Cabecera] FOREIGN KEY([idAlbaranPerfilCabecera]) REFERENCES [HRM_AlbaranPerfil_Cabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_Configuracion] WITH CHECK ADD CONSTRAINT [FK_HRM_Configuracion_HRM_AlbaranPerfil_Cabecera] FOREIGN KEY([idAlbaranPerfilCabecera]) REFERENCES [HRM_AlbaranPerfil_Cabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_Contratos] WITH CHECK ADD CONSTRAINT [FK_HRM_Contratos_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_PreciosCombustible_Historico] WITH CHECK ADD CONSTRAINT [FK_HRM_PreciosCombustible_Historico_ERP_ValoresGenerales] FOREIGN KEY([idValoresGenerales]) REFERENCES [ERP_ValoresGenerales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_PrecioSeguro] WITH CHECK ADD CONSTRAINT [FK_HRM_PrecioSeguro_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [HRM_PrecioSeguro] WITH CHECK ADD CONSTRAINT [FK_HRM_PrecioSeguro_MAE_TiposTransportes] FOREIGN KEY([idTipoTransporte]) REFERENCES [MAE_TiposTransportes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_TarifasCabecera] WITH CHECK ADD CONSTRAINT [FK_HRM_TarifasCabecera_MAE_TiposTransportes] FOREIGN KEY([idTipoTransporte]) REFERENCES [MAE_TiposTransportes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_TarifasLineas] WITH CHECK ADD CONSTRAINT [FK_HRM_TarifasLineas_HRM_TarifasCabecera] FOREIGN KEY([idTarifaCabecera]) REFERENCES [HRM_TarifasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [HRM_TarifasLineas] WITH CHECK ADD CONSTRAINT [FK_HRM_TarifasLineas_HRM_ZonasCabecera] FOREIGN KEY([idZonaCabecera]) REFERENCES [HRM_ZonasCabecera] ([id])
+ALTER TABLE [HRM_TarifasLineas] WITH CHECK ADD CONSTRAINT [FK_HRM_TarifasLineas_SGA_Soportes] FOREIGN KEY([idSoporte]) REFERENCES [SGA_Soportes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_ZonasCabecera] WITH CHECK ADD CONSTRAINT [FK_HRM_ZonasCabecera_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [HRM_ZonasLineas] WITH CHECK ADD CONSTRAINT [FK_HRM_ZonasLineas_HRM_ZonasCabecera] FOREIGN KEY([idZonaCabecera]) REFERENCES [HRM_ZonasCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INF_ConfiguracionGestionGastos_CTG] WITH CHECK ADD CONSTRAINT [FK_INF_ConfiguracionGestionGastos_CTG_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INF_ConfiguracionVencimientos_Socios] WITH CHECK ADD CONSTRAINT [FK_INF_ConfiguracionVencimientos_Socios_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INF_Impresoras_InformesTipos] WITH CHECK ADD CONSTRAINT [FK_INF_Impresoras_InformesTipos_INF_Impresoras] FOREIGN KEY([idImpresora]) REFERENCES [INF_Impresoras] ([id])
+ALTER TABLE [INF_Impresoras_InformesTipos] WITH CHECK ADD CONSTRAINT [FK_INF_Impresoras_InformesTipos_INF_InformesTipos] FOREIGN KEY([idInformeTipo]) REFERENCES [INF_InformesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_InventarioCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [INV_InventarioCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [INV_InventarioCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_INV_InventarioCabecera] FOREIGN KEY([idInventarioCabecera]) REFERENCES [INV_InventarioCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_InventarioLineas] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_InventarioLineas_Detalle] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_Detalle_INV_InventarioLineas] FOREIGN KEY([idInventarioLinea]) REFERENCES [INV_InventarioLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [INV_InventarioLineas_Detalle] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_Detalle_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_InventarioLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [INV_InventarioLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_InventarioLineas_Trazabilidad_INV_InventarioLineas] FOREIGN KEY([idInventarioLinea]) REFERENCES [INV_InventarioLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_MovimientosAlmacenCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion_Origen]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [INV_MovimientosAlmacenCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenCabecera_GEN_Delegaciones_1] FOREIGN KEY([idDelegacion_Destino]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [INV_MovimientosAlmacenCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [INV_MovimientosAlmacenCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_INV_MovimientosAlmacenCabecera] FOREIGN KEY([idMovimientoAlmacenCabecera]) REFERENCES [INV_MovimientosAlmacenCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen_Origen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_GEN_Almacenes_1] FOREIGN KEY([idAlmacen_Destino]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion_Origen]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Ubicaciones_1] FOREIGN KEY([idUbicacion_Destino]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_MovimientosAlmacenLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [INV_MovimientosAlmacenLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_MovimientosAlmacenLineas_Trazabilidad_INV_MovimientosAlmacenLineas] FOREIGN KEY([idMovimientoAlmacenLinea]) REFERENCES [INV_MovimientosAlmacenLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_VariacionExistenciaCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [INV_VariacionExistenciaCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [INV_VariacionExistenciaCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaCabecera_MAE_TiposVariacionesExistencias] FOREIGN KEY([idTipoVariacionExistencia]) REFERENCES [MAE_TiposVariacionesExistencias] ([id])
+ALTER TABLE [INV_VariacionExistenciaCabecera] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_INV_VariacionExistenciaCabecera] FOREIGN KEY([idVariacionExistenciaCabecera]) REFERENCES [INV_VariacionExistenciaCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_VariacionExistenciaLineas_Detalle] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_Detalle_INV_VariacionExistenciaLineas] FOREIGN KEY([idVariacionExistenciaLinea]) REFERENCES [INV_VariacionExistenciaLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [INV_VariacionExistenciaLineas_Detalle] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_Detalle_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [INV_VariacionExistenciaLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [INV_VariacionExistenciaLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_INV_VariacionExistenciaLineas_Trazabilidad_INV_VariacionExistenciaLineas] FOREIGN KEY([idVariacionExistenciaLinea]) REFERENCES [INV_VariacionExistenciaLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [KRO_Notificaciones] WITH CHECK ADD CONSTRAINT [FK_KRO_Notificaciones_KRO_TareasProgramadas] FOREIGN KEY([idTareaProgramada]) REFERENCES [KRO_TareasProgramadas] ([id])
+ALTER TABLE [KRO_Notificaciones] WITH CHECK ADD CONSTRAINT [FK_KRO_Notificaciones_GEN_ConfiguracionesEmails] FOREIGN KEY([idConfiguracionEmail]) REFERENCES [GEN_ConfiguracionesEmails] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [KRO_Notificaciones_Destinos] WITH CHECK ADD CONSTRAINT [FK_KRO_Notificaciones_Destinos_KRO_Notificaciones] FOREIGN KEY([idNotificacion]) REFERENCES [KRO_Notificaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [KRO_TareasProgramadas_Asociadas] WITH CHECK ADD CONSTRAINT [FK_KRO_TareasProgramadas_Asociadas_KRO_TareasProgramadas] FOREIGN KEY([idTareaProgramada]) REFERENCES [KRO_TareasProgramadas] ([id])
+ALTER TABLE [KRO_TareasProgramadas_Asociadas] WITH CHECK ADD CONSTRAINT [FK_KRO_TareasProgramadas_Asociadas_KRO_TareasProgramadas1] FOREIGN KEY([idTareaProgramada_Asociada]) REFERENCES [KRO_TareasProgramadas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [KRO_TareasProgramadas_Historico] WITH CHECK ADD CONSTRAINT [FK_KRO_TareasProgramadas_Historico_KRO_TareasProgramadas] FOREIGN KEY([idTareaProgramada]) REFERENCES [KRO_TareasProgramadas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesArticulosCabeceras] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesArticulosCabeceras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesArticulosLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesArticulosLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_AgrupacionesArticulosLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesArticulosLineas_MAE_AgrupacionesArticulosCabeceras] FOREIGN KEY([idAgrupacionArticuloCabecera]) REFERENCES [MAE_AgrupacionesArticulosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesArticulosLineasFotos] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesArticulosLineasFotos_MAE_AgrupacionesArticulosLineas] FOREIGN KEY([idAgrupacionArticuloLinea]) REFERENCES [MAE_AgrupacionesArticulosLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesClientesCabeceras] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesClientesCabeceras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesClientesLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesClientesLineas_MAE_AgrupacionesClientesCabeceras] FOREIGN KEY([idAgrupacionClienteCabecera]) REFERENCES [MAE_AgrupacionesClientesCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesProveedoresCabeceras] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesProveedoresCabeceras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_AgrupacionesProveedoresLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesProveedoresLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_AgrupacionesProveedoresLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_AgrupacionesProveedoresLineas_MAE_AgrupacionesProveedoresCabeceras] FOREIGN KEY([idAgrupacionProveedorCabecera]) REFERENCES [MAE_AgrupacionesProveedoresCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_Medidas] FOREIGN KEY([idMedidaCompra]) REFERENCES [MAE_Medidas] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_Medidas1] FOREIGN KEY([idMedidaVenta]) REFERENCES [MAE_Medidas] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_CTA_Mayor] FOREIGN KEY([idMayor_Compras]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_CTA_Mayor1] FOREIGN KEY([idMayor_Ventas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_TiposProductos] FOREIGN KEY([idTipoProducto]) REFERENCES [MAE_TiposProductos] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_NomenclaturasPrecios_V] FOREIGN KEY([idNomenclaturaPrecio_Venta_PorDefecto]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_NomenclaturasPrecios_C] FOREIGN KEY([idNomenclaturaPrecio_Compra_PorDefecto]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_ArticulosTotalizados] FOREIGN KEY([idArticuloTotalizado]) REFERENCES [MAE_ArticulosTotalizados] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_GEN_RetencionesTipos_1] FOREIGN KEY([idRetencionTipo_Venta]) REFERENCES [GEN_RetencionesTipos] ([id])
+ALTER TABLE [MAE_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_GEN_RetencionesTipos_2] FOREIGN KEY([idRetencionTipo_Compra]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_AgrupacionesArticulosLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_AgrupacionesArticulosLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_AgrupacionesArticulosLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_AgrupacionesArticulosLineas_MAE_AgrupacionesArticulosLineas] FOREIGN KEY([idAgrupacionArticuloLinea]) REFERENCES [MAE_AgrupacionesArticulosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Embalajes] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Embalajes_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_Embalajes] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Embalajes_MAE_Embalajes] FOREIGN KEY([idEmbalajePrincipal]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MAE_Articulos_Embalajes] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Embalajes_MAE_Embalajes1] FOREIGN KEY([idEmbalajeRelacional]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_MAE_Articulos_Embalajes] FOREIGN KEY([idArticulo_Embalaje]) REFERENCES [MAE_Articulos_Embalajes] ([id])
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios_Historico] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_Historico_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios_Historico] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_Historico_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios_Historico] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_Historico_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_Articulos_EmbalajesPrincipal_Precios_Historico] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_EmbalajesPrincipal_Precios_Historico_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Fotos] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Fotos_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MovimientosDiarios_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MovimientosDiarios_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [MAE_Articulos_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MovimientosDiarios_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [MAE_Articulos_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MovimientosDiarios_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Tasas] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Tasas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_Tasas] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Tasas_MAE_Tasas] FOREIGN KEY([idTasa]) REFERENCES [MAE_Tasas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Temporadas] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Temporadas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Trazabilidad_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MovimientosDiarios_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_Trazabilidad_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MovimientosDiarios_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [MAE_Articulos_Trazabilidad_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MovimientosDiarios_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [MAE_Articulos_Trazabilidad_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MovimientosDiarios_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [MAE_Articulos_Trazabilidad_MovimientosDiarios] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_Trazabilidad_MovimientosDiarios_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Articulos_Ubicaciones] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Articulos_Ubicaciones] WITH CHECK ADD CONSTRAINT [FK_MAE_Articulos_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_ArticulosCodigosBarras] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosCodigosBarras_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_ArticulosCodigosBarras] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosCodigosBarras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_ArticulosCodigosBarras] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosCodigosBarras_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_MAE_NomenclaturasPrecios_V] FOREIGN KEY([idNomenclaturaPrecio_Venta_PorDefecto]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_MAE_NomenclaturasPrecios_C] FOREIGN KEY([idNomenclaturaPrecio_Compra_PorDefecto]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_GEN_RetencionesTipos_1] FOREIGN KEY([idRetencionTipo_Venta]) REFERENCES [GEN_RetencionesTipos] ([id])
+ALTER TABLE [MAE_ArticulosComodin] WITH CHECK ADD CONSTRAINT [FK_MAE_ArticulosComodin_GEN_RetencionesTipos_2] FOREIGN KEY([idRetencionTipo_Compra]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_Vendedores] FOREIGN KEY([idVendedor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_Mayor] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_Mayor1] FOREIGN KEY([idMayor_CuentaContraPartida]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_Mayor2] FOREIGN KEY([idMayor_CuentaRetencion]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_Mayor3] FOREIGN KEY([idMayor_CuentaRemesas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_MayorAuxiliar] FOREIGN KEY([idMayorAuxiliar]) REFERENCES [CTA_MayorAuxiliar] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_MotivosAltaBaja] FOREIGN KEY([idMotivoAltaBaja_Alta]) REFERENCES [MAE_MotivosAltaBaja] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_MotivosAltaBaja1] FOREIGN KEY([idMotivoAltaBaja_Baja]) REFERENCES [MAE_MotivosAltaBaja] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_Vendedores1] FOREIGN KEY([idVendedor_Cobrador]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_AbonosTipos] FOREIGN KEY([idAbonoTipo]) REFERENCES [MAE_AbonosTipos] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Ventas]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_CTA_PredefinidosCabeceras1] FOREIGN KEY([idPredefinidoCabecera_Cobros]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_Prioridades] FOREIGN KEY([idPrioridad]) REFERENCES [MAE_Prioridades] ([id])
+ALTER TABLE [MAE_Clientes] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_MAE_Clientes] FOREIGN KEY([idCliente_Cadena]) REFERENCES [MAE_Clientes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_AgrupacionesClientesLineas_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [MAE_Clientes_AgrupacionesClientesLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_AgrupacionesClientesLineas_MAE_AgrupacionesClientesLineas] FOREIGN KEY([idAgrupacionClienteLinea]) REFERENCES [MAE_AgrupacionesClientesLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_AgrupacionesClientesLineas] FOREIGN KEY([idAgrupacionClienteLinea]) REFERENCES [MAE_AgrupacionesClientesLineas] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_AgrupacionesArticulosLineas] FOREIGN KEY([idAgrupacionArticuloLinea]) REFERENCES [MAE_AgrupacionesArticulosLineas] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_TarifasPromociones] FOREIGN KEY([idTarifaPromocion]) REFERENCES [MAE_TarifasPromociones] ([id])
+ALTER TABLE [MAE_Clientes_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Articulos_MAE_PromocionesEsquema_Cabecera] FOREIGN KEY([idPromocionEsquemaCabecera]) REFERENCES [MAE_PromocionesEsquema_Cabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_Bolsa] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [MAE_Clientes_Bolsa] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Bolsa_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_TarifasCabecera] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_TarifasCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Clientes_TarifasCabecera] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_TarifasCabecera_HRM_TarifasCabecera] FOREIGN KEY([idTarifaCabecera]) REFERENCES [HRM_TarifasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_Terminales] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Terminales_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Clientes_Terminales] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Terminales_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Clientes_Terminales_Sincronizacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Clientes_Terminales_Sincronizacion_MAE_Clientes_Terminales_1] FOREIGN KEY([idClienteTerminal]) REFERENCES [MAE_Clientes_Terminales] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_ClientesEmails] WITH CHECK ADD CONSTRAINT [FK_MAE_ClientesEmails_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MAE_CategoriasProfesionales] FOREIGN KEY([idCategoriaProfesional]) REFERENCES [MAE_CategoriasProfesionales] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_CRM_ClientesPotenciales] FOREIGN KEY([idClientePotencial]) REFERENCES [CRM_ClientesPotenciales] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MYT_OrganismosCertificadores] FOREIGN KEY([idOrganismoCertificador]) REFERENCES [MYT_OrganismosCertificadores] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MYT_EmpresasInstaladoras] FOREIGN KEY([idEmpresaInstaladora]) REFERENCES [MYT_EmpresasInstaladoras] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MAE_DepartamentosExternos] FOREIGN KEY([idDepartamentoExterno]) REFERENCES [MAE_DepartamentosExternos] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MYT_Administradores] FOREIGN KEY([idAdministrador]) REFERENCES [MYT_Administradores] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_MAE_ContactosProcesosEmail] FOREIGN KEY([idContactoProcesoEmail]) REFERENCES [MAE_ContactosProcesosEmail] ([id])
+ALTER TABLE [MAE_Contactos] WITH CHECK ADD CONSTRAINT [FK_MAE_Contactos_HRM_Agencias] FOREIGN KEY([idAgenciaHermes]) REFERENCES [HRM_Agencias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_ContactosEmails] WITH CHECK ADD CONSTRAINT [FK_MAE_ContactosEmails_MAE_Contactos] FOREIGN KEY([idContacto]) REFERENCES [MAE_Contactos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_ContactosTelefonos] WITH CHECK ADD CONSTRAINT [FK_MAE_ContactosTelefonos_MAE_Contactos] FOREIGN KEY([idContacto]) REFERENCES [MAE_Contactos] ([id])
+ALTER TABLE [MAE_ContactosTelefonos] WITH CHECK ADD CONSTRAINT [FK_MAE_ContactosTelefonos_MAE_TelefonosTipos] FOREIGN KEY([idTelefonoTipo]) REFERENCES [MAE_TelefonosTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_CuentasBancariasSEPA_Cobros] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Cobros_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Cobros] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Cobros_RALVAVEL_Socios] FOREIGN KEY([idSocio]) REFERENCES [RALVAVEL_Socios] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Cobros] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Cobros_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Cobros] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Cobros_GEN_EntidadesBancarias] FOREIGN KEY([idEntidadBancaria]) REFERENCES [GEN_EntidadesBancarias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_CuentasBancariasSEPA_Pagos] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Pagos_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Pagos] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Pagos_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Pagos] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Pagos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_CuentasBancariasSEPA_Pagos] WITH CHECK ADD CONSTRAINT [FK_MAE_CuentasBancariasSEPA_Pagos_GEN_EntidadesBancarias] FOREIGN KEY([idEntidadBancaria]) REFERENCES [GEN_EntidadesBancarias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Documentacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Documentacion_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Documentacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Documentacion_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Documentacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Documentacion_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Documentacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Documentacion_MAE_Vendedores] FOREIGN KEY([idVendedor]) REFERENCES [MAE_Vendedores] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Documentacion] WITH CHECK ADD CONSTRAINT [FK_MAE_Documentacion_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Embalajes] WITH CHECK ADD CONSTRAINT [FK_MAE_Embalajes_MAE_UbicacionesPerfiles] FOREIGN KEY([idUbicacionPerfil]) REFERENCES [MAE_UbicacionesPerfiles] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor] FOREIGN KEY([idMayor_CuentaNominas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor1] FOREIGN KEY([idMayor_CuentaRetencionIRPF]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor2] FOREIGN KEY([idMayor_CuentaRetencionSS]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor3] FOREIGN KEY([idMayor_CuentaAnticipos]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor4] FOREIGN KEY([idMayor_CuentaIndemnizacion]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor5] FOREIGN KEY([idMayor_CuentaDietasExternas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor6] FOREIGN KEY([idMayor_CuentaNetoNomina]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_MayorAuxiliar] FOREIGN KEY([idMayorAuxiliar_Cuenta]) REFERENCES [CTA_MayorAuxiliar] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor7] FOREIGN KEY([idMayor_CuentaPagoEnEspecie]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_MAE_Cargos] FOREIGN KEY([idCargo]) REFERENCES [MAE_Cargos] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [MAE_Empleados] WITH CHECK ADD CONSTRAINT [FK_MAE_Empleados_CTA_Mayor_SSAE] FOREIGN KEY([idMayor_CuentaSSAE]) REFERENCES [CTA_Mayor] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_EmpleadosFiscal] WITH CHECK ADD CONSTRAINT [FK_MAE_EmpleadosFiscal_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_EmpleadosFiscal_Ascendientes] WITH CHECK ADD CONSTRAINT [FK_MAE_EmpleadosFiscal_Ascendientes_MAE_EmpleadosFiscal] FOREIGN KEY([idEmpleadoFiscal]) REFERENCES [MAE_EmpleadosFiscal] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_EmpleadosFiscal_Descendientes] WITH CHECK ADD CONSTRAINT [FK_MAE_EmpleadosFiscal_Descendientes_MAE_EmpleadosFiscal] FOREIGN KEY([idEmpleadoFiscal]) REFERENCES [MAE_EmpleadosFiscal] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_EmpleadosFotos] WITH CHECK ADD CONSTRAINT [FK_MAE_EmpleadosFotos_MAE_Empleados_1] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_FormasPago] WITH CHECK ADD CONSTRAINT [FK_MAE_FormasPago_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_FormasPago_Detalle] WITH CHECK ADD CONSTRAINT [FK_MAE_FormasPago_Detalle_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_PromocionesEsquema_Lineas] WITH CHECK ADD CONSTRAINT [FK_MAE_PromocionesEsquema_Lineas_MAE_PromocionesEsquema_Cabecera] FOREIGN KEY([idPromocionEsquemaCabecera]) REFERENCES [MAE_PromocionesEsquema_Cabecera] ([id])
+ALTER TABLE [MAE_PromocionesEsquema_Lineas] WITH CHECK ADD CONSTRAINT [FK_MAE_PromocionesEsquema_Lineas_MAE_PromocionesEsquema_Lineas] FOREIGN KEY([idPromocionEsquemaLinea_Padre]) REFERENCES [MAE_PromocionesEsquema_Lineas] ([id])
+ALTER TABLE [MAE_PromocionesEsquema_Lineas] WITH CHECK ADD CONSTRAINT [FK_MAE_PromocionesEsquema_Lineas_MAE_TarifasPromociones] FOREIGN KEY([idTarifaPromocion]) REFERENCES [MAE_TarifasPromociones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Mayor] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Mayor1] FOREIGN KEY([idMayor_CuentaContraPartida]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Mayor2] FOREIGN KEY([idMayor_CuentaRetencion]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Mayor3] FOREIGN KEY([idMayor_CuentaRemesas]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Mayor4] FOREIGN KEY([idMayor_CuentaDescuentosCompartidos]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_MayorAuxiliar] FOREIGN KEY([idMayorAuxiliar]) REFERENCES [CTA_MayorAuxiliar] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Compras]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CTA_PredefinidosCabeceras1] FOREIGN KEY([idPredefinidoCabecera_Pagos]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [MAE_Proveedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Proveedores_AgrupacionesProveedoresLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_AgrupacionesProveedoresLineas_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_Proveedores_AgrupacionesProveedoresLineas] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_AgrupacionesProveedoresLineas_MAE_AgrupacionesProveedoresLineas] FOREIGN KEY([idAgrupacionProveedorLinea]) REFERENCES [MAE_AgrupacionesProveedoresLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_AgrupacionesProveedoresLineas] FOREIGN KEY([idAgrupacionProveedorLinea]) REFERENCES [MAE_AgrupacionesProveedoresLineas] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_AgrupacionesArticulosLineas] FOREIGN KEY([idAgrupacionArticuloLinea]) REFERENCES [MAE_AgrupacionesArticulosLineas] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_TarifasPromociones] FOREIGN KEY([idTarifaPromocion]) REFERENCES [MAE_TarifasPromociones] ([id])
+ALTER TABLE [MAE_Proveedores_Articulos] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Articulos_MAE_PromocionesEsquema_Cabecera] FOREIGN KEY([idPromocionEsquemaCabecera]) REFERENCES [MAE_PromocionesEsquema_Cabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Proveedores_Bolsa] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [MAE_Proveedores_Bolsa] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_Bolsa_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Proveedores_CodigosArticuloProveedor] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CodigosArticuloProveedor_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id]) ON DELETE CASCADE
+ALTER TABLE [MAE_Proveedores_CodigosArticuloProveedor] WITH CHECK ADD CONSTRAINT [FK_MAE_Proveedores_CodigosArticuloProveedor_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MAE_TarifasPromociones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MAE_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MAE_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MAE_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MAE_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MAE_TarifasPromociones_MAE_Embalajes] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor1] FOREIGN KEY([idMayor_Tesoreria]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor2] FOREIGN KEY([idMayor_Impuestos]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor3] FOREIGN KEY([idMayor_Gastos]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor4] FOREIGN KEY([idMayor_Comision]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Mayor5] FOREIGN KEY([idMayor_Proveedor]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_MayorAuxiliar] FOREIGN KEY([idMayorAuxiliar]) REFERENCES [CTA_MayorAuxiliar] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [MAE_Tesorerias] WITH CHECK ADD CONSTRAINT [FK_MAE_Tesorerias_GEN_EntidadesBancarias] FOREIGN KEY([idEntidadBancaria]) REFERENCES [GEN_EntidadesBancarias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_TiposGastos] WITH CHECK ADD CONSTRAINT [FK_MAE_TiposGastos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_MAE_TiposPagos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_TiposPagos] WITH CHECK ADD CONSTRAINT [FK_MAE_TiposPagos_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_TiposVariacionesExistencias] WITH CHECK ADD CONSTRAINT [FK_MAE_TiposVariacionesExistencias_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Ubicaciones] WITH CHECK ADD CONSTRAINT [FK_MAE_Ubicaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Ubicaciones] WITH CHECK ADD CONSTRAINT [FK_MAE_Ubicaciones_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [MAE_Ubicaciones] WITH CHECK ADD CONSTRAINT [FK_MAE_Ubicaciones_MAE_UbicacionesPerfiles] FOREIGN KEY([idUbicacionPerfil]) REFERENCES [MAE_UbicacionesPerfiles] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_UbicacionesPerfiles] WITH CHECK ADD CONSTRAINT [FK_MAE_UbicacionesPerfiles_MAE_TiposProductos] FOREIGN KEY([idTipoProducto]) REFERENCES [MAE_TiposProductos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MAE_Vendedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Vendedores_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MAE_Vendedores] WITH CHECK ADD CONSTRAINT [FK_MAE_Vendedores_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Configuracion] WITH CHECK ADD CONSTRAINT [FK_MYT_Configuracion_MYT_PartesEstados] FOREIGN KEY([idParteEstado_PorDefecto]) REFERENCES [MYT_PartesEstados] ([id])
+ALTER TABLE [MYT_Configuracion] WITH CHECK ADD CONSTRAINT [FK_MYT_Configuracion_MAE_Prioridades] FOREIGN KEY([idPrioridad_PorDefecto]) REFERENCES [MAE_Prioridades] ([id])
+ALTER TABLE [MYT_Configuracion] WITH CHECK ADD CONSTRAINT [FK_MYT_Configuracion_MYT_PartesTipos] FOREIGN KEY([idParteTipo_PorDefecto]) REFERENCES [MYT_PartesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Configuracion_Informes] WITH CHECK ADD CONSTRAINT [FK_MYT_Configuracion_Informes_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EmpresasInstaladoras] WITH CHECK ADD CONSTRAINT [FK_MYT_EmpresasInstaladoras_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Arbol_MYT_EstructurasPartesPeticionDatos_Cabecera] FOREIGN KEY([idEstructuraPartePeticionDatoCabecera]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Cabecera] ([id])
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Arbol_MYT_EstructurasPartesPeticionDatos_Arbol] FOREIGN KEY([idEstructuraPartePeticionDatoArbol_Padre]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Arbol] ([id])
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Arbol_MYT_EstructurasPartesPeticionDatos_Secciones] FOREIGN KEY([idEstructuraPartePeticionDatoSeccion]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Secciones] ([id])
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Arbol_MYT_EstructurasPartesPeticionDatos_Preguntas] FOREIGN KEY([idEstructuraPartePeticionDatoPregunta]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Preguntas] ([id])
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Arbol_MYT_EstructurasPartesPeticionDatos_Repuestas] FOREIGN KEY([idEstructuraPartePeticionDatoRespuesta]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Repuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Cabecera] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Cabecera_MYT_EstructurasPartesPeticionDatos_Tipos] FOREIGN KEY([idEstructuraPartePeticionDatoCabeceraTipo]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Tipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Preguntas] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Preguntas_MYT_EstructurasPartesPeticionDatos_Secciones] FOREIGN KEY([idEstructuraPartePeticionDatoSeccion]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Secciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Repuestas] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Repuestas_MYT_EstructurasPartesPeticionDatos_Preguntas] FOREIGN KEY([idEstructuraPartePeticionDatoPregunta]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Preguntas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_EstructurasPartesPeticionDatos_Secciones] WITH CHECK ADD CONSTRAINT [FK_MYT_EstructurasPartesPeticionDatos_Secciones_MYT_EstructurasPartesPeticionDatos_Cabecera] FOREIGN KEY([idEstructuraPartePeticionDatoCabecera]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Cabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Eventos] WITH CHECK ADD CONSTRAINT [FK_MYT_Eventos_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Eventos] WITH CHECK ADD CONSTRAINT [FK_MYT_Eventos_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Eventos] WITH CHECK ADD CONSTRAINT [FK_MYT_Eventos_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Gastos] WITH CHECK ADD CONSTRAINT [FK_MYT_Gastos_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Gastos] WITH CHECK ADD CONSTRAINT [FK_MYT_Gastos_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Gastos] WITH CHECK ADD CONSTRAINT [FK_MYT_Gastos_MAE_TiposGastos] FOREIGN KEY([idTipoGasto]) REFERENCES [MAE_TiposGastos] ([id])
+ALTER TABLE [MYT_Gastos] WITH CHECK ADD CONSTRAINT [FK_MYT_Gastos_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [MYT_Gastos] WITH CHECK ADD CONSTRAINT [FK_MYT_Gastos_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InfraestructurasElementos] WITH CHECK ADD CONSTRAINT [FK_MYT_InfraestructurasElementos_MYT_InfraestructurasSecciones] FOREIGN KEY([idInfraestructuraSeccion]) REFERENCES [MYT_InfraestructurasSecciones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InfraestructurasSecciones] WITH CHECK ADD CONSTRAINT [FK_MYT_InfraestructurasSecciones_MYT_Infraestructuras] FOREIGN KEY([idInfraestructura]) REFERENCES [MYT_Infraestructuras] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Inspecciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Inspecciones_MYT_OrganismosCertificadores] FOREIGN KEY([idOrganismoCertificador]) REFERENCES [MYT_OrganismosCertificadores] ([id])
+ALTER TABLE [MYT_Inspecciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Inspecciones_MYT_Inspecciones] FOREIGN KEY([idInspeccionRelacionada]) REFERENCES [MYT_Inspecciones] ([id])
+ALTER TABLE [MYT_Inspecciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Inspecciones_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+ALTER TABLE [MYT_Inspecciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Inspecciones_MYT_InspeccionesTiposResultados] FOREIGN KEY([idInspeccionTipoResultado]) REFERENCES [MYT_InspeccionesTiposResultados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InstalacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [MYT_InstalacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesCabecera_MYT_InstalacionesEstados] FOREIGN KEY([idInstalacionEstado]) REFERENCES [MYT_InstalacionesEstados] ([id])
+ALTER TABLE [MYT_InstalacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesCabecera_MYT_Administradores] FOREIGN KEY([idAdministrador]) REFERENCES [MYT_Administradores] ([id])
+ALTER TABLE [MYT_InstalacionesCabecera] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesCabecera_MYT_EmpresasInstaladoras] FOREIGN KEY([idEmpresaInstaladora]) REFERENCES [MYT_EmpresasInstaladoras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InstalacionesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineas_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [MYT_InstalacionesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineas_MYT_InstalacionesEstados] FOREIGN KEY([idInstalacionEstado]) REFERENCES [MYT_InstalacionesEstados] ([id])
+ALTER TABLE [MYT_InstalacionesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineas_MYT_PlanMantenimientosCabeceras] FOREIGN KEY([idPlanMantenimientoCabecera]) REFERENCES [MYT_PlanMantenimientosCabeceras] ([id])
+ALTER TABLE [MYT_InstalacionesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineas_MYT_InstalacionesUsos] FOREIGN KEY([idInstalacionUso]) REFERENCES [MYT_InstalacionesUsos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InstalacionesLineasContratos] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasContratos_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+ALTER TABLE [MYT_InstalacionesLineasContratos] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasContratos_MYT_TiposContratos] FOREIGN KEY([idTipoContrato]) REFERENCES [MYT_TiposContratos] ([id])
+ALTER TABLE [MYT_InstalacionesLineasContratos] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasContratos_MYT_InstalacionesLineasContratos] FOREIGN KEY([idInstalacionLineaContrato_Renovado]) REFERENCES [MYT_InstalacionesLineasContratos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_InstalacionesLineasInfraestructuras] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasInfraestructuras_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+ALTER TABLE [MYT_InstalacionesLineasInfraestructuras] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasInfraestructuras_MYT_Infraestructuras] FOREIGN KEY([idInfraestructura]) REFERENCES [MYT_Infraestructuras] ([id])
+ALTER TABLE [MYT_InstalacionesLineasInfraestructuras] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasInfraestructuras_MYT_InfraestructurasSecciones] FOREIGN KEY([idInfraestructuraSeccion]) REFERENCES [MYT_InfraestructurasSecciones] ([id])
+ALTER TABLE [MYT_InstalacionesLineasInfraestructuras] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasInfraestructuras_MYT_InfraestructurasElementos] FOREIGN KEY([idInfraestructuraElemento]) REFERENCES [MYT_InfraestructurasElementos] ([id])
+ALTER TABLE [MYT_InstalacionesLineasInfraestructuras] WITH CHECK ADD CONSTRAINT [FK_MYT_InstalacionesLineasInfraestructuras_MYT_Modelos] FOREIGN KEY([idModelo]) REFERENCES [MYT_Modelos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Liquidaciones] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Liquidaciones_VehiculosAsociados] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_VehiculosAsociados_MYT_Liquidaciones] FOREIGN KEY([idLiquidacion]) REFERENCES [MYT_Liquidaciones] ([id]) ON DELETE CASCADE
+ALTER TABLE [MYT_Liquidaciones_VehiculosAsociados] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_VehiculosAsociados_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Liquidaciones_VehiculosAsociados] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_VehiculosAsociados_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Liquidaciones_VehiculosAsociados] WITH CHECK ADD CONSTRAINT [FK_MYT_Liquidaciones_VehiculosAsociados_MAE_Vehiculos] FOREIGN KEY([idVehiculo]) REFERENCES [MAE_Vehiculos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Modelos] WITH CHECK ADD CONSTRAINT [FK_MYT_Modelos_MYT_Marcas] FOREIGN KEY([idMarca]) REFERENCES [MYT_Marcas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Modelos_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_Modelos_Protocolos_MYT_Modelos] FOREIGN KEY([idModelo]) REFERENCES [MYT_Modelos] ([id])
+ALTER TABLE [MYT_Modelos_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_Modelos_Protocolos_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_ModelosDocumentos] WITH CHECK ADD CONSTRAINT [FK_MYT_ModelosDocumentos_MYT_Modelos] FOREIGN KEY([idModelo]) REFERENCES [MYT_Modelos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_OrganismosCertificadores] WITH CHECK ADD CONSTRAINT [FK_MYT_OrganismosCertificadores_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MAE_Prioridades] FOREIGN KEY([idPrioridad]) REFERENCES [MAE_Prioridades] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_PartesTipos] FOREIGN KEY([idParteTipo]) REFERENCES [MYT_PartesTipos] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_PartesEstados] FOREIGN KEY([idParteEstado]) REFERENCES [MYT_PartesEstados] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_CTA_Departamentos] FOREIGN KEY([idDepartamento]) REFERENCES [CTA_Departamentos] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_Inspecciones] FOREIGN KEY([idInspeccion]) REFERENCES [MYT_Inspecciones] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_EstructurasPartesPeticionDatos_Cabecera] FOREIGN KEY([idEstructuraPartePeticionDatoCabecera]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Cabecera] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+ALTER TABLE [MYT_Partes] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_MYT_Previsiones] FOREIGN KEY([idPrevision]) REFERENCES [MYT_Previsiones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_Fotos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Fotos_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_Fotos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Fotos_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes_Fotos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Fotos_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_Notas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Notas_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_Notas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Notas_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes_Notas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Notas_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Partes_Notas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Notas_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [MYT_Partes_Notas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Notas_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_EstructurasPartesPeticionDatos_Cabecera] FOREIGN KEY([idEstructuraPartePeticionDatoCabecera]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Cabecera] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_EstructurasPartesPeticionDatos_Secciones] FOREIGN KEY([idEstructuraPartePeticionDatoSeccion]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Secciones] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_EstructurasPartesPeticionDatos_Preguntas] FOREIGN KEY([idEstructuraPartePeticionDatoPregunta]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Preguntas] ([id])
+ALTER TABLE [MYT_Partes_PeticionDatos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_PeticionDatos_MYT_EstructurasPartesPeticionDatos_Repuestas] FOREIGN KEY([idEstructuraPartePeticionDatoRespuesta]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Repuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Protocolos_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_Protocolos_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_MYT_ProtocolosPreguntas] FOREIGN KEY([idProtocoloPregunta]) REFERENCES [MYT_ProtocolosPreguntas] ([id])
+ALTER TABLE [MYT_Partes_ProtocolosRellenos] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_ProtocolosRellenos_MYT_ProtocolosRespuestas] FOREIGN KEY([idProtocoloRespuesta]) REFERENCES [MYT_ProtocolosRespuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_MYT_InstalacionesCabecera] FOREIGN KEY([idInstalacionCabecera]) REFERENCES [MYT_InstalacionesCabecera] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_MYT_InstalacionesLineas] FOREIGN KEY([idInstalacionLinea]) REFERENCES [MYT_InstalacionesLineas] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_MYT_PartesEstados] FOREIGN KEY([idParteEstado]) REFERENCES [MYT_PartesEstados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Partes_TrabajosRealizados_Firmas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_Firmas_MYT_Partes_TrabajosRealizados] FOREIGN KEY([idTrabajoRealizado]) REFERENCES [MYT_Partes_TrabajosRealizados] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados_Firmas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_Firmas_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_Partes_TrabajosRealizados_Firmas] WITH CHECK ADD CONSTRAINT [FK_MYT_Partes_TrabajosRealizados_Firmas_MYT_Tecnicos] FOREIGN KEY([idTecnico_Firma]) REFERENCES [MYT_Tecnicos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_VTA_PedidosLineas] FOREIGN KEY([idPedidoLinea]) REFERENCES [VTA_PedidosLineas] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_ArticulosComodin] FOREIGN KEY([idArticuloComodin]) REFERENCES [MAE_ArticulosComodin] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_Embalajes1] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MYT_PartesLineas] FOREIGN KEY([id_Padre]) REFERENCES [MYT_PartesLineas] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_Embalajes2] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_MAE_Embalajes3] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [MYT_PartesLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas_Comentarios] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Comentarios_MYT_PartesLineas_1] FOREIGN KEY([idParteLinea]) REFERENCES [MYT_PartesLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas_Resumen] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Resumen_MYT_Partes] FOREIGN KEY([idParte]) REFERENCES [MYT_Partes] ([id])
+ALTER TABLE [MYT_PartesLineas_Resumen] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [MYT_PartesLineas_Resumen] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+ALTER TABLE [MYT_PartesLineas_Resumen] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Resumen_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+ALTER TABLE [MYT_PartesLineas_Resumen] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Resumen_GEN_Retenciones] FOREIGN KEY([idRetencion]) REFERENCES [GEN_Retenciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_TarifasPromociones_MYT_PartesLineas_1] FOREIGN KEY([idParteLinea]) REFERENCES [MYT_PartesLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [MYT_PartesLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [MYT_PartesLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [MYT_PartesLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_TarifasPromociones_MAE_Embalajes] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_TarifasPromociones_Condicionantes_MYT_PartesLineas_TarifasPromociones_1] FOREIGN KEY([idParteLineaTarifaPromocion]) REFERENCES [MYT_PartesLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Trazabilidad_MYT_PartesLineas_1] FOREIGN KEY([idParteLinea]) REFERENCES [MYT_PartesLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [MYT_PartesLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesTipos] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesTipos_MYT_EstructurasPartesPeticionDatos_Cabecera] FOREIGN KEY([idEstructuraPartePeticionDatoCabecera]) REFERENCES [MYT_EstructurasPartesPeticionDatos_Cabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PartesTipos_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesTipos_Protocolos_MYT_PartesTipos] FOREIGN KEY([idParteTipo]) REFERENCES [MYT_PartesTipos] ([id])
+ALTER TABLE [MYT_PartesTipos_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_PartesTipos_Protocolos_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PlanMantenimientosLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PlanMantenimientosLineas_MYT_PlanMantenimientosCabeceras] FOREIGN KEY([idPlanMantenimientoCabecera]) REFERENCES [MYT_PlanMantenimientosCabeceras] ([id])
+ALTER TABLE [MYT_PlanMantenimientosLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PlanMantenimientosLineas_MAE_Prioridades] FOREIGN KEY([idPrioridad]) REFERENCES [MAE_Prioridades] ([id])
+ALTER TABLE [MYT_PlanMantenimientosLineas] WITH CHECK ADD CONSTRAINT [FK_MYT_PlanMantenimientosLineas_MYT_PartesTipos] FOREIGN KEY([idParteTipo]) REFERENCES [MYT_PartesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_PlanMantenimientosLineas_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_PlanMantenimientosLineas_Protocolos_MYT_PlanMantenimientosLineas] FOREIGN KEY([idPlanMantenimientoLinea]) REFERENCES [MYT_PlanMantenimientosLineas] ([id])
+ALTER TABLE [MYT_PlanMantenimientosLineas_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_PlanMantenimientosLineas_Protocolos_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Previsiones] WITH CHECK ADD CONSTRAINT [FK_MYT_Previsiones_MYT_PlanMantenimientosLineas] FOREIGN KEY([idPlanMantenimientoLinea]) REFERENCES [MYT_PlanMantenimientosLineas] ([id])
+ALTER TABLE [MYT_Previsiones] WITH CHECK ADD CONSTRAINT [FK_MYT_Previsiones_MAE_Prioridades] FOREIGN KEY([idPrioridad]) REFERENCES [MAE_Prioridades] ([id])
+ALTER TABLE [MYT_Previsiones] WITH CHECK ADD CONSTRAINT [FK_MYT_Previsiones_MYT_PartesTipos] FOREIGN KEY([idParteTipo]) REFERENCES [MYT_PartesTipos] ([id])
+ALTER TABLE [MYT_Previsiones] WITH CHECK ADD CONSTRAINT [FK_MYT_Previsiones_MYT_InstalacionesLineasContratos] FOREIGN KEY([idInstalacionLineaContrato]) REFERENCES [MYT_InstalacionesLineasContratos] ([id])
+ALTER TABLE [MYT_Previsiones] WITH CHECK ADD CONSTRAINT [FK_MYT_Previsiones_MYT_Tecnicos] FOREIGN KEY([idTecnico]) REFERENCES [MYT_Tecnicos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_Protocolos] WITH CHECK ADD CONSTRAINT [FK_MYT_Protocolos_MYT_ProtocolosTipos] FOREIGN KEY([idProtocoloTipo]) REFERENCES [MYT_ProtocolosTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_ProtocolosPreguntas] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosPreguntas_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_ProtocolosPreguntas_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosPreguntas_Arbol_MYT_Protocolos] FOREIGN KEY([idProtocolo]) REFERENCES [MYT_Protocolos] ([id])
+ALTER TABLE [MYT_ProtocolosPreguntas_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosPreguntas_Arbol_MYT_ProtocolosPreguntas_Arbol] FOREIGN KEY([idProtocoloPreguntaArbol_Padre]) REFERENCES [MYT_ProtocolosPreguntas_Arbol] ([id])
+ALTER TABLE [MYT_ProtocolosPreguntas_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosPreguntas_Arbol_MYT_ProtocolosPreguntas] FOREIGN KEY([idProtocoloPregunta]) REFERENCES [MYT_ProtocolosPreguntas] ([id])
+ALTER TABLE [MYT_ProtocolosPreguntas_Arbol] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosPreguntas_Arbol_MYT_ProtocolosRespuestas] FOREIGN KEY([idProtocoloRespuesta]) REFERENCES [MYT_ProtocolosRespuestas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [MYT_ProtocolosRespuestas] WITH CHECK ADD CONSTRAINT [FK_MYT_ProtocolosRespuestas_MYT_ProtocolosPreguntas] FOREIGN KEY([idProtocoloPregunta]) REFERENCES [MYT_ProtocolosPreguntas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [PRE_Previsiones] WITH CHECK ADD CONSTRAINT [FK_PRE_Previsiones_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [PRV_Opcion_Objeto_Permiso] WITH CHECK ADD CONSTRAINT [FK_PRV_Opcion_Objeto_Permiso_PRV_Objetos] FOREIGN KEY([idObjeto]) REFERENCES [PRV_Objetos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [PRV_RecepcionFicheros] WITH CHECK ADD CONSTRAINT [FK_PRV_RecepcionFicheros_PRV_RecepcionFicherosTipos] FOREIGN KEY([idRecepcionFicheroTipo]) REFERENCES [PRV_RecepcionFicherosTipos] ([id])
+ALTER TABLE [PRV_RecepcionFicheros] WITH CHECK ADD CONSTRAINT [FK_PRV_RecepcionFicheros_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [RALVAVEL_Conceptos_Ejercicio] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Conceptos_Ejercicio_RALVAVEL_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [RALVAVEL_Conceptos] ([id])
+ALTER TABLE [RALVAVEL_Conceptos_Ejercicio] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Conceptos_Ejercicio_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [RALVAVEL_ConfiguracionEnteAEAT] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_ConfiguracionEnteAEAT_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [RALVAVEL_LiquidacionesTributarias] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_LiquidacionesTributarias_RALVAVEL_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [RALVAVEL_Conceptos] ([id])
+ALTER TABLE [RALVAVEL_LiquidacionesTributarias] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_LiquidacionesTributarias_GEN_EjerciciosActivos_Empresa] FOREIGN KEY([idEjercicio]) REFERENCES [GEN_EjerciciosActivos_Empresa] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_CTA_Mayor] FOREIGN KEY([idMayor_CuentaContable]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_CTA_Mayor1] FOREIGN KEY([idMayor_CuentaContraPartida]) REFERENCES [CTA_Mayor] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Ventas]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_CTA_PredefinidosCabeceras1] FOREIGN KEY([idPredefinidoCabecera_Cobros]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [RALVAVEL_Socios] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_RALVAVEL_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [RALVAVEL_Conceptos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [RALVAVEL_Socios_Bolsa] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [RALVAVEL_Socios_Bolsa] WITH CHECK ADD CONSTRAINT [FK_RALVAVEL_Socios_Bolsa_RALVAVEL_Socios] FOREIGN KEY([idSocio]) REFERENCES [RALVAVEL_Socios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_InventarioCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioCabecera_TMP_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [SGA_InventarioCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioCabecera_TMP_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_InventarioCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioCabecera_TMP_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_InventarioCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioCabecera_TMP_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_SGA_InventarioCabecera_TMP] FOREIGN KEY([idInventarioCabeceraTMP]) REFERENCES [SGA_InventarioCabecera_TMP] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_MAE_Embalajes1] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [SGA_InventarioLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_InventarioLineas_TMP_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_GEN_Delegaciones] FOREIGN KEY([idDelegacion_Origen]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_GEN_Almacenes] FOREIGN KEY([idAlmacen_Origen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_GEN_Delegaciones_1] FOREIGN KEY([idDelegacion_Destino]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_GEN_Almacenes_1] FOREIGN KEY([idAlmacen_Destino]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenCabecera_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenCabecera_TMP_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_SGA_MovimientosAlmacenCabecera_TMP] FOREIGN KEY([idMovimientoAlmacenCabeceraTMP]) REFERENCES [SGA_MovimientosAlmacenCabecera_TMP] ([id]) ON DELETE CASCADE
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_GEN_Almacenes] FOREIGN KEY([idAlmacen_Origen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_GEN_Almacenes_1] FOREIGN KEY([idAlmacen_Destino]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Ubicaciones] FOREIGN KEY([idUbicacion_Origen]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Ubicaciones_1] FOREIGN KEY([idUbicacion_Destino]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [SGA_MovimientosAlmacenLineas_TMP] WITH CHECK ADD CONSTRAINT [FK_SGA_MovimientosAlmacenLineas_TMP_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_Soportes] WITH CHECK ADD CONSTRAINT [FK_SGA_Soportes_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_Soportes] WITH CHECK ADD CONSTRAINT [FK_SGA_Soportes_MAE_UbicacionesPerfiles] FOREIGN KEY([idUbicacionPerfil]) REFERENCES [MAE_UbicacionesPerfiles] ([id])
+ALTER TABLE [SGA_Soportes] WITH CHECK ADD CONSTRAINT [FK_SGA_Soportes_SGA_SoportesCabecera] FOREIGN KEY([tipoSoporte]) REFERENCES [SGA_SoportesCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_UnidadesLogisticasCabecera] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasCabecera] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasCabecera_SGA_Soportes] FOREIGN KEY([idSoporte]) REFERENCES [SGA_Soportes] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasCabecera] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasCabecera_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_SGA_UnidadesLogisticasCabecera] FOREIGN KEY([idUnidadLogisticaCabecera]) REFERENCES [SGA_UnidadesLogisticasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_SGA_UnidadesLogisticasLineas] FOREIGN KEY([idUnidadLogisticaLinea]) REFERENCES [SGA_UnidadesLogisticasLineas] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_MAE_Ubicaciones] FOREIGN KEY([idUbicacionOrigen]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_MAE_Ubicaciones_1] FOREIGN KEY([idUbicacionDestino]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasHistorico] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasHistorico_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SGA_UnidadesLogisticasLineas] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasLineas_SGA_UnidadesLogisticasCabecera] FOREIGN KEY([idUnidadLogisticaCabecera]) REFERENCES [SGA_UnidadesLogisticasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [SGA_UnidadesLogisticasLineas] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasLineas_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasLineas] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [SGA_UnidadesLogisticasLineas] WITH CHECK ADD CONSTRAINT [FK_SGA_UnidadesLogisticasLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SNC_SincronizacionForzar] WITH CHECK ADD CONSTRAINT [FK_SNC_SincronizacionForzar_PRV_Productos] FOREIGN KEY([idProducto]) REFERENCES [PRV_Productos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SNC_SincronizacionHistorico] WITH CHECK ADD CONSTRAINT [FK_SNC_SincronizacionHistorico_PRV_Productos] FOREIGN KEY([idProducto]) REFERENCES [PRV_Productos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SNC_SincronizacionRegistros] WITH CHECK ADD CONSTRAINT [FK_SNC_SincronizacionRegistros_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id]) ON DELETE CASCADE
+ALTER TABLE [SNC_SincronizacionRegistros] WITH CHECK ADD CONSTRAINT [FK_SNC_SincronizacionRegistros_PRV_Productos] FOREIGN KEY([idProducto]) REFERENCES [PRV_Productos] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SNC_SincronizacionSeguimiento] WITH CHECK ADD CONSTRAINT [FK_SNC_SincronizacionSeguimiento_GEN_Terminales] FOREIGN KEY([idTerminal]) REFERENCES [GEN_Terminales] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_Proveedores] FOREIGN KEY([idProveedor]) REFERENCES [MAE_Proveedores] ([id])
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_PieImpresiones] FOREIGN KEY([idPieImpresion]) REFERENCES [MAE_PieImpresiones] ([id])
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_AgrupacionesArticulosCabeceras] FOREIGN KEY([idAgrupacionArticuloCabecera]) REFERENCES [MAE_AgrupacionesArticulosCabeceras] ([id])
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_AgrupacionesArticulosLineas] FOREIGN KEY([idAgrupacionArticuloLinea]) REFERENCES [MAE_AgrupacionesArticulosLineas] ([id])
+ALTER TABLE [SRV_Relacion_ClienteProveedor] WITH CHECK ADD CONSTRAINT [FK_SRV_Relacion_ClienteProveedor_MAE_NomenclaturasPrecios] FOREIGN KEY([modoImpresion_idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [USR_Accesos] WITH CHECK ADD CONSTRAINT [FK_USR_Accesos_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [USR_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_USR_Trazabilidad_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [USR_Usuarios] WITH CHECK ADD CONSTRAINT [FK_USR_Usuarios_USR_Perfiles] FOREIGN KEY([idPerfil]) REFERENCES [USR_Perfiles] ([id])
+ALTER TABLE [USR_Usuarios] WITH CHECK ADD CONSTRAINT [FK_USR_Usuarios_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [USR_Usuarios_Perfiles_Permisos] WITH CHECK ADD CONSTRAINT [FK_USR_Usuarios_Perfiles_Permisos_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [USR_Usuarios_Perfiles_Permisos] WITH CHECK ADD CONSTRAINT [FK_USR_Usuarios_Perfiles_Permisos_USR_Perfiles] FOREIGN KEY([idPerfil]) REFERENCES [USR_Perfiles] ([id])
+ALTER TABLE [USR_Usuarios_Perfiles_Permisos] WITH CHECK ADD CONSTRAINT [FK_USR_Usuarios_Perfiles_Permisos_PRV_Opcion_Objeto_Permiso] FOREIGN KEY([idOpciones_Objetos_Permisos]) REFERENCES [PRV_Opcion_Objeto_Permiso] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_SRV_Relacion_ClienteProveedor] FOREIGN KEY([idRelacionClienteProveedor]) REFERENCES [SRV_Relacion_ClienteProveedor] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores] FOREIGN KEY([idVendedor_Preventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores_1] FOREIGN KEY([idVendedor_PreventaHabitual]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores_2] FOREIGN KEY([idVendedor_Repartidor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores_3] FOREIGN KEY([idVendedor_Cobrador]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores_4] FOREIGN KEY([idVendedor_CobradorHabitual]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_MAE_Vendedores_5] FOREIGN KEY([idVendedor_Autoventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Albaran]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_CTA_PredefinidosCabeceras_1] FOREIGN KEY([idPredefinidoCabecera_Servicios]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Adjuntos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Adjuntos_VTA_AlbaranCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_HRM_Agencias] FOREIGN KEY([idAgencia]) REFERENCES [HRM_Agencias] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_GEN_Paises] FOREIGN KEY([idPais_Origen]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_GEN_Paises_1] FOREIGN KEY([idPais_Destino]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_HRM_AlbaranPerfil_Cabecera] FOREIGN KEY([idAlbaranPerfilCabecera]) REFERENCES [HRM_AlbaranPerfil_Cabecera] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_MAE_TiposTransportes] FOREIGN KEY([idTipoTransporte_Cliente]) REFERENCES [MAE_TiposTransportes] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_SGA_Soportes] FOREIGN KEY([idSoporte]) REFERENCES [SGA_Soportes] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_HRM_TarifasLineas] FOREIGN KEY([idTarifaLinea_Cliente]) REFERENCES [HRM_TarifasLineas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_MAE_TiposTransportes_1] FOREIGN KEY([idTipoTransporte_Agencia]) REFERENCES [MAE_TiposTransportes] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_HRM_TarifasLineas_1] FOREIGN KEY([idTarifaLinea_Agencia]) REFERENCES [HRM_TarifasLineas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_1] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_1_SGA_SoportesCabecera] FOREIGN KEY([idTipoSoporte]) REFERENCES [SGA_SoportesCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_2] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_2_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_2] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_2_SGA_Soportes] FOREIGN KEY([idSoporte]) REFERENCES [SGA_Soportes] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_2] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_2_HRM_TarifasLineas] FOREIGN KEY([idTarifaLinea_Cliente]) REFERENCES [HRM_TarifasLineas] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Anexos_2] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Anexos_2_HRM_TarifasLineas_1] FOREIGN KEY([idTarifaLinea_Agencia]) REFERENCES [HRM_TarifasLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Bolsa_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_DatosViaje] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_DatosViaje_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesCabecera_DatosViaje] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_DatosViaje_MAE_Vehiculos] FOREIGN KEY([idVehiculo]) REFERENCES [MAE_Vehiculos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Resumen_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_AlbaranesCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_VTA_AlbaranesFacturasLineas_PTA] FOREIGN KEY([idAlbaranFacturaLinea_PromocionesTarifasAsociadas]) REFERENCES [VTA_AlbaranesFacturasLineas] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_VTA_PedidosLineas] FOREIGN KEY([idPedidoLinea]) REFERENCES [VTA_PedidosLineas] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_ArticulosComodin] FOREIGN KEY([idArticuloComodin]) REFERENCES [MAE_ArticulosComodin] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_VTA_AlbaranesFacturasLineas] FOREIGN KEY([idAlbaranFacturaLinea_Padre]) REFERENCES [VTA_AlbaranesFacturasLineas] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesFacturasLineas_Comentarios] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_Comentarios_VTA_AlbaranesFacturasLineas] FOREIGN KEY([idAlbaranFacturaLinea]) REFERENCES [VTA_AlbaranesFacturasLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesFacturasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_TarifasPromociones_VTA_AlbaranesFacturasLineas] FOREIGN KEY([idAlbaranFacturaLinea]) REFERENCES [VTA_AlbaranesFacturasLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_AlbaranesFacturasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_TarifasPromociones_MAE_Embalajes_2] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesFacturasLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_TarifasPromociones_Condicionantes_VTA_AlbaranesFacturasLineas_TarifasPromociones] FOREIGN KEY([idAlbaranFacturaLineaTarifaPromocion]) REFERENCES [VTA_AlbaranesFacturasLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_AlbaranesFacturasLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_Trazabilidad_MAE_Articulos_Trazabilidad] FOREIGN KEY([idArticulo_Trazabilidad]) REFERENCES [MAE_Articulos_Trazabilidad] ([id])
+ALTER TABLE [VTA_AlbaranesFacturasLineas_Trazabilidad] WITH CHECK ADD CONSTRAINT [FK_VTA_AlbaranesFacturasLineas_Trazabilidad_VTA_AlbaranesFacturasLineas] FOREIGN KEY([idAlbaranFacturaLinea]) REFERENCES [VTA_AlbaranesFacturasLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_VTA_Vencimientos] FOREIGN KEY([idVencimiento]) REFERENCES [VTA_Vencimientos] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_MAE_Vendedores] FOREIGN KEY([idVendedor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Cobro]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_CTA_PredefinidosCabeceras1] FOREIGN KEY([idPredefinidoCabecera_Negociacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_Cobros] WITH CHECK ADD CONSTRAINT [FK_VTA_Cobros_VTA_RemesasLinea] FOREIGN KEY([idRemesaLinea]) REFERENCES [VTA_RemesasLinea] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_MAE_TiposPagos] FOREIGN KEY([idTipoPago]) REFERENCES [MAE_TiposPagos] ([id])
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_MAE_Vendedores] FOREIGN KEY([idVendedor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [VTA_CobrosAlbaranes] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosAlbaranes_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Cobro]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_CobrosRecargosIntereses] WITH CHECK ADD CONSTRAINT [FK_VTA_CobrosRecargosIntereses_VTA_RemesasLinea] FOREIGN KEY([idRemesaLinea]) REFERENCES [VTA_RemesasLinea] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_VTA_Cobros] FOREIGN KEY([idCobro]) REFERENCES [VTA_Cobros] ([id])
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_DevolucionCobro]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_PRV_RecepcionFicheros] FOREIGN KEY([idRecepcionFichero]) REFERENCES [PRV_RecepcionFicheros] ([id])
+ALTER TABLE [VTA_DevolucionesCobros] WITH CHECK ADD CONSTRAINT [FK_VTA_DevolucionesCobros_VTA_SEPA_TiposDevoluciones] FOREIGN KEY([idSEPA_TipoDevolucion]) REFERENCES [VTA_SEPA_TiposDevoluciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_RALVAVEL_Socios] FOREIGN KEY([idSocio]) REFERENCES [RALVAVEL_Socios] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_FormasPago] FOREIGN KEY([idFormaPago]) REFERENCES [MAE_FormasPago] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_RALVAVEL_LiquidacionesTributarias] FOREIGN KEY([idLiquidacionTributaria]) REFERENCES [RALVAVEL_LiquidacionesTributarias] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores] FOREIGN KEY([idVendedor_Preventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores_1] FOREIGN KEY([idVendedor_PreventaHabitual]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores_2] FOREIGN KEY([idVendedor_Repartidor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores_3] FOREIGN KEY([idVendedor_Cobrador]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores_4] FOREIGN KEY([idVendedor_CobradorHabitual]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_MAE_Vendedores_5] FOREIGN KEY([idVendedor_Autoventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_FacturasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Anexos_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Anexos_GEN_Paises] FOREIGN KEY([idPais]) REFERENCES [GEN_Paises] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Anexos_GEN_Provincias] FOREIGN KEY([idProvincia]) REFERENCES [GEN_Provincias] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Anexos_GEN_Municipios] FOREIGN KEY([idMunicipio]) REFERENCES [GEN_Municipios] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Anexos_GEN_Poblaciones] FOREIGN KEY([idPoblacion]) REFERENCES [GEN_Poblaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_FacturasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Bolsa_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_FacturasCabecera_DatosViaje] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_DatosViaje_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_VTA_AlbaranesCabecera] FOREIGN KEY([idAlbaranCabecera]) REFERENCES [VTA_AlbaranesCabecera] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_GEN_RetencionesTipos] FOREIGN KEY([idRetencionTipo]) REFERENCES [GEN_RetencionesTipos] ([id])
+ALTER TABLE [VTA_FacturasCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_FacturasCabecera_Resumen_GEN_Retenciones] FOREIGN KEY([idRetencion]) REFERENCES [GEN_Retenciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_Ficheros_ProvidenciaApremio_AEAT] WITH CHECK ADD CONSTRAINT [FK_VTA_Ficheros_ProvidenciaApremio_AEAT_VTA_RemesasLinea] FOREIGN KEY([idRemesaLinea]) REFERENCES [VTA_RemesasLinea] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_SRV_Relacion_ClienteProveedor] FOREIGN KEY([idRelacionClienteProveedor]) REFERENCES [SRV_Relacion_ClienteProveedor] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_MAE_Vendedores] FOREIGN KEY([idVendedor_Preventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_MAE_Vendedores_1] FOREIGN KEY([idVendedor_PreventaHabitual]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_MAE_Vendedores_2] FOREIGN KEY([idVendedor_Repartidor]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_CTA_PredefinidosCabeceras_1] FOREIGN KEY([idPredefinidoCabecera_Pedido]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_CTA_PredefinidosCabeceras_2] FOREIGN KEY([idPredefinidoCabecera_Cancelacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_CTA_PredefinidosCabeceras_3] FOREIGN KEY([idPredefinidoCabecera_Anulacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_PedidosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_CTA_ClavesAnaliticas] FOREIGN KEY([idClaveAnalitica]) REFERENCES [CTA_ClavesAnaliticas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosCabecera_Anexos] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Anexos_VTA_PedidosCabecera] FOREIGN KEY([idPedidoCabecera]) REFERENCES [VTA_PedidosCabecera] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [VTA_PedidosCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Bolsa_VTA_PedidosCabecera] FOREIGN KEY([idPedidoCabecera]) REFERENCES [VTA_PedidosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Resumen_VTA_PedidosCabecera] FOREIGN KEY([idPedidoCabecera]) REFERENCES [VTA_PedidosCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PedidosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_PedidosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_VTA_PedidosCabecera] FOREIGN KEY([idPedidoCabecera]) REFERENCES [VTA_PedidosCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_ArticulosComodin] FOREIGN KEY([idArticuloComodin]) REFERENCES [MAE_ArticulosComodin] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_VTA_PedidosLineas] FOREIGN KEY([idPedidoLinea_Padre]) REFERENCES [VTA_PedidosLineas] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PedidosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosLineas_Comentarios] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_Comentarios_VTA_PedidosLineas] FOREIGN KEY([idPedidoLinea]) REFERENCES [VTA_PedidosLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_TarifasPromociones_VTA_PedidosLineas] FOREIGN KEY([idPedidoLinea]) REFERENCES [VTA_PedidosLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PedidosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_PedidosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_PedidosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_TarifasPromociones_MAE_Embalajes_2] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PedidosLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_VTA_PedidosLineas_TarifasPromociones_Condicionantes_VTA_PedidosLineas_TarifasPromociones] FOREIGN KEY([idPedidoLineaTarifaPromocion]) REFERENCES [VTA_PedidosLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES [GEN_Monedas] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_GEN_ImpuestosCabecera] FOREIGN KEY([idImpuestoCabecera]) REFERENCES [GEN_ImpuestosCabecera] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_MAE_Empleados] FOREIGN KEY([idEmpleado]) REFERENCES [MAE_Empleados] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_MAE_Vendedores] FOREIGN KEY([idVendedor_Preventa]) REFERENCES [MAE_Vendedores] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_VTA_PedidosCabecera] FOREIGN KEY([idPedidoCabecera]) REFERENCES [VTA_PedidosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_Bolsa_USR_Usuarios] FOREIGN KEY([idUsuario]) REFERENCES [USR_Usuarios] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera_Bolsa] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_Bolsa_VTA_PresupuestosCabecera] FOREIGN KEY([idPresupuestoCabecera]) REFERENCES [VTA_PresupuestosCabecera] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_Resumen_VTA_PresupuestosCabecera] FOREIGN KEY([idPresupuestoCabecera]) REFERENCES [VTA_PresupuestosCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PresupuestosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_Resumen_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_PresupuestosCabecera_Resumen] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosCabecera_Resumen_GEN_ImpuestosLineas] FOREIGN KEY([idImpuestoLinea]) REFERENCES [GEN_ImpuestosLineas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_VTA_PresupuestosCabecera] FOREIGN KEY([idPresupuestoCabecera]) REFERENCES [VTA_PresupuestosCabecera] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Articulos] FOREIGN KEY([idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_ArticulosComodin] FOREIGN KEY([idArticuloComodin]) REFERENCES [MAE_ArticulosComodin] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_GEN_Almacenes] FOREIGN KEY([idAlmacen]) REFERENCES [GEN_Almacenes] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Ubicaciones] FOREIGN KEY([idUbicacion]) REFERENCES [MAE_Ubicaciones] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Embalajes] FOREIGN KEY([idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Embalajes_2] FOREIGN KEY([segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_GEN_ImpuestosTipos] FOREIGN KEY([idImpuestoTipo]) REFERENCES [GEN_ImpuestosTipos] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_VTA_PresupuestosLineas] FOREIGN KEY([idPresupuestoLinea_Padre]) REFERENCES [VTA_PresupuestosLineas] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Embalajes_3] FOREIGN KEY([embalajePrincipalDelArticulo_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_MAE_Embalajes_4] FOREIGN KEY([embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+ALTER TABLE [VTA_PresupuestosLineas] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta]) REFERENCES [GEN_TiposCompraVenta] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosLineas_Comentarios] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_Comentarios_VTA_PresupuestosLineas] FOREIGN KEY([idPresupuestoLinea]) REFERENCES [VTA_PresupuestosLineas] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_TarifasPromociones_VTA_PresupuestosLineas] FOREIGN KEY([idPresupuestoLinea]) REFERENCES [VTA_PresupuestosLineas] ([id]) ON DELETE CASCADE
+ALTER TABLE [VTA_PresupuestosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_TarifasPromociones_MAE_NomenclaturasPrecios] FOREIGN KEY([idNomenclaturaPrecio]) REFERENCES [MAE_NomenclaturasPrecios] ([id])
+ALTER TABLE [VTA_PresupuestosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_TarifasPromociones_MAE_Articulos] FOREIGN KEY([AB_idArticulo]) REFERENCES [MAE_Articulos] ([id])
+ALTER TABLE [VTA_PresupuestosLineas_TarifasPromociones] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_TarifasPromociones_MAE_Embalajes_2] FOREIGN KEY([AB_idEmbalaje]) REFERENCES [MAE_Embalajes] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_PresupuestosLineas_TarifasPromociones_Condicionantes] WITH CHECK ADD CONSTRAINT [FK_VTA_PresupuestosLineas_TarifasPromociones_Condicionantes_VTA_PresupuestosLineas_TarifasPromociones] FOREIGN KEY([idPresupuestoLineaTarifaPromocion]) REFERENCES [VTA_PresupuestosLineas_TarifasPromociones] ([id]) ON DELETE CASCADE
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasAcumulados_MAE_CuentasBancariasSEPA_Cobros] FOREIGN KEY([idCuentaBancariaSEPA_Cobro]) REFERENCES [MAE_CuentasBancariasSEPA_Cobros] ([id])
+ALTER TABLE [VTA_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasAcumulados_MAE_Clientes] FOREIGN KEY([idCliente]) REFERENCES [MAE_Clientes] ([id])
+ALTER TABLE [VTA_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasAcumulados_RALVAVEL_Socios] FOREIGN KEY([idSocio]) REFERENCES [RALVAVEL_Socios] ([id])
+ALTER TABLE [VTA_RemesasAcumulados] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasAcumulados_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES [GEN_Empresas] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_CTA_PredefinidosCabeceras] FOREIGN KEY([idPredefinidoCabecera_Remesa]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_CTA_PredefinidosCabeceras1] FOREIGN KEY([idPredefinidoCabecera_Negociacion]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_CTA_PredefinidosCabeceras2] FOREIGN KEY([idPredefinidoCabecera_CobroManual]) REFERENCES [CTA_PredefinidosCabeceras] ([id])
+ALTER TABLE [VTA_RemesasCabecera] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_PRV_RecepcionFicheros] FOREIGN KEY([idRecepcionFichero]) REFERENCES [PRV_RecepcionFicheros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_RemesasCabecera_TipoCapturaDocumento] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_TipoCapturaDocumento_VTA_RemesasCabecera] FOREIGN KEY([idRemesaCabecera]) REFERENCES [VTA_RemesasCabecera] ([id])
+ALTER TABLE [VTA_RemesasCabecera_TipoCapturaDocumento] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasCabecera_TipoCapturaDocumento_GEN_Delegaciones] FOREIGN KEY([idDelegacion]) REFERENCES [GEN_Delegaciones] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasLinea_VTA_RemesasCabecera] FOREIGN KEY([idRemesaCabecera]) REFERENCES [VTA_RemesasCabecera] ([id])
+ALTER TABLE [VTA_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasLinea_VTA_RemesasAcumulados] FOREIGN KEY([idRemesaAcumulado]) REFERENCES [VTA_RemesasAcumulados] ([id])
+ALTER TABLE [VTA_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasLinea_VTA_Vencimientos] FOREIGN KEY([idVencimiento]) REFERENCES [VTA_Vencimientos] ([id])
+ALTER TABLE [VTA_RemesasLinea] WITH CHECK ADD CONSTRAINT [FK_VTA_RemesasLinea_MAE_CuentasBancariasSEPA_Cobros] FOREIGN KEY([idCuentaBancariaSEPA_Cobro]) REFERENCES [MAE_CuentasBancariasSEPA_Cobros] ([id])
+SIGUIENTELINEAPARAEJECUCION
+ALTER TABLE [VTA_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_VTA_Vencimientos_VTA_FacturasCabecera] FOREIGN KEY([idFacturaCabecera]) REFERENCES [VTA_FacturasCabecera] ([id])
+ALTER TABLE [VTA_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_VTA_Vencimientos_RALVAVEL_Conceptos] FOREIGN KEY([idConcepto]) REFERENCES [RALVAVEL_Conceptos] ([id])
+ALTER TABLE [VTA_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_VTA_Vencimientos_MAE_Tesorerias] FOREIGN KEY([idTesoreria]) REFERENCES [MAE_Tesorerias] ([id])
+ALTER TABLE [VTA_Vencimientos] WITH CHECK ADD CONSTRAINT [FK_VTA_Vencimientos_MAE_Vendedores] FOREIGN KEY([idVendedor]) REFERENCES [MAE_Vendedores] ([id])
+SIGUIENTELINEAPARAEJECUCION

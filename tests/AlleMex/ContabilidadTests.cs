@@ -85,9 +85,10 @@ namespace Tests.AlleMex
         [Fact]
         public void Diario_SaldoDeLaCuenta_EnElPanel()
         {
-            long lng_idMayor = 900000 + DateTime.Now.Millisecond;
+            long lng_idMayor;
             using (Selsaro_Entities ctx = new Selsaro_Entities())
             {
+                lng_idMayor = ctx.Database.SqlQuery<long>("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('43000001', 'Cliente de prueba', 1)").First();
                 long lng_idCabecera = ctx.Database.SqlQuery<long>("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (1, '2026-03-15', 1)").First();
                 ctx.Database.ExecuteSqlCommand("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 1, 100, 'D')");
                 ctx.Database.ExecuteSqlCommand("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 2, 40, 'H')");
