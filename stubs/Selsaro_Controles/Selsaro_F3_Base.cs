@@ -96,8 +96,7 @@ namespace Selsaro_Controles
         /// </summary>
         public void F3_ActualizarRegistro(long _lng_id, Enumerados.G_ENUM_TIPOACCION _enm_TipoAccion)
         {
-            string str_Accion = _enm_TipoAccion.ToString().ToUpperInvariant();
-            if (str_Accion.Contains("BORR") || str_Accion.Contains("ELIMIN") || str_Accion.Contains("DELETE") || str_Accion.Contains("BAJA"))
+            if (_enm_TipoAccion == Enumerados.G_ENUM_TIPOACCION.BORRAR)
             {
                 if (_lng_id == F3_Id) Vaciar();
             }
