@@ -21,6 +21,8 @@ namespace Selsaro_Controles
         private readonly Selsaro_TextBox g_txt_Descripcion = new Selsaro_TextBox();
         private Enumerados.G_ENUM_F3_CODIGO g_enm_Ancho_Codigo = Enumerados.G_ENUM_F3_CODIGO.Normal;
         private Enumerados.G_ENUM_F3_TITULO g_enm_Ancho_Titulo = Enumerados.G_ENUM_F3_TITULO.Normal;
+        /// <summary>Código del registro que muestra el control (buscado o puesto por la pantalla): solo otro código escrito se busca.</summary>
+        private string g_str_Codigo_Mostrado = "";
 
         protected Selsaro_F3_Base()
         {
@@ -33,7 +35,7 @@ namespace Selsaro_Controles
             g_txt_Descripcion.Selsaro_TextBox_Bloqueable = false;
             g_txt_Descripcion.TabStop = false;
             Controls.AddRange(new Control[] { g_lbl_Titulo, g_txt_Codigo, g_btn_Buscar, g_txt_Descripcion });
-            g_txt_Codigo.Validated += (s, e) => Buscar_PorCodigo(g_txt_Codigo.Text.Trim());
+            g_txt_Codigo.Validated += (s, e) => { if (g_txt_Codigo.Text.Trim() != g_str_Codigo_Mostrado) Buscar_PorCodigo(g_txt_Codigo.Text.Trim()); };
             g_txt_Codigo.KeyDown += (s, e) => { if (e.KeyCode == Keys.F3) { e.Handled = true; Abrir_Listado_Seleccion(); } };
             g_btn_Buscar.Click += (s, e) => Abrir_Listado_Seleccion();
             Resize += (s, e) => Colocar_Controles();
@@ -42,7 +44,7 @@ namespace Selsaro_Controles
 
         #region Propiedades
         public long F3_Id { get; set; } = -1;
-        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; } }
+        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; g_str_Codigo_Mostrado = (value ?? "").Trim(); } }
         public string F3_Descripcion { get { return g_txt_Descripcion.Text; } set { g_txt_Descripcion.Text = value; } }
         public string F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
         public DateTime? F3_FechaBorrado { get; set; }
@@ -122,7 +124,7 @@ namespace Selsaro_Controles
         protected void Vaciar()
         {
             F3_Id = -1;
-            g_txt_Codigo.Text = "";
+            F3_Codigo = "";
             g_txt_Descripcion.Text = "";
             F3_FechaBorrado = null;
             F3_IdEjercicio_Baja = null;
@@ -140,7 +142,7 @@ namespace Selsaro_Controles
 
         private void Buscar_PorCodigo(string _str_Codigo)
         {
-            if (_str_Codigo.Length == 0) { Vaciar(); Terminar(); return; }
+            if (_str_Codigo.Length == 0) { long lng_IdAnterior = F3_Id; Vaciar(); Terminar(lng_IdAnterior); return; }
             if (string.IsNullOrEmpty(F3_Opcion)) return;
             OpcionesLibreria obj_Opciones = new OpcionesLibreria(F3_Opcion);
             ABS_F3 obj_ABS_F3 = obj_Opciones.Invocar("OBTENCION_ABS_F3", F3_Opcion) as ABS_F3;
@@ -165,9 +167,10 @@ namespace Selsaro_Controles
         private void Rellenar(object _obj_Registro, ABS_F3 _obj_ABS_F3)
         {
             if (_obj_Registro is System.Collections.IList lst) _obj_Registro = lst.Count > 0 ? lst[0] : null;
-            if (_obj_Registro == null) { Vaciar(); Terminar(); return; }
+            long lng_IdAnterior = F3_Id;
+            if (_obj_Registro == null) { Vaciar(); Terminar(lng_IdAnterior); return; }
             F3_Id = Convert.ToInt64(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_ID()) ?? -1L);
-            g_txt_Codigo.Text = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_CODIGO()));
+            F3_Codigo = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_CODIGO()));
             g_txt_Descripcion.Text = Convert.ToString(Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()));
             F3_FechaBorrado = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()) as DateTime?;
             object obj_Ejercicio = Leer(_obj_Registro, _obj_ABS_F3.NOMBRE_CAMPO_IDEJERCICIO_BAJA());
@@ -183,7 +186,7 @@ namespace Selsaro_Controles
                     usc_Hijo.Vaciar();
                 }
             }
-            Terminar();
+            Terminar(lng_IdAnterior);
         }
 
         private static object Leer(object _obj, string _str_Campo)
@@ -193,9 +196,10 @@ namespace Selsaro_Controles
             return pi == null ? null : pi.GetValue(_obj, null);
         }
 
-        private void Terminar()
+        /// <summary>Avisa a la pantalla del cambio, solo si el registro elegido es otro.</summary>
+        private void Terminar(long _lng_IdAnterior)
         {
-            F3_Evento_TerminoBusqueda?.Invoke(this, EventArgs.Empty);
+            if (F3_Id != _lng_IdAnterior) F3_Evento_TerminoBusqueda?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Abre el listado de la opción en modo selección; el registro elegido se vuelve a leer por su id.</summary>
