@@ -4,7 +4,8 @@
 // the company for the document's customer/supplier type that are in force and adds the chosen one to the line
 // (Agregar_TarifaPromocion_PorSeleccion); otherwise it shows the line's tariff P_Base_id and can take it off the
 // line (Cambio_TarifaPromocion_Borrar). A closed document (estado "C") or a closed period only allows looking.
-// The screen that opened it is told to refresh (P_Base_ActualizarRegistro_ConObjeto with the engine).
+// The screen that opened it is told to refresh (P_Base_ActualizarRegistro_ConObjeto with a list that names this screen's
+// option, as the line screens read it; they read the engine they handed over).
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -25,6 +26,7 @@ namespace Selsaro_Formularios
         private readonly bool g_bol_SoloLectura;
         private readonly DataGridView g_dgv;
         private readonly Button g_btn_Aceptar;
+        private readonly string g_str_Opcion;
 
         public P_MantenimientoTarifaPromocion(INTERNO_ValoresGenerales_Modelo _mdl_ValoresGenerales, DateTime _dtt_FechaTrabajo, PRV_OpcionesDetalle _mdl_OpcionesDetalle,
             ref VentasCompras_Calculos _obj_Calculos, List<MAE_Embalajes> _lst_Embalajes, DateTime _dtt_FechaDocumento, int _int_TipoClienteProveedor,
@@ -35,6 +37,7 @@ namespace Selsaro_Formularios
             g_obj_Calculos = _obj_Calculos;
             g_dtt_FechaDocumento = _dtt_FechaDocumento;
             g_int_TipoClienteProveedor = _int_TipoClienteProveedor;
+            g_str_Opcion = _mdl_OpcionesDetalle != null ? _mdl_OpcionesDetalle.opcion : null;
             g_bol_SoloLectura = string.Equals(_str_Estado, Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, StringComparison.OrdinalIgnoreCase)
                                 || _enm_TipoCierre != Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre;
             Text = _mdl_OpcionesDetalle != null && !string.IsNullOrEmpty(_mdl_OpcionesDetalle.descripcion_TituloMantenimiento) ? _mdl_OpcionesDetalle.descripcion_TituloMantenimiento : "Tarifas y promociones";
@@ -93,7 +96,7 @@ namespace Selsaro_Formularios
                 if (!mdl.TodoCorrecto) { MessageBox.Show(mdl.Mensaje, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
             }
             else g_obj_Calculos.Cambio_TarifaPromocion_Borrar(new List<long> { lng_Id });
-            if (P_Base_PantallaOrigen != null) P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(g_obj_Calculos, Modo_Alta ? Enumerados.G_ENUM_TIPOACCION.INSERT : Enumerados.G_ENUM_TIPOACCION.DELETE);
+            if (P_Base_PantallaOrigen != null) P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(new List<object> { g_str_Opcion }, Modo_Alta ? Enumerados.G_ENUM_TIPOACCION.INSERT : Enumerados.G_ENUM_TIPOACCION.DELETE);
             Close();
         }
     }

@@ -51,6 +51,10 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
         public bool? TarifaPromocion_AB_Cancelado { get; set; }
         public long? idPedidoCompraLinea { get; set; }
         public List<INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo> Condicionantes { get; set; }
+        /// <summary>Texto del tipo que muestran las rejillas de tarifas de las líneas: promoción (tipo 2, VentasCompras_Calculos.TIPO_PROMOCION_AB) o tarifa.</summary>
+        public string TarifaPromocion_Tipo_Texto { get { return TarifaPromocion_Tipo == 2 ? General.Variables.G_STR_TIPO_TARIFAPROMOCION_PROMOCIONES_DESCRIPCION : General.Variables.G_STR_TIPO_TARIFAPROMOCION_TARIFA_DESCRIPCION; } }
+        /// <summary>Columna Act/Desact de esas rejillas: "V" activa, "X" desactivada (sus colores de correcto e incorrecto).</summary>
+        public string Desactivado_Texto { get { return Desactivado == true ? "X" : "V"; } }
     }
 
     public class INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo
