@@ -317,6 +317,9 @@ namespace Selsaro_Aplicacion.General
             // Los procedimientos de la bolsa reciben, como desde los botones de la bolsa, los ids de los registros.
             if (new[] { "AGREGAR_BOLSA", "BORRAR_BOLSA", "MOSTRAR_BOLSA" }.Contains(_mdl.Nombre_Procedimiento)) { Opciones_Lista(_mdl.Nombre_Procedimiento, Ids(lst_Filas)); return; }
             string str_Opcion = string.IsNullOrEmpty(_mdl.Opcion_Principal) ? g_str_Opcion : _mdl.Opcion_Principal;
+            // Los procedimientos de la contabilidad leen las celdas de las filas de la rejilla (por el nombre de la columna); los de compras, los modelos de las filas.
+            if ((string.IsNullOrEmpty(_mdl.Nombre_Libreria) ? g_str_Libreria : _mdl.Nombre_Libreria) == Variables.G_STR_LIBRERIA_CONTABILIDAD)
+                lst_Filas = g_dgv.Rows.Cast<DataGridViewRow>().Where(r => lst_Filas.Contains(r.Tag)).Cast<object>().ToList();
             if (string.IsNullOrEmpty(_mdl.Nombre_Libreria) || _mdl.Nombre_Libreria == g_str_Libreria)
                 Invocar(_mdl.Nombre_Procedimiento, str_Opcion, this, P_Base_ValoresGenerales, P_Base_FechaTrabajo, lst_Filas);
             else

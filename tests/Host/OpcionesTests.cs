@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BrireRio;
 using Selsaro_Aplicacion.General;
 using Tests.BrireRio;
@@ -49,6 +50,29 @@ namespace Tests.Host
         private static long Insertar_Proveedor(string _str_Codigo)
         {
             return Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Codigo + "', 'Proveedor " + _str_Codigo + "', 1, 1, 1, 1)");
+        }
+
+        // The listing window as the host opens it (CARGAR_LISTADO), with the row of id _lng_id selected.
+        private static P_Listado Listado_Abierto(string _str_Opcion, long _lng_id)
+        {
+            Opciones(_str_Opcion, "CARGAR_LISTADO", _str_Opcion, false, int.MaxValue, null, Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, null, null, false, false, null, null, null, null, null, null);
+            P_Listado frm = Application.OpenForms.OfType<P_Listado>().Last();
+            foreach (DataGridViewRow dgvr in frm.Controls.OfType<DataGridView>().Single().Rows) dgvr.Selected = Convert.ToInt64(dgvr.Cells["id"].Value) == _lng_id;
+            return frm;
+        }
+
+        // A6: Procesos -> Volcar of the postings listing opens the posting screen with the selected row (AlleMex's procedures read grid rows).
+        [Fact]
+        public void AlleMex_Volcados_Procesos_Volcar_RecibeLaFila()
+        {
+            long lng_id = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (6, 1, GETDATE())");
+            P_Listado frm = Listado_Abierto(Variables.G_STR_OPCION_CTA_VOLCADOCABECERA, lng_id);
+            ABS_Listado obj_ABS = new global::AlleMex._3_Vistas.Listados.ABS_Listado_CTA_VolcadoCabecera(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO);
+            typeof(P_Listado).GetMethod("Boton_Auxiliar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { obj_ABS.BOTONAUXILIAR_1().Listado_Botones_Izquierdos[0] });
+            Form frm_Volcar = Application.OpenForms.OfType<global::AlleMex._3_Vistas.P_Procesos_VolcarDocumento>().Single();
+            Assert.Equal("1", frm_Volcar.Controls.Find("ex_lbl_P_Procesos_VolcarDocumento_Total", true)[0].Text);
+            frm_Volcar.Close();
+            frm.Close();
         }
 
         // A3: the concepts listing of AlleMex shows the concepts in the table.
