@@ -4,7 +4,7 @@
 // host does), in the ABS_Listado's columns and default order, with a quick filter, paging, a column to mark rows
 // for the bag and for the processes, the listing's auxiliary buttons, and the buttons that call the option's
 // Opciones methods by name: MOSTRAR_EN_MANTENIMIENTO (new, edit), BORRAR_REGISTRO, AGREGAR_BOLSA, BORRAR_BOLSA,
-// MOSTRAR_BOLSA, COM_LISTADOPROCESOS. In selection mode, choosing a row raises Funciones_Listado_Evento_RegistroSeleccionado.
+// MOSTRAR_BOLSA (where the option has a bag), COM_LISTADOPROCESOS. In selection mode, choosing a row raises Funciones_Listado_Evento_RegistroSeleccionado.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -151,9 +151,13 @@ namespace Selsaro_Aplicacion.General
             if ((g_int_Acciones & PERMISO_NUEVO) != 0) Boton("Nuevo", () => Abrir(0));
             if ((g_int_Acciones & PERMISO_EDITAR) != 0) Boton("Editar", () => Abrir(Id_Fila(Fila_Actual())));
             if ((g_int_Acciones & PERMISO_BORRAR) != 0) Boton("Borrar", Borrar);
-            Boton("A la bolsa", () => Opciones_Lista("AGREGAR_BOLSA", Ids(Seleccion())));
-            Boton("Quitar de la bolsa", () => Opciones_Lista("BORRAR_BOLSA", Ids(Seleccion())));
-            Boton("Ver bolsa", () => Opciones_Lista("MOSTRAR_BOLSA", Ids(Seleccion())));
+            // La bolsa, solo si la opción tiene la suya (la opción <opción>_BOLSA) y su módulo la ofrece (Opciones.AGREGAR_BOLSA).
+            if (Consultas_Opciones.Buscar_Detalles(_str_Opcion + "_BOLSA") != null && Opciones().GetType().GetMethod("AGREGAR_BOLSA", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)
+            {
+                Boton("A la bolsa", () => Opciones_Lista("AGREGAR_BOLSA", Ids(Seleccion())));
+                Boton("Quitar de la bolsa", () => Opciones_Lista("BORRAR_BOLSA", Ids(Seleccion())));
+                Boton("Ver bolsa", () => Opciones_Lista("MOSTRAR_BOLSA", Ids(Seleccion())));
+            }
             foreach (INTERNO_Listado_BotonesAuxiliares_Modelo mdl in new[] { _obj_ABS.BOTONAUXILIAR_1(), _obj_ABS.BOTONAUXILIAR_2(), _obj_ABS.BOTONAUXILIAR_3(), _obj_ABS.BOTONAUXILIAR_4(), _obj_ABS.BOTONAUXILIAR_5(), _obj_ABS.BOTONAUXILIAR_6(), _obj_ABS.BOTONAUXILIAR_7() })
             {
                 if (mdl == null || !mdl.Boton_Visible) continue;
