@@ -35,8 +35,9 @@ namespace Selsaro_Aplicacion.General
         }
 
         /// <summary>
-        /// "Tabla.campo IN (1,2,3)" for the ids; with a condition that joins further conditions (WHERE_SINALIAS, AND, ...)
-        /// the text ends in " AND " so the caller can append the next condition.
+        /// "Tabla.campo IN (1,2,3)" for the ids. With a condition whose callers append the next condition straight after it
+        /// (WHERE_SINALIAS, id_needEqual, CONDICIONANTES_ID, ...) the text ends in " AND ", and with AND (its caller appends it
+        /// after its own condition) it starts with " AND "; these forms are empty when there are no ids (no filter).
         /// </summary>
         public static string Formar_ContenidoIN_ParaConsultaWhere<T>(string _str_Tabla, string _str_Campo, Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES _enm_Condicionante, List<T> _lst_Valores)
         {
@@ -47,13 +48,18 @@ namespace Selsaro_Aplicacion.General
             {
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.WHERE_SINALIAS:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.DATOS_DENTRO_DEL_INTERVALO:
-                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.AND:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.AND_FINAL:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.IN_AND:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Usar_AND_Final:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.CONDICIONANTE_INICIAL:
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Diferente:
-                    return str_Resultado + " AND ";
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.id_needEqual:
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.CONDICIONANTES_ID:
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.INTEGER:
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.COMPROBAR_USACT_USUUACT:
+                    return str_Contenido.Length > 0 ? str_Resultado + " AND " : "";
+                case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.AND:
+                    return str_Contenido.Length > 0 ? " AND " + str_Resultado : "";
                 case Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.MULTPARAMETROSINTERNO:
                     // Inside "( Table.field=value ... )": the other ids joined with OR; none, nothing.
                     return str_Contenido.Length > 0 ? " OR " + str_Resultado : "";
