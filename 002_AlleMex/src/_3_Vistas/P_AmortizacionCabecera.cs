@@ -452,7 +452,8 @@ namespace AlleMex._3_Vistas
             frm_P_AmortizacionLinea.P_Base_PantallaOrigen = this;
             frm_P_AmortizacionLinea.P_Base_TipoAperturaPantalla = _lng_idAmortizacionLinea > 0 ? 1 : 0;
             frm_P_AmortizacionLinea.P_Base_id = _lng_idAmortizacionLinea;
-            frm_P_AmortizacionLinea.ShowDialog();
+            frm_P_AmortizacionLinea.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
+            Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(frm_P_AmortizacionLinea, Variables.G_STR_OPCION_CTA_AMORTIZACIONESLINEA);
         }
 
         /// <summary>

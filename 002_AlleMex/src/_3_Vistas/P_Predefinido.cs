@@ -316,7 +316,8 @@ namespace AlleMex._3_Vistas
             frm_P_PredefinidoLinea.P_Base_PantallaOrigen = this;
             frm_P_PredefinidoLinea.P_Base_TipoAperturaPantalla = _lng_idPredefinidoLinea > 0 ? 1 : 0;
             frm_P_PredefinidoLinea.P_Base_id = _lng_idPredefinidoLinea;
-            frm_P_PredefinidoLinea.ShowDialog();
+            frm_P_PredefinidoLinea.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
+            Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(frm_P_PredefinidoLinea, g_obj_Controladora.g_str_Opcion_PredefinidoLinea);
         }
 
         /// <summary>

@@ -292,7 +292,8 @@ namespace AlleMex._3_Vistas
             frm_P_VolcadoLinea.P_Base_PantallaOrigen = this;
             frm_P_VolcadoLinea.P_Base_TipoAperturaPantalla = _lng_idVolcadoLinea > 0 ? 1 : 0;
             frm_P_VolcadoLinea.P_Base_id = _lng_idVolcadoLinea;
-            frm_P_VolcadoLinea.ShowDialog();
+            frm_P_VolcadoLinea.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
+            Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(frm_P_VolcadoLinea, g_obj_Controladora.g_str_Opcion_VolcadoLinea);
         }
 
         /// <summary>
