@@ -36,6 +36,7 @@ namespace AlleMex._3_Vistas
 
         internal Selsaro_BarraProgreso Selsaro_BarraProgreso_Lineas => ex_pgb_P_AmortizacionCabecera_Lineas;
         internal Selsaro_Button Selsaro_Button_CerrarAbrir => ex_btn_P_AmortizacionCabecera_CerrarAbrir;
+        internal Selsaro_Button Selsaro_Button_Borrar => ex_btn_P_AmortizacionCabecera_Borrar;
         internal Selsaro_Button Selsaro_Button_Lineas_OrdenListado => ex_btn_P_AmortizacionCabecera_Lineas_OrdenListado;
         internal Selsaro_ComboBox Selsaro_ComboBox_Lineas_OrdenListado => ex_cbo_P_AmortizacionCabecera_Lineas_OrdenListado;
         internal Selsaro_ComboBox Selsaro_ComboBox_Naturaleza => ex_cbo_P_AmortizacionCabecera_Naturaleza;

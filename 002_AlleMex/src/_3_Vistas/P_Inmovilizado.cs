@@ -190,6 +190,7 @@ namespace AlleMex._3_Vistas
                         {
                             ex_Paginador.Visible = false;
                         }
+                        g_obj_Controladora.Datos_PorDefecto();
                         g_obj_Controladora.RecargarDatos();
                     }
                 }

@@ -785,6 +785,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     // The header lock is recalculated after saving, based on the lines currently
                     // loaded.
                     BloquearDesbloquear_DatosCabecera();
+                    g_frm_P_AmortizacionCabecera.Selsaro_Button_Borrar.Enabled = true;
                     g_frm_P_AmortizacionCabecera.P_Base_SeModificoDatosPantalla = false;
                 }
             }
