@@ -321,12 +321,19 @@ namespace AlleMex._3_Vistas
         }
 
         /// <summary>
-        /// La línea grabada llega como { opción, id } y se actualiza sólo esa fila del listado.
+        /// La línea grabada o borrada llega como { opción, id } y se actualiza o quita sólo esa fila del listado.
         /// </summary>
         public override void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
         {
             List<object> lst_Objeto = (List<object>)_obj;
-            g_obj_Controladora.PredefinidoLinea_Actualizar_Registro((long)lst_Objeto[1], _enum_TipoAccion);
+            if (_enum_TipoAccion.Equals(Enumerados.G_ENUM_TIPOACCION.DELETE))
+            {
+                g_obj_Controladora.PredefinidoLinea_Borrar_Registro((long)lst_Objeto[1]);
+            }
+            else
+            {
+                g_obj_Controladora.PredefinidoLinea_Actualizar_Registro((long)lst_Objeto[1], _enum_TipoAccion);
+            }
         }
 
         #endregion
