@@ -2513,9 +2513,7 @@ namespace AlleMex
                 // With a null or empty row list nothing is opened and no message is shown.
                 if (_lst_Filas != null && _lst_Filas.Count > 0)
                 {
-                    // The option detail is looked up by the constant shown, not by the option
-                    // string received.
-                    OpcionesDetalle_Modelo = Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_RALVAVEL_SOCIO_PROCESOS_GENERAREMESA);
+                    OpcionesDetalle_Modelo = Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_Opcion);
 
                     // Only the first row is passed on, cast to DataGridViewRow; any further
                     // selected rows are ignored.

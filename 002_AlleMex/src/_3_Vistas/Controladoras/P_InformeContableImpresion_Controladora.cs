@@ -1047,9 +1047,8 @@ namespace AlleMex._3_Vistas.Controladoras
                 string _str_actual = "";
                 string _str_comparativa = "";
 
-                // Lines are written in the order of the collection, with no sort by "linea". The
-                // row layout follows whatever order the loaded collection has.
-                g_mdl_CTA_InformesContablesCabecera.CTA_InformesContablesLinea.ToList().ForEach(_mdl_Linea => // the navigation is an ICollection: ForEach is List's
+                // Lines are written in "linea" order, as they are calculated.
+                g_mdl_CTA_InformesContablesCabecera.CTA_InformesContablesLinea.OrderBy(m => m.linea).ToList().ForEach(_mdl_Linea => // the navigation is an ICollection: ForEach is List's
                 {
                     //LINEA DE NUEVA HOJA
                     if (_mdl_Linea.lineaEspecial?.Equals("P") ?? false)
