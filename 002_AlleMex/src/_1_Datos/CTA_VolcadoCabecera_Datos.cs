@@ -158,9 +158,9 @@ namespace AlleMex._1_Datos
                 }
                 // Each document join below also matches on a specific idPredefinidoFichero. The
                 // same idDocumentoRelacionado is therefore read as a sales invoice, collection,
-                // returned collection, remittance, cancellation, credit-only invoice or per-bill
-                // collection depending on the header's file type. At most one DatosAuxiliares_*
-                // group is non-null per row. The file type ids are spliced into the SQL text from
+                // returned collection, remittance, cancellation, credit-only invoice, per-bill
+                // collection, purchase payment or payment return depending on the header's file
+                // type. At most one DatosAuxiliares_* group is non-null per row. The file type ids are spliced into the SQL text from
                 // Variables, not passed as parameters.
                 string str_SQL = @" SELECT distinct id = CTA_VolcadoCabecera.id,
  idPredefinidoFichero = CTA_VolcadoCabecera.idPredefinidoFichero,
@@ -207,7 +207,17 @@ namespace AlleMex._1_Datos
  DatosAuxiliares_CobrosPorEfecto_Entidad_Codigo= AUX_1_CobrosPorEfecto.Entidad_Codigo,
  DatosAuxiliares_CobrosPorEfecto_Entidad_Descripcion= AUX_1_CobrosPorEfecto.Entidad_Descripcion,
  DatosAuxiliares_CobrosPorEfecto_Numero_Documento= AUX_1_CobrosPorEfecto.Numero_Documento,
- DatosAuxiliares_CobrosPorEfecto_Delegacion_Codigo= AUX_1_CobrosPorEfecto.Delegacion_Codigo
+ DatosAuxiliares_CobrosPorEfecto_Delegacion_Codigo= AUX_1_CobrosPorEfecto.Delegacion_Codigo,
+ DatosAuxiliares_Pagos_id= AUX_1_Pagos.id,
+ DatosAuxiliares_Pagos_Entidad_Codigo= AUX_1_Pagos.Entidad_Codigo,
+ DatosAuxiliares_Pagos_Entidad_Descripcion= AUX_1_Pagos.Entidad_Descripcion,
+ DatosAuxiliares_Pagos_Numero_Documento= AUX_1_Pagos.Numero_Documento,
+ DatosAuxiliares_Pagos_Delegacion_Codigo= AUX_1_Pagos.Delegacion_Codigo,
+ DatosAuxiliares_DevolucionesPagos_id= AUX_1_DevolucionesPagos.id,
+ DatosAuxiliares_DevolucionesPagos_Entidad_Codigo= AUX_1_DevolucionesPagos.Entidad_Codigo,
+ DatosAuxiliares_DevolucionesPagos_Entidad_Descripcion= AUX_1_DevolucionesPagos.Entidad_Descripcion,
+ DatosAuxiliares_DevolucionesPagos_Numero_Documento= AUX_1_DevolucionesPagos.Numero_Documento,
+ DatosAuxiliares_DevolucionesPagos_Delegacion_Codigo= AUX_1_DevolucionesPagos.Delegacion_Codigo
 FROM CTA_VolcadoCabecera LEFT JOIN 
  CTA_PredefinidosFicheros ON CTA_VolcadoCabecera.idPredefinidoFichero=CTA_PredefinidosFicheros.id 
 LEFT JOIN  (  SELECT CTA_VolcadoLineas.idVolcadoCabecera,  
@@ -319,7 +329,24 @@ INNER JOIN VTA_FacturasCabecera ON VTA_Vencimientos.idFacturaCabecera=VTA_Factur
 INNER JOIN GEN_Delegaciones ON VTA_FacturasCabecera.idDelegacion=GEN_Delegaciones.id 
 LEFT JOIN MAE_Clientes ON VTA_FacturasCabecera.idCliente=MAE_Clientes.id LEFT JOIN RALVAVEL_Socios ON VTA_FacturasCabecera.idSocio=RALVAVEL_Socios.id 
 ) as AUX_1_CobrosPorEfecto ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_CobrosPorEfecto.id 
-AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_COBROPOREFECTO.Id + @" "
+AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_COBROPOREFECTO.Id + @" 
+LEFT JOIN  (  SELECT id=COM_Pagos.id,Numero_Documento=COM_Pagos.codigo,
+Delegacion_Codigo=GEN_Delegaciones.codigo,Entidad_Codigo=MAE_Proveedores.codigo,Entidad_Descripcion=MAE_Proveedores.razonSocial 
+FROM COM_Pagos INNER JOIN COM_Vencimientos ON COM_Pagos.idVencimiento=COM_Vencimientos.id  
+INNER JOIN COM_FacturasCabecera ON COM_Vencimientos.idFacturaCabecera=COM_FacturasCabecera.id  INNER JOIN GEN_Delegaciones 
+ON COM_FacturasCabecera.idDelegacion=GEN_Delegaciones.id INNER JOIN MAE_Proveedores ON COM_FacturasCabecera.idProveedor=MAE_Proveedores.id 
+) as AUX_1_Pagos ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_Pagos.id 
+AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_PAGOS.Id + @" 
+LEFT JOIN  (  SELECT id=COM_DevolucionesPagos.id,Numero_Documento=COM_DevolucionesPagos.codigo,
+Delegacion_Codigo=GEN_Delegaciones.codigo,Entidad_Codigo=MAE_Proveedores.codigo,Entidad_Descripcion=MAE_Proveedores.razonSocial 
+FROM COM_DevolucionesPagos 
+INNER JOIN COM_Pagos ON COM_DevolucionesPagos.idPago=COM_Pagos.id 
+INNER JOIN COM_Vencimientos ON COM_Pagos.idVencimiento=COM_Vencimientos.id 
+INNER JOIN COM_FacturasCabecera ON COM_Vencimientos.idFacturaCabecera=COM_FacturasCabecera.id 
+INNER JOIN GEN_Delegaciones ON COM_FacturasCabecera.idDelegacion=GEN_Delegaciones.id 
+LEFT JOIN MAE_Proveedores ON COM_FacturasCabecera.idProveedor=MAE_Proveedores.id 
+) as AUX_1_DevolucionesPagos ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_DevolucionesPagos.id 
+AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_DEVOLUCIONESDEPAGOS.Id + @" "
 + "WHERE CTA_VolcadoCabecera.fechaBorrado IS null "
 + (_lng_id > -1 ? " AND CTA_VolcadoCabecera.id=@id" : " ")
 + (bol_Ejercicio ? " AND CTA_VolcadoCabecera.fecha <=@TemporadaFin AND CTA_VolcadoCabecera.fecha >=@TemporadaInicio" : " ");
