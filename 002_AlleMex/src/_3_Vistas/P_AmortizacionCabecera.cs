@@ -36,6 +36,7 @@ namespace AlleMex._3_Vistas
 
         internal Selsaro_BarraProgreso Selsaro_BarraProgreso_Lineas => ex_pgb_P_AmortizacionCabecera_Lineas;
         internal Selsaro_Button Selsaro_Button_CerrarAbrir => ex_btn_P_AmortizacionCabecera_CerrarAbrir;
+        internal Selsaro_Button Selsaro_Button_Borrar => ex_btn_P_AmortizacionCabecera_Borrar;
         internal Selsaro_Button Selsaro_Button_Lineas_OrdenListado => ex_btn_P_AmortizacionCabecera_Lineas_OrdenListado;
         internal Selsaro_ComboBox Selsaro_ComboBox_Lineas_OrdenListado => ex_cbo_P_AmortizacionCabecera_Lineas_OrdenListado;
         internal Selsaro_ComboBox Selsaro_ComboBox_Naturaleza => ex_cbo_P_AmortizacionCabecera_Naturaleza;
@@ -452,7 +453,8 @@ namespace AlleMex._3_Vistas
             frm_P_AmortizacionLinea.P_Base_PantallaOrigen = this;
             frm_P_AmortizacionLinea.P_Base_TipoAperturaPantalla = _lng_idAmortizacionLinea > 0 ? 1 : 0;
             frm_P_AmortizacionLinea.P_Base_id = _lng_idAmortizacionLinea;
-            frm_P_AmortizacionLinea.ShowDialog();
+            frm_P_AmortizacionLinea.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
+            Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(frm_P_AmortizacionLinea, Variables.G_STR_OPCION_CTA_AMORTIZACIONESLINEA);
         }
 
         /// <summary>

@@ -316,16 +316,24 @@ namespace AlleMex._3_Vistas
             frm_P_PredefinidoLinea.P_Base_PantallaOrigen = this;
             frm_P_PredefinidoLinea.P_Base_TipoAperturaPantalla = _lng_idPredefinidoLinea > 0 ? 1 : 0;
             frm_P_PredefinidoLinea.P_Base_id = _lng_idPredefinidoLinea;
-            frm_P_PredefinidoLinea.ShowDialog();
+            frm_P_PredefinidoLinea.P_Base_PantallaPadre_IdentificadorTAG = Tag.ToString();
+            Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(frm_P_PredefinidoLinea, g_obj_Controladora.g_str_Opcion_PredefinidoLinea);
         }
 
         /// <summary>
-        /// La línea grabada llega como { opción, id } y se actualiza sólo esa fila del listado.
+        /// La línea grabada o borrada llega como { opción, id } y se actualiza o quita sólo esa fila del listado.
         /// </summary>
         public override void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
         {
             List<object> lst_Objeto = (List<object>)_obj;
-            g_obj_Controladora.PredefinidoLinea_Actualizar_Registro((long)lst_Objeto[1], _enum_TipoAccion);
+            if (_enum_TipoAccion.Equals(Enumerados.G_ENUM_TIPOACCION.DELETE))
+            {
+                g_obj_Controladora.PredefinidoLinea_Borrar_Registro((long)lst_Objeto[1]);
+            }
+            else
+            {
+                g_obj_Controladora.PredefinidoLinea_Actualizar_Registro((long)lst_Objeto[1], _enum_TipoAccion);
+            }
         }
 
         #endregion
