@@ -189,5 +189,103 @@ namespace Tests.AlleMex
             using (Selsaro_Entities ctx = new Selsaro_Entities())
                 Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_VolcadoCabecera WHERE fechaBorrado IS NULL AND id = " + lng_idVolcado).ToList());
         }
+        private static object Miembro(object _obj, string _str_Nombre)
+        {
+            System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            return (object)_obj.GetType().GetField(_str_Nombre, bf)?.GetValue(_obj) ?? _obj.GetType().GetProperty(_str_Nombre, bf).GetValue(_obj, null);
+        }
+
+        private static object Invocar(object _obj, string _str_Metodo, params object[] _arr)
+        {
+            return _obj.GetType().GetMethod(_str_Metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(_obj, _arr);
+        }
+
+        private static System.Windows.Forms.Form Pantalla(string _str_Clase, string _str_Opcion)
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            return (System.Windows.Forms.Form)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._3_Vistas." + _str_Clase, true),
+                Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_Opcion));
+        }
+
+        // A4: a depreciation document saved from a new screen (Borrar disabled in new mode) can be deleted at once.
+        [Fact]
+        public void Amortizacion_Grabada_SePuedeBorrar()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_AmortizacionCabecera", Variables.G_STR_OPCION_CTA_AMORTIZACIONESCABECERA);
+            Invocar(frm, "ActivarBotones", false);
+            Invocar(Miembro(frm, "g_obj_Controladora"), "TareaAsincrona_GrabarDatos_Completed", null, new System.ComponentModel.RunWorkerCompletedEventArgs(new INTERNO_ValorDevuelto_Modelo() { TodoCorrecto = true, Id = 1L }, null, false));
+            Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_P_AmortizacionCabecera_Borrar")).Enabled);
+        }
+
+        // A5: a template line deleted from its screen (the line data class answers DELETE) leaves the header's grid.
+        [Fact]
+        public void Predefinido_LineaBorrada_SaleDeLaMatriz()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_Predefinido", Variables.G_STR_OPCION_CTA_PREDEFINIDOCABECERA);
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Miembro(frm, "Selsaro_DataGridView_PredefinidoLinea");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(916L);
+            ((Selsaro_Formularios.P_Base)frm).P_Base_ActualizarRegistro_ConObjeto(new List<object>() { Variables.G_STR_OPCION_CTA_PREDEFINIDOLINEA_PREDEFINIDOCABECERA, 916L }, Enumerados.G_ENUM_TIPOACCION.DELETE);
+            Assert.DoesNotContain(dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => !r.IsNewRow);
+        }
+
+        // A7: Imprimir on a report (the listing's row) opens its print screen, whose workbook lists the report's lines in
+        // line order with the journal's figures (debit minus credit; line 3 adds lines 1 and 2).
+        [Fact]
+        public void InformeContable_Impresion_Libro()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            long lng_idVentas = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('70000916', 'Ventas', 1)");
+            long lng_idCompras = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('60000916', 'Compras', 1)");
+            long lng_idAsiento = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (916, '" + DateTime.Today.Year + "-03-10', 1)");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_idAsiento + ", " + lng_idVentas + ", 1, 1500, 'H')");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_idAsiento + ", " + lng_idCompras + ", 2, 300, 'D')");
+            long lng_idInforme = Insertar("INSERT INTO CTA_InformesContablesCabecera (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('R916', 'Resultado', 1)");
+            Func<int, string, long> Linea = (int_Linea, str_Descripcion) => Insertar("INSERT INTO CTA_InformesContablesLinea (idInformeContableCabecera, linea, descripcion, espacios, signo, lineaEspecial, nivelTitulo) OUTPUT INSERTED.id VALUES (" + lng_idInforme + ", " + int_Linea + ", '" + str_Descripcion + "', 0, '', 'T', 0)");
+            long lng_idResultado = Linea(3, "Resultado"), lng_idGastos = Linea(2, "Gastos"), lng_idIngresos = Linea(1, "Ingresos");
+            Insertar("INSERT INTO CTA_InformesContablesLineaDesglose (idInformeContableLinea, idMayor, linea, control_DebeHaber) OUTPUT INSERTED.id VALUES (" + lng_idIngresos + ", " + lng_idVentas + ", 1, '')");
+            Insertar("INSERT INTO CTA_InformesContablesLineaDesglose (idInformeContableLinea, idMayor, linea, control_DebeHaber) OUTPUT INSERTED.id VALUES (" + lng_idGastos + ", " + lng_idCompras + ", 1, '')");
+            foreach (long lng_id in new[] { lng_idIngresos, lng_idGastos })
+                Insertar("INSERT INTO CTA_InformesContablesLineaAcumulados (idInformeContableLinea, idInformeContableLinea_Operacion, linea, operacion) OUTPUT INSERTED.id VALUES (" + lng_idResultado + ", " + lng_id + ", 1, 1)");
+
+            System.Windows.Forms.DataGridView dgv = new System.Windows.Forms.DataGridView();
+            foreach (string str_Columna in new[] { "id", "codigo", "descripcion" }) dgv.Columns.Add(str_Columna, str_Columna);
+            dgv.Rows.Add(lng_idInforme, "R916", "Resultado");
+            object obj_Opciones = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex.Opciones", true), true);
+            Invocar(obj_Opciones, "INFORMECONTABLE_IMPRESION", Variables.G_STR_OPCION_CTA_INFORMESCONTABLESCABECERA, new Selsaro_Formularios.P_Base() { Tag = "Origen" },
+                Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, new List<object>() { dgv.Rows[0] });
+            System.Windows.Forms.Form frm = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "P_InformeContableImpresion");
+            object ctl = Miembro(frm, "g_obj_Controladora");
+            Invocar(ctl, "Cargar_DatosPorDefecto");
+            System.ComponentModel.DoWorkEventArgs obj_Tarea = new System.ComponentModel.DoWorkEventArgs(null);
+            Invocar(ctl, "TareaAsincrona_ExportarExcel_LibroDiario_DoWork", null, obj_Tarea);
+            frm.Dispose();
+            INTERNO_ValorDevuelto_Modelo mdl = (INTERNO_ValorDevuelto_Modelo)obj_Tarea.Result;
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            using (ClosedXML.Excel.XLWorkbook obj_Libro = (ClosedXML.Excel.XLWorkbook)mdl.Objeto_Auxiliar_1)
+            {
+                ClosedXML.Excel.IXLWorksheet obj_Hoja = obj_Libro.Worksheet(1);
+                Assert.Equal(new[] { "Ingresos", "Gastos", "Resultado" }, Enumerable.Range(13, 3).Select(i => obj_Hoja.Cell(i, 1).GetString()));
+                Assert.Equal(new[] { "-1.500,00", "300,00", "-1.200,00" }, Enumerable.Range(13, 3).Select(i => obj_Hoja.Cell(i, 9).GetString()));
+            }
+        }
+
+        // A6: the postings listing shows a payment posting's branch, supplier and payment number (the row model takes
+        // the document group its query gives).
+        [Fact]
+        public void Volcados_Listado_DatosDelPago()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            GEN_Delegaciones mdl_Delegacion = ((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO).Delegacion;
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P917', 'Proveedor 917', 1, 1, 1, 1)");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('FC-917', 1, " + mdl_Delegacion.id + ", " + lng_idProveedor + ", 1, 1, 1, '2026-05-01', '2026-05-01', 300, 300)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 300, '2026-05-01')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe) OUTPUT INSERTED.id VALUES (917, " + lng_idVencimiento + ", '2026-05-01', 300)");
+            long lng_idVolcado = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (" + Variables.G_PREDEFINIDOFICHEROS_PAGOS.Id + ", " + lng_idPago + ", '2026-05-01')");
+            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_VolcadoCabecera_Datos", true));
+            object mdl = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null).Single(m => (long)Propiedad(m, "id") == lng_idVolcado);
+            Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
+        }
     }
 }
