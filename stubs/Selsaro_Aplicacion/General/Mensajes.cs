@@ -12,9 +12,9 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_ADVERTENCIA_CANTIDADMOVIMIENTO_SOBREPASADO(object _obj_Valor0, object _obj_Valor1) { return string.Format("Advertencia cantidadmovimiento sobrepasado: {0}, {1}.", _obj_Valor0, _obj_Valor1); }
         public static string G_STR_ADVERTENCIA_DESEACONTINUAR() { return "Advertencia deseacontinuar."; }
         public static string G_STR_ADVERTENCIA_NOEXISTEREGISTRO_SEVAACREAR(object _obj_Valor0) { return string.Format("Advertencia noexisteregistro sevaacrear: {0}.", _obj_Valor0); }
-        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Entradasmercancia articulorepetidoenlinea nombreboton 1."; }
-        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Entradasmercancia articulorepetidoenlinea nombreboton 2."; }
-        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Entradasmercancia articulorepetidoenlinea nombreboton 3."; }
+        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Añadir en esta línea"; }
+        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Abrir la línea existente"; }
+        public static string G_STR_ENTRADASMERCANCIA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Cancelar"; }
         public static string G_STR_ENTRADASMERCANCIA_FACTURAASOCIADA(object _obj_Valor0) { return string.Format("Entradasmercancia facturaasociada: {0}.", _obj_Valor0); }
         public static string G_STR_ENTRADASMERCANCIA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR(object _obj_Valor0) { return string.Format("Entradasmercancia pregunta noexiste codigoarticuloproveedor: {0}.", _obj_Valor0); }
         public static string G_STR_ENTRADASMERCANCIA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR_ENPROMOCION(object _obj_Valor0) { return string.Format("Entradasmercancia pregunta noexiste codigoarticuloproveedor enpromocion: {0}.", _obj_Valor0); }
@@ -99,9 +99,9 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_MENSAJES_VALIDACION_FECHASEJERCICIOS_NOTIENEEJERCICIOSCREADOS() { return "Validacion fechasejercicios notieneejercicioscreados."; }
         public static string G_STR_MENSAJES_VALIDACION_YASELECCIONADO(object _obj_Valor0) { return string.Format("Validacion yaseleccionado: {0}.", _obj_Valor0); }
         public static string G_STR_PDEVOLUCION_VALIDACION_IMPORTE_SUPERIOR_COBROASOCIADO(object _obj_Valor0) { return string.Format("Devolución validacion importe superior cobroasociado: {0}.", _obj_Valor0); }
-        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Pedidocompra articulorepetidoenlinea nombreboton 1."; }
-        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Pedidocompra articulorepetidoenlinea nombreboton 2."; }
-        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Pedidocompra articulorepetidoenlinea nombreboton 3."; }
+        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Añadir en esta línea"; }
+        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Abrir la línea existente"; }
+        public static string G_STR_PEDIDOCOMPRA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Cancelar"; }
         public static string G_STR_PEDIDOCOMPRA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR(object _obj_Valor0) { return string.Format("Pedidocompra pregunta noexiste codigoarticuloproveedor: {0}.", _obj_Valor0); }
         public static string G_STR_PEDIDOCOMPRA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR_ENPROMOCION(object _obj_Valor0) { return string.Format("Pedidocompra pregunta noexiste codigoarticuloproveedor enpromocion: {0}.", _obj_Valor0); }
         public static string G_STR_PEDIDOCOMPRA_VALIDACION_NOENCONTRO_IMPUESTOS() { return "Pedidocompra validacion noencontro impuestos."; }
@@ -115,9 +115,9 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_PREMESACABECERA_VALIDACION_GENERACIONAUTOMATICA_TIENEDATOS(object _obj_Valor0) { return string.Format("Remesa validacion generacionautomatica tienedatos: {0}.", _obj_Valor0); }
         public static string G_STR_PVENCIMIENTO_VALIDACION_COBROSASOCIADOS_SUPERIOR(object _obj_Valor0) { return string.Format("Vencimiento validacion cobrosasociados superior: {0}.", _obj_Valor0); }
         public static string G_STR_PVENCIMIENTO_VALIDACION_PENDIENTE_INFERIOR_IMPORTE(object _obj_Valor0) { return string.Format("Vencimiento validacion pendiente inferior importe: {0}.", _obj_Valor0); }
-        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Solicitudoferta articulorepetidoenlinea nombreboton 1."; }
-        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Solicitudoferta articulorepetidoenlinea nombreboton 2."; }
-        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Solicitudoferta articulorepetidoenlinea nombreboton 3."; }
+        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_1() { return "Añadir en esta línea"; }
+        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_2() { return "Abrir la línea existente"; }
+        public static string G_STR_SOLICITUDOFERTA_ARTICULOREPETIDOENLINEA_NOMBREBOTON_3() { return "Cancelar"; }
         public static string G_STR_SOLICITUDOFERTA_MENSAJES_DOCUMENTOCERRADO_Y_ACEPTADO() { return "Solicitudoferta documentocerrado y aceptado."; }
         public static string G_STR_SOLICITUDOFERTA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR(object _obj_Valor0) { return string.Format("Solicitudoferta pregunta noexiste codigoarticuloproveedor: {0}.", _obj_Valor0); }
         public static string G_STR_SOLICITUDOFERTA_PREGUNTA_NOEXISTE_CODIGOARTICULOPROVEEDOR_ENPROMOCION(object _obj_Valor0) { return string.Format("Solicitudoferta pregunta noexiste codigoarticuloproveedor enpromocion: {0}.", _obj_Valor0); }
