@@ -127,7 +127,9 @@ namespace Selsaro_Controles.ControlesAuxiliares
             g_dgv_Cartera.DataSource = null;
             g_dgv_Cartera.DataSource = _lst_Filas;
             if (g_dgv_Cartera.Columns.Contains("Ejercicios_Empresa")) g_dgv_Cartera.Columns["Ejercicios_Empresa"].Visible = false;
-            decimal dcm_Saldo = _lst_Filas == null ? 0 : _lst_Filas.Cast<INTERNO_CTU_Cartera_Compras_Modelo>().Sum(m => m.Saldo);
+            // Lo que se debe: el saldo de las facturas (las filas de sus vencimientos reparten ese mismo importe).
+            decimal dcm_Saldo = _lst_Filas == null ? 0 : _lst_Filas.Cast<INTERNO_CTU_Cartera_Compras_Modelo>()
+                .Where(m => m.Documento_Tipo == Variables.G_MDL_TIPODOCUMENTOS_COMPRA_FACTURA.Codigo).Sum(m => m.Saldo);
             g_lbl_Saldo.Text = _lst_Filas == null ? "" : "Saldo: " + dcm_Saldo.ToString("N2");
         }
     }
