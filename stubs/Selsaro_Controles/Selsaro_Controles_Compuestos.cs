@@ -24,7 +24,7 @@ namespace Selsaro_Controles
 
         public Enumerados.G_ENUM_TEXTBOX_TIPODATO Selsaro_TextBox_Tipos { get; set; }
         public int Selsaro_TextBox_Tipo_Decimal_Enteros { get; set; } = 12;
-        public int Selsaro_TextBox_Tipo_Decimal_Decimales { get; set; } = 2;
+        public int Selsaro_TextBox_Tipo_Decimal_Decimales { get; set; }
         public string Selsaro_TextBox_Texto_Inicial { get { return Text; } set { Text = value; } }
         public bool Selsaro_TextBox_Bloqueable { get; set; } = true;
         public bool Selsaro_TextBox_NoBloquear { get; set; }
@@ -70,7 +70,8 @@ namespace Selsaro_Controles
         {
             if (char.IsControl(e.KeyChar) || !Es_Numerico()) return;
             string str_Tipo = Selsaro_TextBox_Tipos.ToString().ToUpperInvariant();
-            bool bol_Decimal = str_Tipo.Contains("DECIMAL") || str_Tipo == "IMPORTE";
+            // Decimal por su tipo, o un tipo de números (no entero) declarado con decimales.
+            bool bol_Decimal = str_Tipo.Contains("DECIMAL") || str_Tipo == "IMPORTE" || (str_Tipo.Contains("NUMER") && !str_Tipo.Contains("ENTER") && Selsaro_TextBox_Tipo_Decimal_Decimales > 0);
             string str_Separador = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             if (char.IsDigit(e.KeyChar)) return;
             if (e.KeyChar == '-' && !str_Tipo.Contains("POSITIVO") && SelectionStart == 0 && !Text.Contains("-")) return;

@@ -74,6 +74,7 @@ namespace Selsaro_Formularios
             txt.Size = new Size(Math.Min(600, 20 + _mdl_Control.LongitudMaxima * 8), 20);
             txt.Selsaro_TextBox_MaxLength = _mdl_Control.LongitudMaxima;
             txt.Selsaro_TextBox_Tipos = _mdl_Control.TipoDato;
+            txt.Selsaro_TextBox_Tipo_Decimal_Decimales = _mdl_Control.Decimales;
             txt.Selsaro_TextBox_Obligatorio = _mdl_Control.Obligatorio;
             txt.Selsaro_TextBox_ReadOnly = !_mdl_Control.Modificable;
             txt.Text = _mdl_Control.ValorPorDefecto;
