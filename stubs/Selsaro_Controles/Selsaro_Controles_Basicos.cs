@@ -92,9 +92,17 @@ namespace Selsaro_Controles
         }
     }
 
-    /// <summary>ComboBox con borde de color (se dibuja cuando el estilo de borde no es None).</summary>
+    /// <summary>ComboBox con borde de color (se dibuja cuando el estilo de borde no es None); dibujado por el propietario (DrawMode que ponen los diseñadores), dibuja él mismo el texto de sus elementos.</summary>
     public partial class Selsaro_ComboBox : ComboBox
     {
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
         public bool Selsaro_ComboBox_Bloqueable { get; set; } = true;
         public bool Selsaro_ComboBox_Obligatorio { get { return BackColor == Controles_Comun.G_COLOR_OBLIGATORIO; } set { BackColor = value ? Controles_Comun.G_COLOR_OBLIGATORIO : SystemColors.Window; } }
         public Color Selsaro_ComboBox_BorderColor { get; set; } = Color.Black;
