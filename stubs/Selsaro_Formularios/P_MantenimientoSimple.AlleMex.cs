@@ -197,6 +197,15 @@ namespace Selsaro_Formularios
                     }
                 }
 
+                // Código repetido: la definición de la opción nombra su campo de código (tabla, id y empresa); se comprueba como en las demás pantallas.
+                string str_CampoCodigo = g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_CODIGO();
+                if (!string.IsNullOrEmpty(str_CampoCodigo) && mdl.codigo.Length > 0 && Selsaro_General.Datos_Generales.Buscar_CodigoRepetido(g_obj_ABS_MantenimientoSimple.NOMBRE_TABLA(),
+                        str_CampoCodigo, mdl.codigo, g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_ID(), mdl.id, g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_IDEMPRESA(), mdl.idEmpresa, true))
+                {
+                    Mensajes.MostrarMensaje(Mensajes.G_STR_GENERAL_VALIDACIONES_REPETIDO(((INTERNO_MantenimientoSimple_Controles_TextBox_Modelo)ex_txt_P_MantenimientoSimple_Codigo.Tag).Titulo));
+                    return;
+                }
+
                 INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)Llamar_Opciones("GRABAR_REGISTRO", g_obj_ABS_MantenimientoSimple.OPCION(), mdl);
                 if (mdl_ValorDevuelto == null || !mdl_ValorDevuelto.TodoCorrecto)
                 {
