@@ -74,6 +74,7 @@ namespace Selsaro_Formularios
             txt.Size = new Size(Math.Min(600, 20 + _mdl_Control.LongitudMaxima * 8), 20);
             txt.Selsaro_TextBox_MaxLength = _mdl_Control.LongitudMaxima;
             txt.Selsaro_TextBox_Tipos = _mdl_Control.TipoDato;
+            txt.Selsaro_TextBox_Tipo_Decimal_Decimales = _mdl_Control.Decimales;
             txt.Selsaro_TextBox_Obligatorio = _mdl_Control.Obligatorio;
             txt.Selsaro_TextBox_ReadOnly = !_mdl_Control.Modificable;
             txt.Text = _mdl_Control.ValorPorDefecto;
@@ -194,6 +195,15 @@ namespace Selsaro_Formularios
                         Mensajes.MostrarMensaje(Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(((INTERNO_MantenimientoSimple_Controles_TextBox_Modelo)txt.Tag).Titulo));
                         return;
                     }
+                }
+
+                // Código repetido: la definición de la opción nombra su campo de código (tabla, id y empresa); se comprueba como en las demás pantallas.
+                string str_CampoCodigo = g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_CODIGO();
+                if (!string.IsNullOrEmpty(str_CampoCodigo) && mdl.codigo.Length > 0 && Selsaro_General.Datos_Generales.Buscar_CodigoRepetido(g_obj_ABS_MantenimientoSimple.NOMBRE_TABLA(),
+                        str_CampoCodigo, mdl.codigo, g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_ID(), mdl.id, g_obj_ABS_MantenimientoSimple.NOMBRE_CAMPO_IDEMPRESA(), mdl.idEmpresa, true))
+                {
+                    Mensajes.MostrarMensaje(Mensajes.G_STR_GENERAL_VALIDACIONES_REPETIDO(((INTERNO_MantenimientoSimple_Controles_TextBox_Modelo)ex_txt_P_MantenimientoSimple_Codigo.Tag).Titulo));
+                    return;
                 }
 
                 INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)Llamar_Opciones("GRABAR_REGISTRO", g_obj_ABS_MantenimientoSimple.OPCION(), mdl);
