@@ -97,6 +97,15 @@ namespace AlleMex._3_Vistas.Controladoras
 						g_frm_P_Diario.g_bol_Modificando_Busqueda_NumeroAsiento = true;
 						g_frm_P_Diario.Selsaro_TextBox_Busqueda_NumeroAsiento.Text = g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo.numeroAsiento.ToString();
 
+						// The entry is saved, so no header is being prepared any more: a lock that
+						// Cabeceras_Add raised over an empty list (no row came to take it) is lowered,
+						// so the refill's selection of the saved entry loads it.
+						g_frm_P_Diario.g_bol_BloquearSeleccion_Cabeceras_Todas = false;
+						g_frm_P_Diario.g_bol_BloquearSeleccion_Cabeceras_DelDia = false;
+						g_frm_P_Diario.g_bol_BloquearSeleccion_Cabeceras_DeLaSemana = false;
+						g_frm_P_Diario.g_bol_BloquearSeleccion_Cabeceras_DelMes = false;
+						g_frm_P_Diario.g_bol_BloquearSeleccion_Cabeceras_Descuadre = false;
+
 						if (g_frm_P_Diario.TabControl_Cabeceras.SelectedTab != null)
 						{
 							// Only the grid of the currently selected tab is refilled, filtered by
