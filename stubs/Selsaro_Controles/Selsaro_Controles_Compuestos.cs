@@ -208,7 +208,8 @@ namespace Selsaro_Controles
 
     /// <summary>
     /// Árbol secundario de una pantalla: las pantallas relacionadas con su registro (las del proveedor, del artículo...).
-    /// Al elegir una entrada se lanza Selsaro_ArbolSecundarioSeleccion_NodoSeleccion con ella en NodoSeleccionado.
+    /// Al elegir una entrada se lanza Selsaro_ArbolSecundarioSeleccion_NodoSeleccion con ella en NodoSeleccionado y se abre lo
+    /// que la entrada nombra para el proveedor o el artículo que la pantalla puso (llamando a Opciones de su librería).
     /// </summary>
     public partial class Selsaro_ArbolSecundarioSeleccion : UserControl
     {
@@ -217,6 +218,7 @@ namespace Selsaro_Controles
         {
             Controls.Add(g_trv_Arbol);
             g_trv_Arbol.AfterSelect += (s, e) => RecargarSeleccionNodo();
+            g_trv_Arbol.NodeMouseClick += (s, e) => Abrir(e.Node.Tag as INTERNO_ArbolSecundarioSeleccion_Modelo);
         }
 
         public long Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR { get; set; } = -1;
@@ -235,10 +237,17 @@ namespace Selsaro_Controles
             FechaTrabajo = _dtt_FechaTrabajo;
             PantallaOrigen = _frm_Origen;
             g_trv_Arbol.Nodes.Clear();
+            Cargar_Nodos(g_trv_Arbol.Nodes, _lst_Entradas);
+        }
+
+        private static void Cargar_Nodos(TreeNodeCollection _col_Nodos, List<INTERNO_ArbolSecundarioSeleccion_Modelo> _lst_Entradas)
+        {
             if (_lst_Entradas == null) return;
             foreach (INTERNO_ArbolSecundarioSeleccion_Modelo mdl in _lst_Entradas)
             {
-                g_trv_Arbol.Nodes.Add(new TreeNode(mdl.Descripcion) { Tag = mdl });
+                TreeNode trn = _col_Nodos.Add(mdl.Descripcion);
+                trn.Tag = mdl;
+                Cargar_Nodos(trn.Nodes, mdl.Entradas);
             }
         }
 
@@ -247,6 +256,32 @@ namespace Selsaro_Controles
         {
             NodoSeleccionado = g_trv_Arbol.SelectedNode?.Tag as INTERNO_ArbolSecundarioSeleccion_Modelo;
             if (NodoSeleccionado != null) Selsaro_ArbolSecundarioSeleccion_NodoSeleccion?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Abre lo que nombra la entrada con el registro en vista (el id de su opción padre) como filtro padre.</summary>
+        private void Abrir(INTERNO_ArbolSecundarioSeleccion_Modelo _mdl)
+        {
+            long lng_id = _mdl != null && _mdl.OpcionPadre == Variables.G_STR_OPCION_MAE_ARTICULO ? Selsaro_ArbolSecundarioSeleccion_IDARTICULO : Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR;
+            if (_mdl == null || _mdl.Libreria == null || lng_id <= 0) return;
+            try
+            {
+                List<INTERNO_Filtro_OpcionPadre_Modelo> lst_Padre = new List<INTERNO_Filtro_OpcionPadre_Modelo> { new INTERNO_Filtro_OpcionPadre_Modelo(_mdl.OpcionPadre, lng_id) };
+                // El listado del propio registro (el artículo) se limita a él.
+                Dictionary<string, object> dct_Filtros = _mdl.Opcion != _mdl.OpcionPadre ? null : new Dictionary<string, object> { { "id", new Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Relacionadas_Modelo { CAMPO = "id", ID = new List<long> { lng_id } } } };
+                System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(Variables.G_STR_LIBRERIA_RUTAINICIAL, _mdl.Libreria + ".dll"));
+                object obj = Activator.CreateInstance(asm.GetType(_mdl.Libreria + "." + Variables.G_STR_LIBRERIA_OPCIONES, true), true);
+                string str_Metodo = _mdl.Tipo == 0 ? "MOSTRAR_LISTADO_SECUNDARIO" : _mdl.Tipo < 0 ? Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_CARGAR_LISTADO : "MOSTRAR_PANTALLA_SECUNDARIO";
+                object[] arr_Argumentos = _mdl.Tipo == 0 ? new object[] { _mdl.Opcion, _mdl.Descripcion, PantallaOrigen, ValoresGenerales, FechaTrabajo, lst_Padre, null, null, null }
+                    : _mdl.Tipo < 0 ? new object[] { _mdl.Opcion, false, 0, PantallaOrigen, ValoresGenerales, FechaTrabajo, null, null, false, false, lst_Padre, null, dct_Filtros, null, null, null }
+                    : new object[] { _mdl.Opcion, PantallaOrigen, ValoresGenerales, FechaTrabajo, lst_Padre, null, _mdl.Tipo, null };
+                obj.GetType().GetMethod(str_Metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(obj, arr_Argumentos);
+            }
+            catch (Exception ex)
+            {
+                Exception exc = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                Control_Errores.Errores_Log(exc.Message, exc, "Selsaro_ArbolSecundarioSeleccion/Abrir");
+                MessageBox.Show(exc.Message, _mdl.Descripcion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

@@ -24,6 +24,9 @@ namespace Selsaro_Aplicacion.General
         /// <summary>Registro (o registros) elegidos en un listado abierto para seleccionar.</summary>
         public event EventHandler<INTERNO_EventArgs_Listado> Funciones_Listado_Evento_RegistroSeleccionado;
 
+        /// <summary>Procedimiento de Opciones que da las filas (el listado secundario de un árbol da las suyas).</summary>
+        internal string g_str_Procedimiento_Obtener = "OBTENER_LISTADO";
+
         /// <summary>Abre el listado de la opción _str_Opcion de la librería _str_Libreria.</summary>
         public void Mostrar_Listado(bool _bol_ListadoSeleccionable, int _int_AccionesPermitidas, P_Base _frm_P_Base_Origen, INTERNO_ValoresGenerales_Modelo _mdl_ValoresGenerales,
             DateTime _dtt_FechaPorDefecto, string _str_SeleccionFiltro_NombreCampo, string _str_SeleccionFiltro_Valor, bool _bol_SeleccionFiltro_MayusculasMinusculas, bool _bol_SeleccionFiltro_PalabraCompleta,
@@ -171,6 +174,15 @@ namespace Selsaro_Aplicacion.General
             Boton("Actualizar", Cargar);
             Controls.Add(g_dgv);
             Controls.Add(g_pnl_Botones);
+            // El árbol secundario de la fila seleccionada: sus entradas abren lo suyo para el proveedor de la fila (su campo de conexión).
+            List<INTERNO_ArbolSecundarioSeleccion_Modelo> lst_Arbol = _obj_ABS.LISTADO_ARBOLSECUNDARIOSELECCION();
+            if (lst_Arbol != null && lst_Arbol.Count > 0)
+            {
+                Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion usc_Arbol = new Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion { Dock = DockStyle.Right, Width = 240 };
+                usc_Arbol.Cargar(lst_Arbol, _mdl_ValoresGenerales, P_Base_FechaTrabajo, this);
+                g_dgv.CurrentCellChanged += (s, e) => usc_Arbol.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = Convert.ToInt64(Funciones_Listado.Leer(Fila_Actual(), lst_Arbol[0].CampoConexion) ?? -1L);
+                Controls.Add(usc_Arbol);
+            }
             Load += (s, e) => Cargar();
         }
 
@@ -214,7 +226,7 @@ namespace Selsaro_Aplicacion.General
         {
             long lng_Empresa = P_Base_ValoresGenerales != null ? P_Base_ValoresGenerales.lng_idEmpresa : -1;
             long lng_Ejercicio = P_Base_ValoresGenerales != null && P_Base_ValoresGenerales.EjercicioActivo != null ? P_Base_ValoresGenerales.EjercicioActivo.id : -1;
-            IEnumerable lst = (IEnumerable)Invocar("OBTENER_LISTADO", g_str_Opcion, lng_Empresa, lng_Ejercicio, Campos_ConRelacion(), g_lst_FiltrosPadre, g_lst_Filtros);
+            IEnumerable lst = (IEnumerable)Invocar(g_obj_Funciones.g_str_Procedimiento_Obtener, g_str_Opcion, lng_Empresa, lng_Ejercicio, Campos_ConRelacion(), g_lst_FiltrosPadre, g_lst_Filtros);
             g_lst_Todos = lst == null ? new List<object>() : lst.Cast<object>().ToList();
             g_lst_Todos = Funciones_Listado.Filtrar_Listado(g_lst_Todos, g_obj_ABS, g_dct_Filtros);
             g_hs_Marcados.Clear();

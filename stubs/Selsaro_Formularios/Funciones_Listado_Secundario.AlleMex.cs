@@ -1,7 +1,8 @@
 // Stand-in for the host's Selsaro_Aplicacion.General.Funciones_Listado_Secundario, written for AlleMex's Opciones
 // (MOSTRAR_LISTADO_SECUNDARIO; CalraVo's Opciones calls it the same way): the listing of an option opened from a node
-// of another listing's secondary tree. It is the option's generic listing (Funciones_Listado) restricted to the
-// parent filters the node hands over, opened docked in the main window, titled with the node it was opened from.
+// of another listing's secondary tree. It is the option's generic listing (Funciones_Listado) with the rows of the
+// option's Opciones.OBTENER_LISTADO_SECUNDARIO, restricted to the parent filters the node hands over, opened docked in
+// the main window.
 using System;
 using System.Collections.Generic;
 using Selsaro_Formularios;
@@ -19,7 +20,7 @@ namespace Selsaro_Aplicacion.General
             {
                 throw new ArgumentException("La opción " + _str_Opcion + " no tiene listado secundario (nodo " + _str_idNodoArbolSecundarioSeleccion + ").");
             }
-            new Funciones_Listado().Mostrar_Listado(false, 0, _frm_P_Base_Origen, _mdl_ValoresGenerales, _dtt_FechaPorDefecto, "", "", false, false,
+            new Funciones_Listado { g_str_Procedimiento_Obtener = "OBTENER_LISTADO_SECUNDARIO" }.Mostrar_Listado(false, 0, _frm_P_Base_Origen, _mdl_ValoresGenerales, _dtt_FechaPorDefecto, "", "", false, false,
                 _str_Libreria, _str_Opcion, _obj_ABS_Listado, _lst_FiltrosPadre, _lst_Filtros, _dct_ListadoFiltros, _obj_Auxiliar);
         }
     }

@@ -75,6 +75,24 @@ namespace Tests.Host
             frm.Close();
         }
 
+        // C11: in the side tree, the supplier node's orders list that supplier's orders only (CalraVo's MOSTRAR_LISTADO_SECUNDARIO with the supplier as parent filter).
+        [Fact]
+        public void CalraVo_ArbolSecundario_Proveedor_Pedidos()
+        {
+            long lng_idProveedor = Insertar_Proveedor("AS1"), lng_idOtro = Insertar_Proveedor("AS2");
+            string str_SQL = "INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, situacion) OUTPUT INSERTED.id VALUES (902, 1, 1, GETDATE(), {0}, 1, 1, 0)";
+            long lng_id = Insertar(string.Format(str_SQL, lng_idProveedor)), lng_idDelOtro = Insertar(string.Format(str_SQL, lng_idOtro));
+            Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion usc = new Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion { Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = lng_idProveedor };
+            usc.Cargar(Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR, Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, null);
+            INTERNO_ArbolSecundarioSeleccion_Modelo mdl_Pedidos = Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR[0].Entradas.Single(m => m.Opcion == Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA);
+            usc.GetType().GetMethod("Abrir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(usc, new object[] { mdl_Pedidos });
+            P_Listado frm = Application.OpenForms.OfType<P_Listado>().Last();
+            List<long> lst_Ids = frm.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (long)Leer(r.Tag, "id")).ToList();
+            frm.Close();
+            Assert.Contains(lng_id, lst_Ids);
+            Assert.DoesNotContain(lng_idDelOtro, lst_Ids);
+        }
+
         // A3: the concepts listing of AlleMex shows the concepts in the table.
         [Fact]
         public void AlleMex_Listado_Conceptos()

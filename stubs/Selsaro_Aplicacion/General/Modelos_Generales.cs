@@ -105,6 +105,17 @@ namespace Selsaro_Aplicacion.General
         public Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES Identificador { get; set; }
         /// <summary>Campo de la fila del listado que enlaza con la pantalla de la entrada.</summary>
         public string CampoConexion { get; set; }
+        /// <summary>
+        /// Lo que abre la entrada para el registro en vista (el id de la OpcionPadre, el proveedor o el artículo, como filtro
+        /// padre): con Tipo 0 el listado secundario de la Opcion (Opciones.MOSTRAR_LISTADO_SECUNDARIO de la Libreria), con -1 su
+        /// listado (CARGAR_LISTADO), con otro la pantalla secundaria de ese tipo (MOSTRAR_PANTALLA_SECUNDARIO). Con Entradas, solo
+        /// las agrupa.
+        /// </summary>
+        public string Libreria { get; set; }
+        public string Opcion { get; set; }
+        public int Tipo { get; set; }
+        public string OpcionPadre { get; set; }
+        public List<INTERNO_ArbolSecundarioSeleccion_Modelo> Entradas { get; set; }
         public INTERNO_ArbolSecundarioSeleccion_Modelo() { }
         public INTERNO_ArbolSecundarioSeleccion_Modelo(string _str_Descripcion, Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES _enm_Identificador)
         {

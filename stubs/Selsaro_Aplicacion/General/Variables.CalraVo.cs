@@ -238,12 +238,28 @@ namespace Selsaro_Aplicacion.General
         #endregion
 
         #region Árbol secundario
-        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Proveedor", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) };
-        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_CARTERA = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Cartera de compras", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) };
-        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_CONTABILIDAD = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Contabilidad del proveedor", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) };
-        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_ARTICULO = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Artículo", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) };
+        private static INTERNO_ArbolSecundarioSeleccion_Modelo Entrada_ArbolSecundario(string _str_Descripcion, string _str_Libreria, string _str_Opcion, int _int_Tipo, string _str_OpcionPadre)
+        {
+            return new INTERNO_ArbolSecundarioSeleccion_Modelo(_str_Descripcion, Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) { Libreria = _str_Libreria, Opcion = _str_Opcion, Tipo = _int_Tipo, OpcionPadre = _str_OpcionPadre };
+        }
+        /// <summary>El centro de información del proveedor: sus documentos de compra.</summary>
+        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Proveedor", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) { Entradas = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> {
+            Entrada_ArbolSecundario("Solicitudes de oferta", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_SOLICITUDOFERTACABECERA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Líneas de solicitudes de oferta", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_SOLICITUDOFERTALINEA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Pedidos", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Líneas de pedidos", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_PEDIDOCOMPRALINEA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Entradas de mercancía", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Líneas de entradas de mercancía", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_ENTRADAMERCANCIALINEA, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Trazabilidad de las entradas", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_ENTRADAMERCANCIALINEA_TRAZABILIDAD, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Facturas", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_FACTURACABECERA_AUX, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Vencimientos", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_VENCIMIENTO, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Pagos", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_PAGO, 0, G_STR_OPCION_MAE_PROVEEDOR),
+            Entrada_ArbolSecundario("Devoluciones de pagos", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_COM_DEVOLUCIONPAGO, 0, G_STR_OPCION_MAE_PROVEEDOR) } } };
+        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_CARTERA = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { Entrada_ArbolSecundario("Cartera de compras", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_MAE_PROVEEDOR, 2, G_STR_OPCION_MAE_PROVEEDOR) };
+        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_CONTABILIDAD = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { Entrada_ArbolSecundario("Contabilidad del proveedor", G_STR_LIBRERIA_COMPRAS, G_STR_OPCION_MAE_PROVEEDOR, 3, G_STR_OPCION_MAE_PROVEEDOR) };
+        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_ARTICULO = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { Entrada_ArbolSecundario("Artículo", G_STR_LIBRERIA_MAESTROS, G_STR_OPCION_MAE_ARTICULO, -1, G_STR_OPCION_MAE_ARTICULO) };
         public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_ARTICULO_AUX_1 = G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_ARTICULO;
-        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_PROVEEDORARTICULO = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { new INTERNO_ArbolSecundarioSeleccion_Modelo("Artículos del proveedor", Enumerados.G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES.PROVEEDORES) };
+        public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_PROVEEDORARTICULO = new List<INTERNO_ArbolSecundarioSeleccion_Modelo> { Entrada_ArbolSecundario("Artículos del proveedor", G_STR_LIBRERIA_MAESTROS, G_STR_OPCION_MAE_PROVEEDORES_CODIGOSARTICULOPROVEEDOR, -1, G_STR_OPCION_MAE_PROVEEDOR) };
         public static List<INTERNO_ArbolSecundarioSeleccion_Modelo> G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_PROVEEDORARTICULO_AUX_1 = G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR_PROVEEDORARTICULO;
         #endregion
     }

@@ -88,7 +88,10 @@ namespace Selsaro_Aplicacion.General
                 string str_Campo;
                 if (_dct_ConexionCabecera.TryGetValue(mdl.Identificador, out str_Campo))
                 {
-                    _lst_Destino.Add(new INTERNO_ArbolSecundarioSeleccion_Modelo(mdl.Descripcion, mdl.Identificador) { CampoConexion = str_Campo });
+                    INTERNO_ArbolSecundarioSeleccion_Modelo mdl_Entrada = new INTERNO_ArbolSecundarioSeleccion_Modelo();
+                    Funciones.CopiarPropiedadesObjetos(mdl, mdl_Entrada);
+                    mdl_Entrada.CampoConexion = str_Campo;
+                    _lst_Destino.Add(mdl_Entrada);
                 }
             }
         }
