@@ -1,7 +1,7 @@
 // Stand-in for the ERP's host program (not in the repository): signs in the user, company and
 // fiscal year of its settings, creating their rows when they are missing (with the company's
 // branch and store and the fiscal year's functional profile and control rows, which every screen
-// reads from the session), and sets the session values in Variables.
+// reads from the session), and sets the session values in Variables, with the file paths of INF_Rutas.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -74,6 +74,8 @@ namespace Selsaro_Host
                     Control_Pantallas = _ctx.Database.SqlQuery<GEN_ControlPantallas>("SELECT * FROM GEN_ControlPantallas WHERE idPerfilFuncionalidad = @idPerfil", new SqlParameter("@idPerfil", _lng_idPerfil)).ToList(),
                     Control_SGA = Por_Perfil<GEN_ControlSGA>(_ctx, "GEN_ControlSGA", _lng_idPerfil)
                 };
+                // Las rutas de los ficheros que generan los módulos (remesas SEPA, exportación a Contaplus...).
+                Variables.G_LST_RUTAS = _ctx.Database.SqlQuery<INF_Rutas>("SELECT * FROM INF_Rutas").ToList<dynamic>();
             }
         }
 
