@@ -132,6 +132,8 @@ namespace Selsaro_Controles
             Controls.Add(g_txt_Fecha);
             Controls.Add(g_lbl_Descripcion);
             g_txt_Fecha.LostFocus += (s, e) => Selsaro_FechaSeleccion_LostFocus?.Invoke(this, e);
+            // Mono no da el foco al pulsar una caja con máscara dentro de un SplitContainer.
+            g_txt_Fecha.MouseDown += (s, e) => g_txt_Fecha.Focus();
         }
 
         public string Selsaro_FechaSeleccion_Descripcion { get { return g_lbl_Descripcion.Text; } set { g_lbl_Descripcion.Text = value; g_lbl_Descripcion.Visible = !string.IsNullOrEmpty(value); } }

@@ -26,8 +26,9 @@ namespace Selsaro_Formularios
         /// <summary>Valores de la sesión con que se abrió la pantalla.</summary>
         public INTERNO_ValoresGenerales_Modelo P_Base_ValoresGenerales { get; set; }
         public DateTime P_Base_FechaTrabajo { get; set; } = DateTime.Today;
-        /// <summary>0 alta, 1 modificación/consulta de P_Base_id.</summary>
-        public int P_Base_TipoAperturaPantalla { get; set; }
+        /// <summary>0 alta, 1 modificación/consulta de P_Base_id; lo pone quien abre la pantalla una vez creada (mientras se
+        /// construye no tiene ninguno: -1).</summary>
+        public int P_Base_TipoAperturaPantalla { get; set; } = -1;
         public long P_Base_id { get; set; } = -1;
         public P_Base P_Base_PantallaOrigen { get; set; }
         public string P_Base_PantallaPadre_IdentificadorTAG { get; set; }
@@ -96,13 +97,5 @@ namespace Selsaro_Formularios
     {
         /// <summary>Texto con la empresa y la fecha de trabajo que la pantalla muestra en su cabecera.</summary>
         public string P_Base_Mantenimientos_InformacionEmpresaSeleccionada { get; set; }
-
-        /// <summary>La pantalla se bloquea al cargarse; un registro nuevo (P_Base_TipoAperturaPantalla 0) queda editable una
-        /// vez mostrado, tras los valores por defecto que pone la pantalla (uno existente lo desbloquea la pantalla según su estado).</summary>
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            if (P_Base_TipoAperturaPantalla == G_ENUM_TIPOAPERTURAPANTALLAS.PorPrimeraVez) Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, false);
-        }
     }
 }
