@@ -8,17 +8,18 @@ namespace Selsaro_Aplicacion.General
             Alta,
             Mantenimiento
         }
+        /// <summary>Todos estos nombres (cada listado escribe el suyo) son el proveedor.</summary>
         public enum G_ENUM_ARBOLSECUNDARIO_IDENTIFICADORES
         {
             Proveedor,
-            ARBOLSECUNDARIOSELECCION_PROVEEDOR,
-            PROVEEDORES,
-            IDPROVEEDOR,
-            proveedor_id,
-            ENUM_ARBOLSECUNDARIO_IDENTIFICADORES_PROVEEDOR,
-            idProveedor,
-            IDENTIFICADORPROVEEDOR,
-            PROVEEDOR
+            ARBOLSECUNDARIOSELECCION_PROVEEDOR = Proveedor,
+            PROVEEDORES = Proveedor,
+            IDPROVEEDOR = Proveedor,
+            proveedor_id = Proveedor,
+            ENUM_ARBOLSECUNDARIO_IDENTIFICADORES_PROVEEDOR = Proveedor,
+            idProveedor = Proveedor,
+            IDENTIFICADORPROVEEDOR = Proveedor,
+            PROVEEDOR = Proveedor
         }
         public enum G_ENUM_BOTONESPERMISOS
         {
