@@ -180,7 +180,7 @@ namespace Selsaro_Aplicacion.General
             {
                 Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion usc_Arbol = new Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion { Dock = DockStyle.Right, Width = 240 };
                 usc_Arbol.Cargar(lst_Arbol, _mdl_ValoresGenerales, P_Base_FechaTrabajo, this);
-                g_dgv.CurrentCellChanged += (s, e) => usc_Arbol.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = Convert.ToInt64(Funciones_Listado.Leer(Fila_Actual(), lst_Arbol[0].CampoConexion) ?? -1L);
+                usc_Arbol.Enter += (s, e) => usc_Arbol.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = Convert.ToInt64(Funciones_Listado.Leer(Fila_Actual(), lst_Arbol[0].CampoConexion) ?? -1L);
                 Controls.Add(usc_Arbol);
             }
             Load += (s, e) => Cargar();
