@@ -169,5 +169,28 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, obj_Datos.Obtener_Modelo_Por_Id(lng_idConLineas, false).estado);
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, obj_Datos.Obtener_Modelo_Por_Id(lng_idSinLineas, false).estado);
         }
+
+        private static object Propiedad(object _obj, string _str_Nombre)
+        {
+            return _obj.GetType().GetProperty(_str_Nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_obj);
+        }
+
+        // C2: the side tree follows the order line selected in the header's grid; while that selection changes the grid
+        // has rows and none selected, and the tree's article is then cleared (it read SelectedRows[0] and failed).
+        [Fact]
+        public void PedidosCompras_ArbolSecundario_SinLineaSeleccionada()
+        {
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 1), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(5L);
+            dgv.ClearSelection();
+            Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion trv = (Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion)Propiedad(frm, "Selsaro_ArbolSecundarioSeleccion_PedidoCompraCabecera");
+            trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO = 7;
+            Invocar(frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm), "ArbolSecundario_Cambiar_ProveedorArticulo", 3L);
+            Assert.Equal(3L, trv.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR);
+            Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
+        }
     }
 }

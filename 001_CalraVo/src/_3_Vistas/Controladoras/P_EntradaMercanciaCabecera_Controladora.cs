@@ -291,10 +291,11 @@ namespace CalraVo._3_Vistas.Controladoras
                 //PONEMOS EL REGISTRO SELECCIONADO
                 long lng_idEntradaMercanciaLinea = -1;
                 // Every condition must hold before the selected row is read: the grid must have
-                // rows, the first selected row's "id" cell must hold a value, and that value must
-                // not be "-1". Reading SelectedRows[0] before the row count check would index an
-                // empty collection.
-                if (g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.Rows != null && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.Rows.Count > 0 && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
+                // a selected row, the first selected row's "id" cell must hold a value, and that
+                // value must not be "-1". Reading SelectedRows[0] before the selected-row count
+                // check would index an empty collection (the grid raises SelectionChanged with
+                // rows but none selected while its selection changes).
+                if (g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.Rows != null && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows.Count > 0 && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
                 {
                     lng_idEntradaMercanciaLinea = long.Parse(g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString());
 
@@ -310,7 +311,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 // The traceability grid is guarded by the same rules as the lines grid, so an
                 // empty grid or an unsaved row marked "-1" leaves the traceability article at -1.
-                if (g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.Rows != null && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.Rows.Count > 0 && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
+                if (g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.Rows != null && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows.Count > 0 && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
                 {
 
                     long lng_idEntradaMercanciaLinea_Trazabilidad = long.Parse(g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value.ToString());

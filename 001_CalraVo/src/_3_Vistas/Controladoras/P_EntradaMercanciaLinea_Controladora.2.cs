@@ -29,7 +29,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 g_frm_P_EntradaMercanciaLinea.Selsaro_ArbolSecundarioSeleccion_EntradaMercanciaLinea.Selsaro_ArbolSecundarioSeleccion_IDARTICULO = g_frm_P_EntradaMercanciaLinea.Selsaro_F3_Articulo.Selsaro_F3_Id;
                 
                 //Comprobación de que es una linea seleccionada
-               if (g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.Rows != null && g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.Rows.Count > 0 && g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
+               if (g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.Rows != null && g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows.Count > 0 && g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_LineasTrazabilidad.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
                 {
                     // The grid's "id" cell holds the traceability line id, not the article lot id;
                     // the lot id is looked up in the loaded list on the next line.

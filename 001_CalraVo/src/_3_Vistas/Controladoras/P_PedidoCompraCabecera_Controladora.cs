@@ -223,13 +223,13 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 g_frm_P_PedidoCompraCabecera.Selsaro_ArbolSecundarioSeleccion_PedidoCompraCabecera.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = lng_idProveedor;
                 //Comprobamos que el DataGridView tiene líneas y continuidad con la linea seleccionada, el codigo, si existe el codigo y si no es -1 que es el ultimo registro e insertar
-                if (g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows != null && g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Count > 0
+                if (g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows != null && g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.SelectedRows.Count > 0
                     && g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value != null && !g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
                 {
                     // The grid's "id" cell is parsed back to a long so the matching line can be
                     // found in g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo; the row is
-                    // taken from SelectedRows[0], so the check above relies on a row being
-                    // selected whenever the grid has rows.
+                    // taken from SelectedRows[0], so the check above asks for a selected row (the
+                    // grid raises SelectionChanged with none selected while its selection changes).
                     long lng_idPedidoCompraLinea = long.Parse(g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString());
                     // The article shown in the side panel is taken from the in-memory line list,
                     // not from the grid, so that list must hold the line whose id is in the
@@ -250,7 +250,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Exception ex)
             {
-                Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaCabecera_ControladoraArbolSecundario_Cambiar_ProveedorArticulo");
+                Control_Errores.Errores_Log("", ex, "P_PedidoCompraCabecera_Controladora/ArbolSecundario_Cambiar_ProveedorArticulo");
             }
         }
         #endregion

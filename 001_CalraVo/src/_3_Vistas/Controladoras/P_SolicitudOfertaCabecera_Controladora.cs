@@ -307,7 +307,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // A row id of "-1" or a missing id is treated as a line not yet stored, so the
                 // article filter is cleared rather than looked up.
                 if (g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas.Rows != null
-                    && g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas.Rows.Count > 0
+                    && g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas.SelectedRows.Count > 0
                     && g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value != null
                     && !g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString().Equals("-1"))
                 {
