@@ -192,5 +192,25 @@ namespace Tests.CalraVo
             Assert.Equal(3L, trv.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR);
             Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
         }
+        // C2: a line saved with a number other lines hold (here a new line numbered 2 among 1 and 2) keeps it, and the
+        // header renumbers only the others from that number on, skipping it: 1, 2, 2 are stored as 1, 3, 2.
+        [Fact]
+        public void PedidosCompras_Reordenar_NumeroLineas()
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9321, 1, 1, '2026-06-03', 'A', 0, 1, 1, 1, 0)");
+            List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo> lst_Lineas = new List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo>();
+            foreach (int int_Numero in new[] { 1, 2, 2 })
+                lst_Lineas.Add(new INTERNO_COM_PedidosComprasLineas_Listado_Modelo() { numeroLinea = int_Numero, id = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                    "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, 1, " + int_Numero + ", 1, 1, 1, 1, 1, 5, 1, 1, 5)") });
+
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 3), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo = lst_Lineas;
+            ctl.Reordenar_NumeroLineas_PedidoCompraLinea(lst_Lineas[2].id, 2);
+
+            Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
+        }
     }
 }

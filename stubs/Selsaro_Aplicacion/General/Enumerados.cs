@@ -371,7 +371,7 @@ namespace Selsaro_Aplicacion.General
         {
             ADD,
             GET,
-            ALTA,
+            ALTA = 0, // new, then existing record: the 0 and 1 the screens compare P_Base_TipoAperturaPantalla with
             VISUALIZACION,
             SOLOLECTURA,
             // used by AlleMex

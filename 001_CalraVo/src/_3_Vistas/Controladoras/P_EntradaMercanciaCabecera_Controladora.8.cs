@@ -272,20 +272,22 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 if ((g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo != null) && (g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Count > 0))
                 {
-                    // Zero marks a line as still to be renumbered. The modified line keeps the
-                    // number the user gave it.
-                    g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => !m.id.Equals(_lng_idEntradaMercanciaLinea_Modificada)).ToList().ForEach(m => m.numeroLinea = 0);
+                    // Zero marks a line as still to be renumbered: the others from the given number on, in
+                    // their order. The modified line keeps the number the user gave it.
+                    List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> lst_Renumerar = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => !m.id.Equals(_lng_idEntradaMercanciaLinea_Modificada) && m.numeroLinea >= _int_NumeroLinea_Modificado).OrderBy(m => m.numeroLinea).ToList();
+                    lst_Renumerar.ForEach(m => m.numeroLinea = 0);
+                    int int_NumeroLinea_Propio = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.id.Equals(_lng_idEntradaMercanciaLinea_Modificada)).Select(m => m.numeroLinea).FirstOrDefault();
 
-                    // Numbering starts at the modified line's own number. For example, if the
-                    // modified line is set to 3, the other lines, taken in idEntradaMercanciaCabecera order, get
-                    // 3, 4, 5 and so on.
+                    // Numbering starts at the given number and skips the modified line's own one. For
+                    // example, if a line is set to 3, the other lines from 3 on get 4, 5 and so on.
                     int int_NuevoNumeroLinea = _int_NumeroLinea_Modificado;
 
                     // The Where is evaluated lazily while the loop runs. A promotional line that
                     // gets its number as an associated line is then no longer zero, so it is not
                     // numbered a second time as an ordinary line.
-                    foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo in g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Where(m => m.numeroLinea == 0).OrderBy(o => o.idEntradaMercanciaCabecera))
+                    foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo in lst_Renumerar.Where(m => m.numeroLinea == 0))
                     {
+                        if (int_NuevoNumeroLinea == int_NumeroLinea_Propio) int_NuevoNumeroLinea++;
                         mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.numeroLinea = int_NuevoNumeroLinea;
 
                         // Actualizar Grid.
@@ -308,6 +310,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                         if (mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo_ASOCIADA != null)
                         {
+                            if (int_NuevoNumeroLinea == int_NumeroLinea_Propio) int_NuevoNumeroLinea++;
                             mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo_ASOCIADA.numeroLinea = int_NuevoNumeroLinea;
 
                             // Actualizar Grid.
