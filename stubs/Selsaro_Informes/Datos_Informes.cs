@@ -170,6 +170,39 @@ namespace Selsaro_Informes
 
         #endregion
 
+        #region Informes de compras
+
+        /// <summary>
+        /// Pedido de compra: sus líneas y, tras ellas, el resumen de impuestos y el total, con la empresa, el proveedor,
+        /// el número y la fecha en la cabecera.
+        /// </summary>
+        internal void AbrirPantalla_PI_Informe_Pedido_Compra(INTERNO_Informes_Compras_Pedido _mdl_Pedido)
+        {
+            DataTable dtb_Datos = new DataTable();
+            dtb_Datos.Columns.Add("Artículo", typeof(string));
+            dtb_Datos.Columns.Add("Descripción", typeof(string));
+            dtb_Datos.Columns.Add("Cantidad", typeof(decimal));
+            dtb_Datos.Columns.Add("Precio", typeof(decimal));
+            dtb_Datos.Columns.Add("Descuento", typeof(decimal));
+            dtb_Datos.Columns.Add("Importe", typeof(decimal));
+            foreach (INTERNO_Informes_Ventas_PedidoLinea mdl_Linea in _mdl_Pedido.Lineas ?? new List<INTERNO_Informes_Ventas_PedidoLinea>())
+            {
+                dtb_Datos.Rows.Add(mdl_Linea.articuloCodigo, mdl_Linea.articuloDescripcion, mdl_Linea.cantidad, mdl_Linea.precio, mdl_Linea.descuento, mdl_Linea.importe);
+            }
+            foreach (INTERNO_Informes_Ventas_PedidoResumen mdl_Resumen in _mdl_Pedido.Resumen ?? new List<INTERNO_Informes_Ventas_PedidoResumen>())
+            {
+                dtb_Datos.Rows.Add("", mdl_Resumen.impuestoDescripcion + " " + mdl_Resumen.impuestoPorcentaje + " %: base " + mdl_Resumen.baseImponible + ", impuesto " + mdl_Resumen.impuestoValor
+                    + ", recargo " + mdl_Resumen.recargoValor, null, null, null, mdl_Resumen.total);
+            }
+            dtb_Datos.Rows.Add("", "Total", null, null, null, _mdl_Pedido.total);
+            string str_Cabecera = _mdl_Pedido.tipoTitulo + " " + _mdl_Pedido.numero + "  " + _mdl_Pedido.fecha + "  (" + _mdl_Pedido.delegacionCodigo + ")" + Environment.NewLine
+                + _mdl_Pedido.Empresa.razonSocial + "  " + _mdl_Pedido.Empresa.cif + Environment.NewLine + "Proveedor: (" + _mdl_Pedido.Proveedor.codigo + ") " + _mdl_Pedido.Proveedor.razonSocial + "  " + _mdl_Pedido.Proveedor.cif;
+            new PI_Informe(_mdl_Pedido.tipoTitulo + " " + _mdl_Pedido.numero, str_Cabecera, dtb_Datos).Show();
+        }
+        //Fin: AbrirPantalla_PI_Informe_Pedido_Compra
+
+        #endregion
+
         #region Auxiliares
 
         private static object Valor(Dictionary<long, decimal?> _dct_Calculos, long _lng_idLinea)
