@@ -212,5 +212,19 @@ namespace Tests.CalraVo
 
             Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
         }
+        // C2 processes: the screen opened from the listing with an order selected shows, once loaded, that order in its
+        // counts (the selected-records choice is made when the load ends; focus had made it before, and the counts stayed 0).
+        [Fact]
+        public void PedidosCompras_Procesos_Abre_ConTotales()
+        {
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9331, 1, 1, '2026-06-04', 'A', 0, 1, 1, 1, 0)");
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 4), new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_id } }, false);
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+        }
     }
 }

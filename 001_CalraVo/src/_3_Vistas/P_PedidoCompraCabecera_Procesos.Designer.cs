@@ -105,7 +105,7 @@ namespace CalraVo._3_Vistas
             this.selsaro_GroupBox1.Location = new System.Drawing.Point(12, 8);
             this.selsaro_GroupBox1.Name = "selsaro_GroupBox1";
             this.selsaro_GroupBox1.Size = new System.Drawing.Size(736, 66);
-            this.selsaro_GroupBox1.TabIndex = 1;
+            this.selsaro_GroupBox1.TabIndex = 70;
             this.selsaro_GroupBox1.TabStop = false;
             this.selsaro_GroupBox1.Text = "REGISTROS";
             // 
