@@ -226,5 +226,23 @@ namespace Tests.CalraVo
             frm.Close();
             Assert.Equal("1", lbl_Total.Text);
         }
+        // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
+        // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
+        [Fact]
+        public void EntradasMercancia_Trazabilidad_ColumnasDelListado()
+        {
+            long lng_idLote = Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, fechaCaducidad, idArticulo) OUTPUT INSERTED.id VALUES ('L9341', '2027-12-31', 1)");
+            long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9341, 1, 1, '2026-06-05', 1, 1, 1)");
+            long lng_idLinea = Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, 1, 1, 1, 4, 1, 1, 1, 5, 1, 1, 5)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" + lng_idLote + ", " + lng_idLinea + ", 4)");
+
+            INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(lng_idLinea));
+            Dictionary<string, object> dct_Celdas = new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_EntradasMercanciaLineas_Trazabilidad(new INTERNO_ValoresGenerales_Modelo()).LISTADO_COLUMNAS().Keys
+                .ToDictionary(k => k, k => mdl_Lote.GetType().GetProperty(k).GetValue(mdl_Lote));
+            Assert.Equal("L9341", dct_Celdas["lote"]);
+            Assert.Equal(new DateTime(2027, 12, 31), dct_Celdas["fechaCaducidad"]);
+            Assert.Equal(4m, dct_Celdas["cantidad"]);
+        }
     }
 }

@@ -22,5 +22,9 @@ namespace CalraVo._0_Modelos
         public MAE_Articulos_Trazabilidad Articulos_Trazabilidad_Modelo { get; set; }
         public MAE_Embalajes Embalaje_Modelo { get; set; }
         public MAE_Embalajes EmbalajeRelacional_Modelo { get; set; }
+
+        // Columnas lote y fechaCaducidad del listado (ABS_Listado_COM_EntradasMercanciaLineas_Trazabilidad): las del lote cargado.
+        public string lote { get { return Articulos_Trazabilidad_Modelo != null ? Articulos_Trazabilidad_Modelo.lote : null; } }
+        public DateTime? fechaCaducidad { get { return Articulos_Trazabilidad_Modelo != null ? Articulos_Trazabilidad_Modelo.fechaCaducidad : null; } }
     }
 }
