@@ -197,11 +197,12 @@ namespace Tests.CalraVo
         [Fact]
         public void PedidosCompras_Reordenar_NumeroLineas()
         {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9321', 'Articulo', 1, 1, '2026-01-01')");
             long lng_idCabecera = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9321, 1, 1, '2026-06-03', 'A', 0, 1, 1, 1, 0)");
             List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo> lst_Lineas = new List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo>();
             foreach (int int_Numero in new[] { 1, 2, 2 })
                 lst_Lineas.Add(new INTERNO_COM_PedidosComprasLineas_Listado_Modelo() { numeroLinea = int_Numero, id = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
-                    "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, 1, " + int_Numero + ", 1, 1, 1, 1, 1, 5, 1, 1, 5)") });
+                    "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", " + int_Numero + ", 1, 1, 1, 1, 1, 5, 1, 1, 5)") });
 
             global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
                 new DateTime(2026, 6, 3), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
@@ -231,10 +232,11 @@ namespace Tests.CalraVo
         [Fact]
         public void EntradasMercancia_Trazabilidad_ColumnasDelListado()
         {
-            long lng_idLote = Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, fechaCaducidad, idArticulo) OUTPUT INSERTED.id VALUES ('L9341', '2027-12-31', 1)");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9341', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idLote = Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, fechaCaducidad, idArticulo) OUTPUT INSERTED.id VALUES ('L9341', '2027-12-31', " + lng_idArticulo + ")");
             long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9341, 1, 1, '2026-06-05', 1, 1, 1)");
             long lng_idLinea = Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
-                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, 1, 1, 1, 4, 1, 1, 1, 5, 1, 1, 5)");
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", 1, 1, 4, 1, 1, 1, 5, 1, 1, 5)");
             Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" + lng_idLote + ", " + lng_idLinea + ", 4)");
 
             INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(lng_idLinea));
@@ -243,6 +245,24 @@ namespace Tests.CalraVo
             Assert.Equal("L9341", dct_Celdas["lote"]);
             Assert.Equal(new DateTime(2027, 12, 31), dct_Celdas["fechaCaducidad"]);
             Assert.Equal(4m, dct_Celdas["cantidad"]);
+        }
+        // C4 processes: an invoice's total, as the processes' query reads it, passes the posting's zero-amount check (the
+        // query's total column never reached the total the checks read: every invoice was refused as 'valor cero').
+        [Fact]
+        public void Facturas_Volcar_PasaLaComprobacionDeImporteCero()
+        {
+            long lng_id = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9351', 1, 1, 1, 1, 1, 1, '2026-06-06', '2026-06-06', 'A', 102.85, 102.85)");
+            Insertar("INSERT INTO COM_FacturasCabecera_Resumen (idFacturaCabecera, idImpuestoTipo, idImpuestoLinea, bruto, descuentoProntoPago_Valor, baseImponible, impuesto_Porcentaje, impuesto_Valor, recargo_Porcentaje, recargo_Valor, " +
+                "retencion_Porcentaje, retencion_Valor, total_sinRetencion) OUTPUT INSERTED.id VALUES (" + lng_id + ", 1, 1, 85, 0, 85, 21, 17.85, 0, 0, 0, 0, 102.85)");
+            INTERNO_AUX_Procesos_Modelo mdl_Factura = Assert.Single(new COM_FacturasCabecera_Datos().Obtener_Procesos_LISTADO(new List<long>() { lng_id }, false));
+
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 6), new List<object>(), false);
+            global::CalraVo._3_Vistas.Controladoras.P_FacturaCabecera_Procesos_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_FacturaCabecera_Procesos_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            INTERNO_ValorDevuelto_Modelo mdl_Validacion = ctl.ProcesoVolcar_ValidarDatos(mdl_Factura);
+            Assert.True(mdl_Validacion.TodoCorrecto, mdl_Validacion.Mensaje);
         }
     }
 }

@@ -15,7 +15,8 @@ namespace CalraVo._0_Modelos
         public string Estado { get; set; }
         public long Codigo_Long { get; set; }
         public DateTime Fecha { get; set; }
-        public decimal Total_Consulta { get; set; }
+        // La columna Total_Consulta de las consultas es el total que leen los procesos (Total).
+        public decimal Total_Consulta { get { return Total; } set { Total = value; } }
         public long? IdPredefinidoCabecera { get; set; }
         public string Codigo_String { get; set; }
         public long? IdPredefinidoCabecera_Abono { get; set; }
