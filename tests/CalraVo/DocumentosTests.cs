@@ -264,5 +264,25 @@ namespace Tests.CalraVo
             INTERNO_ValorDevuelto_Modelo mdl_Validacion = ctl.ProcesoVolcar_ValidarDatos(mdl_Factura);
             Assert.True(mdl_Validacion.TodoCorrecto, mdl_Validacion.Mensaje);
         }
+        // C4: an invoice saved twice in one session with an annex keeps one annex, the second save updating it (the screen
+        // kept no annex id after a save, so each save added one).
+        [Fact]
+        public void Facturas_Anexo_DosGrabaciones_UnAnexo()
+        {
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 7), new INTERNO_OpcionesDetalle_Modelo() { opcion = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX });
+            Action<string, string, object> Poner = (c, p, v) => { object o = Propiedad(frm, c); o.GetType().GetProperty(p).SetValue(o, v); };
+            foreach (string str_F3 in new[] { "Selsaro_F3_Delegacion", "Selsaro_F3_Proveedor" }) Poner(str_F3, "Selsaro_F3_Id", 1L);
+            foreach (string str_F3 in new[] { "FormaPago", "ImpuestoCabecera", "Empleado" }) Poner("Selsaro_F3_SoloSeleccion_" + str_F3, "Selsaro_F3_SoloSeleccion_Id", 1L);
+            foreach (string str_Fecha in new[] { "Fecha", "FechaIntroduccion" }) Poner("Selsaro_FechaSeleccion_" + str_Fecha, "Selsaro_FechaSeleccion_Fecha", "07/06/2026");
+            foreach (string str_Total in new[] { "TotalSinRetencion_Valor", "TotalFinal_Valor" }) Poner("Selsaro_Label_SinColor_Total_" + str_Total, "Text", "0");
+            Poner("Selsaro_TextBox_Anexo_Empresa", "Text", "Anexo 9361");
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+            Poner("Selsaro_TextBox_Anexo_Direccion", "Text", "Calle 9361");
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+
+            Assert.Equal("Calle 9361", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE empresa = 'Anexo 9361'").ToList()));
+        }
     }
 }

@@ -268,6 +268,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         // including one generated above. Delete is then enabled because the
                         // invoice now exists.
                         g_mdl_INTERNO_COM_FacturasCabecera_Modelo = g_obj_COM_FacturasCabecera_Datos.Obtener(lng_Resultado);
+                        // The stored annex (none once deleted) is the one the next save updates.
+                        this.g_lng_idFacturaCabecera_Anexos = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.Anexos != null ? g_mdl_INTERNO_COM_FacturasCabecera_Modelo.Anexos.id : -1;
                         this.g_frm_P_FacturaCabecera_Auxiliar.P_Base_id = lng_Resultado;
                         this.g_frm_P_FacturaCabecera_Auxiliar.Selsaro_TextBox_Descripcion.Text = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion;
                         this.g_frm_P_FacturaCabecera_Auxiliar.Selsaro_Button_Borrar.Enabled = true;
