@@ -169,5 +169,120 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, obj_Datos.Obtener_Modelo_Por_Id(lng_idConLineas, false).estado);
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, obj_Datos.Obtener_Modelo_Por_Id(lng_idSinLineas, false).estado);
         }
+
+        private static object Propiedad(object _obj, string _str_Nombre)
+        {
+            return _obj.GetType().GetProperty(_str_Nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_obj);
+        }
+
+        // C2: the side tree follows the order line selected in the header's grid; while that selection changes the grid
+        // has rows and none selected, and the tree's article is then cleared (it read SelectedRows[0] and failed).
+        [Fact]
+        public void PedidosCompras_ArbolSecundario_SinLineaSeleccionada()
+        {
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 1), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(5L);
+            dgv.ClearSelection();
+            Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion trv = (Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion)Propiedad(frm, "Selsaro_ArbolSecundarioSeleccion_PedidoCompraCabecera");
+            trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO = 7;
+            Invocar(frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm), "ArbolSecundario_Cambiar_ProveedorArticulo", 3L);
+            Assert.Equal(3L, trv.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR);
+            Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
+        }
+        // C2: a line saved with a number other lines hold (here a new line numbered 2 among 1 and 2) keeps it, and the
+        // header renumbers only the others from that number on, skipping it: 1, 2, 2 are stored as 1, 3, 2.
+        [Fact]
+        public void PedidosCompras_Reordenar_NumeroLineas()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9321', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idCabecera = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9321, 1, 1, '2026-06-03', 'A', 0, 1, 1, 1, 0)");
+            List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo> lst_Lineas = new List<INTERNO_COM_PedidosComprasLineas_Listado_Modelo>();
+            foreach (int int_Numero in new[] { 1, 2, 2 })
+                lst_Lineas.Add(new INTERNO_COM_PedidosComprasLineas_Listado_Modelo() { numeroLinea = int_Numero, id = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                    "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", " + int_Numero + ", 1, 1, 1, 1, 1, 5, 1, 1, 5)") });
+
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 3), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo = lst_Lineas;
+            ctl.Reordenar_NumeroLineas_PedidoCompraLinea(lst_Lineas[2].id, 2);
+
+            Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
+        }
+        // C2 processes: the screen opened from the listing with an order selected shows, once loaded, that order in its
+        // counts (the selected-records choice is made when the load ends; focus had made it before, and the counts stayed 0).
+        [Fact]
+        public void PedidosCompras_Procesos_Abre_ConTotales()
+        {
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9331, 1, 1, '2026-06-04', 'A', 0, 1, 1, 1, 0)");
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 4), new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_id } }, false);
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+        }
+        // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
+        // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
+        [Fact]
+        public void EntradasMercancia_Trazabilidad_ColumnasDelListado()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9341', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idLote = Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, fechaCaducidad, idArticulo) OUTPUT INSERTED.id VALUES ('L9341', '2027-12-31', " + lng_idArticulo + ")");
+            long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9341, 1, 1, '2026-06-05', 1, 1, 1)");
+            long lng_idLinea = Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", 1, 1, 4, 1, 1, 1, 5, 1, 1, 5)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" + lng_idLote + ", " + lng_idLinea + ", 4)");
+
+            INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(lng_idLinea));
+            Dictionary<string, object> dct_Celdas = new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_EntradasMercanciaLineas_Trazabilidad(new INTERNO_ValoresGenerales_Modelo()).LISTADO_COLUMNAS().Keys
+                .ToDictionary(k => k, k => mdl_Lote.GetType().GetProperty(k).GetValue(mdl_Lote));
+            Assert.Equal("L9341", dct_Celdas["lote"]);
+            Assert.Equal(new DateTime(2027, 12, 31), dct_Celdas["fechaCaducidad"]);
+            Assert.Equal(4m, dct_Celdas["cantidad"]);
+        }
+        // C4 processes: an invoice's total, as the processes' query reads it, passes the posting's zero-amount check (the
+        // query's total column never reached the total the checks read: every invoice was refused as 'valor cero').
+        [Fact]
+        public void Facturas_Volcar_PasaLaComprobacionDeImporteCero()
+        {
+            long lng_id = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9351', 1, 1, 1, 1, 1, 1, '2026-06-06', '2026-06-06', 'A', 102.85, 102.85)");
+            Insertar("INSERT INTO COM_FacturasCabecera_Resumen (idFacturaCabecera, idImpuestoTipo, idImpuestoLinea, bruto, descuentoProntoPago_Valor, baseImponible, impuesto_Porcentaje, impuesto_Valor, recargo_Porcentaje, recargo_Valor, " +
+                "retencion_Porcentaje, retencion_Valor, total_sinRetencion) OUTPUT INSERTED.id VALUES (" + lng_id + ", 1, 1, 85, 0, 85, 21, 17.85, 0, 0, 0, 0, 102.85)");
+            INTERNO_AUX_Procesos_Modelo mdl_Factura = Assert.Single(new COM_FacturasCabecera_Datos().Obtener_Procesos_LISTADO(new List<long>() { lng_id }, false));
+
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 6), new List<object>(), false);
+            global::CalraVo._3_Vistas.Controladoras.P_FacturaCabecera_Procesos_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_FacturaCabecera_Procesos_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            INTERNO_ValorDevuelto_Modelo mdl_Validacion = ctl.ProcesoVolcar_ValidarDatos(mdl_Factura);
+            Assert.True(mdl_Validacion.TodoCorrecto, mdl_Validacion.Mensaje);
+        }
+        // C4: an invoice saved twice in one session with an annex keeps one annex, the second save updating it (the screen
+        // kept no annex id after a save, so each save added one).
+        [Fact]
+        public void Facturas_Anexo_DosGrabaciones_UnAnexo()
+        {
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 7), new INTERNO_OpcionesDetalle_Modelo() { opcion = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX });
+            Action<string, string, object> Poner = (c, p, v) => { object o = Propiedad(frm, c); o.GetType().GetProperty(p).SetValue(o, v); };
+            foreach (string str_F3 in new[] { "Selsaro_F3_Delegacion", "Selsaro_F3_Proveedor" }) Poner(str_F3, "Selsaro_F3_Id", 1L);
+            foreach (string str_F3 in new[] { "FormaPago", "ImpuestoCabecera", "Empleado" }) Poner("Selsaro_F3_SoloSeleccion_" + str_F3, "Selsaro_F3_SoloSeleccion_Id", 1L);
+            foreach (string str_Fecha in new[] { "Fecha", "FechaIntroduccion" }) Poner("Selsaro_FechaSeleccion_" + str_Fecha, "Selsaro_FechaSeleccion_Fecha", "07/06/2026");
+            foreach (string str_Total in new[] { "TotalSinRetencion_Valor", "TotalFinal_Valor" }) Poner("Selsaro_Label_SinColor_Total_" + str_Total, "Text", "0");
+            Poner("Selsaro_TextBox_Anexo_Empresa", "Text", "Anexo 9361");
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+            Poner("Selsaro_TextBox_Anexo_Direccion", "Text", "Calle 9361");
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+
+            Assert.Equal("Calle 9361", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE empresa = 'Anexo 9361'").ToList()));
+        }
     }
 }
