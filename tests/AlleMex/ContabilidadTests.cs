@@ -218,6 +218,27 @@ namespace Tests.AlleMex
             Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_P_AmortizacionCabecera_Borrar")).Enabled);
         }
 
+        // A2: an entry older than the newest one the journal's list holds, saved with a new number and date, is read
+        // back into the list (the grid shows the stored values).
+        [Fact]
+        public void Diario_AsientoModificado_SeReleeEnElListado()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_Diario", Variables.G_STR_OPCION_CTA_DIARIOCABECERA);
+            int int_Anyo = DateTime.Today.Year;
+            long lng_id = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, fechaActualizacionInterna) OUTPUT INSERTED.id VALUES (918, '" + int_Anyo + "-03-10', 1, getdate())");
+            Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, fechaActualizacionInterna) OUTPUT INSERTED.id VALUES (919, '" + int_Anyo + "-03-11', 1, getdate())");
+            object ctl = Miembro(frm, "g_obj_Controladora");
+            System.Collections.IList lst = (System.Collections.IList)Invocar(Miembro(ctl, "g_obj_CTA_DiarioCabecera_Datos"), "Obtener_Registros_Para_Listado", new DateTime(int_Anyo, 1, 1), new DateTime(int_Anyo, 12, 31), 1L);
+            ctl.GetType().GetField("g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo").SetValue(ctl, lst);
+            ctl.GetType().GetField("g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo").SetValue(ctl, lst.Cast<object>().Single(m => (long)Propiedad(m, "id") == lng_id));
+            ((System.Windows.Forms.Control)Miembro(frm, "Selsaro_TextBox_NumeroAsiento")).Text = "920";
+            ((Selsaro_Controles.Selsaro_FechaSeleccion)Miembro(frm, "Selsaro_FechaSeleccion_Fecha")).Selsaro_FechaSeleccion_Fecha = "12/03/" + int_Anyo;
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_CABECERAS_Final")).TodoCorrecto);
+            object mdl = Miembro(ctl, "g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo");
+            frm.Dispose();
+            Assert.Equal(new object[] { 920L, new DateTime(int_Anyo, 3, 12) }, new[] { Propiedad(mdl, "numeroAsiento"), Propiedad(mdl, "fecha") });
+        }
+
         // A5: a template line deleted from its screen (the line data class answers DELETE) leaves the header's grid.
         [Fact]
         public void Predefinido_LineaBorrada_SaleDeLaMatriz()

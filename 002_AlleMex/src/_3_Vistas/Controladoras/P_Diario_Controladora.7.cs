@@ -313,6 +313,8 @@ namespace AlleMex._3_Vistas.Controladoras
 					// The stamp is cleared before refreshing, so the refresh is driven only by the
 					// last modified id.
 					dtt_UltimoModificado_FechaCabecera = null;
+					// An entry older than that id (its number or date changed) is read from its own id.
+					if (lng_UltimoModificado_IdCabecera > mdl_INTERNO_ValorDevuelto_Modelo.Id) lng_UltimoModificado_IdCabecera = mdl_INTERNO_ValorDevuelto_Modelo.Id;
 					Actualizar_UltimosRegistrosModificados_Listado_Cabecera(dtt_UltimoModificado_FechaCabecera, lng_UltimoModificado_IdCabecera);
 					if (g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo != null && g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo.Count > 0)
 					{
