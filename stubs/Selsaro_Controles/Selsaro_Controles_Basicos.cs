@@ -28,15 +28,17 @@ namespace Selsaro_Controles
         public bool Selsaro_Button_TabStop { get { return TabStop; } set { TabStop = value; } }
         public string Selsaro_Button_ToolTip { get { return g_str_ToolTip; } set { g_str_ToolTip = value; Controles_Comun.Poner_ToolTip(this, value); } }
         /// <summary>Imagen del botón (por su nombre; el texto del botón la nombra si no hay imagen).</summary>
-        public Imagenes.G_ENUM_IMAGENES Selsaro_Button_Imagen { get { return g_enm_Imagen; } set { g_enm_Imagen = value; g_bol_Imagen = true; if (string.IsNullOrEmpty(Text)) AccessibleName = value.ToString(); } }
+        public Imagenes.G_ENUM_IMAGENES Selsaro_Button_Imagen { get { return g_enm_Imagen; } set { if (!g_bol_Imagen) g_enm_Imagen_Diseno = value; g_enm_Imagen = value; g_bol_Imagen = true; if (string.IsNullOrEmpty(Text)) AccessibleName = value.ToString(); } }
         private bool g_bol_Imagen;
+        private Imagenes.G_ENUM_IMAGENES g_enm_Imagen_Diseno;
 
-        /// <summary>Sin imagen ni texto, el botón escribe en pequeño la primera palabra de su ayuda o, sin ella, el nombre de su imagen.</summary>
+        /// <summary>Sin imagen ni texto, el botón escribe en pequeño la primera palabra de su ayuda mientras tiene su primera
+        /// imagen y, sin ayuda o cambiada la imagen (un documento cerrado que ahora se abre), el nombre de su imagen actual.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             if (!string.IsNullOrEmpty(Text) || Image != null || !g_bol_Imagen) return;
-            string str_Nombre = g_str_ToolTip.Trim().Length > 0 ? g_str_ToolTip.Trim().Split(' ')[0]
+            string str_Nombre = g_str_ToolTip.Trim().Length > 0 && g_enm_Imagen == g_enm_Imagen_Diseno ? g_str_ToolTip.Trim().Split(' ')[0]
                 : System.Text.RegularExpressions.Regex.Replace(g_enm_Imagen.ToString(), @"\d+x\d+$", "").Replace('_', ' ');
             using (Font fnt = new Font(Font.FontFamily, 6f))
                 TextRenderer.DrawText(e.Graphics, str_Nombre, fnt, ClientRectangle, BackColor.GetBrightness() < 0.5f ? Color.White : Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);

@@ -94,15 +94,11 @@ namespace Selsaro_Aplicacion.General
 
     public static partial class Imagenes
     {
-        /// <summary>Da al botón el texto de su acción (lo que sigue al último "_" de su nombre) cuando no tiene imagen ni texto, con la acción como ayuda.</summary>
+        /// <summary>Muestra en el botón su imagen actual (Selsaro_Button_Imagen). Aquí una imagen se ve por su nombre, que
+        /// el propio botón pinta cuando no tiene texto: se vuelve a pintar, sin tocar el texto que le dio el diseñador.</summary>
         public static void Asignar_Imagen(Control _btn_Boton)
         {
-            if (_btn_Boton == null) return;
-            string str_Nombre = _btn_Boton.Name ?? "";
-            string str_Accion = str_Nombre.Contains("_") ? str_Nombre.Substring(str_Nombre.LastIndexOf('_') + 1) : str_Nombre;
-            ButtonBase btn = _btn_Boton as ButtonBase;
-            if (string.IsNullOrEmpty(_btn_Boton.Text) && (btn == null || btn.Image == null)) _btn_Boton.Text = str_Accion;
-            _btn_Boton.AccessibleName = str_Accion;
+            if (_btn_Boton != null) _btn_Boton.Invalidate();
         }
     }
 
