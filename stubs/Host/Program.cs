@@ -2,6 +2,7 @@
 // Variables, checks the connection through BrireRio's Conexion and shows its main window.
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using BrireRio;
@@ -15,6 +16,8 @@ namespace Selsaro_Host
         static void Main(string[] _arr_Argumentos)
         {
             MonoTransacciones.Transacciones_Mono.Aplicar();
+            // Como el programa real en su Windows en español: el proceso y sus hilos usan la cultura es-ES (coma decimal).
+            CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
