@@ -647,9 +647,10 @@ namespace Selsaro_Aplicacion.Calculos.VentasCompras
             return _str_Codigo + " - " + (_str_Descripcion ?? "");
         }
 
+        // No group separator: the screens read these texts back, some turning '.' into ',' (the line's traced quantity).
         private static string Texto_Numero(decimal? _dcm_Valor, int _int_Decimales)
         {
-            return _dcm_Valor.HasValue ? _dcm_Valor.Value.ToString("N" + Math.Max(0, _int_Decimales), CultureInfo.CurrentCulture) : "";
+            return _dcm_Valor.HasValue ? _dcm_Valor.Value.ToString("F" + Math.Max(0, _int_Decimales), CultureInfo.CurrentCulture) : "";
         }
         #endregion
     }
