@@ -151,7 +151,12 @@ namespace Selsaro_Formularios
                         if (ex_txt_P_MantenimientoSimple_Descripcion != null) ex_txt_P_MantenimientoSimple_Descripcion.Text = g_mdl_INTERNO_MantenimientoSimple_Modelo.descripcion;
                         foreach (var item in g_dct_TextBox_Auxiliares)
                         {
-                            item.Value.Text = (string)typeof(INTERNO_MantenimientoSimple_Modelo).GetProperty("Auxiliar_" + item.Key).GetValue(g_mdl_INTERNO_MantenimientoSimple_Modelo, null);
+                            string str_Valor = (string)typeof(INTERNO_MantenimientoSimple_Modelo).GetProperty("Auxiliar_" + item.Key).GetValue(g_mdl_INTERNO_MantenimientoSimple_Modelo, null);
+                            // Un cuadro de números con decimales muestra el número que la consulta da como texto de SQL (1500.5000) en la cultura del programa con sus decimales, como el módulo lo lee al grabar.
+                            decimal dcm_Valor;
+                            if (item.Value.Selsaro_TextBox_Tipo_Decimal_Decimales > 0 && decimal.TryParse(str_Valor, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out dcm_Valor))
+                                str_Valor = dcm_Valor.ToString("F" + item.Value.Selsaro_TextBox_Tipo_Decimal_Decimales, System.Globalization.CultureInfo.CurrentCulture);
+                            item.Value.Text = str_Valor;
                         }
                         foreach (var item in g_dct_CheckBox_Auxiliares)
                         {
