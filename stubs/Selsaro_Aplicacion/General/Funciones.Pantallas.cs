@@ -88,7 +88,8 @@ namespace Selsaro_Aplicacion.General
             foreach (char chr in Path.GetInvalidFileNameChars()) str_Nombre = str_Nombre.Replace(chr, '_');
             if (_bol_CrearCarpeta && str_Ruta.Length > 0 && !Directory.Exists(str_Ruta)) Directory.CreateDirectory(str_Ruta);
             string str_Extension = string.IsNullOrEmpty(_str_Extension) || str_Nombre.EndsWith(_str_Extension, StringComparison.OrdinalIgnoreCase) ? "" : _str_Extension;
-            return Path.Combine(str_Ruta, str_Nombre + str_Extension);
+            // Unida con la barra invertida, como en Windows (la exportación a Excel parte la ruta por la última); MONO_IOMAP la abre igual.
+            return str_Ruta.Length == 0 ? str_Nombre + str_Extension : str_Ruta.TrimEnd('\\', '/') + @"\" + str_Nombre + str_Extension;
         }
     }
 
