@@ -78,7 +78,15 @@ namespace Selsaro_General
 
         public static GEN_Empresas GEN_Empresas_Obtener_Modelo_Por_Id(long _lng_id)
         {
-            return Obtener_Por_Id<GEN_Empresas>(_lng_id);
+            // Con sus direcciones y el país, la provincia y la población de cada una (el fichero SEPA de las remesas lee la de facturación).
+            GEN_Empresas mdl = GEN_Empresas_Obtener_Modelo_Por_Id(_lng_id, true, false, false, false);
+            foreach (GEN_Direcciones dir in mdl?.GEN_Direcciones ?? new List<GEN_Direcciones>())
+            {
+                dir.GEN_Paises = Obtener_Por_Id<GEN_Paises>(dir.idPais);
+                dir.GEN_Provincias = Obtener_Por_Id<GEN_Provincias>(dir.idProvincia);
+                if (dir.idPoblacion.HasValue) dir.GEN_Poblaciones = Obtener_Por_Id<GEN_Poblaciones>(dir.idPoblacion.Value);
+            }
+            return mdl;
         }
 
         /// <summary>Empresa por id; _bol_Direcciones carga también sus direcciones (GEN_Direcciones).</summary>
