@@ -7076,7 +7076,7 @@ SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_DIARIOLINEA','Apuntes','Apunte','Apuntes','Apunte',NULL)
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_DIARIOLINEA','AlleMex','Apuntes',0,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
-INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_AMORTIZACIONESLINEA','Líneas de amortizaciones','Línea de amortización','Líneas de amortizaciones','Línea de amortización',NULL)
+INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento,mascara) VALUES('CTA_AMORTIZACIONESLINEA','Líneas de amortizaciones','Línea de amortización','Líneas de amortizaciones','Línea de amortización',NULL,'MY')
 INSERT INTO PRV_Opciones (opcion,libreria,descripcionAMostrar,mostrable_Arbol,fechaCreacion) VALUES('CTA_AMORTIZACIONESLINEA','AlleMex','Líneas de amortizaciones',0,GETDATE())
 SIGUIENTELINEAPARAEJECUCION
 INSERT INTO PRV_OpcionesDetalle (opcion,descripcion_TituloListado,descripcion_TituloMantenimiento,descripcion_Plural,descripcion_Singular,camposMostrar_TituloMantenimiento) VALUES('CTA_PREDEFINIDOLINEA_PREDEFINIDOCABECERA','Líneas de predefinidos','Línea de predefinido','Líneas de predefinidos','Línea de predefinido',NULL)
