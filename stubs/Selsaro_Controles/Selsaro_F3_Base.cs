@@ -33,7 +33,8 @@ namespace Selsaro_Controles
             g_txt_Descripcion.Selsaro_TextBox_Bloqueable = false;
             g_txt_Descripcion.TabStop = false;
             Controls.AddRange(new Control[] { g_lbl_Titulo, g_txt_Codigo, g_btn_Buscar, g_txt_Descripcion });
-            g_txt_Codigo.Validated += (s, e) => Buscar_PorCodigo(g_txt_Codigo.Text.Trim());
+            // Solo se busca el código que escribió el usuario: el que pone la pantalla (o deja una búsqueda) no se vuelve a buscar al perder el foco.
+            g_txt_Codigo.Validated += (s, e) => { if (g_txt_Codigo.Modified) { g_txt_Codigo.Modified = false; Buscar_PorCodigo(g_txt_Codigo.Text.Trim()); } };
             g_txt_Codigo.KeyDown += (s, e) => { if (e.KeyCode == Keys.F3) { e.Handled = true; Abrir_Listado_Seleccion(); } };
             g_btn_Buscar.Click += (s, e) => Abrir_Listado_Seleccion();
             Resize += (s, e) => Colocar_Controles();
@@ -42,7 +43,7 @@ namespace Selsaro_Controles
 
         #region Propiedades
         public long F3_Id { get; set; } = -1;
-        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; } }
+        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; g_txt_Codigo.Modified = false; } }
         public string F3_Descripcion { get { return g_txt_Descripcion.Text; } set { g_txt_Descripcion.Text = value; } }
         public string F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
         public DateTime? F3_FechaBorrado { get; set; }
