@@ -18,7 +18,11 @@ namespace Tests.CalraVo
     [Collection("BaseDatos")]
     public class ComprasTests
     {
-        public ComprasTests() { BaseDatosEsquema.Conectar(); }
+        public ComprasTests()
+        {
+            BaseDatosEsquema.Conectar();
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+        }
 
         private static long Insertar(string _str_SQL)
         {
@@ -28,6 +32,13 @@ namespace Tests.CalraVo
         private static long Insertar_Vencimiento(long _lng_idFactura)
         {
             return Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + _lng_idFactura + ", 100, '2026-01-31', 'A')");
+        }
+
+        private static long Insertar_Factura(string _str_Numero, int _int_Total)
+        {
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Proveedor " + _str_Numero + "', 1, 1, 1, 1)");
+            return Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 1, 1, " + lng_idProveedor + ", 1, 1, 1, '2026-03-01', '2026-03-01', 'A', " + _int_Total + ", " + _int_Total + ")");
         }
 
         // C5: a due date saved through its data class is read back (the invoice screen's auxiliary read) with the sum of its payments.
@@ -61,6 +72,18 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idVencimiento, mdl_Leido.idVencimiento);
             Assert.Equal(60m, mdl_Leido.importe);
             Assert.Equal("Pago parcial", mdl_Leido.observaciones);
+        }
+
+        // C6: the payments listing shows each payment's treasury and due date (its Tesorería and Vencimiento columns).
+        [Fact]
+        public void Pagos_Listado_Tesoreria_Vencimiento()
+        {
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T3', 'Banco listado', 1, 0)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, observaciones, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (4, 'Plazo 4', " + Insertar_Factura("FC-9106", 100) + ", 100, '2026-03-31', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, idTesoreria, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-03-02', " + lng_idTesoreria + ", 100, 'A')");
+            INTERNO_COM_Pagos_Listado_Modelo mdl = new COM_Pagos_Datos().Obtener_Listado(1, 1, new List<string>() { "Tesoreria", "Vencimiento" }, null, null).Cast<INTERNO_COM_Pagos_Listado_Modelo>().Single(m => m.id == lng_idPago);
+            Assert.Equal("(T3) Banco listado", mdl.Tesoreria);
+            Assert.Equal("(4) Plazo 4", mdl.Vencimiento);
         }
 
         // C7: a return of a payment is saved and listed under its payment.

@@ -50,5 +50,19 @@ namespace CalraVo._0_Modelos
         public string FacturaCabecera_NumeroFactura { get; set; }
         public DateTime FacturaCabecera_Fecha { get; set; }
         public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
+        /// <summary>Ejercicio de la empresa al que pertenece la fecha de la factura.</summary>
+        public long? idEjercicio { get { return Ejercicios_Empresa?.id; } }
+        // Columnas relacionadas de los listados: "(código) descripción".
+        public string Tesoreria { get { return Relacionado(Tesoreria_Codigo, Tesoreria_Descripcion); } }
+        public string Vencimiento { get { return Relacionado(Vencimiento_Codigo, Vencimiento_Descripcion); } }
+        public string ClaveAnalitica { get { return Relacionado(ClaveAnalitica_Codigo, ClaveAnalitica_Descripcion); } }
+        public string Ejercicio { get { return Ejercicios_Empresa?.anioControl ?? ""; } }
+
+        /// <summary>"(código) descripción"; sin código (vacío o -1, la relación no pedida), solo la descripción.</summary>
+        internal static string Relacionado(object _obj_Codigo, string _str_Descripcion)
+        {
+            string str_Codigo = Convert.ToString(_obj_Codigo);
+            return (string.IsNullOrWhiteSpace(str_Codigo) || str_Codigo == "-1" ? "" : "(" + str_Codigo + ") ") + (_str_Descripcion ?? "");
+        }
     }
 }

@@ -26,7 +26,5 @@ namespace CalraVo._0_Modelos
         public string FacturaCabecera_Proveedor { get { return FacturaCabecera_Proveedor_Codigo + " - " + FacturaCabecera_Proveedor_RazonSocial; } }
         /// <summary>Empresa de la factura: código y descripción.</summary>
         public string FacturaCabecera_Empresa { get { return FacturaCabecera_Empresa_Codigo + " - " + FacturaCabecera_Empresa_Descripcion; } }
-        /// <summary>Ejercicio de la empresa al que pertenece la fecha de la factura.</summary>
-        public long? idEjercicio { get { return Ejercicios_Empresa?.id; } }
     }
 }
