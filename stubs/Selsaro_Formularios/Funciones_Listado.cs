@@ -55,10 +55,12 @@ namespace Selsaro_Aplicacion.General
         public static List<T> Filtrar_Listado<T>(List<T> _lst_Filas, ABS_Listado _obj_ABS_Listado, Dictionary<string, object> _dct_Filtros)
         {
             if (_lst_Filas == null || _dct_Filtros == null || _dct_Filtros.Count == 0) return _lst_Filas;
-            // A filter on related records (e.g. the fiscal year) keeps the rows whose field is one of its ids; any other filter matches text.
+            // A filter on related records (e.g. the fiscal year) keeps the rows whose field is one of its ids; one on a column's options
+            // (e.g. a due date's pending state) the rows whose field is one of its values; any other filter matches text.
             return _lst_Filas.Where(f => _dct_Filtros.All(k => k.Value == null ||
                 (k.Value is Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Relacionadas_Modelo r
                     ? r.ID == null || r.ID.Contains(Convert.ToInt64(Leer(f, r.CAMPO ?? k.Key) ?? -1L))
+                    : k.Value is Selsaro_Aplicacion.Modelos_Listado_Filtros.INTERNO_Listado_Filtros_Opciones_Modelo o ? o.VALOR_TEXTO == null || o.VALOR_TEXTO.Contains(Texto(Leer(f, o.CAMPO ?? k.Key)))
                     : Texto(Leer(f, k.Key)).IndexOf(Texto(k.Value), StringComparison.CurrentCultureIgnoreCase) >= 0))).ToList();
         }
 
