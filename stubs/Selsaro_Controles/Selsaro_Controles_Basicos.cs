@@ -15,6 +15,16 @@ namespace Selsaro_Controles
         public static void Poner_ToolTip(Control _ctl, string _str_Texto) { g_ttp.SetToolTip(_ctl, _str_Texto ?? ""); }
         /// <summary>Color de fondo de un control obligatorio.</summary>
         public static readonly Color G_COLOR_OBLIGATORIO = Color.FromArgb(255, 250, 205);
+
+        /// <summary>
+        /// Lo que otro hilo cambia en un control se hace en el hilo de su pantalla, como en Windows (el mensaje a la ventana lo
+        /// atiende el hilo de la ventana): las pantallas cargan sus datos en un hilo de trabajo mientras pinta la ventana de espera,
+        /// y en Mono el texto lo miden y pintan libgdiplus y pango, que no admiten dos hilos a la vez (fallo nativo).
+        /// </summary>
+        public static void En_Hilo_Pantalla(Control _ctl, Action _act)
+        {
+            if (_ctl.InvokeRequired) _ctl.Invoke(_act); else _act();
+        }
     }
 
     public partial class Selsaro_Button : Button

@@ -22,6 +22,7 @@ namespace Selsaro_Controles
             KeyPress += (s, e) => Filtrar_Tecla(e);
         }
 
+        public override string Text { get { return base.Text; } set { Controles_Comun.En_Hilo_Pantalla(this, () => base.Text = value); } }
         public Enumerados.G_ENUM_TEXTBOX_TIPODATO Selsaro_TextBox_Tipos { get; set; }
         public int Selsaro_TextBox_Tipo_Decimal_Enteros { get; set; } = 12;
         public int Selsaro_TextBox_Tipo_Decimal_Decimales { get; set; } = 2;
@@ -135,7 +136,7 @@ namespace Selsaro_Controles
         }
 
         public string Selsaro_FechaSeleccion_Descripcion { get { return g_lbl_Descripcion.Text; } set { g_lbl_Descripcion.Text = value; g_lbl_Descripcion.Visible = !string.IsNullOrEmpty(value); } }
-        public string Selsaro_FechaSeleccion_Fecha { get { return g_txt_Fecha.Text; } set { g_txt_Fecha.Text = value; } }
+        public string Selsaro_FechaSeleccion_Fecha { get { return g_txt_Fecha.Text; } set { Controles_Comun.En_Hilo_Pantalla(this, () => g_txt_Fecha.Text = value); } }
         public bool Selsaro_FechaSeleccion_Bloqueable { get; set; } = true;
         public bool Selsaro_FechaSeleccion_ReadOnly { get { return g_txt_Fecha.ReadOnly; } set { g_txt_Fecha.ReadOnly = value; } }
         public bool Selsaro_FechaSeleccion_Obligatorio { get { return g_bol_Obligatorio; } set { g_bol_Obligatorio = value; g_txt_Fecha.BackColor = value ? Controles_Comun.G_COLOR_OBLIGATORIO : SystemColors.Window; } }
@@ -166,7 +167,7 @@ namespace Selsaro_Controles
         public long PaginaActual
         {
             get { long lng; return long.TryParse(g_txt_PaginaActual.Text, out lng) ? lng : 1; }
-            set { g_txt_PaginaActual.Text = value.ToString(CultureInfo.InvariantCulture); }
+            set { Controles_Comun.En_Hilo_Pantalla(this, () => g_txt_PaginaActual.Text = value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>Número de página escrito en la casilla de la página actual (1 si no es un número).</summary>

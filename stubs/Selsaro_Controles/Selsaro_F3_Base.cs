@@ -43,7 +43,7 @@ namespace Selsaro_Controles
 
         #region Propiedades
         public long F3_Id { get; set; } = -1;
-        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { g_txt_Codigo.Text = value; g_txt_Codigo.Modified = false; } }
+        public string F3_Codigo { get { return g_txt_Codigo.Text; } set { Controles_Comun.En_Hilo_Pantalla(this, () => { g_txt_Codigo.Text = value; g_txt_Codigo.Modified = false; }); } }
         public string F3_Descripcion { get { return g_txt_Descripcion.Text; } set { g_txt_Descripcion.Text = value; } }
         public string F3_Titulo { get { return g_lbl_Titulo.Text; } set { g_lbl_Titulo.Text = value; } }
         public DateTime? F3_FechaBorrado { get; set; }
