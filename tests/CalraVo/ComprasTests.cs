@@ -45,14 +45,15 @@ namespace Tests.CalraVo
         [Fact]
         public void Vencimientos_Grabar_Y_Obtener_Auxiliar()
         {
-            COM_Vencimientos mdl = new COM_Vencimientos() { codigo = 1, idFacturaCabecera = 9101, importe = 250.5m, fechaVencimiento = new DateTime(2026, 3, 31) };
+            long lng_idFactura = Insertar_Factura("FC-9101", 300);
+            COM_Vencimientos mdl = new COM_Vencimientos() { codigo = 1, idFacturaCabecera = lng_idFactura, importe = 250.5m, fechaVencimiento = new DateTime(2026, 3, 31) };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_Vencimientos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
             long lng_id = Convert.ToInt64(mdl_Grabado.Id);
             Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_id + ", '2026-02-01', 50, 'A')");
 
             INTERNO_COM_Vencimientos_Modelo mdl_Leido = new COM_Vencimientos_Datos().Obtener_Auxiliar(lng_id);
-            Assert.Equal(9101, mdl_Leido.idFacturaCabecera);
+            Assert.Equal(lng_idFactura, mdl_Leido.idFacturaCabecera);
             Assert.Equal(250.5m, mdl_Leido.importe);
             Assert.Equal(new DateTime(2026, 3, 31), mdl_Leido.fechaVencimiento);
             Assert.Equal(50m, mdl_Leido.Importe_Pagos);
@@ -63,7 +64,7 @@ namespace Tests.CalraVo
         public void Pagos_Grabar_Y_Obtener()
         {
             long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T1', 'Banco pagos', 1, 0)");
-            long lng_idVencimiento = Insertar_Vencimiento(9102);
+            long lng_idVencimiento = Insertar_Vencimiento(Insertar_Factura("FC-9102", 100));
             COM_Pagos mdl = new COM_Pagos() { codigo = 1, idVencimiento = lng_idVencimiento, fecha = new DateTime(2026, 2, 1), idTesoreria = lng_idTesoreria, importe = 60m, estado = "A", observaciones = "Pago parcial" };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_Pagos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
@@ -90,7 +91,7 @@ namespace Tests.CalraVo
         [Fact]
         public void DevolucionesPagos_Grabar_Y_Obtener_Por_Pago()
         {
-            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Vencimiento(9103) + ", '2026-02-01', 80, 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Vencimiento(Insertar_Factura("FC-9103", 100)) + ", '2026-02-01', 80, 'A')");
             COM_DevolucionesPagos mdl = new COM_DevolucionesPagos() { codigo = 1, idPago = lng_idPago, fecha = new DateTime(2026, 2, 10), importe = 80m, estado = "A" };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_DevolucionesPagos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
@@ -99,6 +100,17 @@ namespace Tests.CalraVo
             Assert.Single(lst);
             Assert.Equal(80m, lst[0].importe);
             Assert.Equal(new DateTime(2026, 2, 10), lst[0].fecha);
+        }
+
+        // C7: the returns listing's rows carry the fiscal year of their invoice, which the option's year filter compares.
+        [Fact]
+        public void DevolucionesPagos_Listado_Ejercicio()
+        {
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Factura("FC-9107", 100) + ", 100, '2026-03-31', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-03-05', 100, 'A')");
+            long lng_id = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-03-07', 40, 'A')");
+            INTERNO_COM_DevolucionesPagos_Listado_Modelo mdl = new COM_DevolucionesPagos_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_DevolucionesPagos_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id, mdl.idEjercicio);
         }
 
         // C8: a remittance header is saved and read back by id.

@@ -50,5 +50,16 @@ namespace CalraVo._0_Modelos
         public decimal? Pago_Importe { get; set; }
         public long? Pago_Codigo { get; set; }
         public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
+        /// <summary>Ejercicio de la empresa de la fila: el filtro del ejercicio del listado compara idEjercicio.</summary>
+        public long? idEjercicio { get { return Ejercicios_Empresa?.id; } }
+        // Columnas de los listados: textos del estado y de las relaciones ("(código) descripción").
+        public string Estado_Texto { get { return estado == Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO ? Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO_TEXTO : estado == Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO ? Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO_TEXTO : Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO_TEXTO; } }
+        public string FacturaCabecera_Proveedor { get { return FacturaCabecera_Proveedor_Codigo + " - " + FacturaCabecera_Proveedor_RazonSocial; } }
+        public string FacturaCabecera_Empresa { get { return FacturaCabecera_Empresa_Codigo + " - " + FacturaCabecera_Empresa_Descripcion; } }
+        public string Tesoreria { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Tesoreria_Codigo, Tesoreria_Descripcion); } }
+        public string Vencimiento { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Vencimiento_Codigo, Vencimiento_Descripcion); } }
+        public string ClaveAnalitica { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(ClaveAnalitica_Codigo, ClaveAnalitica_Descripcion); } }
+        public string PredefinidoCabecera_Pago { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(PredefinidoCabecera_Pago_Codigo, PredefinidoCabecera_Pago_Descripcion); } }
+        public string Ejercicio { get { return Ejercicios_Empresa?.anioControl ?? ""; } }
     }
 }
