@@ -36,9 +36,10 @@ namespace Tests.CalraVo
 
         private static long Insertar_Factura(string _str_Numero, int _int_Total)
         {
-            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Proveedor " + _str_Numero + "', 1, 1, 1, 1)");
+            long lng_idFormaPago = Insertar("INSERT INTO MAE_FormasPago (codigo, descripcion, idEmpresa, diasDesplazamientoInicial, mesesDesplazamientoInicial, mesesEntreGiros, diasEntreGiros, numeroVencimientos, generaRemesa) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Contado', 1, 0, 0, 0, 0, 1, 1)");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Proveedor " + _str_Numero + "', 1, " + lng_idFormaPago + ", 1, 1)");
             return Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
-                "OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 1, 1, " + lng_idProveedor + ", 1, 1, 1, '2026-03-01', '2026-03-01', 'A', " + _int_Total + ", " + _int_Total + ")");
+                "OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 1, 1, " + lng_idProveedor + ", " + lng_idFormaPago + ", 1, 1, '2026-03-01', '2026-03-01', 'A', " + _int_Total + ", " + _int_Total + ")");
         }
 
         // C5: a due date saved through its data class is read back (the invoice screen's auxiliary read) with the sum of its payments.
@@ -126,6 +127,30 @@ namespace Tests.CalraVo
             Assert.Equal(7, mdl_Leido.codigo);
             Assert.Equal(lng_idTesoreria, mdl_Leido.idTesoreria);
             Assert.Equal("Remesa abril", mdl_Leido.observaciones);
+        }
+
+        // C8: the remittance's capture by due dates and by documents counts each return against its own payment's due date
+        // (pending = due date - payments + returns).
+        [Fact]
+        public void Remesas_Captura_Devolucion_De_Su_Pago()
+        {
+            long lng_idFactura = Insertar_Factura("FC-9108", 1000);
+            long[] arr_idVencimientos = new long[2], arr_idPagos = new long[2];
+            for (int i = 0; i < 2; i++)
+            {
+                arr_idVencimientos[i] = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (" + (i + 1) + ", " + lng_idFactura + ", 500, '2026-03-20', 'C')");
+                arr_idPagos[i] = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + arr_idVencimientos[i] + ", '2026-03-05', " + (100 - 50 * i) + ", 'A')");
+            }
+            Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + arr_idPagos[1] + ", '2026-03-07', 30, 'A')");
+
+            List<INTERNO_GeneracionAutomatica_Modelo> lst_PorFechas = new COM_Vencimientos_Datos().Obtener_Vencimientos_ParaRemesas(Variables.G_STR_OPCION_COM_REMESASCABECERA, 1, new DateTime(2026, 3, 20), new DateTime(2026, 3, 20), false, false);
+            List<INTERNO_GeneracionAutomatica_Modelo> lst_PorDocumentos = new COM_FacturasCabecera_Datos().Obtener_Facturas_ParaRemesas(Variables.G_STR_OPCION_COM_REMESASCABECERA, 1,
+                new List<COM_RemesasCabecera_TipoCapturaDocumento>() { new COM_RemesasCabecera_TipoCapturaDocumento() { idDelegacion = 1, fechaInicio = new DateTime(2026, 3, 1), fechaFinal = new DateTime(2026, 3, 1) } }, false, false);
+            foreach (List<INTERNO_GeneracionAutomatica_Modelo> lst in new[] { lst_PorFechas, lst_PorDocumentos })
+            {
+                Assert.Equal(400m, lst.Single(m => m.id == arr_idVencimientos[0]).Importe_Pendiente);
+                Assert.Equal(480m, lst.Single(m => m.id == arr_idVencimientos[1]).Importe_Pendiente);
+            }
         }
 
         // C10: AlleMex reaches CalraVo.Datos_Compras by reflection with Variables' names: the payment's model for posting.

@@ -161,7 +161,7 @@ namespace CalraVo._1_Datos
                                   " idVencimiento = COM_Vencimientos.id, " +
                                   " importe = COM_DevolucionesPagos.importe " +
                                   " FROM COM_DevolucionesPagos " +
-                                  " INNER JOIN  COM_Pagos on COM_DevolucionesPagos.id = COM_Pagos.id and COM_Pagos.fechaBorrado is null " +
+                                  " INNER JOIN  COM_Pagos on COM_DevolucionesPagos.idPago = COM_Pagos.id and COM_Pagos.fechaBorrado is null " +
                                   " INNER JOIN  COM_Vencimientos on COM_Pagos.idVencimiento = COM_Vencimientos.id and COM_Vencimientos.fechaBorrado is null " +
                                   " INNER JOIN  COM_FacturasCabecera on COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_FacturasCabecera.fechaBorrado is null " +
                                   " INNER JOIN GEN_Delegaciones on COM_FacturasCabecera.idDelegacion = GEN_Delegaciones.id " +
