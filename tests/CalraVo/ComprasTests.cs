@@ -60,6 +60,18 @@ namespace Tests.CalraVo
             Assert.Equal(50m, mdl_Leido.Importe_Pagos);
         }
 
+        // C8: the due-date look-up of a remittance line (and of the payment screens) finds the code among its invoice's due dates.
+        [Fact]
+        public void Vencimientos_F3_PorCodigo_DeSuFactura()
+        {
+            Insertar_Vencimiento(Insertar_Factura("FC-9109", 100));
+            long lng_idFactura = Insertar_Factura("FC-9110", 100);
+            long lng_id = Insertar_Vencimiento(lng_idFactura);
+            INTERNO_COM_Vencimientos_Listado_Modelo mdl = (INTERNO_COM_Vencimientos_Listado_Modelo)new COM_Vencimientos_Datos().Obtener_F3("1", "codigo", 1, 1,
+                new List<INTERNO_Filtro_OpcionPadre_Modelo>() { new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX, lng_idFactura) }, null);
+            Assert.Equal(lng_id, mdl.id);
+        }
+
         // C6: a payment of a due date is saved and read back by id.
         [Fact]
         public void Pagos_Grabar_Y_Obtener()

@@ -81,8 +81,8 @@ namespace CalraVo._1_Datos
         /// <summary>
         /// Cada vencimiento con la suma de sus pagos y de las devoluciones de esos pagos, la factura, el proveedor, la empresa
         /// y, si se piden, la tesorería y el empleado. Bolsa dice si el vencimiento está en la bolsa del usuario. Se filtra por
-        /// la empresa (y las que comparten la tabla), por id o ids, y por los filtros de la opción padre (idFacturaCabecera,
-        /// idProveedor, idEjercicio: la fecha de la factura dentro de la temporada del ejercicio).
+        /// la empresa (y las que comparten la tabla), por id o ids, y por los filtros de la opción padre (idFacturaCabecera o la
+        /// factura padre de los F3, COM_FACTURACABECERA_AUX; idProveedor, idEjercicio: la fecha de la factura dentro de la temporada del ejercicio).
         /// </summary>
         protected override void ConsultaRellenar_Listado(Selsaro_Entities _obj_Selsaro_Entities, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<long> _lst_idEmpresasRelacionadas, List<string> _lst_CamposConRelacionABuscar, long _lng_id, List<long> _lst_ids, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
         {
@@ -107,7 +107,7 @@ namespace CalraVo._1_Datos
                     foreach (INTERNO_Filtro_OpcionPadre_Modelo mdl_Filtro in _lst_INTERNO_Filtro_OpcionPadre_Modelo)
                     {
                         string str_Parametro = "@filtro" + lst_Parametros.Count;
-                        if (mdl_Filtro.NOMBRE_CAMPO.Equals(nameof(COM_Vencimientos.idFacturaCabecera)))
+                        if (mdl_Filtro.NOMBRE_CAMPO.Equals(nameof(COM_Vencimientos.idFacturaCabecera)) || mdl_Filtro.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX))
                         {
                             str_Where += " AND COM_Vencimientos.idFacturaCabecera=" + str_Parametro;
                             lst_Parametros.Add(new SqlParameter(str_Parametro, mdl_Filtro.VALOR));
