@@ -1484,10 +1484,10 @@ namespace CalraVo._3_Vistas
             this.ex_txt_P_RemesaCabecera_Importe.Selsaro_TextBox_Tipos = Selsaro_Aplicacion.General.Enumerados.G_ENUM_TEXTBOX_TIPODATO.TextoDecimal;
             this.ex_txt_P_RemesaCabecera_Importe.Selsaro_TextBox_UseSystemPasswordChar = false;
             this.ex_txt_P_RemesaCabecera_Importe.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ex_txt_P_RemesaCabecera_Importe.Location = new System.Drawing.Point(611, 122);
+            this.ex_txt_P_RemesaCabecera_Importe.Location = new System.Drawing.Point(571, 122);
             this.ex_txt_P_RemesaCabecera_Importe.Name = "ex_txt_P_RemesaCabecera_Importe";
             this.ex_txt_P_RemesaCabecera_Importe.Padding = new System.Windows.Forms.Padding(2);
-            this.ex_txt_P_RemesaCabecera_Importe.Size = new System.Drawing.Size(91, 20);
+            this.ex_txt_P_RemesaCabecera_Importe.Size = new System.Drawing.Size(131, 20);
             this.ex_txt_P_RemesaCabecera_Importe.TabIndex = 35;
             this.ex_txt_P_RemesaCabecera_Importe.TabStop = true;
             this.ex_txt_P_RemesaCabecera_Importe.Selsaro_TextBox_Evento_TextChanged += new System.EventHandler(this.Controlar_Modificaciones_TextBox_TextChanged);
@@ -1498,7 +1498,7 @@ namespace CalraVo._3_Vistas
             this.ex_lbl_P_RemesaCabecera_Importe.AutoSize = true;
             this.ex_lbl_P_RemesaCabecera_Importe.BackColor = System.Drawing.Color.Transparent;
             this.ex_lbl_P_RemesaCabecera_Importe.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ex_lbl_P_RemesaCabecera_Importe.Location = new System.Drawing.Point(563, 126);
+            this.ex_lbl_P_RemesaCabecera_Importe.Location = new System.Drawing.Point(523, 126);
             this.ex_lbl_P_RemesaCabecera_Importe.Name = "ex_lbl_P_RemesaCabecera_Importe";
             this.ex_lbl_P_RemesaCabecera_Importe.Size = new System.Drawing.Size(42, 13);
             this.ex_lbl_P_RemesaCabecera_Importe.TabIndex = 362;
