@@ -1,6 +1,6 @@
 // The purchases portfolio screen of a supplier (option COM_CARTERA_COMPRAS, opened from the supplier's
 // listing): the portfolio panel CTU_Cartera_Compras filled with the supplier's invoices, due dates,
-// payments, returns and remittances.
+// payments, returns and remittances, or only its invoices when opened with an invoices filter.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -34,7 +34,7 @@ namespace CalraVo._3_Vistas
             try
             {
                 ctu_P_Cartera_Compras.Inicializar_Control(P_Base_ValoresGenerales, P_Base_FechaTrabajo, this);
-                ctu_P_Cartera_Compras.Rellenar_DataGrid_Proveedor(g_lng_IdProveedor);
+                ctu_P_Cartera_Compras.Rellenar_DataGrid_Proveedor(g_lng_IdProveedor, g_enm_Filtro);
             }
             catch (Exception ex)
             {

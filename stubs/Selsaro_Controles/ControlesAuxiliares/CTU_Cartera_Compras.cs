@@ -90,11 +90,14 @@ namespace Selsaro_Controles.ControlesAuxiliares
             }
         }
 
-        /// <summary>Carga la cartera de todo el proveedor.</summary>
-        public void Rellenar_DataGrid_Proveedor(long _lng_IdProveedor)
+        /// <summary>Carga la cartera de todo el proveedor; con un filtro de facturas (Factura, Facturas, FACTURA, FACTURA_CABECERA), solo sus facturas.</summary>
+        public void Rellenar_DataGrid_Proveedor(long _lng_IdProveedor, Enumerados.G_ENUM_CTU_CARTERA_COMPRAS_TIPODOCUMENTOFILTRO _enum_Filtro)
         {
             g_str_UltimaCarga = "P|" + _lng_IdProveedor;
-            Mostrar(_lng_IdProveedor > 0 ? Leer(PROCEDIMIENTO_POR_PROVEEDOR, _lng_IdProveedor) : null);
+            IList lst_Filas = _lng_IdProveedor > 0 ? Leer(PROCEDIMIENTO_POR_PROVEEDOR, _lng_IdProveedor) : null;
+            if (lst_Filas != null && _enum_Filtro.ToString().ToUpperInvariant().StartsWith("FACTURA"))
+                lst_Filas = lst_Filas.Cast<INTERNO_CTU_Cartera_Compras_Modelo>().Where(m => m.Documento_Tipo == Variables.G_MDL_TIPODOCUMENTOS_COMPRA_FACTURA.Codigo).ToList();
+            Mostrar(lst_Filas);
         }
 
         private long Id_Empresa()
