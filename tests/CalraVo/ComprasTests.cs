@@ -18,7 +18,11 @@ namespace Tests.CalraVo
     [Collection("BaseDatos")]
     public class ComprasTests
     {
-        public ComprasTests() { BaseDatosEsquema.Conectar(); }
+        public ComprasTests()
+        {
+            BaseDatosEsquema.Conectar();
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+        }
 
         private static long Insertar(string _str_SQL)
         {
@@ -30,16 +34,19 @@ namespace Tests.CalraVo
             return Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + _lng_idFactura + ", 100, '2026-01-31', 'A')");
         }
 
-        private static long Insertar_Factura()
+        private static long Insertar_Factura(string _str_Numero, int _int_Total)
         {
-            return Insertar("INSERT INTO COM_FacturasCabecera (idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, total_sinRetencion, total) OUTPUT INSERTED.id VALUES (1, 1, 1, 1, 1, 1, '2026-01-01', '2026-01-01', 100, 100)");
+            long lng_idFormaPago = Insertar("INSERT INTO MAE_FormasPago (codigo, descripcion, idEmpresa, diasDesplazamientoInicial, mesesDesplazamientoInicial, mesesEntreGiros, diasEntreGiros, numeroVencimientos, generaRemesa) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Contado', 1, 0, 0, 0, 0, 1, 1)");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 'Proveedor " + _str_Numero + "', 1, " + lng_idFormaPago + ", 1, 1)");
+            return Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 1, 1, " + lng_idProveedor + ", " + lng_idFormaPago + ", 1, 1, '2026-03-01', '2026-03-01', 'A', " + _int_Total + ", " + _int_Total + ")");
         }
 
         // C5: a due date saved through its data class is read back (the invoice screen's auxiliary read) with the sum of its payments.
         [Fact]
         public void Vencimientos_Grabar_Y_Obtener_Auxiliar()
         {
-            long lng_idFactura = Insertar_Factura();
+            long lng_idFactura = Insertar_Factura("FC-9101", 300);
             COM_Vencimientos mdl = new COM_Vencimientos() { codigo = 1, idFacturaCabecera = lng_idFactura, importe = 250.5m, fechaVencimiento = new DateTime(2026, 3, 31) };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_Vencimientos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
@@ -53,12 +60,24 @@ namespace Tests.CalraVo
             Assert.Equal(50m, mdl_Leido.Importe_Pagos);
         }
 
+        // C8: the due-date look-up of a remittance line (and of the payment screens) finds the code among its invoice's due dates.
+        [Fact]
+        public void Vencimientos_F3_PorCodigo_DeSuFactura()
+        {
+            Insertar_Vencimiento(Insertar_Factura("FC-9109", 100));
+            long lng_idFactura = Insertar_Factura("FC-9110", 100);
+            long lng_id = Insertar_Vencimiento(lng_idFactura);
+            INTERNO_COM_Vencimientos_Listado_Modelo mdl = (INTERNO_COM_Vencimientos_Listado_Modelo)new COM_Vencimientos_Datos().Obtener_F3("1", "codigo", 1, 1,
+                new List<INTERNO_Filtro_OpcionPadre_Modelo>() { new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX, lng_idFactura) }, null);
+            Assert.Equal(lng_id, mdl.id);
+        }
+
         // C6: a payment of a due date is saved and read back by id.
         [Fact]
         public void Pagos_Grabar_Y_Obtener()
         {
             long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T1', 'Banco pagos', 1, 0)");
-            long lng_idVencimiento = Insertar_Vencimiento(Insertar_Factura());
+            long lng_idVencimiento = Insertar_Vencimiento(Insertar_Factura("FC-9102", 100));
             COM_Pagos mdl = new COM_Pagos() { codigo = 1, idVencimiento = lng_idVencimiento, fecha = new DateTime(2026, 2, 1), idTesoreria = lng_idTesoreria, importe = 60m, estado = "A", observaciones = "Pago parcial" };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_Pagos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
@@ -69,11 +88,23 @@ namespace Tests.CalraVo
             Assert.Equal("Pago parcial", mdl_Leido.observaciones);
         }
 
+        // C6: the payments listing shows each payment's treasury and due date (its Tesorería and Vencimiento columns).
+        [Fact]
+        public void Pagos_Listado_Tesoreria_Vencimiento()
+        {
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T3', 'Banco listado', 1, 0)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, observaciones, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (4, 'Plazo 4', " + Insertar_Factura("FC-9106", 100) + ", 100, '2026-03-31', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, idTesoreria, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-03-02', " + lng_idTesoreria + ", 100, 'A')");
+            INTERNO_COM_Pagos_Listado_Modelo mdl = new COM_Pagos_Datos().Obtener_Listado(1, 1, new List<string>() { "Tesoreria", "Vencimiento" }, null, null).Cast<INTERNO_COM_Pagos_Listado_Modelo>().Single(m => m.id == lng_idPago);
+            Assert.Equal("(T3) Banco listado", mdl.Tesoreria);
+            Assert.Equal("(4) Plazo 4", mdl.Vencimiento);
+        }
+
         // C7: a return of a payment is saved and listed under its payment.
         [Fact]
         public void DevolucionesPagos_Grabar_Y_Obtener_Por_Pago()
         {
-            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Vencimiento(Insertar_Factura()) + ", '2026-02-01', 80, 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Vencimiento(Insertar_Factura("FC-9103", 100)) + ", '2026-02-01', 80, 'A')");
             COM_DevolucionesPagos mdl = new COM_DevolucionesPagos() { codigo = 1, idPago = lng_idPago, fecha = new DateTime(2026, 2, 10), importe = 80m, estado = "A" };
             INTERNO_ValorDevuelto_Modelo mdl_Grabado = new COM_DevolucionesPagos_Datos().Grabar(mdl);
             Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
@@ -82,6 +113,17 @@ namespace Tests.CalraVo
             Assert.Single(lst);
             Assert.Equal(80m, lst[0].importe);
             Assert.Equal(new DateTime(2026, 2, 10), lst[0].fecha);
+        }
+
+        // C7: the returns listing's rows carry the fiscal year of their invoice, which the option's year filter compares.
+        [Fact]
+        public void DevolucionesPagos_Listado_Ejercicio()
+        {
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + Insertar_Factura("FC-9107", 100) + ", 100, '2026-03-31', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-03-05', 100, 'A')");
+            long lng_id = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-03-07', 40, 'A')");
+            INTERNO_COM_DevolucionesPagos_Listado_Modelo mdl = new COM_DevolucionesPagos_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_DevolucionesPagos_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id, mdl.idEjercicio);
         }
 
         // C8: a remittance header is saved and read back by id.
@@ -97,6 +139,30 @@ namespace Tests.CalraVo
             Assert.Equal(7, mdl_Leido.codigo);
             Assert.Equal(lng_idTesoreria, mdl_Leido.idTesoreria);
             Assert.Equal("Remesa abril", mdl_Leido.observaciones);
+        }
+
+        // C8: the remittance's capture by due dates and by documents counts each return against its own payment's due date
+        // (pending = due date - payments + returns).
+        [Fact]
+        public void Remesas_Captura_Devolucion_De_Su_Pago()
+        {
+            long lng_idFactura = Insertar_Factura("FC-9108", 1000);
+            long[] arr_idVencimientos = new long[2], arr_idPagos = new long[2];
+            for (int i = 0; i < 2; i++)
+            {
+                arr_idVencimientos[i] = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (" + (i + 1) + ", " + lng_idFactura + ", 500, '2026-03-20', 'C')");
+                arr_idPagos[i] = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + arr_idVencimientos[i] + ", '2026-03-05', " + (100 - 50 * i) + ", 'A')");
+            }
+            Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + arr_idPagos[1] + ", '2026-03-07', 30, 'A')");
+
+            List<INTERNO_GeneracionAutomatica_Modelo> lst_PorFechas = new COM_Vencimientos_Datos().Obtener_Vencimientos_ParaRemesas(Variables.G_STR_OPCION_COM_REMESASCABECERA, 1, new DateTime(2026, 3, 20), new DateTime(2026, 3, 20), false, false);
+            List<INTERNO_GeneracionAutomatica_Modelo> lst_PorDocumentos = new COM_FacturasCabecera_Datos().Obtener_Facturas_ParaRemesas(Variables.G_STR_OPCION_COM_REMESASCABECERA, 1,
+                new List<COM_RemesasCabecera_TipoCapturaDocumento>() { new COM_RemesasCabecera_TipoCapturaDocumento() { idDelegacion = 1, fechaInicio = new DateTime(2026, 3, 1), fechaFinal = new DateTime(2026, 3, 1) } }, false, false);
+            foreach (List<INTERNO_GeneracionAutomatica_Modelo> lst in new[] { lst_PorFechas, lst_PorDocumentos })
+            {
+                Assert.Equal(400m, lst.Single(m => m.id == arr_idVencimientos[0]).Importe_Pendiente);
+                Assert.Equal(480m, lst.Single(m => m.id == arr_idVencimientos[1]).Importe_Pendiente);
+            }
         }
 
         // C10: AlleMex reaches CalraVo.Datos_Compras by reflection with Variables' names: the payment's model for posting.
