@@ -326,6 +326,52 @@ namespace CalraVo
             }
         }
 
+        #region Procesos del centro de información
+        /// <summary>
+        /// Copiar los pedidos de compra seleccionados: abre sus procesos en la pestaña de copiar.
+        /// </summary>
+        private void COM_PEDIDOCOMPRACABECERA_PROCESOS_COPIAR(string _str_Opcion, Selsaro_Formularios.P_Base _frm_P_Base_Origen, Selsaro_Aplicacion.General.INTERNO_ValoresGenerales_Modelo _mdl_INTERNO_ValoresGenerales_Modelo, DateTime _dtt_FechaPorDefecto, List<object> _lst_FilaSelecionadas)
+        {
+            COM_LISTADOPROCESOS_PESTANA(new CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, _mdl_INTERNO_ValoresGenerales_Modelo, _dtt_FechaPorDefecto, _lst_FilaSelecionadas, false), "selsaro_Button1", _frm_P_Base_Origen, _str_Opcion);
+        }
+
+        /// <summary>
+        /// Copiar las solicitudes de oferta seleccionadas: abre sus procesos en la pestaña de copiar.
+        /// </summary>
+        private void COM_SOLICITUDOFERTACABECERA_PROCESOS_COPIAR(string _str_Opcion, Selsaro_Formularios.P_Base _frm_P_Base_Origen, Selsaro_Aplicacion.General.INTERNO_ValoresGenerales_Modelo _mdl_INTERNO_ValoresGenerales_Modelo, DateTime _dtt_FechaPorDefecto, List<object> _lst_FilaSelecionadas)
+        {
+            COM_LISTADOPROCESOS_PESTANA(new CalraVo._3_Vistas.P_SolicitudOfertaCabecera_Procesos(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA, _mdl_INTERNO_ValoresGenerales_Modelo, _dtt_FechaPorDefecto, _lst_FilaSelecionadas, false), "ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar", _frm_P_Base_Origen, _str_Opcion);
+        }
+
+        /// <summary>
+        /// Convertir a pedido las solicitudes de oferta seleccionadas: abre sus procesos en la pestaña de crear pedidos.
+        /// </summary>
+        private void COM_SOLICITUDOFERTACABECERA_PROCESOS_CONVERTIRAPEDIDO(string _str_Opcion, Selsaro_Formularios.P_Base _frm_P_Base_Origen, Selsaro_Aplicacion.General.INTERNO_ValoresGenerales_Modelo _mdl_INTERNO_ValoresGenerales_Modelo, DateTime _dtt_FechaPorDefecto, List<object> _lst_FilaSelecionadas)
+        {
+            COM_LISTADOPROCESOS_PESTANA(new CalraVo._3_Vistas.P_SolicitudOfertaCabecera_Procesos(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA, _mdl_INTERNO_ValoresGenerales_Modelo, _dtt_FechaPorDefecto, _lst_FilaSelecionadas, false), "ex_btn_P_SolicitudOfertaCabecera_Procesos_CrearPedidos", _frm_P_Base_Origen, _str_Opcion);
+        }
+
+        /// <summary>
+        /// Carga la pantalla de procesos como COM_LISTADOPROCESOS y pulsa el botón de la pestaña del proceso (que comprueba su permiso).
+        /// </summary>
+        private void COM_LISTADOPROCESOS_PESTANA(Selsaro_Formularios.P_Base _frm_P_Procesos, string _str_BotonPestana, Selsaro_Formularios.P_Base _frm_P_Base_Origen, string _str_Opcion)
+        {
+            try
+            {
+                _frm_P_Procesos.P_Base_TituloPantalla_CaminoHormigas = "PROCESOS";
+                _frm_P_Procesos.P_Base_PantallaOrigen = _frm_P_Base_Origen;
+                _frm_P_Procesos.P_Base_PantallaPadre_IdentificadorTAG = _frm_P_Base_Origen.Tag.ToString();
+
+                Selsaro_Aplicacion.General.Funciones_PanelPrincipal.Cargar_PantallaEmpotrada(_frm_P_Procesos, _str_Opcion);
+                ((System.Windows.Forms.Button)_frm_P_Procesos.Controls.Find(_str_BotonPestana, true)[0]).PerformClick();
+            }
+            catch (Exception)
+            {
+                //No haremos nada.
+            }
+        }//Fin: COM_LISTADOPROCESOS_PESTANA
+        #endregion
+
         /// <summary>
         /// Mostrar los datos de la bolsa
         /// </summary>
