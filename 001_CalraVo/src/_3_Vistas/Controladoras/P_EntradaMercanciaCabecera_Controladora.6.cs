@@ -201,8 +201,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         g_frm_P_EntradaMercanciaCabecera.P_Base_Objetos_Listado = null;
                     }
 
-                    // Actualizar datos trazabilidad
-                    if (_bol_RecargarTrazabilidad)
+                    // Actualizar datos trazabilidad (la rejilla de trazabilidad es la de la línea seleccionada en la rejilla de líneas)
+                    if (_bol_RecargarTrazabilidad && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows.Count > 0 && g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas.SelectedRows[0].Cells["id"].Value.ToString().Equals(_lng_idEntradaMercanciaLinea.ToString()))
                         Rellenar_DataGrid_EntradaMercanciaLineaTrazabilidad(_lng_idEntradaMercanciaLinea);
                 }
 
