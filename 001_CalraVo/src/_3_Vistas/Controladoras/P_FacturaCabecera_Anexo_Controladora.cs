@@ -300,6 +300,8 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 g_mdl_COM_FacturasCabecera_Anexos = g_obj_COM_FacturasCabecera_Anexos_Datos.Obtener_Modelo_Por_IdFacturaCabecera(_lng_id, true, true, true, true);
+                // The invoice's annex is the screen's record: the one a save updates and a delete removes.
+                g_frm_P_FacturaCabecera_Anexo.P_Base_id = g_mdl_COM_FacturasCabecera_Anexos != null ? g_mdl_COM_FacturasCabecera_Anexos.id : -1;
 
                 if (g_mdl_COM_FacturasCabecera_Anexos != null)
                 {
@@ -604,7 +606,9 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     mdl_COM_FacturasCabecera_Anexos.observaciones = (g_frm_P_FacturaCabecera_Anexo.Selsaro_TextBox_Anexos_Observaciones.Text.Trim().Length) > 0 ? g_frm_P_FacturaCabecera_Anexo.Selsaro_TextBox_Anexos_Observaciones.Text.Trim() : "";
 
+                    mdl_COM_FacturasCabecera_Anexos.id = g_frm_P_FacturaCabecera_Anexo.P_Base_id;
                     mdl_ValorDevuelto = g_obj_COM_FacturasCabecera_Anexos_Datos.Grabar(mdl_COM_FacturasCabecera_Anexos);
+                    if (mdl_ValorDevuelto.TodoCorrecto) g_frm_P_FacturaCabecera_Anexo.P_Base_id = mdl_ValorDevuelto.Id;
                 }
                 else if (g_frm_P_FacturaCabecera_Anexo.P_Base_id > -1)
                 {
@@ -620,6 +624,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         mdl_ValorDevuelto = mdl_ValorDevuelto_Borrar;
                     }
+                    else g_frm_P_FacturaCabecera_Anexo.P_Base_id = -1;
                 }
             }
             catch (Control_Errores exc)
