@@ -20,9 +20,16 @@ namespace Tests.CalraVo
     /// as their screens' controllers call them, and through their process controllers, on the schema database.
     /// </summary>
     [Collection("BaseDatos")]
-    public class DocumentosTests
+    public class DocumentosTests : IDisposable
     {
-        public DocumentosTests() { BaseDatosEsquema.Conectar(); }
+        // Signed in as the host signs in its user: permissions answer for it, and the changes' trail names it.
+        public DocumentosTests()
+        {
+            BaseDatosEsquema.Conectar();
+            Variables.G_MDL_USUARIOVALIDADO_MODELO = new INTERNO_UsuarioValidado_Modelo() { id = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Usuario', 1)") };
+        }
+
+        public void Dispose() { Variables.G_MDL_USUARIOVALIDADO_MODELO = null; }
 
         private static long Insertar(string _str_SQL)
         {
@@ -151,7 +158,8 @@ namespace Tests.CalraVo
             long lng_idConLineas = Insertar(string.Format(str_SQL, 9311));
             long lng_idSinLineas = Insertar(string.Format(str_SQL, 9312));
             Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
-                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idConLineas + ", 1, 1, 1, 1, 2, 1, 1, 1, 5, 1, 1, 5)");
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idConLineas + ", 1, " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9311', 'Articulo', 1, 1, '2026-01-01')") + ", 1, 1, 2, 1, 1, 1, 5, 1, 1, 5)");
 
             global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
                 new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 2),
@@ -283,6 +291,94 @@ namespace Tests.CalraVo
             Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
 
             Assert.Equal("Calle 9361", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE empresa = 'Anexo 9361'").ToList()));
+        }
+        // C11: the information centre's Copiar of orders, called by name as the host calls its buttons with the listing's
+        // selected rows, opens the order's process screen on its copy tab with those rows (Opciones had no such procedure).
+        [Fact]
+        public void CentroInformacion_PedidosCompras_Copiar()
+        {
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9371, 1, 1, '2026-06-08', 'C', 0, 1, 1, 1, 0)");
+            Invocar(Activator.CreateInstance(typeof(global::CalraVo.Opciones), true), Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA_PROCESOS_COPIAR, Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
+                new Selsaro_Formularios.P_Base() { Tag = "CENTRO" }, new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 8),
+                new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_id } });
+            System.Windows.Forms.Form frm = System.Windows.Forms.Application.OpenForms.OfType<global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos>().Last();
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            List<string> lst_Pestanas = ((System.Windows.Forms.TabControl)frm.Controls.Find("ex_tab_P_PedidoCompraCabecera_Procesos_TABCONTROL", true)[0]).TabPages.Cast<System.Windows.Forms.TabPage>().Select(t => t.Name).ToList();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+            Assert.Equal(new[] { "tbp_Copiar" }, lst_Pestanas);
+        }
+        // C3, C4: each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
+        // rows (the receipt rows lacked the relation texts; the invoice bag keyed columns by other names, and named a C.I.F.).
+        [Fact]
+        public void Bolsas_EntradasMercancia_Facturas_ColumnasDeLasFilas()
+        {
+            foreach (Tuple<Selsaro_Aplicacion.General.ABS_Listado, Type> obj in new[] { Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_EntradasMercanciaCabecera_Bolsa(1), typeof(INTERNO_COM_EntradasMercanciaCabecera_Bolsa_Listado_Modelo)),
+                Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_FacturasCabecera_AUX_Bolsa(1), typeof(INTERNO_COM_FacturasCabecera_Bolsa_Listado_Modelo)) })
+                foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl in obj.Item1.LISTADO_COLUMNAS().Values)
+                {
+                    Assert.Same(mdl, obj.Item1.LISTADO_COLUMNAS()[mdl.Descripcion_Interna]);
+                    Assert.True(obj.Item2.GetProperty(mdl.Descripcion_Interna) != null, mdl.Descripcion_Interna);
+                }
+        }
+        // C3, C4 processes: the goods-receipt and invoice process screens opened with a selected record show it in their
+        // counts once loaded ('selected records' was checked from the start, so the load's check raised nothing).
+        [Fact]
+        public void EntradasMercancia_Facturas_Procesos_Abren_ConTotales()
+        {
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9372, 1, 1, '2026-06-08', 1, 1, 1, 0)");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9372', 1, 1, 1, 1, 1, 1, '2026-06-08', '2026-06-08', 'A', 0, 0)");
+            INTERNO_ValoresGenerales_Modelo mdl_Valores = new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 };
+            foreach (System.Windows.Forms.Form frm in new System.Windows.Forms.Form[] {
+                new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA, mdl_Valores, new DateTime(2026, 6, 8), new List<object>() { new INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo() { id = lng_idEntrada } }, false),
+                new global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX, mdl_Valores, new DateTime(2026, 6, 8), new List<object>() { new INTERNO_COM_FacturasCabecera_Listado_Modelo() { id = lng_idFactura } }, false) })
+            {
+                System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+                frm.Show();
+                for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+                frm.Close();
+                Assert.Equal("1", lbl_Total.Text);
+            }
+        }
+        // C3: the receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
+        // them under the selected line, and the side tree then failed looking them up in that line).
+        [Fact]
+        public void EntradasMercancia_LotesDeOtraLinea_NoRecargan()
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9373, 1, 1, '2026-06-08', 1, 1, 1)");
+            string str_Linea = "INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9373', 'Articulo', 1, 1, '2026-01-01')") + ", {0}, 1, 1, 1, 1, 1, 5, 1, 1, 5)";
+            long lng_idSeleccionada = Insertar(string.Format(str_Linea, 1)), lng_idOtra = Insertar(string.Format(str_Linea, 2));
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 8), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows[dgv.Rows.Add(lng_idSeleccionada)].Selected = true;
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            FieldInfo fi_Carga = ctl.GetType().GetField("g_TareaAsincrona_Rellenar_DataGrid_EntradasMercanciasLineas_Trazabilidad", BindingFlags.Instance | BindingFlags.NonPublic);
+            fi_Carga.SetValue(ctl, null); // the selected line's lots were loaded when it was selected
+            ctl.Actualizar_Registro_EntradaMercanciaLinea(lng_idOtra, Enumerados.G_ENUM_TIPOACCION.MODIFICAR, true, false);
+            Assert.Null(fi_Carga.GetValue(ctl));
+        }
+        // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
+        [Fact]
+        public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()
+        {
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9374', 1, 1, 1, 1, 1, 1, '2026-06-08', '2026-06-08', 'A', 0, 0)");
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 8), "9374", lng_idFactura, 1);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(ctl, "CargarDatos", lng_idFactura);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Anexos_Empresa")).Text = "Anexo 9374";
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Anexos_Direccion")).Text = "Calle 9374";
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+
+            Assert.Equal("Calle 9374", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
     }
 }
