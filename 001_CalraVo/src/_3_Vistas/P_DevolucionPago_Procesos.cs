@@ -62,11 +62,13 @@ namespace CalraVo._3_Vistas
         private void Construir_Pantalla()
         {
             GroupBox grp_Registros = new Selsaro_GroupBox { Text = "Registros", Dock = DockStyle.Top, Height = 60 };
-            Selsaro_RadioButton_Registros_Seleccionados = new Selsaro_RadioButton { Text = "Seleccionados", Location = new Point(12, 24), AutoSize = true, Checked = true };
+            Selsaro_RadioButton_Registros_Seleccionados = new Selsaro_RadioButton { Text = "Seleccionados", Location = new Point(12, 24), AutoSize = true };
             Selsaro_RadioButton_Registros_Bolsa = new Selsaro_RadioButton { Text = "Bolsa", Location = new Point(140, 24), AutoSize = true };
             Selsaro_Label_SinColor_Registros_Total = new Selsaro_Label_SinColor { Location = new Point(260, 26), AutoSize = true };
             grp_Registros.Controls.AddRange(new Control[] { Selsaro_RadioButton_Registros_Seleccionados, Selsaro_RadioButton_Registros_Bolsa, Selsaro_Label_SinColor_Registros_Total });
             Selsaro_RadioButton_Registros_Bolsa.CheckedChanged += (s, e) => g_obj_Controladora.Mostrar_Registros_Totales(Selsaro_RadioButton_Registros_Bolsa.Checked);
+            // Neither choice starts checked: the initial load checks its own when it ends, which shows its counts.
+            Selsaro_RadioButton_Registros_Seleccionados.CheckedChanged += (s, e) => { if (Selsaro_RadioButton_Registros_Seleccionados.Checked) g_obj_Controladora.Mostrar_Registros_Totales(false); };
 
             Selsaro_TabControl_Procesos = new Selsaro_TabControl { Dock = DockStyle.Fill };
 
