@@ -221,20 +221,6 @@ namespace Tests.CalraVo
 
             Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
         }
-        // C2 processes: the screen opened from the listing with an order selected shows, once loaded, that order in its
-        // counts (the selected-records choice is made when the load ends; focus had made it before, and the counts stayed 0).
-        [Fact]
-        public void PedidosCompras_Procesos_Abre_ConTotales()
-        {
-            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9331, 1, 1, '2026-06-04', 'A', 0, 1, 1, 1, 0)");
-            global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA,
-                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 4), new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_id } }, false);
-            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
-            frm.Show();
-            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
-            frm.Close();
-            Assert.Equal("1", lbl_Total.Text);
-        }
         // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
         // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
         [Fact]
@@ -322,24 +308,33 @@ namespace Tests.CalraVo
                     Assert.True(obj.Item2.GetProperty(mdl.Descripcion_Interna) != null, mdl.Descripcion_Interna);
                 }
         }
-        // C3, C4 processes: the goods-receipt and invoice process screens opened with a selected record show it in their
-        // counts once loaded ('selected records' was checked from the start, so the load's check raised nothing).
+        // C2–C7 processes: each process screen opened from its listing with a record selected shows it in its counts once
+        // loaded ('selected records' was checked from the start, or by focus, so the load's check raised nothing).
         [Fact]
-        public void EntradasMercancia_Facturas_Procesos_Abren_ConTotales()
+        public void Procesos_Abren_ConTotales()
         {
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9331, 1, 1, '2026-06-04', 'A', 0, 1, 1, 1, 0)");
             long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9372, 1, 1, '2026-06-08', 1, 1, 1, 0)");
             long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
                 "OUTPUT INSERTED.id VALUES ('9372', 1, 1, 1, 1, 1, 1, '2026-06-08', '2026-06-08', 'A', 0, 0)");
-            INTERNO_ValoresGenerales_Modelo mdl_Valores = new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 };
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 100, '2026-07-08', 'A')");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idVencimiento + ", '2026-07-08', 100, 'A')");
+            long lng_idDevolucion = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-07-09', 40, 'A')");
+            INTERNO_ValoresGenerales_Modelo mdl_Valores = new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" };
+            DateTime dtt_Fecha = new DateTime(2026, 6, 8);
             foreach (System.Windows.Forms.Form frm in new System.Windows.Forms.Form[] {
-                new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA, mdl_Valores, new DateTime(2026, 6, 8), new List<object>() { new INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo() { id = lng_idEntrada } }, false),
-                new global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX, mdl_Valores, new DateTime(2026, 6, 8), new List<object>() { new INTERNO_COM_FacturasCabecera_Listado_Modelo() { id = lng_idFactura } }, false) })
+                new global::CalraVo._3_Vistas.P_PedidoCompraCabecera_Procesos(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_PedidosComprasCabecera_Listado_Modelo() { id = lng_idPedido } }, false),
+                new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo() { id = lng_idEntrada } }, false),
+                new global::CalraVo._3_Vistas.P_FacturaCabecera_Procesos(Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_FacturasCabecera_Listado_Modelo() { id = lng_idFactura } }, false),
+                new global::CalraVo._3_Vistas.P_Vencimiento_Procesos(Variables.G_STR_OPCION_COM_VENCIMIENTO, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_Vencimientos_Listado_Modelo() { id = lng_idVencimiento } }, false),
+                new global::CalraVo._3_Vistas.P_Pago_Procesos(Variables.G_STR_OPCION_COM_PAGO, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_Pagos_Listado_Modelo() { id = lng_idPago } }, false),
+                new global::CalraVo._3_Vistas.P_DevolucionPago_Procesos(Variables.G_STR_OPCION_COM_DEVOLUCIONPAGO, mdl_Valores, dtt_Fecha, new List<object>() { new INTERNO_COM_DevolucionesPagos_Listado_Modelo() { id = lng_idDevolucion } }, false) })
             {
                 System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
                 frm.Show();
                 for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
                 frm.Close();
-                Assert.Equal("1", lbl_Total.Text);
+                Assert.True(lbl_Total.Text == "1", frm.GetType().Name);
             }
         }
         // C3: the receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
