@@ -309,13 +309,15 @@ namespace Tests.CalraVo
             Assert.Equal("1", lbl_Total.Text);
             Assert.Equal(new[] { "tbp_Copiar" }, lst_Pestanas);
         }
-        // C3, C4: each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
-        // rows (the receipt rows lacked the relation texts; the invoice bag keyed columns by other names, and named a C.I.F.).
+        // C3, C4, C6: each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
+        // rows (the receipt rows lacked the relation texts; the invoice bag keyed columns by other names, and named a C.I.F.;
+        // the payment rows lacked the state, supplier, company and remarks).
         [Fact]
         public void Bolsas_EntradasMercancia_Facturas_ColumnasDeLasFilas()
         {
             foreach (Tuple<Selsaro_Aplicacion.General.ABS_Listado, Type> obj in new[] { Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_EntradasMercanciaCabecera_Bolsa(1), typeof(INTERNO_COM_EntradasMercanciaCabecera_Bolsa_Listado_Modelo)),
-                Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_FacturasCabecera_AUX_Bolsa(1), typeof(INTERNO_COM_FacturasCabecera_Bolsa_Listado_Modelo)) })
+                Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_FacturasCabecera_AUX_Bolsa(1), typeof(INTERNO_COM_FacturasCabecera_Bolsa_Listado_Modelo)),
+                Tuple.Create((Selsaro_Aplicacion.General.ABS_Listado)new global::CalraVo._3_Vistas.Listados.ABS_Listado_COM_Pagos_Bolsa(1), typeof(INTERNO_COM_Pagos_Bolsa_Listado_Modelo)) })
                 foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl in obj.Item1.LISTADO_COLUMNAS().Values)
                 {
                     Assert.Same(mdl, obj.Item1.LISTADO_COLUMNAS()[mdl.Descripcion_Interna]);

@@ -49,6 +49,21 @@ namespace CalraVo._0_Modelos
         public DateTime? FacturaCabecera_Empresa_FechaBorrado { get; set; }
         public string FacturaCabecera_NumeroFactura { get; set; }
         public DateTime FacturaCabecera_Fecha { get; set; }
+        public string observaciones { get; set; }
+        /// <summary>Texto del estado de contabilidad (abierto, cerrado o volcado).</summary>
+        public string Estado_Texto
+        {
+            get
+            {
+                if (estado == Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO) return Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO_TEXTO;
+                if (estado == Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO) return Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO_TEXTO;
+                return Selsaro_Aplicacion.General.Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO_TEXTO;
+            }
+        }
+        /// <summary>Proveedor de la factura: código y razón social.</summary>
+        public string FacturaCabecera_Proveedor { get { return FacturaCabecera_Proveedor_Codigo + " - " + FacturaCabecera_Proveedor_RazonSocial; } }
+        /// <summary>Empresa de la factura: código y descripción.</summary>
+        public string FacturaCabecera_Empresa { get { return FacturaCabecera_Empresa_Codigo + " - " + FacturaCabecera_Empresa_Descripcion; } }
         public GEN_EjerciciosActivos_Empresa Ejercicios_Empresa { get; set; }
         /// <summary>Ejercicio de la empresa al que pertenece la fecha de la factura.</summary>
         public long? idEjercicio { get { return Ejercicios_Empresa?.id; } }
