@@ -58,6 +58,7 @@ namespace Tests.CalraVo
             Assert.Equal(250.5m, mdl_Leido.importe);
             Assert.Equal(new DateTime(2026, 3, 31), mdl_Leido.fechaVencimiento);
             Assert.Equal(50m, mdl_Leido.Importe_Pagos);
+            Assert.Equal(1, mdl_Leido.COM_Pagos.Single().codigo); // a new payment's code follows its payments' (it was always 1)
         }
 
         // C8: the due-date look-up of a remittance line (and of the payment screens) finds the code among its invoice's due dates.

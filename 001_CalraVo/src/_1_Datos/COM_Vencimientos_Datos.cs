@@ -301,7 +301,7 @@ namespace CalraVo._1_Datos
             }
         }
 
-        /// <summary>El vencimiento con la suma de sus pagos y devoluciones (no borrados).</summary>
+        /// <summary>El vencimiento con la suma de sus pagos y devoluciones (no borrados) y sus pagos.</summary>
         public INTERNO_COM_Vencimientos_Modelo Obtener_Auxiliar(long _lng_id)
         {
             try
@@ -314,7 +314,10 @@ namespace CalraVo._1_Datos
                         " Importe_Devoluciones = (SELECT SUM(COM_DevolucionesPagos.importe) FROM COM_DevolucionesPagos INNER JOIN COM_Pagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago" +
                         " WHERE COM_Pagos.idVencimiento = COM_Vencimientos.id AND COM_Pagos.fechaBorrado IS NULL AND COM_DevolucionesPagos.fechaBorrado IS NULL)" +
                         " FROM COM_Vencimientos WHERE COM_Vencimientos.id=@id AND COM_Vencimientos.fechaBorrado IS NULL";
-                    return obj_Selsaro_Entities.Database.SqlQuery<INTERNO_COM_Vencimientos_Modelo>(str_SQL, new SqlParameter("@id", _lng_id)).FirstOrDefault();
+                    INTERNO_COM_Vencimientos_Modelo mdl = obj_Selsaro_Entities.Database.SqlQuery<INTERNO_COM_Vencimientos_Modelo>(str_SQL, new SqlParameter("@id", _lng_id)).FirstOrDefault();
+                    // Sus pagos: el pago nuevo (pantalla de pagos, línea de remesa) toma el código siguiente al mayor de ellos.
+                    if (mdl != null) mdl.COM_Pagos = obj_Selsaro_Entities.Database.SqlQuery<COM_Pagos>("SELECT * FROM COM_Pagos WHERE idVencimiento = @id", new SqlParameter("@id", mdl.id)).ToList();
+                    return mdl;
                 }
             }
             catch (Exception ex)
