@@ -127,6 +127,25 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id, mdl.idEjercicio);
         }
 
+        // C7: Cerrar on a return's screen (no accounting) closes that return, not the return whose id is its payment's.
+        [Fact]
+        public void DevolucionesPagos_Cerrar_DesdeSuPantalla()
+        {
+            string str_Pago = "INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES ({0}, " + Insertar_Vencimiento(Insertar_Factura("FC-9111", 100)) + ", '2026-03-05', 50, 'A')";
+            Insertar(string.Format(str_Pago, 1)); // the returned payment is the second: its id is one no return has yet
+            long lng_idPago = Insertar(string.Format(str_Pago, 2));
+            long lng_id = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-03-07', 40, 'A')");
+            Assert.NotEqual(lng_idPago, lng_id);
+            global::CalraVo._3_Vistas.P_DevolucionPago frm = new global::CalraVo._3_Vistas.P_DevolucionPago(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 3, 7),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_DEVOLUCIONPAGO), null);
+            var ctl = (global::CalraVo._3_Vistas.Controladoras.P_DevolucionPago_Controladora)frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_COM_DevolucionesPagos = new COM_DevolucionesPagos_Datos().Obtener(lng_id);
+            ctl.g_mdl_COM_Pagos = new COM_Pagos_Datos().Obtener(lng_idPago);
+            System.ComponentModel.DoWorkEventArgs obj_Cerrar = new System.ComponentModel.DoWorkEventArgs(null);
+            ctl.GetType().GetMethod("TareaAsincrona_Cerrar_Documento_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Cerrar });
+            Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, ((COM_DevolucionesPagos)new COM_DevolucionesPagos_Datos().Obtener(lng_id)).estado);
+        }
+
         // C8: a remittance header is saved and read back by id.
         [Fact]
         public void Remesas_Grabar_Y_Obtener()

@@ -1880,7 +1880,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         List<object> _Parametros = new List<object>();
                         // The external close method takes four arguments, whose contents depend on
                         // whether accounting is active. With accounting it gets the predefined key
-                        // list and return id. Without it, it gets -1 and the payment id list.
+                        // list and return id. Without it, it gets -1 and the return id list.
                         if (Variables.G_BOL_MODULO_CONTABILIDAD_ACTIVA)
                         {
                             // Value is read without a null check. ValidarDatos_CerrarDocumento
@@ -1894,7 +1894,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         else
                         {
                             List<long> _Parametro_lng_ID_Campos = new List<long>();
-                            _Parametro_lng_ID_Campos.Add(g_mdl_COM_Pagos.id);
+                            _Parametro_lng_ID_Campos.Add(g_mdl_COM_DevolucionesPagos.id);
                             _Parametros.Add(null);
                             _Parametros.Add(-1);
                             _Parametros.Add(g_frm_P_DevolucionPago.g_mdl_PRV_OpcionesDetalle.opcion);
