@@ -360,6 +360,8 @@ namespace Selsaro_Aplicacion.General
         /// <summary>Una pantalla abierta desde el listado grabó o borró un registro: se vuelve a leer.</summary>
         public override void P_Base_ActualizarRegistro(long _lng_Id, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion) { Cargar(); }
         public override void P_Base_ActualizarRegistro_ConObjeto(object _obj, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion) { Cargar(); }
+        /// <summary>Una pantalla o un procedimiento cambió campos de filas del listado (la bolsa, el estado): se vuelve a leer.</summary>
+        public override void P_Base_ActualizarRegistros_Campo(List<INTERNO_ActualizarCampoListadoGeneral_Modelo> _lst_CamposActualizar, Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion) { Cargar(); }
         #endregion
     }
 }
