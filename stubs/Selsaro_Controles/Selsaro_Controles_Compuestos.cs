@@ -212,8 +212,9 @@ namespace Selsaro_Controles
 
     /// <summary>
     /// Árbol secundario de una pantalla: las pantallas relacionadas con su registro (las del proveedor, del artículo...).
-    /// Al elegir una entrada se lanza Selsaro_ArbolSecundarioSeleccion_NodoSeleccion con ella en NodoSeleccionado y se abre lo
-    /// que la entrada nombra para el proveedor o el artículo que la pantalla puso (llamando a Opciones de su librería).
+    /// Al elegir una entrada que abre algo se lanza Selsaro_ArbolSecundarioSeleccion_NodoSeleccion con ella en NodoSeleccionado y se abre
+    /// lo que la entrada nombra para el proveedor o el artículo que la pantalla puso (llamando a Opciones de su librería); seleccionar
+    /// un nodo sin más (el primero, al recibir el árbol el foco; el grupo Proveedor, al desplegarlo) no lo lanza.
     /// </summary>
     public partial class Selsaro_ArbolSecundarioSeleccion : UserControl
     {
@@ -221,7 +222,6 @@ namespace Selsaro_Controles
         public Selsaro_ArbolSecundarioSeleccion()
         {
             Controls.Add(g_trv_Arbol);
-            g_trv_Arbol.AfterSelect += (s, e) => RecargarSeleccionNodo();
             g_trv_Arbol.NodeMouseClick += (s, e) => Abrir(e.Node.Tag as INTERNO_ArbolSecundarioSeleccion_Modelo);
         }
 
@@ -267,6 +267,8 @@ namespace Selsaro_Controles
         {
             long lng_id = _mdl != null && _mdl.OpcionPadre == Variables.G_STR_OPCION_MAE_ARTICULO ? Selsaro_ArbolSecundarioSeleccion_IDARTICULO : Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR;
             if (_mdl == null || _mdl.Libreria == null || lng_id <= 0) return;
+            NodoSeleccionado = _mdl;
+            Selsaro_ArbolSecundarioSeleccion_NodoSeleccion?.Invoke(this, EventArgs.Empty);
             try
             {
                 List<INTERNO_Filtro_OpcionPadre_Modelo> lst_Padre = new List<INTERNO_Filtro_OpcionPadre_Modelo> { new INTERNO_Filtro_OpcionPadre_Modelo(_mdl.OpcionPadre, lng_id) };

@@ -200,6 +200,23 @@ namespace Tests.CalraVo
             Assert.Equal(3L, trv.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR);
             Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
         }
+
+        // C11: the side panel, opened with Centro, stays open while its tree only selects a node (the first, as a tree does on
+        // getting focus), so the supplier node can be unfolded; it closed at once and the supplier's documents were out of reach.
+        [Fact]
+        public void PedidosCompras_ArbolSecundario_SeleccionarNoCierra()
+        {
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 1), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            System.Windows.Forms.SplitContainer spl = (System.Windows.Forms.SplitContainer)frm.GetType().GetField("spl_P_PedidoCompraCabecera_Principal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion trv = (Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion)Propiedad(frm, "Selsaro_ArbolSecundarioSeleccion_PedidoCompraCabecera");
+            trv.Cargar(Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR, frm.P_Base_ValoresGenerales, frm.P_Base_FechaTrabajo, frm);
+            spl.Panel2Collapsed = false;
+            System.Windows.Forms.TreeView tv = trv.Controls.OfType<System.Windows.Forms.TreeView>().Single();
+            Assert.NotEqual(IntPtr.Zero, tv.Handle);
+            tv.SelectedNode = tv.Nodes[0];
+            Assert.False(spl.Panel2Collapsed);
+        }
         // C2: a line saved with a number other lines hold (here a new line numbered 2 among 1 and 2) keeps it, and the
         // header renumbers only the others from that number on, skipping it: 1, 2, 2 are stored as 1, 3, 2.
         [Fact]
