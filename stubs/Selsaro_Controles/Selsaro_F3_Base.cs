@@ -150,6 +150,8 @@ namespace Selsaro_Controles
             object obj_Registro = obj_Opciones.Invocar("OBTENER_REGISTRO_F3", F3_Opcion, _str_Codigo, obj_ABS_F3.NOMBRE_CAMPO_CODIGO(),
                 OpcionesLibreria.IdEmpresa(), OpcionesLibreria.IdEjercicio(), Filtros_Padre(), null, null);
             Rellenar(obj_Registro, obj_ABS_F3);
+            // La búsqueda simple conserva el código que no encuentra (id -1): sus pantallas lo crean (un lote nuevo) o lo rechazan.
+            if (F3_Id == -1 && this is Selsaro_F3_SoloSeleccion_Simple) F3_Codigo = _str_Codigo;
         }
 
         protected void Buscar_PorId(long _lng_id)
