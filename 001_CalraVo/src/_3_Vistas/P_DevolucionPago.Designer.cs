@@ -736,7 +736,7 @@ namespace CalraVo._3_Vistas
             this.ex_txt_P_DevolucionPago_Importe.Location = new System.Drawing.Point(120, 143);
             this.ex_txt_P_DevolucionPago_Importe.Name = "ex_txt_P_DevolucionPago_Importe";
             this.ex_txt_P_DevolucionPago_Importe.Padding = new System.Windows.Forms.Padding(2);
-            this.ex_txt_P_DevolucionPago_Importe.Size = new System.Drawing.Size(91, 20);
+            this.ex_txt_P_DevolucionPago_Importe.Size = new System.Drawing.Size(131, 20);
             this.ex_txt_P_DevolucionPago_Importe.TabIndex = 170;
             this.ex_txt_P_DevolucionPago_Importe.TabStop = true;
             // 

@@ -681,7 +681,7 @@ namespace CalraVo._3_Vistas
             this.ex_txt_P_Pago_Importe.Location = new System.Drawing.Point(118, 170);
             this.ex_txt_P_Pago_Importe.Name = "ex_txt_P_Pago_Importe";
             this.ex_txt_P_Pago_Importe.Padding = new System.Windows.Forms.Padding(2);
-            this.ex_txt_P_Pago_Importe.Size = new System.Drawing.Size(91, 20);
+            this.ex_txt_P_Pago_Importe.Size = new System.Drawing.Size(131, 20);
             this.ex_txt_P_Pago_Importe.TabIndex = 170;
             this.ex_txt_P_Pago_Importe.TabStop = true;
             // 
