@@ -314,7 +314,7 @@ namespace Tests.CalraVo
         }
         // C3, C4, C6: each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
         // rows (the receipt rows lacked the relation texts; the invoice bag keyed columns by other names, and named a C.I.F.;
-        // the payment rows lacked the state, supplier, company and remarks).
+        // the payment rows lacked the state, supplier, company and remarks, and its predefined entry was keyed by its id).
         [Fact]
         public void Bolsas_EntradasMercancia_Facturas_ColumnasDeLasFilas()
         {
@@ -325,6 +325,9 @@ namespace Tests.CalraVo
                 {
                     Assert.Same(mdl, obj.Item1.LISTADO_COLUMNAS()[mdl.Descripcion_Interna]);
                     Assert.True(obj.Item2.GetProperty(mdl.Descripcion_Interna) != null, mdl.Descripcion_Interna);
+                    // The payment bag's Exportar reads every column of no date, boolean or number type as text.
+                    if (obj.Item2 == typeof(INTERNO_COM_Pagos_Bolsa_Listado_Modelo) && !new[] { Enumerados.G_ENUM_TIPOSDATOS.Datetime, Enumerados.G_ENUM_TIPOSDATOS.Boolean, Enumerados.G_ENUM_TIPOSDATOS.Decimal, Enumerados.G_ENUM_TIPOSDATOS.Long, Enumerados.G_ENUM_TIPOSDATOS.Int }.Contains(mdl.TipoDato))
+                        Assert.True(obj.Item2.GetProperty(mdl.Descripcion_Interna).PropertyType == typeof(string), mdl.Descripcion_Interna);
                 }
         }
         // C2–C7 processes: each process screen opened from its listing with a record selected shows it in its counts once

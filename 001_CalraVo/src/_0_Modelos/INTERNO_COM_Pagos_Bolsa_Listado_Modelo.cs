@@ -71,6 +71,7 @@ namespace CalraVo._0_Modelos
         public string Tesoreria { get { return Relacionado(Tesoreria_Codigo, Tesoreria_Descripcion); } }
         public string Vencimiento { get { return Relacionado(Vencimiento_Codigo, Vencimiento_Descripcion); } }
         public string ClaveAnalitica { get { return Relacionado(ClaveAnalitica_Codigo, ClaveAnalitica_Descripcion); } }
+        public string PredefinidoCabecera_Pago { get { return Relacionado(PredefinidoCabecera_Pago_Codigo, PredefinidoCabecera_Pago_Descripcion); } }
         public string Ejercicio { get { return Ejercicios_Empresa?.anioControl ?? ""; } }
 
         /// <summary>"(código) descripción"; sin código (vacío o -1, la relación no pedida), solo la descripción.</summary>

@@ -75,10 +75,9 @@ namespace CalraVo._3_Vistas.Listados
             INTERNO_Filtro_Relacionadas_Modelo g_claseFiltroRelacionadasClaveAnalitica = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado");
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave Analítica", Enumerados.G_ENUM_TIPOSDATOS.relacionado, false, 250, true, false, false, true, "", null, false, null, g_claseFiltroRelacionadasClaveAnalitica));
 
-            // The key, field name and lookup field here are all "idPredefinidoCabecera_Pago",
-            // unlike the other related columns, which use a display name as their key.
+            // The key and field name are the display name, as in the other related columns; the lookup field is the id.
             INTERNO_Filtro_Relacionadas_Modelo g_claseFiltroRelacioandasP_CuentasContables = new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_Pago", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("idPredefinidoCabecera_Pago", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "idPredefinidoCabecera_Pago", "Asiento Predefinido (Cobro)", Enumerados.G_ENUM_TIPOSDATOS.relacionado, false, 250, true, false, false, true, "", null, false, null, g_claseFiltroRelacioandasP_CuentasContables));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabecera_Pago", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabecera_Pago", "Asiento Predefinido (Cobro)", Enumerados.G_ENUM_TIPOSDATOS.relacionado, false, 250, true, false, false, true, "", null, false, null, g_claseFiltroRelacioandasP_CuentasContables));
 
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("importe", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "importe", "Importe", Enumerados.G_ENUM_TIPOSDATOS.numerico, false, 50, true, true, true, false));
 
