@@ -223,12 +223,9 @@ namespace CalraVo._3_Vistas.Listados
             INTERNO_Filtro_Relacionadas_Modelo Modelo_CTA_PredefinidoCabecera = new INTERNO_Filtro_Relacionadas_Modelo(
                 nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), "CTA_PredefinidosCabeceras",
                 nameof(CTA_PredefinidosCabeceras.id), nameof(CTA_PredefinidosCabeceras.codigo), nameof(CTA_PredefinidosCabeceras.descripcion), nameof(CTA_PredefinidosCabeceras.fechaBorrado));
-            // This column is keyed by the foreign key name itself instead of a display name,
-            // unlike the other related columns, so any saved configuration or code that looks it
-            // up uses idPredefinidoCabecera_Pago.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(nameof(INTERNO_COM_Pagos_Listado_Modelo.PredefinidoCabecera_Pago), new INTERNO_ABS_Listado_ColumnasDatos_Modelo(
             //Identificador, Texto a mostrar
-            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.idPredefinidoCabecera_Pago), "Asiento Predefinido (Cobro)",
+            false, nameof(INTERNO_COM_Pagos_Listado_Modelo.PredefinidoCabecera_Pago), "Asiento Predefinido (Cobro)",
             //Tipo dato, Permitir Negativos, Ancho, Visible, Permitir Ordenación, Filtro Rapido, Filter EN, 
             G_ENUM_TIPOSDATOS.RELACIONADA, false, 250, true, false, false, true, "", null, false, null, Modelo_CTA_PredefinidoCabecera));
 

@@ -98,10 +98,8 @@ namespace CalraVo._3_Vistas.Listados
             INTERNO_Filtro_Relacionadas_Modelo mdl_Filtro_ClavesAnaliticas = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado");
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave Analítica", G_ENUM_TIPOSDATOS.G_STR_LISTADO_FILTROS, false, 250, true, false, false, true, "", null, false, null, mdl_Filtro_ClavesAnaliticas));
 
-            // The dictionary key here is the raw field name idPredefinidoCabecera_Pago rather than
-            // a display name like the other lookups; LISTADO_COLUMNAS exposes it under this key.
             INTERNO_Filtro_Relacionadas_Modelo mdl_Filtro_Predefinidos = new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_Pago", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("idPredefinidoCabecera_Pago", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "idPredefinidoCabecera_Pago", "Asiento Predefinido (Cobro)", G_ENUM_TIPOSDATOS.G_STR_LISTADO_FILTROS, false, 250, true, false, false, true, "", null, false, null, mdl_Filtro_Predefinidos));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabecera_Pago", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabecera_Pago", "Asiento Predefinido (Cobro)", G_ENUM_TIPOSDATOS.G_STR_LISTADO_FILTROS, false, 250, true, false, false, true, "", null, false, null, mdl_Filtro_Predefinidos));
 
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("importe", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "importe", "Importe", G_ENUM_TIPOSDATOS.G_STR_MONEDA, false, 50, true, true, true, false, ""));
 
