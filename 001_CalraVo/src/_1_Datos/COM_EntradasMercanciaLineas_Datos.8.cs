@@ -435,7 +435,7 @@ namespace CalraVo._1_Datos
         }
 
         /// <summary>
-        /// Releases slot 1. On a caught Control_Errores, MAE_Embalajes is left unset.
+        /// Releases slot 1. On a caught Control_Errores, EmbalajePrincipal_Modelo is left unset.
         /// </summary>
         private void Obtener_EmabalajePrincipal_InternoModelo()
         {
@@ -456,7 +456,7 @@ namespace CalraVo._1_Datos
                 object[] v_arr_parametros = { g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.idEmbalaje };
 
                 //Ejecutamos el método
-                g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.MAE_Embalajes = (BrireRio.MAE_Embalajes)v_odb_metodo_ejecutar.Invoke(v_obj_instancia, v_arr_parametros);
+                g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.EmbalajePrincipal_Modelo = (BrireRio.MAE_Embalajes)v_odb_metodo_ejecutar.Invoke(v_obj_instancia, v_arr_parametros);
             }
             catch (Control_Errores)
             {
@@ -469,7 +469,7 @@ namespace CalraVo._1_Datos
 
         /// <summary>
         /// Uses the same by-id packaging method as the main packaging, but with the secondary id,
-        /// and writes the result to MAE_Embalajes1.
+        /// and writes the result to EmbalajeRelacional_Modelo.
         /// </summary>
         private void Obtener_EmbalajeRelacional_Modelo()
         {
@@ -490,7 +490,7 @@ namespace CalraVo._1_Datos
                 object[] v_arr_parametros = { g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.segundaUnidad_idEmbalaje };
 
                 //Ejecutamos el método
-                g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.MAE_Embalajes1 = (BrireRio.MAE_Embalajes)v_odb_metodo_ejecutar.Invoke(v_obj_instancia, v_arr_parametros);
+                g_mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_InternoModelo.EmbalajeRelacional_Modelo = (BrireRio.MAE_Embalajes)v_odb_metodo_ejecutar.Invoke(v_obj_instancia, v_arr_parametros);
             }
             catch (Control_Errores)
             {              

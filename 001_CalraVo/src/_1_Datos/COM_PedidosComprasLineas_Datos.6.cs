@@ -477,9 +477,9 @@ namespace CalraVo._1_Datos
                 objType = objAssembly.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
                 objObject = Activator.CreateInstance(objType);
                 objMethodInfo = objObject.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEMBALAJES_OBTENERMODELO_POR_ID, BindingFlags.Instance | BindingFlags.NonPublic);
-                // The main packaging goes into MAE_Embalajes, and the second unit goes into
-                // MAE_Embalajes1.
-                g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.MAE_Embalajes = (MAE_Embalajes)objMethodInfo.Invoke(objObject, new object[] { g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.idEmbalaje });
+                // The main packaging goes into EmbalajePrincipal_Modelo, and the second unit goes
+                // into EmbalajeRelacional_Modelo, as in the listing loader.
+                g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.EmbalajePrincipal_Modelo = (MAE_Embalajes)objMethodInfo.Invoke(objObject, new object[] { g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.idEmbalaje });
             }
             catch (Control_Errores)
             {
@@ -505,7 +505,7 @@ namespace CalraVo._1_Datos
                 objMethodInfo = objObject.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEMBALAJES_OBTENERMODELO_POR_ID, BindingFlags.Instance | BindingFlags.NonPublic);
                 // This worker runs only when segundaUnidad_idEmbalaje has a value. The nullable
                 // value is passed as it is.
-                g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.MAE_Embalajes1 = (MAE_Embalajes)objMethodInfo.Invoke(objObject, new object[] { g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.segundaUnidad_idEmbalaje });
+                g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.EmbalajeRelacional_Modelo = (MAE_Embalajes)objMethodInfo.Invoke(objObject, new object[] { g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.segundaUnidad_idEmbalaje });
             }
             catch (Control_Errores)
             {

@@ -418,7 +418,7 @@ namespace CalraVo._1_Datos
                 // The same library method serves both the main and the secondary packaging. Only
                 // the id passed in differs.
                 object[] arr_Parametros = { g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.idEmbalaje };
-                g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.MAE_Embalajes = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
+                g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.EmbalajePrincipal_Modelo = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
             catch (Control_Errores) { }
@@ -447,9 +447,9 @@ namespace CalraVo._1_Datos
                 // The value is a long? that always has a value here, because the thread is only
                 // started when HasValue is true. Boxing it yields a plain long.
                 object[] arr_Parametros = { g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.segundaUnidad_idEmbalaje };
-                // The secondary packaging is stored in MAE_Embalajes1, and the main one is stored
-                // in MAE_Embalajes.
-                g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.MAE_Embalajes1 = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
+                // The secondary packaging is stored in EmbalajeRelacional_Modelo, and the main one
+                // in EmbalajePrincipal_Modelo, the properties the grid's labels read.
+                g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.EmbalajeRelacional_Modelo = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
             catch (Control_Errores) { }
