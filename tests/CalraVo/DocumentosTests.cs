@@ -380,5 +380,20 @@ namespace Tests.CalraVo
 
             Assert.Equal("Calle 9374", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
+        // C5: the one line the request header reloads after the line screen saves it carries the packaging labels its grid
+        // shows, as the request's opening load does (they came back empty until the request was reopened).
+        [Fact]
+        public void SolicitudesOferta_LineaRecargada_ConEmbalajes()
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, situacion) " +
+                "OUTPUT INSERTED.id VALUES (9375, 'Solicitud 9375', 1, 1, '2026-06-08', 1, 1, 1, 0)");
+            long lng_idLinea = Insertar("INSERT INTO COM_SolicitudesOfertaLineas (idSolicitudOfertaCabecera, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, segundaUnidad_idEmbalaje, " +
+                "idNomenclaturaPrecio, precio, embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9375', 'Articulo', 1, 1, '2026-01-01')") + ", 1, 1, 2, 1, 1, 1, 1, 5, 1, 1, 5)");
+
+            INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo mdl_Linea = new COM_SolicitudesOfertaLineas_Datos().Obtener_SolicitudOfertaLinea(lng_idLinea);
+            Assert.Equal("(U) Unidad", mdl_Linea.EmbalajePrincipal);
+            Assert.Equal("(U) Unidad", mdl_Linea.EmbalajeRelacional);
+        }
     }
 }
