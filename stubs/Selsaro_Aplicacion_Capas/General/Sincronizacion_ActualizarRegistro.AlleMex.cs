@@ -20,7 +20,7 @@ namespace Selsaro_Aplicacion.General
         public const int G_INT_ACCION_ACTUALIZAR = 1;
 
         /// <summary>
-        /// Logs that the row changed, for the rest of the tables and terminals (idTerminal 0: the ERP itself).
+        /// Logs that the row changed, for the rest of the tables and terminals: one row per terminal of GEN_Terminales.
         /// </summary>
         public static void Sincronizacion_ActualizarRegistro_RESTOTABLAS(INTERNO_Sincronizacion_ActualizarRegistro_Modelo _mdl)
         {
@@ -31,7 +31,7 @@ namespace Selsaro_Aplicacion.General
             using (Selsaro_Entities dbc = new Selsaro_Entities())
             {
                 dbc.Database.ExecuteSqlCommand(
-                    "INSERT INTO SNC_SincronizacionSeguimiento (idTerminal, tabla, accion, fechaHora, totalRegistros, ids) VALUES (0, @tabla, @accion, @fechaHora, 1, @ids)",
+                    "INSERT INTO SNC_SincronizacionSeguimiento (idTerminal, tabla, accion, fechaHora, totalRegistros, ids) SELECT id, @tabla, @accion, @fechaHora, 1, @ids FROM GEN_Terminales",
                     new SqlParameter("@tabla", _mdl.tabla),
                     new SqlParameter("@accion", G_INT_ACCION_ACTUALIZAR),
                     new SqlParameter("@fechaHora", DateTime.Now),
