@@ -116,6 +116,18 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 2, 10), lst[0].fecha);
         }
 
+        // C11: the supplier node's due dates (the information centre's secondary listing) are that supplier's due dates.
+        [Fact]
+        public void Vencimientos_ListadoSecundario_DelProveedor()
+        {
+            long lng_idFactura = Insertar_Factura("FC-9108", 100), lng_id = Insertar_Vencimiento(lng_idFactura), lng_idDelOtro = Insertar_Vencimiento(Insertar_Factura("FC-9109", 100));
+            long lng_idProveedor = Insertar("SELECT idProveedor FROM COM_FacturasCabecera WHERE id = " + lng_idFactura);
+            List<long> lst_Ids = new COM_Vencimientos_Datos().Obtener_Listado_Secundario(1, 1, new List<string>(), new List<INTERNO_Filtro_OpcionPadre_Modelo>() { new INTERNO_Filtro_OpcionPadre_Modelo("idProveedor", lng_idProveedor) }, null)
+                .Cast<INTERNO_COM_Vencimientos_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_id, lst_Ids);
+            Assert.DoesNotContain(lng_idDelOtro, lst_Ids);
+        }
+
         // C7: the returns listing's rows carry the fiscal year of their invoice, which the option's year filter compares.
         [Fact]
         public void DevolucionesPagos_Listado_Ejercicio()

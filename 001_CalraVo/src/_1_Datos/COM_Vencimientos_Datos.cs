@@ -78,6 +78,12 @@ namespace CalraVo._1_Datos
             return lst_Retorno;
         }
 
+        /// <summary>El listado del centro de información (nodo Vencimientos del proveedor): el mismo listado, con los filtros del padre.</summary>
+        public override List<object> Obtener_Listado_Secundario(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
+        {
+            return Obtener_Listado(_lng_idEmpresaSeleccionada, _lng_idEjercicioActual, _lst_CamposConRelacionABuscar, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+        }
+
         /// <summary>
         /// Cada vencimiento con la suma de sus pagos y de las devoluciones de esos pagos, la factura, el proveedor, la empresa
         /// y, si se piden, la tesorería y el empleado. Bolsa dice si el vencimiento está en la bolsa del usuario. Se filtra por
