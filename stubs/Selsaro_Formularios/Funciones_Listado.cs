@@ -226,13 +226,20 @@ namespace Selsaro_Aplicacion.General
         /// <summary>Lee de nuevo las filas (Opciones.OBTENER_LISTADO) y aplica filtros, orden y página.</summary>
         public void Cargar()
         {
+            // Las filas marcadas, las seleccionadas y la actual lo siguen siendo tras leer de nuevo (por su id).
+            List<long> lst_Marcados = g_hs_Marcados.Select(Id_Fila).ToList(), lst_Seleccionados = g_dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => Id_Fila(r.Tag)).ToList();
+            long lng_Actual = Id_Fila(Fila_Actual());
             long lng_Empresa = P_Base_ValoresGenerales != null ? P_Base_ValoresGenerales.lng_idEmpresa : -1;
             long lng_Ejercicio = P_Base_ValoresGenerales != null && P_Base_ValoresGenerales.EjercicioActivo != null ? P_Base_ValoresGenerales.EjercicioActivo.id : -1;
             IEnumerable lst = (IEnumerable)Invocar(g_obj_Funciones.g_str_Procedimiento_Obtener, g_str_Opcion, lng_Empresa, lng_Ejercicio, Campos_ConRelacion(), g_lst_FiltrosPadre, g_lst_Filtros);
             g_lst_Todos = lst == null ? new List<object>() : lst.Cast<object>().ToList();
             g_lst_Todos = Funciones_Listado.Filtrar_Listado(g_lst_Todos, g_obj_ABS, g_dct_Filtros);
             g_hs_Marcados.Clear();
+            g_hs_Marcados.UnionWith(g_lst_Todos.Where(f => lst_Marcados.Contains(Id_Fila(f))));
             Aplicar();
+            if (lst_Seleccionados.Count == 0) return;
+            foreach (DataGridViewRow dgvr in g_dgv.Rows) if (Id_Fila(dgvr.Tag) == lng_Actual) g_dgv.CurrentCell = dgvr.Cells[0];
+            foreach (DataGridViewRow dgvr in g_dgv.Rows) dgvr.Selected = lst_Seleccionados.Contains(Id_Fila(dgvr.Tag));
         }
 
         internal void Filtro_Rapido(string _str_Campo, string _str_Valor, bool _bol_Mayusculas, bool _bol_PalabraCompleta)
