@@ -67,13 +67,13 @@ namespace CalraVo._0_Modelos
         #region Textos de las columnas del listado
         // Las columnas y filtros de ABS_Listado_COM_EntradasMercanciaCabecera y de su bolsa leen estos nombres: "(código) descripción"
         // de cada relación, el texto del estado y el ejercicio de la fecha (el filtro del ejercicio compara idEjercicio).
-        public string Empresa { get { return Texto_Relacion(Empresa_Codigo, Empresa_Descripcion); } }
-        public string Delegacion { get { return Texto_Relacion(Delegacion_Codigo, Delegacion_Descripcion); } }
-        public string Moneda { get { return Texto_Relacion(Moneda_Codigo, Moneda_Descripcion); } }
-        public string ImpuestoCabecera { get { return Texto_Relacion(ImpuestoCabecera_Codigo, ImpuestoCabecera_Descripcion); } }
-        public string Empleado { get { return Texto_Relacion(Empleado_Codigo, Empleado_Nombre); } }
-        public string PredefinidoCabeceraEntradaMercancia { get { return Texto_Relacion(PredefinidoCabeceraEntradaMercancia_Codigo, PredefinidoCabeceraEntradaMercancia_Descripcion); } }
-        public string ClaveAnalitica { get { return Texto_Relacion(ClaveAnalitica_Codigo, ClaveAnalitica_Descripcion); } }
+        public string Empresa { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Empresa_Codigo, Empresa_Descripcion); } }
+        public string Delegacion { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Delegacion_Codigo, Delegacion_Descripcion); } }
+        public string Moneda { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Moneda_Codigo, Moneda_Descripcion); } }
+        public string ImpuestoCabecera { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(ImpuestoCabecera_Codigo, ImpuestoCabecera_Descripcion); } }
+        public string Empleado { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Empleado_Codigo, Empleado_Nombre); } }
+        public string PredefinidoCabeceraEntradaMercancia { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(PredefinidoCabeceraEntradaMercancia_Codigo, PredefinidoCabeceraEntradaMercancia_Descripcion); } }
+        public string ClaveAnalitica { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(ClaveAnalitica_Codigo, ClaveAnalitica_Descripcion); } }
 
         public string Estado_Texto
         {
@@ -85,11 +85,6 @@ namespace CalraVo._0_Modelos
 
         public long idEjercicio { get { return Ejercicios_Empresa != null ? Ejercicios_Empresa.id : -1; } }
         public string Ejercicio { get { return Ejercicios_Empresa != null ? Ejercicios_Empresa.anioControl : ""; } }
-
-        private static string Texto_Relacion(string _str_Codigo, string _str_Descripcion)
-        {
-            return (_str_Codigo != null && _str_Codigo.Trim().Length > 0 ? "(" + _str_Codigo + ") " : "") + (_str_Descripcion ?? "");
-        }
         #endregion
     }
 }

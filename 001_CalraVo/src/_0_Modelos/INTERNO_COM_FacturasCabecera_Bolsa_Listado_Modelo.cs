@@ -92,14 +92,9 @@ namespace CalraVo._0_Modelos
 
         #region Textos de las columnas de la bolsa
         // Las columnas de ABS_Listado_COM_FacturasCabecera_AUX_Bolsa leen estos nombres: "(código) descripción" de cada relación.
-        public string Delegacion { get { return Texto_Relacion(Delegacion_Codigo, Delegacion_Descripcion); } }
-        public string FormaPago { get { return Texto_Relacion(FormaPago_Codigo, FormaPago_Nombre); } }
-        public string Empresa { get { return Texto_Relacion(Empresa_Codigo, Empresa_Descripcion); } }
-
-        private static string Texto_Relacion(string _str_Codigo, string _str_Descripcion)
-        {
-            return (_str_Codigo != null && _str_Codigo.Trim().Length > 0 ? "(" + _str_Codigo + ") " : "") + (_str_Descripcion ?? "");
-        }
+        public string Delegacion { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Delegacion_Codigo, Delegacion_Descripcion); } }
+        public string FormaPago { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(FormaPago_Codigo, FormaPago_Nombre); } }
+        public string Empresa { get { return INTERNO_COM_Pagos_Bolsa_Listado_Modelo.Relacionado(Empresa_Codigo, Empresa_Descripcion); } }
         #endregion
     }
 }
