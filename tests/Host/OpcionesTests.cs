@@ -126,5 +126,18 @@ namespace Tests.Host
             Assert.Equal("Proveedor F3P1", Leer(obj, obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()));
             Assert.Null(Opciones(str_Opcion, "OBTENER_REGISTRO_F3", str_Opcion, "NOEXISTE", obj_ABS_F3.NOMBRE_CAMPO_CODIGO(), 1L, 1L, null, null, null));
         }
+
+        // A2: the host's search box of the journal finds the company's entry of the fiscal year by its number (P_Principal.Buscar's calls).
+        [Fact]
+        public void AlleMex_TextBoxBusqueda_Asiento_PorNumero()
+        {
+            INTERNO_ValoresGenerales_Modelo mdl_Valores = Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
+            long lng_id = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (7021, GETDATE(), " + mdl_Valores.lng_idEmpresa + ")");
+            string str_Opcion = Variables.G_STR_OPCION_CTA_DIARIOCABECERA;
+            ABS_TextBox_Busqueda obj_ABS = (ABS_TextBox_Busqueda)Opciones(str_Opcion, "OBTENCION_ABS_TEXTBOXBUSQUEDA", str_Opcion);
+            object obj = Opciones(str_Opcion, "OBTENER_REGISTRO_TEXTBOXBUSQUEDA", str_Opcion, "7021", obj_ABS.NOMBRE_CAMPO(), mdl_Valores.lng_idEmpresa, mdl_Valores.EjercicioActivo.id);
+            Assert.Equal(lng_id, (long)Leer(obj, "id"));
+            Assert.Null(Opciones(str_Opcion, "OBTENER_REGISTRO_TEXTBOXBUSQUEDA", str_Opcion, "7022", obj_ABS.NOMBRE_CAMPO(), mdl_Valores.lng_idEmpresa, mdl_Valores.EjercicioActivo.id));
+        }
     }
 }

@@ -116,7 +116,23 @@ namespace AlleMex._1_Datos
         //Obtener por campo
         public override object Obtener_Registro_PorCampo(string _str_Filtro, string _str_CampoBusqueda, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual)
         {
-            return null;
+            try
+            {
+                //Asiento de la empresa en el ejercicio cuyo campo de búsqueda (el del ABS_TextBox_Busqueda) es igual al texto
+                GEN_EjerciciosActivos_Empresa _mdl_GEN_EjerciciosActivos_Empresa = Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Por_Id(_lng_idEjercicioActual);
+                string _str_Where = " WHERE CTA_DiarioCabecera.fechaBorrado is null AND CTA_DiarioCabecera.idEmpresa=@idEmpresa AND CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta AND CTA_DiarioCabecera." + _str_CampoBusqueda + "=@filtro";
+                object[] _arr_Parametros = new object[] { new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada), new SqlParameter("@fechaDesde", _mdl_GEN_EjerciciosActivos_Empresa.temporadaFechaInicio), new SqlParameter("@fechaHasta", _mdl_GEN_EjerciciosActivos_Empresa.temporadaFechaFin), new SqlParameter("@filtro", _str_Filtro) };
+                Ejecutar_Consulta_Modelo(Obtener_Consulta_Modelo() + _str_Where, _arr_Parametros, false);
+            }
+            catch (Control_Errores err)
+            {
+                throw;
+            }
+            catch (Exception err)
+            {
+                throw new Control_Errores("", err, "CTA_DiarioCabecera_Datos/Obtener_Registro_PorCampo", true);
+            }
+            return g_mdl_CTA_DiarioCabecera;
         }
 
 
