@@ -2,7 +2,10 @@
 // options of PRV_Opciones whose library is CalraVo or AlleMex and opens one as the real host does:
 // loads <libreria>.dll from the program's folder and calls the private methods of
 // <libreria>.Opciones by name (CARGAR_LISTADO, or MOSTRAR_EN_MANTENIMIENTO for an option that
-// has no listing).
+// has no listing). For an opened option whose module gives an ABS_TextBox_Busqueda (OBTENCION_ABS_TEXTBOXBUSQUEDA) it
+// offers its search box: the record whose field equals the typed text (OBTENER_REGISTRO_TEXTBOXBUSQUEDA) opens as
+// the listing's Editar opens it, with the typed text and the fiscal year as its auxiliary List<object> (which the
+// journal's MOSTRAR_EN_MANTENIMIENTO hands to its screen as the entry number to filter by).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,6 +32,12 @@ namespace Selsaro_Host
         private Label g_lbl_Estado;
         private ListView g_lsv_Opciones;
         private List<string> g_lst_OpcionesSinListado;
+        private Panel g_pnl_Busqueda;
+        private Label g_lbl_Busqueda;
+        private TextBox g_txt_Busqueda;
+        private object g_obj_Opciones_Busqueda;
+        private string g_str_Opcion_Busqueda;
+        private ABS_TextBox_Busqueda g_obj_ABS_TextBox_Busqueda;
 
         public P_Principal(Boolean _bol_Conectado, List<string> _lst_OpcionesSinListado)
         {
@@ -44,6 +53,12 @@ namespace Selsaro_Host
             g_lsv_Opciones.Columns.Add("Librería", 120);
             g_lsv_Opciones.ItemActivate += (s, e) => Abrir_Opcion((INTERNO_Opcion_Modelo)g_lsv_Opciones.SelectedItems[0].Tag);
             this.Controls.Add(g_lsv_Opciones);
+            g_pnl_Busqueda = new Panel { Dock = DockStyle.Top, Height = 24, Visible = false };
+            g_txt_Busqueda = new TextBox { Dock = DockStyle.Fill };
+            g_txt_Busqueda.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; Buscar(g_txt_Busqueda.Text); } };
+            g_lbl_Busqueda = new Label { Dock = DockStyle.Left, Width = 300, TextAlign = ContentAlignment.MiddleLeft };
+            g_pnl_Busqueda.Controls.AddRange(new Control[] { g_txt_Busqueda, g_lbl_Busqueda });
+            this.Controls.Add(g_pnl_Busqueda);
             g_lbl_Estado = new Label { Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleLeft };
             this.Controls.Add(g_lbl_Estado);
             if (_bol_Conectado)
@@ -85,6 +100,12 @@ namespace Selsaro_Host
             {
                 Assembly _asm_Libreria = Assembly.LoadFrom(Path.Combine(Variables.G_STR_LIBRERIA_RUTAINICIAL, _mdl_Opcion.libreria + ".dll"));
                 object _obj_Opciones = Activator.CreateInstance(_asm_Libreria.GetType(_mdl_Opcion.libreria + ".Opciones"));
+                // La caja de búsqueda queda para la última opción abierta, si su módulo la ofrece.
+                g_obj_ABS_TextBox_Busqueda = (ABS_TextBox_Busqueda)Invocar(_obj_Opciones, "OBTENCION_ABS_TEXTBOXBUSQUEDA", _mdl_Opcion.opcion);
+                g_obj_Opciones_Busqueda = _obj_Opciones;
+                g_str_Opcion_Busqueda = _mdl_Opcion.opcion;
+                g_pnl_Busqueda.Visible = g_obj_ABS_TextBox_Busqueda != null;
+                if (g_pnl_Busqueda.Visible) g_lbl_Busqueda.Text = "Buscar en " + _mdl_Opcion.descripcionAMostrar + " por " + g_obj_ABS_TextBox_Busqueda.NOMBRE_CAMPO() + ":";
                 if (g_lst_OpcionesSinListado.Contains(_mdl_Opcion.opcion))
                 {
                     Invocar(_obj_Opciones, "MOSTRAR_EN_MANTENIMIENTO", _mdl_Opcion.opcion, this, null, P_Base_ValoresGenerales, DateTime.Today,
@@ -104,12 +125,33 @@ namespace Selsaro_Host
             }
         }
 
+        /// <summary>Abre el registro de la opción de la caja de búsqueda cuyo campo es igual al texto (nada si no hay ninguno).</summary>
+        private void Buscar(string _str_Texto)
+        {
+            try
+            {
+                INTERNO_ValoresGenerales_Modelo _mdl_Valores = P_Base_ValoresGenerales;
+                object _obj_Registro = Invocar(g_obj_Opciones_Busqueda, "OBTENER_REGISTRO_TEXTBOXBUSQUEDA", g_str_Opcion_Busqueda, _str_Texto, g_obj_ABS_TextBox_Busqueda.NOMBRE_CAMPO(),
+                                               _mdl_Valores.lng_idEmpresa, _mdl_Valores.EjercicioActivo.id);
+                if (_obj_Registro == null) return;
+                // Como el Editar del listado, con su id; y como datos auxiliares el texto buscado y el ejercicio (la pantalla del diario abre filtrada por ese asiento).
+                Invocar(g_obj_Opciones_Busqueda, "MOSTRAR_EN_MANTENIMIENTO", g_str_Opcion_Busqueda, this, null, _mdl_Valores, DateTime.Today, Datos_Generales.PRV_Opciones_Buscar_Detalles(g_str_Opcion_Busqueda),
+                        Convert.ToInt64(_obj_Registro.GetType().GetProperty("id").GetValue(_obj_Registro, null)), null, null, new List<object> { _str_Texto, _mdl_Valores.EjercicioActivo.id }, null);
+            }
+            catch (Exception ex)
+            {
+                Exception _exc = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                Control_Errores.Errores_Log(_exc.Message, _exc, "P_Principal/Buscar");
+                MessageBox.Show(_exc.ToString(), g_lbl_Busqueda.Text);
+            }
+        }
+
         /// <summary>Todas las acciones permitidas: el usuario configurado tiene todos los permisos.</summary>
         private const int Permisos_Todos = int.MaxValue;
 
-        private static void Invocar(object _obj_Opciones, string _str_Metodo, params object[] _arr_Argumentos)
+        private static object Invocar(object _obj_Opciones, string _str_Metodo, params object[] _arr_Argumentos)
         {
-            _obj_Opciones.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_obj_Opciones, _arr_Argumentos);
+            return _obj_Opciones.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_obj_Opciones, _arr_Argumentos);
         }
     }
 }
