@@ -218,6 +218,18 @@ namespace Tests.AlleMex
             Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_P_AmortizacionCabecera_Borrar")).Enabled);
         }
 
+        // A5, A7: a template and a report header saved from a new screen (Borrar disabled in new mode) can be deleted at once.
+        [Theory]
+        [InlineData("P_Predefinido", "CTA_PREDEFINIDOCABECERA")]
+        [InlineData("P_InformeContableCabecera", "CTA_INFORMESCONTABLESCABECERA")]
+        public void Cabecera_Grabada_SePuedeBorrar(string _str_Clase, string _str_Opcion)
+        {
+            System.Windows.Forms.Form frm = Pantalla(_str_Clase, _str_Opcion);
+            Invocar(frm, "ActivarBotones", false);
+            Invocar(Miembro(frm, "g_obj_Controladora"), "TareaAsincrona_GrabarDatos_Completed", null, new System.ComponentModel.RunWorkerCompletedEventArgs(new INTERNO_ValorDevuelto_Modelo() { TodoCorrecto = true, Id = 1L }, null, false));
+            Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_" + _str_Clase + "_Borrar")).Enabled);
+        }
+
         // A2: an entry older than the newest one the journal's list holds, saved with a new number and date, is read
         // back into the list (the grid shows the stored values).
         [Fact]

@@ -35,6 +35,7 @@ namespace AlleMex._3_Vistas
         internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Lineas => ex_pgb_InformeContableCabecera_BarraProgreso_Lineas;
         internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Desglose => ex_pgb_InformeContableCabecera_BarraProgreso_Desglose;
         internal Selsaro_Controles.Selsaro_BarraProgreso Selsaro_BarraProgreso_Acumulado => ex_pgb_InformeContableCabecera_BarraProgreso_Acumulado;
+        internal Selsaro_Controles.Selsaro_Button Selsaro_Button_Borrar => ex_btn_P_InformeContableCabecera_Borrar;
         internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Lineas => ex_dgv_P_InformeContableCabecera_Lineas;
         internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Desglose => ex_dgv_P_InformeContableCabecera_Desglose;
         internal Selsaro_Controles.Selsaro_DataGridView Selsaro_DataGridView_Acumulado => ex_dgv_P_InformeContableCabecera_Acumulado;

@@ -31,6 +31,7 @@ namespace AlleMex._3_Vistas
 
         #region PROPIEDADES
 
+        internal Selsaro_Button Selsaro_Button_Borrar => ex_btn_P_Predefinido_Borrar;
         internal Selsaro_CheckBox Selsaro_CheckBox_ActivarHistorico => ex_chk_P_Predefinido_ActivarHistorico;
         internal Selsaro_CheckBox Selsaro_CheckBox_PorDefecto => ex_chk_P_Predefinido_PorDefecto;
         internal Selsaro_DataGridView Selsaro_DataGridView_PredefinidoLinea => ex_dgv_P_Predefinido_PredefinidoLinea;

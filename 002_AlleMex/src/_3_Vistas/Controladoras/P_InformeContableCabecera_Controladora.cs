@@ -676,6 +676,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         g_frm_P_InformeContableCabecera.P_Base_F3Origen.Selsaro_F3_ActualizarRegistro(_mdl_INTERNO_ValorDevuelto_Modelo.Id, _mdl_INTERNO_ValorDevuelto_Modelo.TipoAccion);
                     }
 
+                    g_frm_P_InformeContableCabecera.Selsaro_Button_Borrar.Enabled = true;
                     g_frm_P_InformeContableCabecera.P_Base_SeModificoDatosPantalla = false;
                 }
 

@@ -1115,6 +1115,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     {
                         g_frm_P_Predefinido.P_Base_F3Origen.Selsaro_F3_ActualizarRegistro(mdl_ValorDevuelto.Id, mdl_ValorDevuelto.TipoAccion);
                     }
+                    g_frm_P_Predefinido.Selsaro_Button_Borrar.Enabled = true;
                     g_frm_P_Predefinido.P_Base_SeModificoDatosPantalla = false;
                 }
             }
