@@ -304,6 +304,23 @@ namespace Tests.AlleMex
             }
         }
 
+        // A7: Ver on a report's line opens the line screen on that line (an existing record), not as a new one.
+        [Fact]
+        public void InformeContable_VerLinea_AbreLaLinea()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_InformeContableCabecera", Variables.G_STR_OPCION_CTA_INFORMESCONTABLESCABECERA);
+            frm.Tag = "Origen";
+            Miembro(frm, "g_obj_Controladora").GetType().GetField("g_mdl_CTA_InformesContablesCabecera").SetValue(Miembro(frm, "g_obj_Controladora"), new CTA_InformesContablesCabecera() { id = 1, descripcion = "Balance" });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Miembro(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(921L);
+            dgv.Rows[0].Selected = true;
+            Invocar(frm, "Ver_Linea");
+            Selsaro_Formularios.P_Base frm_Linea = System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.P_Base>().Single(f => f.GetType().Name == "P_InformeContableLinea");
+            frm_Linea.Dispose();
+            Assert.Equal(new[] { 1L, 921L }, new[] { (long)frm_Linea.P_Base_TipoAperturaPantalla, frm_Linea.P_Base_id });
+        }
+
         // A6: the postings listing shows a payment posting's branch, supplier and payment number (the row model takes
         // the document group its query gives).
         [Fact]

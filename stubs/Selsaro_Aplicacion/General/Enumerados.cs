@@ -333,7 +333,7 @@ namespace Selsaro_Aplicacion.General
         }
         public enum G_ENUM_TIPOAPERTURAPANTALLAS
         {
-            EMPOTRADA
+            EMPOTRADA = 1 // a record of the grid opened in the panel: the existing record's 1 (0 is a new one)
         }
         public enum G_ENUM_TIPODESCRIPCION_MENSAJEERROR
         {
