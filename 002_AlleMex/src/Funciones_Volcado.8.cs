@@ -219,7 +219,7 @@ namespace AlleMex
                     if (lst_Volcado != null && lst_Volcado.Count > 0)
                     {
                         long lng_idVolcadoCabecera_Expediente = 0;
-                        long lng_idVolcadoCabecera_Asiento = 1;
+                        long lng_idVolcadoCabecera_Asiento = 0;
 
                         foreach (_0_Modelos.INTERNO_Volcado_ContaPlus_Modelo obj_Volcado in lst_Volcado)
                         {
@@ -323,7 +323,7 @@ namespace AlleMex
                             File.AppendAllText(strNombreFicheroTXM, strCodigoCuenta + strDescripcionCuenta + strTipoFicheroAApuntesVariables_44_87 + Environment.NewLine);
 
                             //Contamos los asientos exportados
-                            if (lng_idVolcadoCabecera_Asiento > 0 && !lng_idVolcadoCabecera_Asiento.Equals(obj_Volcado.idVolcadoCabecera))
+                            if (!lng_idVolcadoCabecera_Asiento.Equals(obj_Volcado.idVolcadoCabecera))
                             {
                                 lng_idVolcadoCabecera_Asiento = obj_Volcado.idVolcadoCabecera;
                                 iNumeroAsiento++;

@@ -338,5 +338,29 @@ namespace Tests.AlleMex
             object mdl = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null).Single(m => (long)Propiedad(m, "id") == lng_idVolcado);
             Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
         }
+
+        // A6: the Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
+        [Fact]
+        public void Volcado_ExportarContaplus_CuentaElAsientoUno()
+        {
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40000920', 'Proveedor exportado', 1)");
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                if (!ctx.Database.SqlQuery<long>("SELECT id FROM CTA_VolcadoCabecera WHERE id = 1").Any())
+                    ctx.Database.ExecuteSqlCommand("SET IDENTITY_INSERT CTA_VolcadoCabecera ON INSERT INTO CTA_VolcadoCabecera (id, idPredefinidoFichero, idDocumentoRelacionado, fecha) VALUES (1, 6, 1, '2026-05-01') SET IDENTITY_INSERT CTA_VolcadoCabecera OFF");
+                ctx.Database.ExecuteSqlCommand("UPDATE CTA_VolcadoCabecera SET fechaBorrado = NULL WHERE id = 1");
+            }
+            long lng_idVolcado = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (6, 2, '2026-05-02')");
+            foreach (long lng_id in new[] { 1L, lng_idVolcado })
+                Insertar("INSERT INTO CTA_VolcadoLineas (idVolcadoCabecera, idMayor, importe, concepto, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_id + ", " + lng_idMayor + ", 10, 'Pago', 'D')");
+            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_ASCII_CONTABILIDAD_TXM, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Contaplus_920" } };
+            // The export asks for its file data in a modal window: accepted as it comes.
+            EventHandler hnd = (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "PE_Exportacion_Contaplus")?.Close();
+            System.Windows.Forms.Application.Idle += hnd;
+            INTERNO_ValorDevuelto_Modelo mdl = new global::AlleMex.Funciones_Volcado().Exportar_Contaplus(new List<long>() { 1L, lng_idVolcado });
+            System.Windows.Forms.Application.Idle -= hnd;
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            Assert.Equal(2, mdl.Objeto_Auxiliar_1);
+        }
     }
 }

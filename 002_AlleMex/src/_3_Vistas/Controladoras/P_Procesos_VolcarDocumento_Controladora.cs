@@ -502,8 +502,8 @@ namespace AlleMex._3_Vistas.Controladoras
                     {
                         if (g_obj_ValorDevuelto.Objeto_Auxiliar_1 != null)
                         {
-                            // The export returns its count as text in Objeto_Auxiliar_1; if that
-                            // is missing, EXPORTADOS stays 0.
+                            // The export returns in Objeto_Auxiliar_1 how many postings it wrote
+                            // to the TXD; if that is missing, EXPORTADOS stays 0.
                             int_Exportados = int.Parse(g_obj_ValorDevuelto.Objeto_Auxiliar_1.ToString());
                         }
                     }
