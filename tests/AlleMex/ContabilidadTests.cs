@@ -218,6 +218,18 @@ namespace Tests.AlleMex
             Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_P_AmortizacionCabecera_Borrar")).Enabled);
         }
 
+        // A5, A7: a template and a report header saved from a new screen (Borrar disabled in new mode) can be deleted at once.
+        [Theory]
+        [InlineData("P_Predefinido", "CTA_PREDEFINIDOCABECERA")]
+        [InlineData("P_InformeContableCabecera", "CTA_INFORMESCONTABLESCABECERA")]
+        public void Cabecera_Grabada_SePuedeBorrar(string _str_Clase, string _str_Opcion)
+        {
+            System.Windows.Forms.Form frm = Pantalla(_str_Clase, _str_Opcion);
+            Invocar(frm, "ActivarBotones", false);
+            Invocar(Miembro(frm, "g_obj_Controladora"), "TareaAsincrona_GrabarDatos_Completed", null, new System.ComponentModel.RunWorkerCompletedEventArgs(new INTERNO_ValorDevuelto_Modelo() { TodoCorrecto = true, Id = 1L }, null, false));
+            Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_" + _str_Clase + "_Borrar")).Enabled);
+        }
+
         // A2: an entry older than the newest one the journal's list holds, saved with a new number and date, is read
         // back into the list (the grid shows the stored values).
         [Fact]
@@ -292,6 +304,23 @@ namespace Tests.AlleMex
             }
         }
 
+        // A7: Ver on a report's line opens the line screen on that line (an existing record), not as a new one.
+        [Fact]
+        public void InformeContable_VerLinea_AbreLaLinea()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_InformeContableCabecera", Variables.G_STR_OPCION_CTA_INFORMESCONTABLESCABECERA);
+            frm.Tag = "Origen";
+            Miembro(frm, "g_obj_Controladora").GetType().GetField("g_mdl_CTA_InformesContablesCabecera").SetValue(Miembro(frm, "g_obj_Controladora"), new CTA_InformesContablesCabecera() { id = 1, descripcion = "Balance" });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Miembro(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(921L);
+            dgv.Rows[0].Selected = true;
+            Invocar(frm, "Ver_Linea");
+            Selsaro_Formularios.P_Base frm_Linea = System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.P_Base>().Single(f => f.GetType().Name == "P_InformeContableLinea");
+            frm_Linea.Dispose();
+            Assert.Equal(new[] { 1L, 921L }, new[] { (long)frm_Linea.P_Base_TipoAperturaPantalla, frm_Linea.P_Base_id });
+        }
+
         // A6: the postings listing shows a payment posting's branch, supplier and payment number (the row model takes
         // the document group its query gives).
         [Fact]
@@ -308,6 +337,30 @@ namespace Tests.AlleMex
             Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_VolcadoCabecera_Datos", true));
             object mdl = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null).Single(m => (long)Propiedad(m, "id") == lng_idVolcado);
             Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
+        }
+
+        // A6: the Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
+        [Fact]
+        public void Volcado_ExportarContaplus_CuentaElAsientoUno()
+        {
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40000920', 'Proveedor exportado', 1)");
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                if (!ctx.Database.SqlQuery<long>("SELECT id FROM CTA_VolcadoCabecera WHERE id = 1").Any())
+                    ctx.Database.ExecuteSqlCommand("SET IDENTITY_INSERT CTA_VolcadoCabecera ON INSERT INTO CTA_VolcadoCabecera (id, idPredefinidoFichero, idDocumentoRelacionado, fecha) VALUES (1, 6, 1, '2026-05-01') SET IDENTITY_INSERT CTA_VolcadoCabecera OFF");
+                ctx.Database.ExecuteSqlCommand("UPDATE CTA_VolcadoCabecera SET fechaBorrado = NULL WHERE id = 1");
+            }
+            long lng_idVolcado = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (6, 2, '2026-05-02')");
+            foreach (long lng_id in new[] { 1L, lng_idVolcado })
+                Insertar("INSERT INTO CTA_VolcadoLineas (idVolcadoCabecera, idMayor, importe, concepto, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_id + ", " + lng_idMayor + ", 10, 'Pago', 'D')");
+            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_ASCII_CONTABILIDAD_TXM, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Contaplus_920" } };
+            // The export asks for its file data in a modal window: accepted as it comes.
+            EventHandler hnd = (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "PE_Exportacion_Contaplus")?.Close();
+            System.Windows.Forms.Application.Idle += hnd;
+            INTERNO_ValorDevuelto_Modelo mdl = new global::AlleMex.Funciones_Volcado().Exportar_Contaplus(new List<long>() { 1L, lng_idVolcado });
+            System.Windows.Forms.Application.Idle -= hnd;
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            Assert.Equal(2, mdl.Objeto_Auxiliar_1);
         }
     }
 }
