@@ -239,7 +239,8 @@ namespace Selsaro_General
             List<Tuple<string, string, string>> lst_Cambios = new List<Tuple<string, string, string>>();
             if (_mdl_Anterior != null && _mdl_Nuevo != null)
             {
-                foreach (PropertyInfo pi in _typ_Tabla.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                // Los campos son las propiedades sin índice (string, que se anota en el grabado múltiple, tiene el indexador Chars).
+                foreach (PropertyInfo pi in _typ_Tabla.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0))
                 {
                     Type tpy = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
                     if (!(tpy.IsPrimitive || tpy == typeof(string) || tpy == typeof(decimal) || tpy == typeof(DateTime))) continue;

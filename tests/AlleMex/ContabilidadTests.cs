@@ -131,6 +131,21 @@ namespace Tests.AlleMex
             Assert.Equal(250m, mdl.importeDebe);
             Assert.Equal("57200001", mdl.cuentaCodigo);
         }
+        // A8: model 347's lines saved as a list through AlleMex.Datos_Contabilidad answer TodoCorrecto, with both stored
+        // (the list's traceability, of a text, read string's indexer: the call answered null).
+        [Fact]
+        public void Modelo347_Lineas_GrabarListado()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idCabecera = Insertar("INSERT INTO CTA_Modelo347Cabecera (idEjercicio, idEmpresa, fecha, fechaDesde, fechaHasta, numeroOperaciones, importeOperaciones, numeroInmuebles, importeInmuebles) " +
+                "OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id + ", 1, '2026-12-31', '2026-01-01', '2026-12-31', 2, 900, 0, 0)");
+            INTERNO_ValorDevuelto_Modelo mdl = global::AlleMex.Datos_Contabilidad.CTA_Modelo347Lineas_Grabar(new List<CTA_Modelo347Lineas>() {
+                new CTA_Modelo347Lineas() { idModelo347Cabecera = lng_idCabecera, codigo = "L1", importeOperaciones = 400m },
+                new CTA_Modelo347Lineas() { idModelo347Cabecera = lng_idCabecera, codigo = "L2", importeOperaciones = 500m } });
+            Assert.True(mdl != null && mdl.TodoCorrecto);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new[] { "L1", "L2" }, ctx.Database.SqlQuery<string>("SELECT codigo FROM CTA_Modelo347Lineas WHERE idModelo347Cabecera = " + lng_idCabecera + " ORDER BY codigo").ToArray());
+        }
         // A6: a purchase payment closed, posted, unposted and reopened as CalraVo's payment processes do it, through
         // AlleMex.Datos_Contabilidad by reflection: closing writes the template's posting lines (supplier debit, bank
         // credit), posting makes the journal entry, unposting removes it, reopening removes the posting; the payment's
