@@ -48,7 +48,7 @@ namespace Selsaro_Host
             this.Controls.Add(g_lbl_Estado);
             if (_bol_Conectado)
             {
-                INTERNO_ValoresGenerales_Modelo _mdl_Valores = Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
+                INTERNO_ValoresGenerales_Modelo _mdl_Valores = (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
                 g_lbl_Estado.Text = "Conectado a " + Variables.G_STR_CONEXION_SERVIDOR + " / " + Variables.G_STR_CONEXION_BASEDATOS + "   Usuario: " +
                     Variables.G_MDL_USUARIOVALIDADO_MODELO.codigo + "   Empresa: " + _mdl_Valores.str_Empresa_Codigo + "   Ejercicio: " + _mdl_Valores.EjercicioActivo.anioControl;
                 this.P_Base_ValoresGenerales = _mdl_Valores;

@@ -148,7 +148,7 @@ namespace Tests.CalraVo
             long lng_idPago = Insertar(string.Format(str_Pago, 2));
             long lng_id = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-03-07', 40, 'A')");
             Assert.NotEqual(lng_idPago, lng_id);
-            global::CalraVo._3_Vistas.P_DevolucionPago frm = new global::CalraVo._3_Vistas.P_DevolucionPago(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 3, 7),
+            global::CalraVo._3_Vistas.P_DevolucionPago frm = new global::CalraVo._3_Vistas.P_DevolucionPago((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 3, 7),
                 (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_DEVOLUCIONPAGO), null);
             var ctl = (global::CalraVo._3_Vistas.Controladoras.P_DevolucionPago_Controladora)frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             ctl.g_mdl_COM_DevolucionesPagos = new COM_DevolucionesPagos_Datos().Obtener(lng_id);

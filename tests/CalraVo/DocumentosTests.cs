@@ -359,6 +359,46 @@ namespace Tests.CalraVo
                 Assert.True(lbl_Total.Text == "1", frm.GetType().Name);
             }
         }
+        // C6 processes: Volcar a contabilidad posts an open payment by its predefined entry (the template's lines: supplier
+        // debit, bank credit) and the payment is posted. It read the session's export setting (Control.idVolcadoExportacion
+        // .HasValue) through the host's variable, declared dynamic, which failed: 'error al Volcar', nothing stored.
+        [Fact]
+        public void Pagos_Procesos_Volcar_PorSuPredefinido()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idFichero = Variables.G_PREDEFINIDOFICHEROS_PAGOS.Id;
+            long lng_idCuentaProveedor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40009381', 'Proveedor 9381', 1)");
+            long lng_idCuentaBanco = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57209381', 'Banco 9381', 1)");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) OUTPUT INSERTED.id VALUES ('9381', 1, 1, " +
+                Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda, idMayor_CuentaContable) OUTPUT INSERTED.id VALUES ('P9381', 'Proveedor 9381', 1, 1, 1, 1, " + lng_idCuentaProveedor + ")") +
+                ", 1, 1, 1, '2026-06-10', '2026-06-10', 'C', 150, 150)");
+            // La plantilla: fecha del pago (vector 3), importe (30), cuenta del proveedor (1) al debe y de la tesorería (32) al haber.
+            long lng_idPlantilla = Insertar("INSERT INTO CTA_PredefinidosCabeceras (codigo, descripcion, idPredefinidoFichero, idPredefinidoFechas, activarHistorico) OUTPUT INSERTED.id VALUES ('P9381', 'Pago', " + lng_idFichero + ", " +
+                Insertar("INSERT INTO CTA_PredefinidosFechas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('F9381', 'Fecha pago', '3', " + lng_idFichero + ")") + ", 0)");
+            long lng_idImporte = Insertar("INSERT INTO CTA_PredefinidosImportes (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('I9381', 'Importe', '30', " + lng_idFichero + ")");
+            foreach (string[] arr in new[] { new[] { "1", "D", "1" }, new[] { "2", "H", "32" } })
+                Insertar("INSERT INTO CTA_PredefinidosLineas (idPredefinidoCabecera, idPredefinidoImporte, idPredefinidoCuenta, debeHaber, linea, conceptoFijo, signoPositivo, repetir, acumulado) OUTPUT INSERTED.id VALUES (" + lng_idPlantilla + ", " + lng_idImporte + ", " +
+                    Insertar("INSERT INTO CTA_PredefinidosCuentas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('C9381" + arr[0] + "', 'Cuenta', '" + arr[2] + "', " + lng_idFichero + ")") + ", '" + arr[1] + "', " + arr[0] + ", 'Pago', '0', 0, 0)");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado, idTesoreria, idPredefinidoCabecera_Pago) OUTPUT INSERTED.id VALUES (1, " +
+                Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 150, '2026-06-10', 'C')") + ", '2026-06-10', 150, 'A', " +
+                Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, idMayor_Tesoreria) OUTPUT INSERTED.id VALUES ('T9381', 'Banco 9381', 1, 0, " + lng_idCuentaBanco + ")") + ", " + lng_idPlantilla + ")");
+            global::CalraVo._3_Vistas.P_Pago_Procesos frm = new global::CalraVo._3_Vistas.P_Pago_Procesos(Variables.G_STR_OPCION_COM_PAGO, (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO,
+                new DateTime(2026, 6, 10), new List<object>() { new INTERNO_COM_Pagos_Listado_Modelo() { id = lng_idPago } }, false);
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            System.Windows.Forms.TextBox txt_Resumen = (System.Windows.Forms.TextBox)Propiedad(frm, "Selsaro_TextBox_Volcar_Resumen");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text != "1" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            Invocar(frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm), "Proceso_Volcar");
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(30); txt_Resumen.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.StartsWith("Satisfactorias: 1", txt_Resumen.Text);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_VOLCADO, ctx.Database.SqlQuery<string>("SELECT estado FROM COM_Pagos WHERE id = " + lng_idPago).First());
+                Assert.Equal(new[] { lng_idCuentaProveedor, lng_idCuentaBanco }, ctx.Database.SqlQuery<long>("SELECT l.idMayor FROM CTA_DiarioLinea l INNER JOIN CTA_DiarioCabecera c ON c.id = l.idDiarioCabecera " +
+                    "INNER JOIN CTA_VolcadoCabecera v ON v.id = c.idVolcadoCabecera WHERE l.importe = 150 AND v.idDocumentoRelacionado = " + lng_idPago + " AND v.idPredefinidoFichero = " + lng_idFichero + " ORDER BY l.debeHaber").ToArray());
+            }
+        }
         // C3: the receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
         // them under the selected line, and the side tree then failed looking them up in that line).
         [Fact]

@@ -67,7 +67,7 @@ namespace Tests.Host
         {
             long lng_id = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (6, 1, GETDATE())");
             P_Listado frm = Listado_Abierto(Variables.G_STR_OPCION_CTA_VOLCADOCABECERA, lng_id);
-            ABS_Listado obj_ABS = new global::AlleMex._3_Vistas.Listados.ABS_Listado_CTA_VolcadoCabecera(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO);
+            ABS_Listado obj_ABS = new global::AlleMex._3_Vistas.Listados.ABS_Listado_CTA_VolcadoCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO);
             typeof(P_Listado).GetMethod("Boton_Auxiliar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { obj_ABS.BOTONAUXILIAR_1().Listado_Botones_Izquierdos[0] });
             Form frm_Volcar = Application.OpenForms.OfType<global::AlleMex._3_Vistas.P_Procesos_VolcarDocumento>().Single();
             Assert.Equal("1", frm_Volcar.Controls.Find("ex_lbl_P_Procesos_VolcarDocumento_Total", true)[0].Text);
@@ -83,7 +83,7 @@ namespace Tests.Host
             string str_SQL = "INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, situacion) OUTPUT INSERTED.id VALUES (902, 1, 1, GETDATE(), {0}, 1, 1, 0)";
             long lng_id = Insertar(string.Format(str_SQL, lng_idProveedor)), lng_idDelOtro = Insertar(string.Format(str_SQL, lng_idOtro));
             Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion usc = new Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion { Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = lng_idProveedor };
-            usc.Cargar(Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR, Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, null);
+            usc.Cargar(Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR, (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, null);
             INTERNO_ArbolSecundarioSeleccion_Modelo mdl_Pedidos = Variables.G_LST_ARBOLSECUNDARIOSELECCION_PROVEEDOR[0].Entradas.Single(m => m.Opcion == Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA);
             usc.GetType().GetMethod("Abrir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(usc, new object[] { mdl_Pedidos });
             P_Listado frm = Application.OpenForms.OfType<P_Listado>().Last();

@@ -82,6 +82,26 @@ namespace Selsaro_Aplicacion.General
         public dynamic empleado_Asociado { get; set; }
     }
 
+    /// <summary>
+    /// Valores generales de la sesión tal como se leen de Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO: la empresa, el
+    /// ejercicio activo y la fila de control. Los implementa INTERNO_ValoresGenerales_Modelo (Selsaro_Aplicacion_Capas), que
+    /// usa BrireRio, y BrireRio lee esta librería.
+    /// </summary>
+    public interface INTERNO_ValoresGenerales_Sesion_Modelo
+    {
+        long lng_idEmpresa { get; }
+        /// <summary>El GEN_EjerciciosActivos_Empresa de la sesión.</summary>
+        dynamic EjercicioActivo { get; }
+        INTERNO_Control_Sesion_Modelo Control { get; }
+    }
+
+    /// <summary>Los campos de la fila de control (GEN_Control) que se leen de la sesión.</summary>
+    public partial class INTERNO_Control_Sesion_Modelo
+    {
+        public string tipoContabilidad { get; set; }
+        public long? idVolcadoExportacion { get; set; }
+    }
+
     /// <summary>Configuración guardada de una pantalla o listado (columnas, anchos, orden, pestaña activa).</summary>
     public partial class INTERNO_ConfiguracionPantalla_Modelo
     {

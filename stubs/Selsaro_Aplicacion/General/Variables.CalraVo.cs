@@ -130,8 +130,8 @@ namespace Selsaro_Aplicacion.General
         /// <summary>Carpeta del programa en ejecución: de ella se cargan las librerías de las opciones.</summary>
         public static string G_STR_LIBRERIA_RUTAINICIAL = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
         public static INTERNO_UsuarioValidado_Modelo G_MDL_USUARIOVALIDADO_MODELO;
-        /// <summary>Valores generales de la sesión (un Selsaro_Aplicacion.General.INTERNO_ValoresGenerales_Modelo: su tipo usa BrireRio, que lee esta clase).</summary>
-        public static dynamic G_MDL_INTERNO_VALORESGENERALES_MODELO;
+        /// <summary>Valores generales de la sesión (un Selsaro_Aplicacion.General.INTERNO_ValoresGenerales_Modelo: su tipo usa BrireRio, que lee esta clase; se lee por lo que declara INTERNO_ValoresGenerales_Sesion_Modelo).</summary>
+        public static INTERNO_ValoresGenerales_Sesion_Modelo G_MDL_INTERNO_VALORESGENERALES_MODELO;
         public static bool G_BOL_MODULO_CONTABILIDAD_ACTIVA;
         public static Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo> G_DCT_CONFIGURACIONPANTALLA = new Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo>();
         /// <summary>Detalles de las opciones (INTERNO_OpcionesDetalle_Modelo, de Selsaro_Aplicacion_Capas) ya leídos.</summary>

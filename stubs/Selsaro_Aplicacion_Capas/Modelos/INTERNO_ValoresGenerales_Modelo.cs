@@ -7,7 +7,7 @@ using BrireRio;
 
 namespace Selsaro_Aplicacion.General
 {
-    public partial class INTERNO_ValoresGenerales_Modelo
+    public partial class INTERNO_ValoresGenerales_Modelo : INTERNO_ValoresGenerales_Sesion_Modelo
     {
         public long lng_idEmpresa { get; set; }
         public string str_Empresa_Codigo { get; set; }
@@ -21,5 +21,12 @@ namespace Selsaro_Aplicacion.General
         /// <summary>The profile's screen rows (one per screen type: AlleMex looks up the sales due-dates screen by its tipo).</summary>
         public List<GEN_ControlPantallas> Control_Pantallas { get; set; }
         public GEN_ControlSGA Control_SGA { get; set; }
+
+        // Lo que se lee de Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.
+        dynamic INTERNO_ValoresGenerales_Sesion_Modelo.EjercicioActivo { get { return EjercicioActivo; } }
+        INTERNO_Control_Sesion_Modelo INTERNO_ValoresGenerales_Sesion_Modelo.Control
+        {
+            get { return Control == null ? null : new INTERNO_Control_Sesion_Modelo { tipoContabilidad = Control.tipoContabilidad, idVolcadoExportacion = Control.idVolcadoExportacion }; }
+        }
     }
 }
