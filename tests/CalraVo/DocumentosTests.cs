@@ -149,6 +149,59 @@ namespace Tests.CalraVo
             Assert.Equal(121m, mdl_Leido.total);
         }
 
+        // A saved order with a line of 100 under a 21 % tax header and its final discount, and the header screen's
+        // controller (the screen not shown) with the order as its save reads it back before any line.
+        private global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora Pedido_EnPantalla(int _int_Numero, decimal _dcm_DescuentoFinal, out long _lng_idCabecera, out long _lng_idImpuestoCabecera)
+        {
+            _lng_idImpuestoCabecera = Insertar_Impuestos("I-" + _int_Numero);
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P" + _int_Numero + "', 'Proveedor " + _int_Numero + "', 1, 1, " + _lng_idImpuestoCabecera + ", 1)");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A" + _int_Numero + "', 'Articulo', 1, 1, '2026-01-01')");
+            _lng_idCabecera = Convert.ToInt64(new COM_PedidosComprasCabecera_Datos().Grabar(new COM_PedidosComprasCabecera() { id = -1, numeroDocumento = _int_Numero, descripcion = "Pedido", idDelegacion = 1,
+                idEmpresa = 1, fecha = new DateTime(2026, 6, 9), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = lng_idProveedor, idMoneda = 1,
+                idImpuestoCabecera = _lng_idImpuestoCabecera, descuentoFinalFactura = _dcm_DescuentoFinal }).Id);
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 9), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo = new COM_PedidosComprasCabecera_Datos().Obtener(_lng_idCabecera);
+            Assert.True(new COM_PedidosComprasLineas_Datos().Grabar(new COM_PedidosComprasLineas() { id = -1, idPedidoCompraCabecera = _lng_idCabecera, idTipoCompraVenta = 1, idArticulo = lng_idArticulo,
+                numeroLinea = 1, idAlmacen = 1, cantidad = 8m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 12.5m, importe = 100m, idImpuestoTipo = 1,
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 12.5m }).TodoCorrecto);
+            ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo = new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(_lng_idCabecera);
+            ctl.g_obj_VentasCompras_Impuestos_Calculos = new VentasCompras_Impuestos_Calculos((int)Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO, lng_idProveedor, new DateTime(2026, 6, 9), 1);
+            Invocar(frm, "CrearColumnas_Listado_PedidoCompraResumen");
+            return ctl;
+        }
+
+        // The header screen's tax step after a line or discount change (TareaAsincrona_ActualizarImportes_DoWork), with the
+        // final discount typed on the screen.
+        private static void Recalcular_Importes(global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora _ctl, decimal _dcm_DescuentoFinal, long _lng_idImpuestoCabecera)
+        {
+            Invocar(_ctl, "TareaAsincrona_ActualizarImportes_DoWork", new BackgroundWorker() { WorkerReportsProgress = true },
+                new DoWorkEventArgs(new List<object>() { 0m, _dcm_DescuentoFinal, new DateTime(2026, 6, 9), _lng_idImpuestoCabecera, false, false, false }));
+        }
+
+        // C2: Imprimir on the order screen prints the stored order, with the lines, summary and totals saved after the
+        // screen read it (as a new order's first save reads it, before its lines) and its supplier; it printed
+        // "Proveedor: ()", no lines and total 0 until the order was closed and opened again.
+        [Fact]
+        public void PedidosCompras_Imprimir_PedidoGrabado()
+        {
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (1, 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9381, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            Recalcular_Importes(ctl, 0m, lng_idImpuestoCabecera);
+
+            ctl.Imprimir();
+            System.Windows.Forms.Form frm = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.GetType().Name == "PI_Informe");
+            string str_Cabecera = ((System.Windows.Forms.Label)frm.GetType().GetField("Selsaro_Label_Cabecera").GetValue(frm)).Text;
+            System.Data.DataTable dtb = (System.Data.DataTable)((System.Windows.Forms.DataGridView)frm.GetType().GetField("Selsaro_DataGridView_Informe").GetValue(frm)).DataSource;
+            frm.Dispose();
+            Assert.Contains("Proveedor: (P9381) Proveedor 9381", str_Cabecera);
+            Assert.Equal(100m, dtb.Rows[0]["Importe"]);
+            Assert.Equal(121m, dtb.Rows[dtb.Rows.Count - 1]["Importe"]);
+        }
+
         // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]

@@ -375,6 +375,10 @@ namespace CalraVo._3_Vistas.Controladoras
         {
             try
             {
+                // The stored order is printed: its lines, summary and totals are read again, and its supplier with them
+                // (the lines and totals saved since the screen loaded the order reach only the database).
+                g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo = g_obj_COM_PedidosComprasCabecera_Datos.Obtener(g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.id);
+                g_mdl_MAE_Proveedores = g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.MAE_Proveedores;
                 Selsaro_Aplicacion.Modelos_Informes.INTERNO_Informes_Compras_Pedido _mdl_Informes_Compras_Pedido = new Selsaro_Aplicacion.Modelos_Informes.INTERNO_Informes_Compras_Pedido();
 
                 Selsaro_Aplicacion.Modelos_Informes.INTERNO_Informes_Ventas_Empresa _mdl_Informes_Ventas_Empresa = new Selsaro_Aplicacion.Modelos_Informes.INTERNO_Informes_Ventas_Empresa();
