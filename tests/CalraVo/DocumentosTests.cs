@@ -202,6 +202,23 @@ namespace Tests.CalraVo
             Assert.Equal(121m, dtb.Rows[dtb.Rows.Count - 1]["Importe"]);
         }
 
+        // C2: a final discount typed on a saved order (its focus loss recalculates the totals) is stored with the totals
+        // and summary computed from it, and the order on the screen keeps it as stored; only the totals and summary were
+        // stored, so closing without Grabar left the old percentage beside them.
+        [Fact]
+        public void PedidosCompras_DescuentoFinal_GrabadoConTotales()
+        {
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9382, 3m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            Recalcular_Importes(ctl, 5m, lng_idImpuestoCabecera);
+
+            INTERNO_COM_PedidosComprasCabecera_Modelo mdl_Leido = new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera);
+            Assert.Equal(5m, mdl_Leido.descuentoFinalFactura);
+            Assert.Equal(5m, Assert.Single(mdl_Leido.COM_PedidosComprasCabecera_Resumen).descuentoFinalFactura_Valor);
+            Assert.Equal(114.95m, mdl_Leido.total);
+            Assert.Equal(5m, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoFinalFactura);
+        }
+
         // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]

@@ -401,6 +401,12 @@ namespace CalraVo._3_Vistas.Controladoras
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Impuesto_Calculado,
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Recargo_Calculado,
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Total);
+                    // Y con ellos, los datos de la cabecera con que se calcularon (descuentos, recargo), que el pedido cargado
+                    // guarda como los grabados.
+                    mdl_ValorDevuelto = g_obj_COM_PedidosComprasCabecera_Datos.Actualizar_VariosCampos(lng_IdPedidoCompraCabecera, g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor,
+                        _mdl_GEN_ImpuestosCabecera.id, g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idMoneda, _dti_FechaReferencia, _dec_DescuentoProntoPago, _dec_DescuentoFinalFactura, _bol_RecargoEquivalencia);
+                    g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoProntoPago = _dec_DescuentoProntoPago;
+                    g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoFinalFactura = _dec_DescuentoFinalFactura;
                 }
             }
             catch (Control_Errores)
