@@ -381,6 +381,39 @@ namespace Tests.CalraVo
             ctl.Actualizar_Registro_EntradaMercanciaLinea(lng_idOtra, Enumerados.G_ENUM_TIPOACCION.MODIFICAR, true, false);
             Assert.Null(fi_Carga.GetValue(ctl));
         }
+        // C3: a receipt with an article's line (10 at 10) and its header screen, as the screen holds them once loaded.
+        private static global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora EntradaMercancia_Pantalla(int _int_Numero, string _str_Columnas, string _str_Valores)
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera" + _str_Columnas + ") OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-09', 1, 1, 1" + _str_Valores + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A" + _int_Numero + "', 'Articulo', 1, 1, '2026-01-01', 1)") + ", 1, 1, 10, 1, 1, 1, 10, 100, 1, 1, 1, 10)");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, EjercicioActivo = new GEN_EjerciciosActivos_Empresa() { id = 1 } },
+                new DateTime(2026, 6, 9), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_idCabecera);
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_idCabecera);
+            ctl.g_obj_VentasCompras_Impuestos_Calculos = new VentasCompras_Impuestos_Calculos((int)Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO, 1, new DateTime(2026, 6, 9), 1);
+            ctl.g_lst_INTERNO_ABS_Listado_ColumnasDatos_ModeloEntradasMercanciasCabeceraResumen_Columnas = new List<INTERNO_ABS_Listado_ColumnasDatos_Modelo>();
+            ((Selsaro_Controles.Selsaro_F3_SoloSeleccion)Propiedad(frm, "Selsaro_F3_SoloSeleccion_ImpuestoCabecera")).Selsaro_F3_SoloSeleccion_Id = 1L;
+            return ctl;
+        }
+        // C3: the receipt's prompt-payment discount typed on its screen is stored with the totals and summary its recalculation
+        // stores at once (only Grabar stored it: closed unsaved, the receipt kept 2 % with the 5 % totals).
+        [Fact]
+        public void EntradasMercancia_DescuentoProntoPago_ConSusTotales()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9381, ", descuentoProntoPago", ", 2");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            // What the discount box's Tab runs (Actualizar_ImportesImpuestos) with 5 typed.
+            Invocar(ctl, "TareaAsincrona_ActualizarImportes_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() { 5m, 0m, new DateTime(2026, 6, 9), 1L, false, false, false }));
+
+            INTERNO_COM_EntradasMercanciaCabecera_Modelo mdl_Leido = new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id);
+            Assert.Equal(5m, mdl_Leido.descuentoProntoPago);
+            Assert.Equal(114.95m, mdl_Leido.total);
+            Assert.Equal(114.95m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()

@@ -556,6 +556,15 @@ namespace CalraVo._3_Vistas.Controladoras
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Recargo_Calculado,
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Total);
                 }
+
+                // Los descuentos con los que se han calculado los totales se graban con ellos (si no, al reabrir no cuadran).
+                if (mdl_ValorDevuelto.TodoCorrecto)
+                {
+                    mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaCabecera_Datos.Actualizar_VariosCampos(lng_IdEntradaMercanciaCabecera, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera,
+                        g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idMoneda, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha, _dec_DescuentoProntoPago, _dec_DescuentoFinalFactura, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.recargo ?? false);
+                    g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descuentoProntoPago = _dec_DescuentoProntoPago;
+                    g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descuentoFinalFactura = _dec_DescuentoFinalFactura;
+                }
             }
             catch (Control_Errores)
             {
