@@ -414,6 +414,43 @@ namespace Tests.CalraVo
             Assert.Equal(114.95m, mdl_Leido.total);
             Assert.Equal(114.95m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
+        // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
+        // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
+        [Fact]
+        public void EntradasMercancia_LineaGrabadaDesdeLotes_ConservaNumero()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(9383, "", "");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idArticulo = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1)
+                { Tag = "1", P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.VaciarDatos();
+            ctl.g_obj_VentasCompras_Calculos.Cambio_Articulo(lng_idArticulo, false, null, "C", 1);
+            ctl.g_obj_VentasCompras_Calculos.Cambio_CantidadPrincipal(2m);
+            Action<string, string, object> Poner = (c, p, v) => { object o = Propiedad(frm, c); o.GetType().GetProperty(p).SetValue(o, v); };
+            foreach (string str_F3 in new[] { "Articulo", "Almacen" }) { Poner("Selsaro_F3_" + str_F3, "Selsaro_F3_Id", str_F3 == "Almacen" ? 1L : lng_idArticulo); Poner("Selsaro_F3_" + str_F3, "Selsaro_F3_Codigo", "1"); }
+            Poner("Selsaro_F3_SoloSeleccion_TipoCompra", "Selsaro_F3_SoloSeleccion_Id", 1L);
+            Poner("Selsaro_F3_SoloSeleccion_TipoCompra", "Selsaro_F3_SoloSeleccion_Codigo", "C");
+            Poner("Selsaro_TextBox_Cantidad", "Text", "2");
+            // The lots' Nueva saves the line keeping it on screen (ComprobarCambios_AfectaTrazabilidad); Grabar saves and empties it.
+            foreach (bool bol_Vaciar in new[] { false, true })
+            {
+                ctl.g_bol_GrabarDatos_VaciarDatos = bol_Vaciar;
+                DoWorkEventArgs obj_Grabar = new DoWorkEventArgs(null);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_DoWork", null, obj_Grabar);
+                Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Grabar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Grabar.Result).Mensaje);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_Completed", null, new RunWorkerCompletedEventArgs(obj_Grabar.Result, null, false));
+            }
+
+            Assert.Equal(new[] { 1, 2 }, new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id).OrderBy(m => m.id).Select(m => m.numeroLinea));
+            Assert.Equal(2, ctl.g_int_TotalLineas);
+            Assert.Equal("", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_NumeroLinea")).Text);
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()

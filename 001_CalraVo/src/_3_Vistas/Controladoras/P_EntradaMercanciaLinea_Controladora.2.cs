@@ -70,6 +70,8 @@ namespace CalraVo._3_Vistas.Controladoras
             // -1 marks that no original line number has been captured yet.
             g_int_NumeroLinea_Principal_Inicial = -1;
             g_int_NumeroLinea_Relacionado_Inicial = -1;
+            // Una línea en blanco no tiene número: el de la línea grabada que se mostraba no pasa a la siguiente.
+            g_frm_P_EntradaMercanciaLinea.Selsaro_TextBox_NumeroLinea.Text = "";
 
             // The default purchase type is looked up from the purchase code; if none exists, the
             // type selector keeps its previous values.

@@ -76,6 +76,11 @@ namespace CalraVo._3_Vistas.Controladoras
                             g_frm_P_EntradaMercanciaLinea.Selsaro_ComboBox_TipoEmbalaje.TabStop = false;
                         }
                     }
+                    // La línea grabada que sigue en pantalla muestra su número, como al abrirla; vacío, la siguiente grabación la numeraba al final otra vez.
+                    if (g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo != null)
+                    {
+                        g_frm_P_EntradaMercanciaLinea.Selsaro_TextBox_NumeroLinea.Text = g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.numeroLinea.ToString();
+                    }
                     Funciones.Poner_Foco_Objeto(g_frm_P_EntradaMercanciaLinea, g_frm_P_EntradaMercanciaLinea.Selsaro_F3_Articulo.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
                     // Both flags are reset after every successful save, whether or not the form
                     // was cleared.

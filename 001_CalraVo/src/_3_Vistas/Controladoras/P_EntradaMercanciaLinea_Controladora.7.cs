@@ -629,7 +629,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
                             //=======================================
 
-                            if (this.g_frm_P_EntradaMercanciaLinea.P_Base_id < 1)
+                            // Solo una línea nueva suma al total (la ya grabada desde su trazabilidad no vuelve a sumar al grabarla).
+                            if (enu_TipoAccion_Principal_Despues.Equals(G_ENUM_TIPOACCION.CREAR))
                             {
                                 this.g_int_TotalLineas += 1;
 
