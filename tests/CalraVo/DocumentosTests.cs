@@ -451,6 +451,25 @@ namespace Tests.CalraVo
             Assert.Equal(2, ctl.g_int_TotalLineas);
             Assert.Equal("", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_NumeroLinea")).Text);
         }
+        // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
+        // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
+        [Fact]
+        public void EntradasMercancia_Agregar_PedidosDeLaBolsa()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9382, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9382, 1, 1, '2026-06-08', 'A', 0, 1, 1, 1, 0)");
+            Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idPedido + ", 1, " +
+                ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo + ", 1, 1, 5, 1, 1, 1, 10, 50, 1, 1, 1, 10)");
+            Insertar("INSERT INTO COM_PedidosComprasCabecera_Bolsa (idUsuario, idPedidoCompraCabecera) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPedido + ")");
+            Invocar(ctl.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl), "ex_btn_P_EntradaMercanciaCabecera_AgregarPedidosCompra_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { 1, 2 }, new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_id).OrderBy(m => m.id).Select(m => m.numeroLinea));
+            Func<decimal?> Total = () => new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).total;
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            Assert.Equal(181.5m, Total());
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()

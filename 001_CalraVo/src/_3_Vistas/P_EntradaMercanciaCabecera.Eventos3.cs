@@ -141,7 +141,7 @@ namespace CalraVo._3_Vistas
                     return;
                 }
                 // Los pedidos de compra que el usuario tiene en la bolsa, del proveedor de la entrada.
-                List<object> lst_Bolsa = new COM_PedidosComprasCabecera_Bolsa_Datos().Obtener_Listado(P_Base_ValoresGenerales.lng_idEmpresa, P_Base_ValoresGenerales.EjercicioActivo.id, null, null, null);
+                List<object> lst_Bolsa = new COM_PedidosComprasCabecera_Bolsa_Datos().Obtener_Listado(P_Base_ValoresGenerales.lng_idEmpresa, P_Base_ValoresGenerales.EjercicioActivo.id, new List<string>(), null, null);
                 List<long> lst_idsPedidosCompraCabecera = lst_Bolsa == null ? new List<long>() : lst_Bolsa.Cast<INTERNO_COM_PedidosComprasCabecera_Bolsa_Listado_Modelo>()
                     .Where(m => m.idProveedor.Equals(g_obj_Controladora.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor)).Select(m => m.id).ToList();
                 if (lst_idsPedidosCompraCabecera.Count > 0)

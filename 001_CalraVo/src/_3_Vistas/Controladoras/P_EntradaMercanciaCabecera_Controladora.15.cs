@@ -413,13 +413,13 @@ namespace CalraVo._3_Vistas.Controladoras
                     lst_idsPedidosCompraCabecera =
                         (List<long>)e.Argument;
 
-                // Obtenemos el último número de línea que hay en grid si hubiera.
+                // Obtenemos el número siguiente al último número de línea que hay en grid si hubiera.
                 int intNumeroLinea = 1;
 
                 if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo != null &&
                     g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Count > 0)
                 {
-                    intNumeroLinea = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Max(m => m.numeroLinea);
+                    intNumeroLinea = g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Max(m => m.numeroLinea) + 1;
                 }
                 
                 INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo_Lineas =
@@ -577,7 +577,7 @@ namespace CalraVo._3_Vistas.Controladoras
             if (mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto)
             {
                 Rellenar_DataGrid_EntradaMercanciaLinea();
-                Actualizar_ImportesImpuestos(true, false);
+                Actualizar_ImportesImpuestos(false, false);
             }
             else
             {
