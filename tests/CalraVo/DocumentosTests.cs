@@ -491,6 +491,95 @@ namespace Tests.CalraVo
             ctl.Actualizar_Registro_EntradaMercanciaLinea(lng_idOtra, Enumerados.G_ENUM_TIPOACCION.MODIFICAR, true, false);
             Assert.Null(fi_Carga.GetValue(ctl));
         }
+        // C3: a receipt with an article's line (10 at 10) and its header screen, as the screen holds them once loaded.
+        private static global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora EntradaMercancia_Pantalla(int _int_Numero, string _str_Columnas, string _str_Valores)
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera" + _str_Columnas + ") OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-09', 1, 1, 1" + _str_Valores + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A" + _int_Numero + "', 'Articulo', 1, 1, '2026-01-01', 1)") + ", 1, 1, 10, 1, 1, 1, 10, 100, 1, 1, 1, 10)");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, EjercicioActivo = new GEN_EjerciciosActivos_Empresa() { id = 1 } },
+                new DateTime(2026, 6, 9), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_idCabecera);
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_idCabecera);
+            ctl.g_obj_VentasCompras_Impuestos_Calculos = new VentasCompras_Impuestos_Calculos((int)Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO, 1, new DateTime(2026, 6, 9), 1);
+            ctl.g_lst_INTERNO_ABS_Listado_ColumnasDatos_ModeloEntradasMercanciasCabeceraResumen_Columnas = new List<INTERNO_ABS_Listado_ColumnasDatos_Modelo>();
+            ((Selsaro_Controles.Selsaro_F3_SoloSeleccion)Propiedad(frm, "Selsaro_F3_SoloSeleccion_ImpuestoCabecera")).Selsaro_F3_SoloSeleccion_Id = 1L;
+            return ctl;
+        }
+        // C3: the receipt's prompt-payment discount typed on its screen is stored with the totals and summary its recalculation
+        // stores at once (only Grabar stored it: closed unsaved, the receipt kept 2 % with the 5 % totals).
+        [Fact]
+        public void EntradasMercancia_DescuentoProntoPago_ConSusTotales()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9381, ", descuentoProntoPago", ", 2");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            // What the discount box's Tab runs (Actualizar_ImportesImpuestos) with 5 typed.
+            Invocar(ctl, "TareaAsincrona_ActualizarImportes_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() { 5m, 0m, new DateTime(2026, 6, 9), 1L, false, false, false }));
+
+            INTERNO_COM_EntradasMercanciaCabecera_Modelo mdl_Leido = new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id);
+            Assert.Equal(5m, mdl_Leido.descuentoProntoPago);
+            Assert.Equal(114.95m, mdl_Leido.total);
+            Assert.Equal(114.95m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+        }
+        // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
+        // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
+        [Fact]
+        public void EntradasMercancia_LineaGrabadaDesdeLotes_ConservaNumero()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(9383, "", "");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idArticulo = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1)
+                { Tag = "1", P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.VaciarDatos();
+            ctl.g_obj_VentasCompras_Calculos.Cambio_Articulo(lng_idArticulo, false, null, "C", 1);
+            ctl.g_obj_VentasCompras_Calculos.Cambio_CantidadPrincipal(2m);
+            Action<string, string, object> Poner = (c, p, v) => { object o = Propiedad(frm, c); o.GetType().GetProperty(p).SetValue(o, v); };
+            foreach (string str_F3 in new[] { "Articulo", "Almacen" }) { Poner("Selsaro_F3_" + str_F3, "Selsaro_F3_Id", str_F3 == "Almacen" ? 1L : lng_idArticulo); Poner("Selsaro_F3_" + str_F3, "Selsaro_F3_Codigo", "1"); }
+            Poner("Selsaro_F3_SoloSeleccion_TipoCompra", "Selsaro_F3_SoloSeleccion_Id", 1L);
+            Poner("Selsaro_F3_SoloSeleccion_TipoCompra", "Selsaro_F3_SoloSeleccion_Codigo", "C");
+            Poner("Selsaro_TextBox_Cantidad", "Text", "2");
+            // The lots' Nueva saves the line keeping it on screen (ComprobarCambios_AfectaTrazabilidad); Grabar saves and empties it.
+            foreach (bool bol_Vaciar in new[] { false, true })
+            {
+                ctl.g_bol_GrabarDatos_VaciarDatos = bol_Vaciar;
+                DoWorkEventArgs obj_Grabar = new DoWorkEventArgs(null);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_DoWork", null, obj_Grabar);
+                Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Grabar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Grabar.Result).Mensaje);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_Completed", null, new RunWorkerCompletedEventArgs(obj_Grabar.Result, null, false));
+            }
+
+            Assert.Equal(new[] { 1, 2 }, new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id).OrderBy(m => m.id).Select(m => m.numeroLinea));
+            Assert.Equal(2, ctl.g_int_TotalLineas);
+            Assert.Equal("", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_NumeroLinea")).Text);
+        }
+        // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
+        // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
+        [Fact]
+        public void EntradasMercancia_Agregar_PedidosDeLaBolsa()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9382, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9382, 1, 1, '2026-06-08', 'A', 0, 1, 1, 1, 0)");
+            Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idPedido + ", 1, " +
+                ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo + ", 1, 1, 5, 1, 1, 1, 10, 50, 1, 1, 1, 10)");
+            Insertar("INSERT INTO COM_PedidosComprasCabecera_Bolsa (idUsuario, idPedidoCompraCabecera) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPedido + ")");
+            Invocar(ctl.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl), "ex_btn_P_EntradaMercanciaCabecera_AgregarPedidosCompra_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { 1, 2 }, new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_id).OrderBy(m => m.id).Select(m => m.numeroLinea));
+            Func<decimal?> Total = () => new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).total;
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            Assert.Equal(181.5m, Total());
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()
