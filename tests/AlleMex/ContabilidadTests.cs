@@ -266,6 +266,29 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { 920L, new DateTime(int_Anyo, 3, 12) }, new[] { Propiedad(mdl, "numeroAsiento"), Propiedad(mdl, "fecha") });
         }
 
+        // A2: a line changed in an entry older than the one the journal's list changed last is read back with its
+        // entry's totals (the grid shows the stored debit and credit).
+        [Fact]
+        public void Diario_LineaModificada_AsientoAnterior_SeReleeEnElListado()
+        {
+            System.Windows.Forms.Form frm = Pantalla("P_Diario", Variables.G_STR_OPCION_CTA_DIARIOCABECERA);
+            int int_Anyo = DateTime.Today.Year;
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57000921', 'Caja', 1)");
+            long lng_id = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, fechaActualizacionInterna) OUTPUT INSERTED.id VALUES (921, '" + int_Anyo + "-03-10', 1, '" + int_Anyo + "-03-10')");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_id + ", " + lng_idMayor + ", 1, 100, 'D')");
+            long lng_idLinea = Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_id + ", " + lng_idMayor + ", 2, 100, 'H')");
+            Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, fechaActualizacionInterna) OUTPUT INSERTED.id VALUES (922, '" + int_Anyo + "-03-11', 1, getdate())");
+            object ctl = Miembro(frm, "g_obj_Controladora");
+            System.Collections.IList lst = (System.Collections.IList)Invocar(Miembro(ctl, "g_obj_CTA_DiarioCabecera_Datos"), "Obtener_Registros_Para_Listado", new DateTime(int_Anyo, 1, 1), new DateTime(int_Anyo, 12, 31), 1L);
+            ctl.GetType().GetField("g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo").SetValue(ctl, lst);
+            ctl.GetType().GetField("g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo").SetValue(ctl, lst.Cast<object>().Single(m => (long)Propiedad(m, "id") == lng_id));
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE CTA_DiarioLinea SET importe = 90, fechaActualizacionInterna = getdate() WHERE id = " + lng_idLinea);
+            Invocar(ctl, "Actualizar_UltimosRegistrosModificados_Listado_CabecerasLineas", lng_idLinea);
+            object mdl = Miembro(ctl, "g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo");
+            frm.Dispose();
+            Assert.Equal(new object[] { 100m, 90m }, new[] { Propiedad(mdl, "Total_Debe"), Propiedad(mdl, "Total_Haber") });
+        }
+
         // A5: a template line deleted from its screen (the line data class answers DELETE) leaves the header's grid.
         [Fact]
         public void Predefinido_LineaBorrada_SaleDeLaMatriz()

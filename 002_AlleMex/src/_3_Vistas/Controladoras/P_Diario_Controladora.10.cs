@@ -35,12 +35,13 @@ namespace AlleMex._3_Vistas.Controladoras
                 if ((g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo != null) && (g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo.Count > 0))
                 {
                     // The newest header change already held sets the starting point for the header
-                    // refresh. The id stays null when the list is empty or no header has an update
-                    // time.
+                    // refresh, or the selected header (whose line changed) when its id is older. The
+                    // id stays null when the list is empty or no header has an update time.
                     mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo = (g_lst_INTERNO_CTA_DiarioCabecera_Listado_Modelo.Where(m => m.fechaActualizacionInterna != null).OrderByDescending(m => m.fechaActualizacionInterna)).FirstOrDefault();
                     if (mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo != null)
                     {
                         lng_id_Cabecera = mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo.id;
+                        if (g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo != null && lng_id_Cabecera > g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo.id) lng_id_Cabecera = g_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo.id;
                     }
                 }
 
