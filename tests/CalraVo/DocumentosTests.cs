@@ -561,6 +561,33 @@ namespace Tests.CalraVo
             Assert.Equal(2, ctl.g_int_TotalLineas);
             Assert.Equal("", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_NumeroLinea")).Text);
         }
+        // C3: the next line in the same line window counts only its own lots: the blank line kept the saved line's, so a line
+        // of 10 with its lot of 10 was traced 14 and could be neither saved nor closed ('no trazado correctamente').
+        [Fact]
+        public void EntradasMercancia_LineaSiguiente_SoloSusLotes()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(9384, "", "");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idLinea = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id, lng_idArticulo = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("UPDATE MAE_Articulos SET tipoTrazabilidad_Entradas = '" + Variables.G_MDL_TIPOSTRAZABILIDAD_OBLIGATORIA.Codigo + "' OUTPUT INSERTED.id WHERE id = " + lng_idArticulo);
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1)
+                { Tag = "1", P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            // The previous line's lot (4), as its lots window left it; Grabar then empties the screen for the next line.
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo = new List<INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo>() { new INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo() { cantidad = 4 } };
+            ctl.VaciarDatos();
+            // The next line (the receipt's, 10) saved by its lots window with its lot of 10.
+            ctl.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener(lng_idLinea);
+            ctl.g_obj_VentasCompras_Calculos.Cambio_Articulo(lng_idArticulo, false, null, "C", 1);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Cantidad")).Text = "10";
+            ctl.EntradasMercanciasLineas_Trazabilidad_Actualizar_Registro(Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, idArticulo) OUTPUT INSERTED.id VALUES ('L-9384', " + lng_idArticulo + ")") + ", " + lng_idLinea + ", 10)"), Enumerados.G_ENUM_TIPOACCION.ALTA);
+
+            INTERNO_ValorDevuelto_Modelo vlr = ctl.Validar_TrazabilidadObligatoria();
+            Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
+        }
         // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
         // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
         [Fact]

@@ -72,6 +72,9 @@ namespace CalraVo._3_Vistas.Controladoras
             g_int_NumeroLinea_Relacionado_Inicial = -1;
             // Una línea en blanco no tiene número: el de la línea grabada que se mostraba no pasa a la siguiente.
             g_frm_P_EntradaMercanciaLinea.Selsaro_TextBox_NumeroLinea.Text = "";
+            // Ni sus lotes: los de la línea anterior se sumaban a los de la nueva (Trazado y su comprobación).
+            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo = null;
+            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo = null;
 
             // The default purchase type is looked up from the purchase code; if none exists, the
             // type selector keeps its previous values.
