@@ -524,6 +524,25 @@ namespace Tests.CalraVo
             Assert.Equal(114.95m, mdl_Leido.total);
             Assert.Equal(114.95m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
+        // C3: a tax header and surcharge chosen on the receipt are stored with the totals and summary their recalculation stores
+        // at once, and the receipt on the screen keeps that header as stored (the stored header and surcharge were kept: closed
+        // unsaved, the old header stood beside the new totals).
+        [Fact]
+        public void EntradasMercancia_ImpuestoCabeceraRecargo_ConSusTotales()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9384, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9384");
+            // What the tax header's change (Cambio_ImpuestoCabecera) runs, with the surcharge ticked.
+            Invocar(ctl, "TareaAsincrona_ActualizarImportes_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() { 0m, 0m, new DateTime(2026, 6, 9), lng_idImpuestoCabecera, false, true, true }));
+
+            INTERNO_COM_EntradasMercanciaCabecera_Modelo mdl_Leido = new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id);
+            Assert.Equal(lng_idImpuestoCabecera, mdl_Leido.idImpuestoCabecera);
+            Assert.True(mdl_Leido.recargo);
+            Assert.Equal(126.2m, mdl_Leido.total);
+            Assert.Equal(126.2m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+            Assert.Equal(lng_idImpuestoCabecera, ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera);
+        }
         // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]

@@ -557,13 +557,16 @@ namespace CalraVo._3_Vistas.Controladoras
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Total);
                 }
 
-                // Los descuentos con los que se han calculado los totales se graban con ellos (si no, al reabrir no cuadran).
+                // Los descuentos, la cabecera de impuestos y el recargo con los que se han calculado los totales se graban con ellos (si no, al reabrir no cuadran),
+                // y la entrada cargada guarda la cabecera de impuestos como la grabada (Cambio_ImpuestoCabecera la compara con la elegida).
                 if (mdl_ValorDevuelto.TodoCorrecto)
                 {
-                    mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaCabecera_Datos.Actualizar_VariosCampos(lng_IdEntradaMercanciaCabecera, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera,
-                        g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idMoneda, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha, _dec_DescuentoProntoPago, _dec_DescuentoFinalFactura, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.recargo ?? false);
+                    mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaCabecera_Datos.Actualizar_VariosCampos(lng_IdEntradaMercanciaCabecera, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor, _mdl_GEN_ImpuestosCabecera.id,
+                        g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idMoneda, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha, _dec_DescuentoProntoPago, _dec_DescuentoFinalFactura, _bol_RecargoEquivalencia);
                     g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descuentoProntoPago = _dec_DescuentoProntoPago;
                     g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descuentoFinalFactura = _dec_DescuentoFinalFactura;
+                    g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera = _mdl_GEN_ImpuestosCabecera.id;
+                    g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.GEN_ImpuestosCabecera = _mdl_GEN_ImpuestosCabecera;
                 }
             }
             catch (Control_Errores)
