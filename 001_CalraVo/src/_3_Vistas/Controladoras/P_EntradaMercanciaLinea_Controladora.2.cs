@@ -72,9 +72,6 @@ namespace CalraVo._3_Vistas.Controladoras
             g_int_NumeroLinea_Relacionado_Inicial = -1;
             // Una línea en blanco no tiene número: el de la línea grabada que se mostraba no pasa a la siguiente.
             g_frm_P_EntradaMercanciaLinea.Selsaro_TextBox_NumeroLinea.Text = "";
-            // Ni sus lotes: los de la línea anterior se sumaban a los de la nueva (Trazado y su comprobación).
-            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo = null;
-            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo = null;
 
             // The default purchase type is looked up from the purchase code; if none exists, the
             // type selector keeps its previous values.
@@ -88,6 +85,10 @@ namespace CalraVo._3_Vistas.Controladoras
             }
 
             CambioArticulo_VaciarDatos(true, true);
+            // Ni los lotes de la línea anterior: se sumaban a los de la nueva (Trazado y su comprobación). Se vacían aquí, pues
+            // CambioArticulo_VaciarDatos aún los lee para el árbol secundario con el lote seleccionado en la rejilla.
+            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo = null;
+            g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo = null;
 
             // Uses the header's supplier, date, company and general discount; a null discount
             // counts as 0. The header and its supplier must already be loaded.
