@@ -219,6 +219,20 @@ namespace Tests.CalraVo
             Assert.Equal(5m, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoFinalFactura);
         }
 
+        // C2: a tax header chosen on a saved order is stored with the totals and summary its recalculation stores, and the order
+        // on the screen keeps it as stored (it kept the loaded one, so changing back to that one recalculated nothing).
+        [Fact]
+        public void PedidosCompras_ImpuestoCabecera_GuardadaEnPantalla()
+        {
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9385, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            long lng_idOtra = Insertar_Impuestos("R-9385");
+            Recalcular_Importes(ctl, 0m, lng_idOtra);
+
+            Assert.Equal(lng_idOtra, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idImpuestoCabecera);
+            Assert.Equal(lng_idOtra, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idImpuestoCabecera);
+        }
+
         // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]

@@ -401,12 +401,14 @@ namespace CalraVo._3_Vistas.Controladoras
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Impuesto_Calculado,
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Recargo_Calculado,
                         g_mdl_INTERNO_ImportesImpuestos_Modelo_TOTALES.Total);
-                    // Y con ellos, los datos de la cabecera con que se calcularon (descuentos, recargo), que el pedido cargado
-                    // guarda como los grabados.
+                    // Y con ellos, los datos de la cabecera con que se calcularon (descuentos, recargo, cabecera de impuestos); el pedido
+                    // cargado guarda los descuentos y la cabecera de impuestos como los grabados (Cambio_ImpuestoCabecera la compara con la elegida).
                     mdl_ValorDevuelto = g_obj_COM_PedidosComprasCabecera_Datos.Actualizar_VariosCampos(lng_IdPedidoCompraCabecera, g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor,
                         _mdl_GEN_ImpuestosCabecera.id, g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idMoneda, _dti_FechaReferencia, _dec_DescuentoProntoPago, _dec_DescuentoFinalFactura, _bol_RecargoEquivalencia);
                     g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoProntoPago = _dec_DescuentoProntoPago;
                     g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoFinalFactura = _dec_DescuentoFinalFactura;
+                    g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idImpuestoCabecera = _mdl_GEN_ImpuestosCabecera.id;
+                    g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.GEN_ImpuestosCabecera = _mdl_GEN_ImpuestosCabecera;
                 }
             }
             catch (Control_Errores)
