@@ -119,13 +119,13 @@ namespace CalraVo.General
                                         dcm_UnidadesRestantesPedidoCompra = dcm_UnidadesTotalPedidoCompra - dcm_UnidadesRecepcionPedidoCompra;
 
                                         // 1º Con control de tolerancia: si las unidades restantes alcanzan el porcentaje de tolerancia es Servido
-                                        if (dcm_UnidadesPorcentajeControlTolerancia != 0 && dcm_UnidadesRestantesPedidoCompra >= (dcm_UnidadesTotalPedidoCompra * (dcm_UnidadesPorcentajeControlTolerancia / 100)).RedondearDecimal(3))
+                                        if (dcm_UnidadesPorcentajeControlTolerancia != 0 && dcm_UnidadesRestantesPedidoCompra <= (dcm_UnidadesTotalPedidoCompra * (dcm_UnidadesPorcentajeControlTolerancia / 100)).RedondearDecimal(3))
                                         {
                                             // Tolerance is tested first, so a line whose remaining
-                                            // units are at or above the tolerance share counts as
-                                            // served even when nothing has been received. Example:
-                                            // total 100, tolerance 5, received 0 gives remaining
-                                            // 100, which is at least 5.000, so the line is served.
+                                            // units are at or below the tolerance share counts as
+                                            // served even when some units are outstanding. Example:
+                                            // total 100, tolerance 5, received 96 gives remaining
+                                            // 4, which is at most 5.000, so the line is served.
                                             lst_opcionesCodigo.Add(int.Parse(G_MDL_TIPOSITUACION_PEDIDOCOMPRA_SERVIDO.Codigo));
                                         }
                                         // 2º Control de negativos: Si el total es negativo y las unidades restantes es positivo o 0 ... Servido
@@ -145,7 +145,7 @@ namespace CalraVo.General
                                         else if (dcm_UnidadesRecepcionPedidoCompra > 0)
                                         {
                                             // Reached only when the remaining units are positive
-                                            // and below any tolerance threshold, so any received
+                                            // and above any tolerance threshold, so any received
                                             // quantity makes the line partly pending.
                                             lst_opcionesCodigo.Add(int.Parse(G_MDL_TIPOSITUACION_PEDIDOCOMPRA_PARTEPENDIENTE.Codigo));
                                         }
@@ -256,11 +256,11 @@ namespace CalraVo.General
                         }
                         // Calculo el valor total parcial directo en base al descuento final de factura
                         dcm_Total_Parcial_Directo[0] = ((dcm_Total_Parcial_Directo[0] * 100) / (100 - _dcm_Porcentaje_DescuentoFinalFactura)).RedondearDecimal(2);
-                        // Measured against the original base, so index 1 holds both discounts
-                        // combined, while index 2 holds only the prompt payment part. Example:
+                        // Measured against the original base less the prompt payment part, so
+                        // index 1 holds only the final invoice part. Example:
                         // base 90.25, prompt payment 5 gives 95.00, then final 5 gives 100.00, so
-                        // [1] is 9.75 and [2] is 4.75.
-                        dcm_Total_Parcial_Directo[1] += dcm_Total_Parcial_Directo[0] - _dcm_Base;
+                        // [1] is 5.00 and [2] is 4.75.
+                        dcm_Total_Parcial_Directo[1] = dcm_Total_Parcial_Directo[0] - _dcm_Base - dcm_Total_Parcial_Directo[2];
                     }
                 }
             }
