@@ -276,7 +276,7 @@ namespace CalraVo._1_Datos
                                  " WHERE " +
                                  "  ( COM_DevolucionesPagos.fechaBorrado is null ) " +
                                  " AND COM_DevolucionesPagos_Bolsa.idUsuario=@idUsuario" +
-                                 " and " + (_lng_id > -1 ? "COM_DevolucionesPagos_Bolsaid=@id" : "1 = 1");
+                                 " and " + (_lng_id > -1 ? "COM_DevolucionesPagos_Bolsa.idDevolucionPago=@id" : "1 = 1");
 
                 lst_parameters = new List<SqlParameter>();
                 // The basket always belongs to the validated user held in Variables. The same user
