@@ -33,8 +33,8 @@ namespace CalraVo._1_Datos
                 OBJ_Selsaro_Entities = new Selsaro_Entities();
                 OBJ_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
-                // Company ids that share this table are fetched and passed on, but this query does
-                // not use them to filter.
+                // Company ids that share this table are fetched and passed on; the query lists the
+                // returns of the selected company's invoices and of those companies.
                 ConsultaRellenar_Listado(OBJ_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_DevolucionesPagos).Name), _lst_CamposConRelacionABuscar, -1, null, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
 
                 // An empty result returns null, not an empty list, so callers must handle null.
@@ -133,7 +133,8 @@ namespace CalraVo._1_Datos
                 (_lst_CamposConRelacionABuscar.Contains("ClaveAnalitica") ? " LEFT JOIN CTA_ClavesAnaliticas" + " ON COM_DevolucionesPagos.idClaveAnalitica = CTA_ClavesAnaliticas.id" : "") +
                 (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabecera_Pago") ? " LEFT JOIN CTA_PredefinidosCabeceras" + " ON COM_DevolucionesPagos.idPredefinidoCabecera_DevolucionPago = CTA_PredefinidosCabeceras.id" : "") +
 
-                 " WHERE COM_DevolucionesPagos.fechaBorrado IS null AND " + (_lng_id > -1 ? "COM_DevolucionesPagos.id=@id" : "1 = 1") + " AND " +
+                 " WHERE COM_DevolucionesPagos.fechaBorrado IS null AND " + (_lng_id > -1 ? "COM_DevolucionesPagos.id=@id" : "1 = 1") + " AND " + Funciones.Formar_ContenidoIN_ParaConsultaWhere("COM_DevolucionesPagos", "id", Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.WHERE_SINALIAS, _lst_id) +
+                 " ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" + (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? " OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionadas) + ")" : "") + " ) AND " +
                 //Filtro de Temporada//
                 " ( " +
                  ((bol_ConFiltroTemporada) ? "COM_DevolucionesPagos.fecha <=@TemporadaFin AND COM_DevolucionesPagos.fecha >=@TemporadaInicio " : " 1 = 1 ") +
@@ -143,6 +144,7 @@ namespace CalraVo._1_Datos
                 // Parameters are added only when their placeholder was written into the SQL; a
                 // parameter supplied without its placeholder, or the reverse, makes SqlQuery fail.
                 if (_lng_id > -1) { lst_Parametros.Add(new SqlParameter("@id", _lng_id)); }
+                lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
               
                 if (bol_ConFiltroTemporada) { lst_Parametros.Add(new SqlParameter("@TemporadaFin", dtm_tmpTemporadaFechaFin.Value)); lst_Parametros.Add(new SqlParameter("@TemporadaInicio", dtm_tmpTemporadaFechaInicio.Value)); }
                 object[] arr_Parametros = lst_Parametros.ToArray();
@@ -405,9 +407,8 @@ namespace CalraVo._1_Datos
                     else { g_bol_Hilos_Terminados_Obtener[3] = true; }
 
                     // Busy-wait polling every 10 ms until all four slots are true. Each loader
-                    // sets its flag in finally, so an exception still releases the wait, but only
-                    // Control_Errores is caught there; any other exception would end that thread
-                    // unhandled.
+                    // sets its flag in finally and catches its own errors, so a failed lookup still
+                    // releases the wait and leaves its relation unset.
                     bool bol_TerminadosHilos = false;
                     while (!bol_TerminadosHilos)
                     {
@@ -447,6 +448,7 @@ namespace CalraVo._1_Datos
                 ((g_dnm_Modelo_Obtener)).MAE_Tesorerias = (MAE_Tesorerias)(odo_method.Invoke(obj_DatosClase, psParametros));
             }
             catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Obtener[1] = true; }
         }
         private void Obtener_ClaveAnalitica_Modelo_Obtener()
@@ -461,6 +463,7 @@ namespace CalraVo._1_Datos
                 ((g_dnm_Modelo_Obtener)).CTA_ClavesAnaliticas = (CTA_ClavesAnaliticas)(odo_method.Invoke(obj_DatosClase, psParametros));
             }
             catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Obtener[2] = true; }
         }
         private void Obtener_PredefinidoCabecera_Modelo_Obtener()
@@ -475,6 +478,7 @@ namespace CalraVo._1_Datos
                 ((g_dnm_Modelo_Obtener)).CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)(odo_method.Invoke(obj_DatosClase, psParametros));
             }
             catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Obtener[3] = true; }
         }
 
@@ -607,6 +611,7 @@ namespace CalraVo._1_Datos
                 ((g_mdl_INTERNO_COM_DevolucionesPagos_Volcado_Modelo)).MAE_Tesorerias = (MAE_Tesorerias)(odo_method.Invoke(obj_DatosClase, psParametros));
             }
             catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Obtener_PARAVOLCADO[1] = true; }
         }
         private void Obtener_ClaveAnalitica_Volcado()
@@ -621,6 +626,7 @@ namespace CalraVo._1_Datos
                 ((g_mdl_INTERNO_COM_DevolucionesPagos_Volcado_Modelo)).CTA_ClavesAnaliticas = (CTA_ClavesAnaliticas)(odo_method.Invoke(obj_DatosClase, psParametros));
             }
             catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Obtener_PARAVOLCADO[2] = true; }
         }
 
@@ -647,9 +653,9 @@ namespace CalraVo._1_Datos
             return str_estado;
         }
         /// <summary>
-        /// Loads every non-deleted return, then applies the listing filters in memory through a
-        /// lambda built from the dictionary and the Bolsa listing definition, returning only the
-        /// matching ids or null if none match.
+        /// Loads the selected company's non-deleted returns, then applies the listing filters in
+        /// memory through a lambda built from the dictionary and the Bolsa listing definition,
+        /// returning only the matching ids or null if none match.
         /// </summary>
         public List<long> Obtener_Registros_Para_Bolsa(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, Dictionary<string, object> _dct_ListadoFiltros)
         {
@@ -659,6 +665,7 @@ namespace CalraVo._1_Datos
             {
                 OBJ_Selsaro_Entities = new Selsaro_Entities();
                 OBJ_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
+                List<long> lst_idEmpresas = Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_DevolucionesPagos).Name);
 
                 string str_SQL = " SELECT id = COM_DevolucionesPagos.id,codigo = COM_DevolucionesPagos.codigo,idPago = COM_DevolucionesPagos.idPago,fecha = COM_DevolucionesPagos.fecha,idTesoreria = COM_DevolucionesPagos.idTesoreria,comision = COM_DevolucionesPagos.comision,correo = COM_DevolucionesPagos.correo,porcentajeComision = COM_DevolucionesPagos.porcentajeComision,importeComision = COM_DevolucionesPagos.importeComision,observaciones = COM_DevolucionesPagos.observaciones,idClaveAnalitica = COM_DevolucionesPagos.idClaveAnalitica,idPredefinidoCabecera_DevolucionPago = COM_DevolucionesPagos.idPredefinidoCabecera_DevolucionPago,importe = COM_DevolucionesPagos.importe,estado = COM_DevolucionesPagos.estado,idProveedor = Obj_COM_FacturasCabecera.idProveedor,idEmpresa = Obj_COM_FacturasCabecera.idEmpresa,idVencimiento = COM_Vencimientos.id" +
                  (_lst_CamposConRelacionABuscar.Contains("Tesoreria") ? ",Tesoreria_Codigo = MAE_Tesorerias.codigo,Tesoreria_Descripcion = MAE_Tesorerias.descripcion,Tesoreria_FechaBorrado = MAE_Tesorerias.fechaBorrado" : ",Tesoreria_Codigo = '',Tesoreria_Descripcion = '',Tesoreria_FechaBorrado = NULL ") +
@@ -677,10 +684,11 @@ namespace CalraVo._1_Datos
                  " ) AS Obj_COM_FacturasCabecera" + " ON  Obj_COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera" + " LEFT JOIN MAE_Proveedores" + " ON Obj_COM_FacturasCabecera.idProveedor = MAE_Proveedores.id" + " LEFT JOIN GEN_Empresas" + " ON Obj_COM_FacturasCabecera.idEmpresa = GEN_Empresas.id" + (_lst_CamposConRelacionABuscar.Contains("Tesoreria") ? " LEFT JOIN MAE_Tesorerias" + " ON COM_DevolucionesPagos.idTesoreria = MAE_Tesorerias.id" : "") + (_lst_CamposConRelacionABuscar.Contains("ClaveAnalitica") ? " LEFT JOIN CTA_ClavesAnaliticas" + " ON COM_DevolucionesPagos.idClaveAnalitica = CTA_ClavesAnaliticas.id" : "") + (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabecera_Pago") ? " LEFT JOIN CTA_PredefinidosCabeceras" + " ON COM_DevolucionesPagos.idPredefinidoCabecera_DevolucionPago = CTA_PredefinidosCabeceras.id" : "")
                  +
                  " WHERE " +
-                 " ( COM_DevolucionesPagos.fechaBorrado is null )";
+                 " ( COM_DevolucionesPagos.fechaBorrado is null )" +
+                 " AND ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" + (lst_idEmpresas != null && lst_idEmpresas.Count > 0 ? " OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_idEmpresas) + ")" : "") + " )";
                 List<SqlParameter> lst_Parametros = new List<SqlParameter>();
-                // @idEmpresa is passed but not referenced in the SQL, so company does not restrict
-                // this query.
+                // Only returns of the selected company's invoices, or of the companies sharing its
+                // returns, are offered to the bag.
                 lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
                 object[] arr_Parametros = lst_Parametros.ToArray();
                 List<INTERNO_COM_DevolucionesPagos_Bolsa_Listado_Modelo> REL_INTERNO_COM_DevolucionesPagos_Bolsa_Listado_Modelo = OBJ_Selsaro_Entities.Database.SqlQuery<INTERNO_COM_DevolucionesPagos_Bolsa_Listado_Modelo>(str_SQL, arr_Parametros).ToList();
