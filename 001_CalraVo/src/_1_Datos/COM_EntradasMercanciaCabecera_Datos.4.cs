@@ -62,6 +62,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Slot 1 belongs to the supplier. Each lookup writes only its own index, so the
@@ -119,10 +122,13 @@ namespace CalraVo._1_Datos
                 dynamic objeto = Activator.CreateInstance(tipo);
                 MethodInfo metodo = objeto.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEEMPLEADOS_OBTENERMODELO_POR_ID, BindingFlags.NonPublic | BindingFlags.Instance);
                 // Exceptions raised inside the invoked method reach here wrapped in
-                // TargetInvocationException, not as Control_Errores.
+                // TargetInvocationException, not as Control_Errores, so both are caught below.
                 g_dnm_Modelo_Obtener.MAE_Empleados = (MAE_Empleados)metodo.Invoke(objeto, new object[] { g_dnm_Modelo_Obtener.idEmpleado });
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -149,6 +155,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Slot 5 marks the accounting template lookup as finished, whether or not it
@@ -171,6 +180,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.CTA_ClavesAnaliticas = (CTA_ClavesAnaliticas)metodo.Invoke(objeto, new object[] { g_dnm_Modelo_Obtener.idClaveAnalitica });
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
