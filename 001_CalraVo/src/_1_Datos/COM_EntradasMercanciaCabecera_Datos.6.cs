@@ -156,6 +156,7 @@ namespace CalraVo._1_Datos
             Selsaro_Entities _mdl_Conexion = null;
             string _str_SQL;
             bool _bol_Empezar_Consulta = false;
+            List<SqlParameter> _lst_Parametros = new List<SqlParameter>();
 
             try
             {
@@ -169,9 +170,10 @@ namespace CalraVo._1_Datos
                 if (_bol_Bolsa == true)
                 {
                     // The basket branch takes precedence over _lst_id, which is then ignored. A
-                    // receipt appears once for each matching row in
+                    // receipt appears once for each matching row of the current user in
                     // COM_EntradasMercanciaCabecera_Bolsa, and deleted receipts are excluded.
-                    _str_SQL = _str_SQL + @" INNER JOIN COM_EntradasMercanciaCabecera_Bolsa ON COM_EntradasMercanciaCabecera_Bolsa.idEntradaMercanciaCabecera=COM_EntradasMercanciaCabecera.id WHERE  COM_EntradasMercanciaCabecera.fechaBorrado IS null ";
+                    _str_SQL = _str_SQL + @" INNER JOIN COM_EntradasMercanciaCabecera_Bolsa ON COM_EntradasMercanciaCabecera_Bolsa.idEntradaMercanciaCabecera=COM_EntradasMercanciaCabecera.id AND COM_EntradasMercanciaCabecera_Bolsa.idUsuario=@idUsuario WHERE  COM_EntradasMercanciaCabecera.fechaBorrado IS null ";
+                    _lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
                     // Only a true flag lets the query run. With no basket and an empty or null id
                     // list, nothing is loaded.
                     _bol_Empezar_Consulta = true;
@@ -192,7 +194,7 @@ namespace CalraVo._1_Datos
                 {
                     // The result goes into a class field rather than a local because the worker
                     // thread and the method's return both read it.
-                    g_lst_INTERNO_AUX_Procesos_Modelo =  _mdl_Conexion.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(_str_SQL).ToList();
+                    g_lst_INTERNO_AUX_Procesos_Modelo =  _mdl_Conexion.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(_str_SQL, _lst_Parametros.ToArray()).ToList();
                     // Lines are only loaded and attached when at least one header came back.
                     if (g_lst_INTERNO_AUX_Procesos_Modelo != null && g_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)
                     {
