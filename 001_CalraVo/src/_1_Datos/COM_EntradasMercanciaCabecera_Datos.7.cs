@@ -243,7 +243,8 @@ namespace CalraVo._1_Datos
                     // OUTPUT INSERTED.id makes the INSERT return the new key as a single row.
                     // Single() reads it and throws if the statement returns no rows or more than
                     // one row.
-                    _mdl_dev.Id = _context.Database.SqlQuery<long>(_str_SQL, _obj_Params).Single();
+                    _mdl_obj_final.id = _context.Database.SqlQuery<long>(_str_SQL, _obj_Params).Single();
+                    _mdl_dev.Id = _mdl_obj_final.id;
                 }
 
                 // The audit entry is written after the INSERT or UPDATE has already run, and it
