@@ -290,7 +290,7 @@ namespace CalraVo._1_Datos
                             " ( " + (m_msg_estado.Trim().Length > 0 ? "COM_EntradasMercanciaCabecera.estado=@estado " : " 1 = 1 ") + " ) and " +
                             " ( " + (m_bol_FiltrarNoUtilizados ? (m_msg_idEntradasNoUtilizadas.Trim().Length > 0 ? "COM_EntradasMercanciaCabecera.id in (" + m_msg_idEntradasNoUtilizadas + ")  " : " 1<>1 ") : " 1 = 1 ") + " ) and " +
                             " ( " + (m_msg_NombreCampoEntradasMercanciasCabecera != "" ? "COM_EntradasMercanciaCabecera.id<>@idEntradasMercanciasCabecera " : " 1 = 1 ") + " ) AND " +
-                            " ( " + (m_lng_idDelegacion > -1 ? "COM_EntradasMercanciaCabecera.idDelegacion<>@idDelegacion " : " 1 = 1 ") + " ) AND " +
+                            " ( " + (m_lng_idDelegacion > -1 ? "COM_EntradasMercanciaCabecera.idDelegacion=@idDelegacion " : " 1 = 1 ") + " ) AND " +
                             " ( " + (m_bol_FiltrarPorFecha ? "COM_EntradasMercanciaCabecera.fecha <=@TemporadaFin AND COM_EntradasMercanciaCabecera.fecha >=@TemporadaInicio " : " 1 = 1 ") + " ) ";
                 #region Creamos la lista de parámetros
                 // Each parameter is added under exactly the same condition that writes its @name
