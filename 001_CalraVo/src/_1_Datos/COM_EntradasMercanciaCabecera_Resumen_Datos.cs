@@ -313,11 +313,12 @@ namespace CalraVo._1_Datos
 			try
 			{
 				db = new Selsaro_Entities();
+				var transaccion = db.Database.BeginTransaction();
 
 				//Borramos los datos relacionados previamente
 				string query_DELETE = " DELETE FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + _lng_idEntradaMercanciaCabecera.ToString();
-				// Delete and inserts run as separate commands with no shared transaction, so an
-				// insert that fails leaves the note with only the lines inserted before it.
+				// Delete and inserts run in one transaction, committed only after the last insert;
+				// a failure leaves it uncommitted and the connection close rolls it back.
 				db.Database.ExecuteSqlCommand(query_DELETE);
 
 				// An empty list leaves the note with no summary lines after the delete.
@@ -366,6 +367,8 @@ namespace CalraVo._1_Datos
 						db.Database.ExecuteSqlCommand(query, parametros);
 					}
 				}
+
+				transaccion.Commit();
 			}
 			catch (Control_Errores ex)
 			{
