@@ -14,6 +14,8 @@ namespace CalraVo._1_Datos
 {
     public partial class COM_EntradasMercanciaLineas_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
+        private volatile Exception g_ex_Hilos_Obtener_PARABORRAR;
+
         /// <summary>
         /// Returns the order line id of every active line in the given receipt headers, skipping
         /// lines with no order line. No deduplication is done, so an order line received in several
@@ -228,6 +230,7 @@ namespace CalraVo._1_Datos
                     {
                         g_bol_Hilos_Terminados_Obtener_PARABORRAR[id] = false;
                     }
+                    g_ex_Hilos_Obtener_PARABORRAR = null;
 
 
                     //Hilo que genera la variable "GEN_TiposCompraVenta", modelo relacionado con el tipo de compra
@@ -265,6 +268,11 @@ namespace CalraVo._1_Datos
                         // returned only after all three flags are true.
                         System.Threading.Thread.Sleep(10);
                     }
+
+                    if (g_ex_Hilos_Obtener_PARABORRAR != null)
+                    {
+                        throw g_ex_Hilos_Obtener_PARABORRAR;
+                    }
                 }
             }
             catch (Control_Errores)
@@ -292,6 +300,10 @@ namespace CalraVo._1_Datos
             {
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.GEN_TiposCompraVenta = Datos_Generales.GEN_TiposCompraVenta_Obtener_Modelo_Por_Id(g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.idTipoCompraVenta);
             }
+            catch (Exception ex)
+            {
+                g_ex_Hilos_Obtener_PARABORRAR = ex;
+            }
             finally
             {
                 // Index 0 must match the position this thread is given in
@@ -307,8 +319,9 @@ namespace CalraVo._1_Datos
             {
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.Linea_EnPromocion = Obtener_Para_Borrar_EnPromocion(g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.id);
             }
-            catch (Control_Errores)
+            catch (Exception ex)
             {
+                g_ex_Hilos_Obtener_PARABORRAR = ex;
             }
             finally
             {
@@ -325,8 +338,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.EntradaMercanciaTrazabilidades = MyData.Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo_PARABORRAR.id);
 
             }
-            catch (Control_Errores)
+            catch (Exception ex)
             {
+                g_ex_Hilos_Obtener_PARABORRAR = ex;
             }
             finally
             {
