@@ -169,6 +169,10 @@ namespace CalraVo._1_Datos
                                         mdl_ArticuloTrazabilidadDiario.Operacion_Anterior = mdl_COM_EntradasMercanciaLineas.operacion;
 
                                         mdl_RetorArticulos = Selsaro_Aplicacion.General.Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(mdl_ArticuloTrazabilidadDiario);
+                                        if (!mdl_RetorArticulos.TodoCorrecto)
+                                        {
+                                            break;
+                                        }
                                     }
                                 }
                                 if (mdl_RetorArticulos.TodoCorrecto)
@@ -256,6 +260,10 @@ namespace CalraVo._1_Datos
                                                     mdl_ArticuloTrazabilidadDiario.Operacion_Anterior = mdl_COM_EntradasMercanciaLineas.Linea_EnPromocion.operacion;
 
                                                     mdl_RetorArticulos = Selsaro_Aplicacion.General.Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(mdl_ArticuloTrazabilidadDiario);
+                                                    if (!mdl_RetorArticulos.TodoCorrecto)
+                                                    {
+                                                        break;
+                                                    }
                                                 }
                                             }
                                         }
