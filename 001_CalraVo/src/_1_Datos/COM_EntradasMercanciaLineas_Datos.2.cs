@@ -244,6 +244,7 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_ListadoSecundario = (List<BrireRio.MAE_Embalajes>)dll_InfometodoRelacionadoLocal.Invoke(dlgt_Objeto_DatosMaestros, ombr_args);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores) { }
+            catch (System.Reflection.TargetInvocationException) { }
             finally
             {
                 // Slot 0 is the packaging lookup. This must stay in finally so the waiting thread
@@ -265,6 +266,7 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_ListadoSecundario = (List<BrireRio.MAE_Articulos>)dll_InfometodoRelacionadoLocal.Invoke(dlgt_Objeto_DatosMaestros, ombr_args);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores) { }
+            catch (System.Reflection.TargetInvocationException) { }
             finally
             {
                 // Slot 1 is the article lookup, set in finally for the same reason as slot 0.
