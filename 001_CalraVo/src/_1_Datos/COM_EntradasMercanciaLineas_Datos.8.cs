@@ -198,6 +198,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Runs even when the lookup throws, so the waiting thread is always released. A
@@ -232,6 +235,9 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_InternoModeloListado = (List<BrireRio.MAE_Articulos>)v_odb_metodo_ejecutar.Invoke(v_obj_instancia, v_arr_parametros);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -428,6 +434,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_InternoModelo[0] = true;
@@ -461,6 +470,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }            
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_InternoModelo[1] = true;
@@ -495,6 +507,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {              
             }            
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // This slot is only reached when segundaUnidad_idEmbalaje has a value, because
