@@ -237,6 +237,7 @@ namespace CalraVo._1_Datos
                 // Each line gets the traceability rows whose idEntradaMercanciaLinea equals its
                 // id. That is an empty list when none match, and null when the traceability lookup
                 // itself returned null.
+                g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_Porids = new List<object>();
                 if (
                     g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_AUXILIAR != null &&
                     g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_AUXILIAR.Count > 0)
@@ -356,7 +357,7 @@ namespace CalraVo._1_Datos
                     }
 
                     // This is assigned only when at least one line was found. With no lines, the
-                    // method returns whatever this field already holds.
+                    // method returns the empty list set before the lookup.
                     g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_Porids = g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo_AUXILIAR.Cast<object>().ToList();
                 }
 
@@ -403,7 +404,7 @@ namespace CalraVo._1_Datos
                 // type throws here.
                 g_lst_MAE_Embalajes_Porids = (List<MAE_Embalajes>)mdlMetodo.Invoke(classInstance, parametros);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
             }
@@ -437,7 +438,7 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_Porids = (List<MAE_Articulos>)mdl_Metodo.Invoke(classInstance, parametros);
 
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
             }
