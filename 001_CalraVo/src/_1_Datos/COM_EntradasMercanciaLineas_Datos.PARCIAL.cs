@@ -73,13 +73,14 @@ namespace CalraVo._1_Datos
                 MethodInfo l_ifo_Metodo = l_ins_Object.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEMBALAJES_OBTENERMODELO_POR_ID, BindingFlags.NonPublic | BindingFlags.Instance);
                 object[] parameters = new object[] { g_dnm_Modelo_Obtener.embalajePrincipalDelArticulo_idEmbalaje };
                 // Reflection wraps any exception thrown inside the target method in
-                // TargetInvocationException, so a Control_Errores raised there is not caught by
-                // the catch below.
+                // TargetInvocationException, so a Control_Errores raised there is caught through
+                // that wrapper below.
                 g_dnm_Modelo_Obtener.MAE_Embalajes2 = (MAE_Embalajes)l_ifo_Metodo.Invoke(l_ins_Object, parameters);
                 //~~~~~
             }
             //~~~~~
             catch (Control_Errores) { }
+            catch (TargetInvocationException l_ex) when (l_ex.InnerException is Control_Errores) { }
             //~~~~~
             finally
             {
@@ -111,6 +112,7 @@ namespace CalraVo._1_Datos
             }
             //~~~~~
             catch (Control_Errores) { }
+            catch (TargetInvocationException l_ex) when (l_ex.InnerException is Control_Errores) { }
             //~~~~~
             finally
             {
@@ -223,6 +225,7 @@ namespace CalraVo._1_Datos
             }
             //~~~~~
             catch (Control_Errores) { }
+            catch (TargetInvocationException l_ex) when (l_ex.InnerException is Control_Errores) { }
             //~~~~~
             finally
             {
