@@ -356,7 +356,7 @@ namespace CalraVo._1_Datos
                 this.g_lst_MAE_Embalajes_Listado = (List<MAE_Embalajes>)datos.Invoke(m_Descendiente, parametros);
 
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
             }
@@ -387,7 +387,7 @@ namespace CalraVo._1_Datos
                 this.g_lst_MAE_Articulos_Listado = (List<MAE_Articulos>)datos.Invoke(m_Descendiente, parametros);
 
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
             }
