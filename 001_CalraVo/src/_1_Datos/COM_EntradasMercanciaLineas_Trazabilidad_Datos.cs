@@ -222,6 +222,13 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException exc_Exception)
+            {
+                if (!(exc_Exception.InnerException is Control_Errores))
+                {
+                    throw;
+                }
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[0] = true;
@@ -463,6 +470,10 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_PorCabecera = (List<MAE_Embalajes>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
             }
+            catch (Exception)
+            {
+                g_lst_MAE_Embalajes_PorCabecera = null;
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Modelo_PorCabecera[0] = true;
@@ -492,6 +503,10 @@ namespace CalraVo._1_Datos
                 };
                 g_lst_MAE_Articulos_Trazabilidad_PorCabecera = (List<MAE_Articulos_Trazabilidad>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
+            }
+            catch (Exception)
+            {
+                g_lst_MAE_Articulos_Trazabilidad_PorCabecera = null;
             }
             finally
             {
@@ -615,6 +630,10 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_PorLinea = (List<MAE_Embalajes>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
             }
+            catch (Exception)
+            {
+                g_lst_MAE_Embalajes_PorLinea = null;
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Modelo_PorLinea[0] = true;
@@ -640,6 +659,10 @@ namespace CalraVo._1_Datos
                 };
                 g_lst_MAE_Articulos_Trazabilidad_PorLinea = (List<MAE_Articulos_Trazabilidad>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
+            }
+            catch (Exception)
+            {
+                g_lst_MAE_Articulos_Trazabilidad_PorLinea = null;
             }
             finally
             {
@@ -770,6 +793,10 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_PorLineas = (List<MAE_Embalajes>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
             }
+            catch (Exception)
+            {
+                g_lst_MAE_Embalajes_PorLineas = null;
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Modelo_PorLineas[0] = true;
@@ -795,6 +822,10 @@ namespace CalraVo._1_Datos
                 };
                 g_lst_MAE_Articulos_Trazabilidad_PorLineas = (List<MAE_Articulos_Trazabilidad>)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
+            }
+            catch (Exception)
+            {
+                g_lst_MAE_Articulos_Trazabilidad_PorLineas = null;
             }
             finally
             {
@@ -911,6 +942,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo_EntradaMercanciaTrazabilidad.Embalaje_Modelo = (MAE_Embalajes)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Modelo_EntradaMercanciaTrazabilidad[0] = true;
@@ -937,6 +971,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo_EntradaMercanciaTrazabilidad.EmbalajeRelacional_Modelo = (MAE_Embalajes)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
 
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Modelo_EntradaMercanciaTrazabilidad[1] = true;
@@ -961,6 +998,9 @@ namespace CalraVo._1_Datos
                 _dnm_Libreria_Metodo = _obj_ClaseInvocada.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEARTICULOSTRAZABILIDAD_OBTENERMODELO_POR_ID_AUX_1, BindingFlags.NonPublic | BindingFlags.Instance);
                 _arr_Parametros_Metodos_A_Llamar = new Object[] { g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo_EntradaMercanciaTrazabilidad.idArticulo_Trazabilidad };
                 g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo_EntradaMercanciaTrazabilidad.Articulos_Trazabilidad_Modelo = (MAE_Articulos_Trazabilidad)_dnm_Libreria_Metodo.Invoke(_obj_ClaseInvocada, _arr_Parametros_Metodos_A_Llamar);
+            }
+            catch (Exception)
+            {
             }
             finally
             {
@@ -1124,7 +1164,7 @@ namespace CalraVo._1_Datos
                     };
                     // OUTPUT INSERTED.id returns the identity the database generated. Single
                     // expects exactly one row back from the insert.
-                    _mdl_INTERNO_ValorDevuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
+                    _mdl_INTERNO_ValorDevuelto.Id = _mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
                 }
                 // On an insert the previous state is the freshly constructed, empty object, so the
                 // audit record shows every field as new.
@@ -1178,7 +1218,7 @@ namespace CalraVo._1_Datos
                             _mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.segundaUnidad_cantidad!=null?new SqlParameter("@segundaUnidad_cantidad",_mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.segundaUnidad_cantidad.Value):new SqlParameter("@segundaUnidad_cantidad",System.DBNull.Value),
                             _mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.fechaBorrado!=null?new SqlParameter("@fechaBorrado",_mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.fechaBorrado.Value):new SqlParameter("@fechaBorrado",System.DBNull.Value)
                     };
-                _mdl_INTERNO_ValorDevuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
+                _mdl_INTERNO_ValorDevuelto.Id = _mdl_COM_EntradasMercanciaLineas_Trazabilidad_BBDD.id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
                 // The audit record is written before the journal update. If the journal update
                 // throws, the inserted row and its audit record are not rolled back here, because
                 // this method opens no transaction.
