@@ -275,6 +275,8 @@ namespace CalraVo._1_Datos
                            mdl_model.idContrato != null ? new SqlParameter("@idContrato", mdl_model.idContrato.Value) : new SqlParameter("@idContrato", DBNull.Value),
                            mdl_model.idConcepto != null ? new SqlParameter("@idConcepto", mdl_model.idConcepto.Value) : new SqlParameter("@idConcepto", DBNull.Value)).Single();
 
+                    mdl_model.id = objDevolver.Id;
+
                 }
 
                 //Guardamos auditoria:
