@@ -153,7 +153,6 @@ namespace CalraVo._1_Datos
                                         , (_mdl_COM_FacturasCabecera.gasto != null) ? new SqlParameter("@gasto", _mdl_COM_FacturasCabecera.gasto) : new SqlParameter("@gasto", DBNull.Value)
                                         , (_mdl_COM_FacturasCabecera.criterioCaja != null) ? new SqlParameter("@criterioCaja", _mdl_COM_FacturasCabecera.criterioCaja) : new SqlParameter("@criterioCaja", DBNull.Value)
                                         , (_mdl_COM_FacturasCabecera.observaciones != null) ? new SqlParameter("@observaciones", _mdl_COM_FacturasCabecera.observaciones) : new SqlParameter("@observaciones", DBNull.Value)
-                                        , (_mdl_COM_FacturasCabecera.criterioCaja != null) ? new SqlParameter("@criterioCaja", _mdl_COM_FacturasCabecera.criterioCaja) : new SqlParameter("@criterioCaja", DBNull.Value)
                                         , (_mdl_COM_FacturasCabecera.fechaBorrado != null) ? new SqlParameter("@fechaBorrado", _mdl_COM_FacturasCabecera.fechaBorrado) : new SqlParameter("@fechaBorrado", DBNull.Value)
                                         , (_mdl_COM_FacturasCabecera.total_retencion != null) ? new SqlParameter("@total_retencion", _mdl_COM_FacturasCabecera.total_retencion) : new SqlParameter("@total_retencion", DBNull.Value)
                                         , (_mdl_COM_FacturasCabecera.total_retencion_Base != null) ? new SqlParameter("@total_retencion_Base", _mdl_COM_FacturasCabecera.total_retencion_Base) : new SqlParameter("@total_retencion_Base", DBNull.Value)
@@ -525,14 +524,14 @@ namespace CalraVo._1_Datos
                                 FROM
 	                                COM_FacturasCabecera as fc
 	                                LEFT JOIN MAE_Proveedores as p ON fc.idProveedor = p.id
-	                                LEFT JOIN GEN_Direcciones as dir ON dir.idProveedor = p.id
+	                                LEFT JOIN GEN_Direcciones as dir ON dir.id = (SELECT MIN(d.id) FROM GEN_Direcciones as d
+	                                    WHERE d.idProveedor = p.id AND d.tipoDireccion = 2)
 	                                LEFT JOIN GEN_Paises as pa ON dir.idPais = pa.id
 	                                LEFT JOIN GEN_Provincias as pro ON dir.idProvincia = pro.id
                                 WHERE
 	                                fc.fecha BETWEEN @fechaDesde AND @fechaHasta
 	                                AND (fc.noDeclararEnInformativas = 0
-	                                    OR fc.noDeclararEnInformativas IS NULL)
-                                    AND dir.tipoDireccion = 2";
+	                                    OR fc.noDeclararEnInformativas IS NULL)";
 
                 object[] parameters = {new SqlParameter("@fechaDesde", dtm_FechaDesde)
                                                        , new SqlParameter("@fechaHasta", dtm_FechaHasta)
