@@ -172,6 +172,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_Volcado_SIMPLE[0] = true;
