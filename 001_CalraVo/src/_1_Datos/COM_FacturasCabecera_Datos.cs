@@ -331,7 +331,7 @@ namespace CalraVo._1_Datos
 
                                                " ( COM_FacturasCabecera.idEmpresa=@idEmpresa" + ((_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0) ? " OR COM_FacturasCabecera.idEmpresa in (" + str_Cadena + ") " : " ") + " ) AND " +
 
-                                               " ( " + (_lng_id > -1 ? "COM_FacturasCabecera.id=@id " : " 1 = 1 ") + " ) AND " +
+                                               " ( " + (_lng_id > -1 ? "COM_FacturasCabecera.id=@id " : ((_lst_ids != null && _lst_ids.Count > 0) ? "COM_FacturasCabecera.id in (" + Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") " : " 1 = 1 ")) + " ) AND " +
                                                " ( " + (bol_BuscarFechaActivo ? "COM_FacturasCabecera.fecha <=@TemporadaFin AND COM_FacturasCabecera.fecha >=@TemporadaInicio " : " 1 = 1 ") + " ) AND " +
                                                " ( " + (str_NombreCampoFacturaCabecera != "" ? "COM_FacturasCabecera.id<>@idFacturaCabecera  " : "  1 = 1 ") + " ) AND " +
                                                " ( " + (lng_idProveedor > -1 ? "COM_FacturasCabecera.idProveedor=@idProveedor  " : "  1 = 1 ") + " ) AND " +
