@@ -320,6 +320,13 @@ namespace CalraVo._1_Datos
                 (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabecera_Pago") ?
                         " LEFT JOIN CTA_PredefinidosCabeceras AS AUX1 ON COM_Pagos.idPredefinidoCabecera_Pago = AUX1.id" : "") +
                         " WHERE COM_Pagos.fechaBorrado IS null AND " +
+                        "(Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" +
+                        (_lst_idEmpresasRelacionas != null && _lst_idEmpresasRelacionas.Count > 0 ?
+                        " OR Obj_COM_FacturasCabecera.idEmpresa in (" + Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionas) + ")" : "") +
+                        ") AND " +
+                        Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("COM_Pagos", "id",
+                            Selsaro_Aplicacion.General.Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.DATOS_DENTRO_DEL_INTERVALO,
+                            _lst_id) +
                         (_lng_id > -1 ? "COM_Pagos.id=@id" : "1 = 1") +
 
                         " AND " + (
@@ -343,6 +350,7 @@ namespace CalraVo._1_Datos
                  // emitted. Each condition here must mirror the one used when the text was built,
                  // or the query gets a missing or unused parameter.
                  List<SqlParameter> listaparam = new List<SqlParameter>();
+                 listaparam.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
 
                  if (_lng_id > -1)
                  {
@@ -1030,7 +1038,7 @@ namespace CalraVo._1_Datos
                         g_bol_Hilos_Terminados_Obtener[0] = true;
                     }
                     //FK
-                    if (g_dnm_Modelo_Obtener.idVencimiento != null)
+                    if (g_dnm_Modelo_Obtener.idTesoreria != null)
                     {
                         ThreadStart delegado_2 = new ThreadStart(Obtener_Tesoreria_Modelo_Obtener);
                         Thread hilo_2 = new Thread(delegado_2);
@@ -1174,6 +1182,10 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (Exception)
+            {
+
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[1] = true;
@@ -1203,6 +1215,10 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (Exception)
+            {
+
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[2] = true;
@@ -1229,6 +1245,10 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras = (BrireRio.CTA_PredefinidosCabeceras)met.Invoke(obj_1, par);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+
+            }
+            catch (Exception)
             {
 
             }
@@ -1385,14 +1405,16 @@ namespace CalraVo._1_Datos
                         }
 
                         //FK de Relacion Tercero (Proveedor)
-                        if (((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.MAE_Proveedores != null)
+                        if (((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera != null &&
+                            ((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.MAE_Proveedores != null)
                         {
                             g_mdl_INTERNO_COM_Pagos_Volcado_Modelo.Proveedor =
                                 ((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.MAE_Proveedores;
                         }
 
                         //FK de Relacion Delegacion
-                        if (((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.GEN_Delegaciones != null)
+                        if (((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera != null &&
+                            ((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.GEN_Delegaciones != null)
                         {
                             g_mdl_INTERNO_COM_Pagos_Volcado_Modelo.Delegacion =
                                 ((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).COM_Vencimientos.COM_FacturasCabecera.GEN_Delegaciones;
@@ -1461,6 +1483,10 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (Exception)
+            {
+
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_Volcado[1] = true;
@@ -1489,6 +1515,10 @@ namespace CalraVo._1_Datos
                 ((BrireRio.COM_Pagos)g_mdl_INTERNO_COM_Pagos_Volcado_Modelo).CTA_ClavesAnaliticas = (BrireRio.CTA_ClavesAnaliticas)met.Invoke(obj_1, par);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+
+            }
+            catch (Exception)
             {
 
             }
@@ -1632,7 +1662,11 @@ namespace CalraVo._1_Datos
                 (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabecera_Pago") ?
                         " LEFT JOIN CTA_PredefinidosCabeceras AS AUX1 ON COM_Pagos.idPredefinidoCabecera_Pago = AUX1.id" : "") +
                         " WHERE " +
-                        "(COM_Pagos.fechaBorrado is null) ";
+                        "(COM_Pagos.fechaBorrado is null) " +
+                        " AND (Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" +
+                        (string.IsNullOrEmpty(str_CONDICIONANTES_IN_IDEMPRESASRELACIONADAS) ? "" :
+                        " OR Obj_COM_FacturasCabecera.idEmpresa in (" + str_CONDICIONANTES_IN_IDEMPRESASRELACIONADAS + ")") +
+                        ") ";
 
                 List<SqlParameter> listaparam = new List<SqlParameter>();
 
