@@ -163,6 +163,11 @@ namespace CalraVo._1_Datos
             try
             {
                 
+                if (_lst_CamposConRelacionABuscar == null)
+                {
+                    _lst_CamposConRelacionABuscar = new List<string> { "Empresa", "Delegacion", "Proveedor_Codigo", "Proveedor_RazonSocial", "Proveedor_NombreComercial", "Moneda", "ImpuestoCabecera", "Empleado", "PredefinidoCabeceraPedido", "PredefinidoCabeceraCancelacion", "PredefinidoCabeceraAnulacion", "ClaveAnalitica" };
+                }
+
                 //Consulta T-SQL
                 string str_consulta = @" SELECT 
                                          id = COM_PedidosComprasCabecera.id,
