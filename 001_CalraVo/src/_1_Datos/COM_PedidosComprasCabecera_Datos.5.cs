@@ -63,6 +63,9 @@ namespace CalraVo._1_Datos
             }
         }
         
+        // The lines' error, kept by their thread for Obtener to raise once every thread is done.
+        private Control_Errores g_err_Obtener_Lineas = null;
+
         private void Obtener_Lineas_Modelo_Obtener()
         {
             try
@@ -72,6 +75,7 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores tError)
             {
+                g_err_Obtener_Lineas = tError;
             }
             finally
             {
