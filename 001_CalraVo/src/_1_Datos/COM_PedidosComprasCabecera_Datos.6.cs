@@ -204,11 +204,10 @@ namespace CalraVo._1_Datos
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.idProveedor=@idProveedor) ";
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.idEmpresa=@idEmpresa) ";
                     // When lines were passed but none of them is still live, lst_NumerosDocumentos
-                    // is empty and the condition becomes 1 = 1, so every matching order of the
-                    // supplier is listed instead of none. When it is not empty, the IN list reuses
-                    // the line ids, not the header ids returned by the first query, and compares
-                    // them against COM_PedidosComprasCabecera.id.
-                    str_Sql += "  AND ( " + ((lst_NumerosDocumentos.Count > 0) ? "COM_PedidosComprasCabecera.id in ( " + str_CondicionWhere_NumerosDocumento + ")" : " 1 = 1 ") + " ) ";
+                    // is empty and the condition becomes 1 = 0, so no order is listed. When it is
+                    // not empty, the IN list holds the header ids returned by the first query and
+                    // compares them against COM_PedidosComprasCabecera.id.
+                    str_Sql += "  AND ( " + ((lst_NumerosDocumentos.Count > 0) ? "COM_PedidosComprasCabecera.id in ( " + Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_NumerosDocumentos) + ")" : ((str_CondicionWhere_NumerosDocumento != "") ? " 1 = 0 " : " 1 = 1 ")) + " ) ";
                     // An order qualifies if its state is closed or dumped (CERRADO or VOLCADO),
                     // and its situation is pending or partly pending.
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.estado=@estado_CERRADO OR COM_PedidosComprasCabecera.estado=@estado_VOLCADO ) ";
