@@ -126,7 +126,8 @@ namespace CalraVo._1_Datos {
                         };
                     // Single() expects exactly one returned row and throws otherwise. The column
                     // type must read as long; a different key type would fail the materialisation.
-                    mdl_Retorno.Id = v_EntidadesDB.Database.SqlQuery<long>(v_Insert, ag_Parametros).Single();
+                    v_ModelConsulta_ResultadoSelect.id = v_EntidadesDB.Database.SqlQuery<long>(v_Insert, ag_Parametros).Single();
+                    mdl_Retorno.Id = v_ModelConsulta_ResultadoSelect.id;
                 }
                 // The before and after images are written through the same context as the save.
                 // The entry is written only after the insert or update has succeeded, because an
