@@ -173,12 +173,14 @@ namespace CalraVo._1_Datos
 (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabeceraAnulacion") ? " LEFT JOIN CTA_PredefinidosCabeceras AS AUX3 ON COM_PedidosComprasCabecera.idPredefinidoCabecera_Anulacion = AUX3.id" : "") +
 (_lst_CamposConRelacionABuscar.Contains("ClaveAnalitica") ? " LEFT JOIN CTA_ClavesAnaliticas ON COM_PedidosComprasCabecera.idClaveAnalitica = CTA_ClavesAnaliticas.id" : "") +
 " WHERE " +
+" ( COM_PedidosComprasCabecera.idEmpresa=@idEmpresaSeleccionada " + (_lst_idEmpresasRelacionas != null && _lst_idEmpresasRelacionas.Count > 0 ? " OR COM_PedidosComprasCabecera.idEmpresa in ( " + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionas) + ")" : "") + " ) AND " +
 " ( COM_PedidosComprasCabecera.fechaBorrado is null ) AND " +
 " ( " + (_lng_id > -1 ? "COM_PedidosComprasCabecera.id=@id " : " 1 = 1 ") + " ) AND " +
 " ( " + (_lst_ids != null && _lst_ids.Count > 0 ? "COM_PedidosComprasCabecera.id in ( " + ids_Conjunto + ")" : " 1 = 1 ") + " ) AND " +
 " ( " + (bol_ConFiltroEjercicios ? "COM_PedidosComprasCabecera.fecha <=@TemporadaFin AND COM_PedidosComprasCabecera.fecha >=@TemporadaInicio " : " 1 = 1 ") + " ) ";
 
                 arrParameters.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+                arrParameters.Add(new SqlParameter("@idEmpresaSeleccionada", _lng_idEmpresaSeleccionada));
 				// @id is added only when the SQL text uses it, since an extra parameter that the
 				// query does not name would make the command fail.
 				if (_lng_id > -1) { arrParameters.Add(new SqlParameter("@id", _lng_id)); }
