@@ -112,8 +112,7 @@ namespace CalraVo._1_Datos
         {
             try
             {
-                // With a null or empty id list no query runs. The method returns the list field as
-                // it stands: null on a new instance, or the rows of an earlier call.
+                // With a null or empty id list no query runs and an empty list is returned.
                 if (_lst_idPedidoCompraCabecera != null && _lst_idPedidoCompraCabecera.Count > 0)
                 {
                     // The IN list is built into the SQL text from the ids, so the query takes no
@@ -129,6 +128,10 @@ namespace CalraVo._1_Datos
 
                     Ejecutar_Consulta_Modelo_Listado(str_SQL, arr_ParametrosSQL_Ejecutar
                                                      , _bol_Cargar_ImpuestosTipo);
+                }
+                else
+                {
+                    g_lst_COM_PedidosComprasCabecera_Resumen = new List<COM_PedidosComprasCabecera_Resumen>();
                 }
 
             }
@@ -291,6 +294,7 @@ namespace CalraVo._1_Datos
         public INTERNO_ValorDevuelto_Modelo Insertar(List<INTERNO_ImportesImpuestos_Modelo> _lst_INTERNO_ImportesImpuestos_Modelo, long _lng_idPedidoCompraCabecera)
         {
             Selsaro_Entities ent_Selsaro_Entities = null;
+            System.Data.Entity.DbContextTransaction trn_Transaccion = null;
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
 
             mdl_ValorDevuelto.TodoCorrecto = true;
@@ -298,6 +302,7 @@ namespace CalraVo._1_Datos
             try
             {
                 ent_Selsaro_Entities = new Selsaro_Entities();
+                trn_Transaccion = ent_Selsaro_Entities.Database.BeginTransaction();
 
                 //Eliminamos todas las que estuvieran grabadas del pedido
                 string str_SQlDelete = " DELETE FROM COM_PedidosComprasCabecera_Resumen WHERE idPedidoCompraCabecera = @idPedidoCompraCabecera";
@@ -320,8 +325,8 @@ namespace CalraVo._1_Datos
 
                         mdl_COM_PedidosComprasCabecera_Resumen.idPedidoCompraCabecera = _lng_idPedidoCompraCabecera;
                         // If the source ids are nullable, the cast throws when they are null. That
-                        // exception reaches the caller wrapped in Control_Errores, after the
-                        // delete has already run.
+                        // exception reaches the caller wrapped in Control_Errores, and the
+                        // delete is rolled back.
                         mdl_COM_PedidosComprasCabecera_Resumen.idImpuestoTipo = (long)mdl_INTERNO_ImportesImpuestos_Modelo.IdImpuestoTipo;
                         mdl_COM_PedidosComprasCabecera_Resumen.idImpuestoLinea = (long)mdl_INTERNO_ImportesImpuestos_Modelo.IdImpuestoLinea;
 
@@ -376,6 +381,8 @@ namespace CalraVo._1_Datos
                     }
                 }
 
+                trn_Transaccion.Commit();
+
 
 
             }
@@ -389,6 +396,7 @@ namespace CalraVo._1_Datos
             }
             finally
             {
+                if (trn_Transaccion != null) trn_Transaccion.Dispose();
                 ent_Selsaro_Entities.Database.Connection.Close();
                 ent_Selsaro_Entities.Dispose();
             }
