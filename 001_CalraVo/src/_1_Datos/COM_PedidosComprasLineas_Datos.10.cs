@@ -176,8 +176,8 @@ namespace CalraVo._1_Datos
 	    {
             try
             {
-                // A null or empty list skips the query. The method then returns whatever the field
-                // holds from an earlier call, or null if none was made.
+                // A null or empty list skips the query. The method then returns an empty list.
+                g_lst_COM_PedidosComprasLineas = new List<BrireRio.COM_PedidosComprasLineas>();
                 if (_lst_idPedidoCompraCabecera != null && _lst_idPedidoCompraCabecera.Count > 0)
                 {
                     // The ids are written into an IN condition on idPedidoCompraCabecera by
@@ -349,6 +349,7 @@ namespace CalraVo._1_Datos
 		            // Single expects exactly the one row produced by OUTPUT. Zero rows or more
 		            // than one would throw and be wrapped below.
 		            vdm.Id = conexion.Database.SqlQuery<long>(SQL, Parametros).Single();
+		            mdlModificar.id = vdm.Id;
                 }
                 // The audit entry receives the old and new state and the action type. It is given
                 // this same context, so it is written over the same connection before that
