@@ -160,6 +160,7 @@ namespace CalraVo._1_Datos
 
 
                 _mdl_ValorDevuelto.Id = x.Database.SqlQuery<long>(_str_Sql, parametros).Single();
+                _mdl_Actual.id = _mdl_ValorDevuelto.Id;
 
                 #region Insertar COM_PedidosComprasLineas_TarifasPromociones
 
@@ -510,15 +511,11 @@ namespace CalraVo._1_Datos
                         //Borramos las líneas asociadas...
                         try
                         {
-                            // Child lines are removed before the parent so the parent delete is
-                            // not blocked by its own idPedidoCompraLinea_Padre references. Only
-                            // direct children are covered; grandchildren are not deleted here. The
-                            // id is a long from the loaded row, so concatenating it adds no
-                            // quoting issue.
-                            string _sql_String = " DELETE FROM COM_PedidosComprasLineas WHERE idPedidoCompraLinea_Padre is not null and idPedidoCompraLinea_Padre = " + _mdl.id.ToString();
-                            x.Database.ExecuteSqlCommand(_sql_String);
-
-                            string _sql_String1 = " DELETE FROM  COM_PedidosComprasLineas WHERE id=@id";
+                            // Child lines are removed in the same statement as the parent so the
+                            // parent delete is not blocked by its own idPedidoCompraLinea_Padre
+                            // references, and a constraint conflict leaves both untouched. Only
+                            // direct children are covered; grandchildren are not deleted here.
+                            string _sql_String1 = " DELETE FROM  COM_PedidosComprasLineas WHERE id=@id OR (idPedidoCompraLinea_Padre is not null and idPedidoCompraLinea_Padre = @id)";
                             object[] _sql_Parametros1 = { new SqlParameter("@id", _lng_id) };
                             x.Database.ExecuteSqlCommand(_sql_String1, _sql_Parametros1);
                             
@@ -560,15 +557,16 @@ namespace CalraVo._1_Datos
                         }
 
 
-                        // Fallback when the hard delete hit error 547: the row stays and
-                        // fechaBorrado is stamped with the local server clock. The audit entry is
+                        // Fallback when the hard delete hit error 547: the row and its direct
+                        // children stay and fechaBorrado is stamped with the local server clock.
+                        // The audit entry is
                         // still recorded as a Borrar action, so the trail does not distinguish
                         // hard from soft deletes.
                         if (_bol_NoSeHaBorradoPorExcepcion)
                         {
                             //Al borrar dejamos la trazabilidad.
                             string _sql_String = " UPDATE COM_PedidosComprasLineas SET fechaBorrado=@fechaBorrado " +
-                                                                " WHERE id=@id";
+                                                                " WHERE id=@id OR (idPedidoCompraLinea_Padre is not null and idPedidoCompraLinea_Padre = @id)";
                             object[] _sql_Parametros = { new SqlParameter("@fechaBorrado", DateTime.Now)
                                                         ,new SqlParameter("@id", _lng_id)
                             };
