@@ -34,13 +34,10 @@ namespace CalraVo._1_Datos
 				        // The IN list is built into the SQL text from the id list, not passed as
 				        // parameters. It is always non-empty here because the count was checked
 				        // above.
-				        string str_Sql = " DELETE FROM COM_PedidosComprasLineas WHERE idPedidoCompraLinea_Padre is not null and idPedidoCompraLinea_Padre in (" + str_Ids_Juntas + ")";
-				        Entity.Database.ExecuteSqlCommand(str_Sql);
-
-				        // The parent rows are deleted only after their children. Deleting them
-				        // first would hit the self-referencing foreign key while the children
-				        // still point at them.
-				        str_Sql = " DELETE FROM COM_PedidosComprasLineas WHERE id in (" + str_Ids_Juntas + ")";
+				        // Children and parents go in one statement, so the self-referencing foreign
+				        // key is checked after both are gone, and a reference conflict (547) leaves
+				        // both in place for the logical delete below.
+				        string str_Sql = " DELETE FROM COM_PedidosComprasLineas WHERE id in (" + str_Ids_Juntas + ") OR (idPedidoCompraLinea_Padre is not null and idPedidoCompraLinea_Padre in (" + str_Ids_Juntas + "))";
 				        Entity.Database.ExecuteSqlCommand(str_Sql);
                     }
                     catch (Exception ex)
