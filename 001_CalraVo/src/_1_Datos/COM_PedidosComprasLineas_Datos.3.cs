@@ -49,11 +49,14 @@ namespace CalraVo._1_Datos
                 System.Reflection.MethodInfo sys_met_CriteriosBusqueda = dnm_DatosMaestros.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEPROVEEDORESCODIGOSARTICULOPROVEEDOR_OBTENERMODELO_POR_ID, BindingFlags.NonPublic | BindingFlags.Instance);
                 object[] obj_prm_Parametros = new object[] { g_dnm_Modelo_Obtener.idProveedorCodigoArticuloProveedor };
                 // Invoke returns object, so the cast must match the return type of the master-data
-                // method; a mismatch throws InvalidCastException, which the catch does not handle,
-                // though finally still marks the slot done.
+                // method; a mismatch throws InvalidCastException, which the general catch absorbs,
+                // and finally still marks the slot done.
                 g_dnm_Modelo_Obtener.MAE_Proveedores_CodigosArticuloProveedor = (BrireRio.MAE_Proveedores_CodigosArticuloProveedor)sys_met_CriteriosBusqueda.Invoke(dnm_DatosMaestros, obj_prm_Parametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (Exception)
             {
             }
             finally
@@ -83,6 +86,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Articulos = (BrireRio.MAE_Articulos)sys_met_CriteriosBusqueda.Invoke(dnm_DatosMaestros, obj_prm_Parametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (Exception)
             {
             }
             finally
@@ -131,6 +137,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[3] = true;
@@ -158,6 +167,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[4] = true;
@@ -182,6 +194,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_NomenclaturasPrecios = (BrireRio.MAE_NomenclaturasPrecios)sys_met_CriteriosBusqueda.Invoke(dnm_DatosMaestros, obj_prm_Parametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (Exception)
             {
             }
             finally
