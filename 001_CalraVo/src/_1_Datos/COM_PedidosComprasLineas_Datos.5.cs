@@ -245,6 +245,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 // This must run on every path, or Obtener_EnPromocion waits forever.
@@ -271,6 +274,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_EnPromocion[1] = true;
@@ -292,6 +298,9 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_EnPromocion = (List<MAE_Articulos>)met_MAE_Metodo.Invoke(obj_MAE_Datos, par_MAE_Parametros);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (Exception)
             {
             }
             finally
