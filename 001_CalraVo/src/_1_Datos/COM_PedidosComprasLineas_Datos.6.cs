@@ -37,6 +37,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Slot 4 belongs to this lookup. It is set in finally so a waiting loop still ends
@@ -96,6 +99,9 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Ubicaciones_EnPromocion = (List<MAE_Ubicaciones>)objMethodInfo.Invoke(objObject, new object[] { g_lst_INTERNO_COM_PedidosComprasLineas_Modelo_EnPromocion.Where(m => m.idUbicacion.HasValue).Select(x => x.idUbicacion.Value).ToList() });
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -271,6 +277,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Set in finally so the waiting loop is released even when the lookup throws
@@ -298,6 +307,9 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_InternoModeloListado = (List<MAE_Articulos>)objMethodInfo.Invoke(objObject, new object[] { g_lst_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModeloListado.Select(x => x.idArticulo).ToList() });
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -458,6 +470,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_InternoModelo[0] = true;
@@ -484,6 +499,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_InternoModelo[1] = true;
@@ -508,6 +526,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.EmbalajeRelacional_Modelo = (MAE_Embalajes)objMethodInfo.Invoke(objObject, new object[] { g_mdl_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_InternoModelo.segundaUnidad_idEmbalaje });
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
