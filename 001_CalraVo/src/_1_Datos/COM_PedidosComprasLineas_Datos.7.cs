@@ -249,6 +249,8 @@ namespace CalraVo._1_Datos
             {
                 bde = new Selsaro_Entities();
 
+                g_lst_COM_PedidosComprasLineas_PorCabecera_Simple = new List<COM_PedidosComprasLineas>();
+
                 // Lazy loading is off because the lines outlive this context. MAE_Articulos is
                 // assigned by hand below rather than loaded through navigation.
                 bde.Configuration.LazyLoadingEnabled = false;
@@ -260,7 +262,7 @@ namespace CalraVo._1_Datos
                 {
                     // The header ids are written straight into the IN list as text rather than
                     // passed as parameters, so lst_SqlFiltros stays empty. With a null or empty id
-                    // list no query runs and the method returns the shared field as it stands.
+                    // list no query runs and the method returns an empty list.
                     string ste_IDs = Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idsPedidoCompraCabecera);
 
                     string ste_Consulta_SQL = " SELECT COM_PedidosComprasLineas.id,COM_PedidosComprasLineas.idPedidoCompraCabecera,COM_PedidosComprasLineas.idTipoCompraVenta,COM_PedidosComprasLineas.idProveedorCodigoArticuloProveedor,COM_PedidosComprasLineas.idArticulo,COM_PedidosComprasLineas.idAlmacen,COM_PedidosComprasLineas.idUbicacion,COM_PedidosComprasLineas.idEmbalaje,COM_PedidosComprasLineas.segundaUnidad_idEmbalaje,COM_PedidosComprasLineas.idImpuestoTipo,COM_PedidosComprasLineas.idPedidoCompraLinea_Padre,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_idEmbalaje,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje,COM_PedidosComprasLineas.idNomenclaturaPrecio,COM_PedidosComprasLineas.numeroLinea,COM_PedidosComprasLineas.cantidad,COM_PedidosComprasLineas.relacion,COM_PedidosComprasLineas.operacion,COM_PedidosComprasLineas.segundaUnidad_Precio_Cantidad_SegundaUnidad,COM_PedidosComprasLineas.segundaUnidad_relacion,COM_PedidosComprasLineas.segundaUnidad_cantidad,COM_PedidosComprasLineas.precio,COM_PedidosComprasLineas.numeroRedondeo,COM_PedidosComprasLineas.descuentoGeneral,COM_PedidosComprasLineas.importe,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_relacion,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_operacion,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_precio,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad,COM_PedidosComprasLineas.embalajePrincipalDelArticulo_segundaUnidad_relacion,COM_PedidosComprasLineas.fechaBorrado FROM COM_PedidosComprasLineas WHERE "
@@ -337,8 +339,8 @@ namespace CalraVo._1_Datos
                 bde.Database.Connection.Close();
                 bde.Dispose();
             }
-            // This returns the shared field, so a caller that got nothing back may receive lines
-            // left over from a previous call on this instance.
+            // This returns the shared field, which is reset to an empty list at the start of each
+            // call on this instance.
             return g_lst_COM_PedidosComprasLineas_PorCabecera_Simple;
         }
 
@@ -371,11 +373,15 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (Exception)
+            {
+
+            }
             finally
             {
                 // The flag is set in finally so that the waiting loop is released even when the
-                // reflective call throws. Exception types other than Control_Errores still
-                // propagate, and the flag is set regardless.
+                // reflective call throws. Exceptions of any type are caught here, and the flag is
+                // set regardless.
                 g_bol_Hilos_Terminados_PorCabecera_Simple[0] = true;
             }
         }
