@@ -281,10 +281,10 @@ namespace CalraVo._1_Datos
                 // single argument of the invoked method.
                 Object[] l_obj_Parametros = { g_lst_Embalajes_PorCabecera };
                 // The cast expects List<MAE_Embalajes>. A different return type throws
-                // InvalidCastException, which the catch below does not handle.
+                // InvalidCastException, which the catch below absorbs like any other error.
                 g_lst_MAE_Embalajes_PorCabecera = (List<MAE_Embalajes>)l_mtd_Metodo.Invoke(l_obj_ClaseDatos, l_obj_Parametros);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 // Setting the flag in finally lets the waiting thread continue even when the load
@@ -309,7 +309,7 @@ namespace CalraVo._1_Datos
                 Object[] l_obj_Parametros = { (from m in g_lst_INTERNO_COM_PedidosComprasLineas_Modelo_PorCabecera where m.idProveedorCodigoArticuloProveedor != null select m.idProveedorCodigoArticuloProveedor.Value).ToList() };
                 g_lst_MAE_Proveedores_CodigosArticuloProveedor_PorCabecera = (List<MAE_Proveedores_CodigosArticuloProveedor>)l_mtd_Metodo.Invoke(l_obj_ClaseDatos, l_obj_Parametros);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 // Slot 1 marks the supplier item code load as done.
@@ -332,7 +332,7 @@ namespace CalraVo._1_Datos
                 Object[] l_obj_Parametros = { (from x in g_lst_INTERNO_COM_PedidosComprasLineas_Modelo_PorCabecera select x.idArticulo).ToList() };
                 g_lst_MAE_Articulos_PorCabecera = (List<MAE_Articulos>)l_mtd_Metodo.Invoke(l_obj_ClaseDatos, l_obj_Parametros);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 // Slot 2 marks the article load as done.
