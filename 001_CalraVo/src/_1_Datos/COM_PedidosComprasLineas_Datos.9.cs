@@ -59,6 +59,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Slot 4 is always released, including after a swallowed error.
@@ -333,6 +336,9 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_Porids = (List<MAE_Embalajes>)(methodInfo_Metodo.Invoke(objeto_Instancia, parameters));
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
