@@ -381,7 +381,7 @@ namespace CalraVo._1_Datos
                 // to succeed.
                 g_lst_MAE_Embalajes_ListadoSecundario = (List<MAE_Embalajes>)met_Metodo.Invoke(obj_Objeto, new object[] { g_lst_Embalajes_ListadoSecundario.Distinct().ToList() });
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -410,7 +410,7 @@ namespace CalraVo._1_Datos
                 met_Metodo = obj_Objeto.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEARTICULOS_OBTENERMODELOLISTADO_POR_IDS, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 g_lst_MAE_Articulos_ListadoSecundario = (List<MAE_Articulos>)met_Metodo.Invoke(obj_Objeto, new object[] { g_lst_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_SECUNDARIO.Select(x => x.idArticulo).ToList() });
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
             }
             finally
