@@ -114,7 +114,9 @@ namespace CalraVo._1_Datos
 
                 // OUTPUT INSERTED.id returns exactly one row per insert, and Single throws
                 // otherwise. The id is read as Int64, so the column type must map to a long.
-                l_mdl_Datos.Id = l_mdl_EF.Database.SqlQuery<System.Int64>(t_str_SQL, t_arr_Parametros).Single();
+                System.Int64 t_lng_IdInsertado = l_mdl_EF.Database.SqlQuery<System.Int64>(t_str_SQL, t_arr_Parametros).Single();
+                m_mdl_COM_PedidosComprasLineas_TarifasPromociones_Condicionantes.id = t_lng_IdInsertado;
+                l_mdl_Datos.Id = t_lng_IdInsertado;
 
                 // The audit row is written after the insert on the same context. No transaction is
                 // opened here, so a failure while auditing leaves the inserted row in place and
