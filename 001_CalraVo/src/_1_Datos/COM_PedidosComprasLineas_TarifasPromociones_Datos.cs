@@ -29,6 +29,7 @@ namespace CalraVo._1_Datos
         private bool[] g_bol_Hilos_Terminados_Obtener_Listado = new bool[g_int_TotalHilos_Obtener_Listado];
         private List<INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo>
             g_lst_INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo = null;
+        private Control_Errores g_err_Obtener_Listado = null;
         #endregion
 
         #region Listados
@@ -122,6 +123,7 @@ namespace CalraVo._1_Datos
                         // The worker reads g_lst_INTERNO_TarifaPromocion_VentasCompras_Modelo to
                         // get the ids it needs. That is why the main query has to fill that list
                         // before the thread starts.
+                        g_err_Obtener_Listado = null;
                         System.Threading.ThreadStart del = new System.Threading.ThreadStart(Obtener_TarifasPromocionesCondicionantes_Modelo_Obtener);
                         System.Threading.Thread t = new System.Threading.Thread(del);
                         t.Start();
@@ -145,6 +147,9 @@ namespace CalraVo._1_Datos
 
                             System.Threading.Thread.Sleep(10);
                         }
+
+                        if (g_err_Obtener_Listado != null)
+                            throw g_err_Obtener_Listado;
 
                         //Me cargo las condiciones tarifas a cada tarifa con el bucle y el método LINQ
                         foreach (var mdl_INTERNO_TarifaPromocion_VentasCompras_Modelo in g_lst_INTERNO_TarifaPromocion_VentasCompras_Modelo)
@@ -203,8 +208,9 @@ namespace CalraVo._1_Datos
                 g_lst_INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo =
                     dat.Obtener_Listado_Por_idsidPedidoCompraLineaTarifaPromocion(g_lst_INTERNO_TarifaPromocion_VentasCompras_Modelo.Select(m=>m.Id).ToList());
             }
-            catch (Control_Errores)
+            catch (Control_Errores e)
             {
+                g_err_Obtener_Listado = e;
             }
             finally
             {
@@ -339,6 +345,7 @@ namespace CalraVo._1_Datos
                 // OUTPUT INSERTED.id makes the INSERT return exactly one row holding the new
                 // identity. Single throws if that ever fails to hold.
                 mdl.Id = db.Database.SqlQuery<long>(sql, parameters).Single();
+                mdl_Trazabilidad.id = mdl.Id;
 
                 //Los condicionantes los grabo aparte, es porque un artículo SÍ puede existir sin condicionantes.
 
