@@ -178,7 +178,7 @@ namespace CalraVo._1_Datos
                 l_object_Array[0] = g_dnm_Modelo_Obtener.idCuentaBancariaSEPA_Pago;
                 g_dnm_Modelo_Obtener.MAE_CuentasBancariasSEPA_Pagos = (MAE_CuentasBancariasSEPA_Pagos)l_mi_Metodo.Invoke(l_obj_DLLObjeto, l_object_Array);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -209,7 +209,7 @@ namespace CalraVo._1_Datos
                 l_object_Array[0] = g_dnm_Modelo_Obtener.idProveedor;
                 g_dnm_Modelo_Obtener.MAE_Proveedores = (MAE_Proveedores)l_mi_Metodo.Invoke(l_obj_DLLObjeto, l_object_Array);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
             }
             finally
