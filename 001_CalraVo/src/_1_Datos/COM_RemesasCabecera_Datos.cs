@@ -261,12 +261,14 @@ namespace CalraVo._1_Datos
            @" 
                 WHERE 
                     ( COM_RemesasCabecera.fechaBorrado is null ) AND 
+                    ( COM_RemesasCabecera.idEmpresa = @idEmpresaSeleccionada" + (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? " OR COM_RemesasCabecera.idEmpresa IN (" + string.Join(",", _lst_idEmpresasRelacionadas) + ")" : "") + @" ) AND
                     (" + (_lng_id > -1 ? @"COM_RemesasCabecera.id=@id " : " 1 = 1 ") + @" ) AND
                     (" + (bol_FijarFechasEjercicioSegunEmpresa ?
                     @"COM_RemesasCabecera.fecha <=@TemporadaFin AND
                       COM_RemesasCabecera.fecha >=@TemporadaInicio " : " 1 = 1 ") +
                     ") ";
                 var parametros = new List<SqlParameter>();
+                parametros.Add(new SqlParameter("@idEmpresaSeleccionada", _lng_idEmpresaSeleccionada));
                 // -1 means no single id was asked for. Any value above -1, including 0, adds the
                 // @id filter.
                 if (_lng_id > -1)
@@ -577,7 +579,7 @@ namespace CalraVo._1_Datos
                 // Instanciamos
                 g_dnm_Modelo_Obtener.MAE_Tesorerias = (MAE_Tesorerias)met_Metodo.Invoke(ObjDataLogica, arr_Parametros);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
 
@@ -585,8 +587,7 @@ namespace CalraVo._1_Datos
             finally
             {
                 // The flag is set in finally so the wait loop in Obtener sees this worker as done
-                // even when the lookup throws. Only Control_Errores is caught, and then
-                // MAE_Tesorerias simply stays unset on the model.
+                // even when the lookup throws; MAE_Tesorerias then simply stays unset on the model.
                 g_bol_Hilos_Terminados_Obtener[0] = true;
             }
 
@@ -628,7 +629,7 @@ namespace CalraVo._1_Datos
                 // Instanciamos
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)met_Metodo.Invoke(ObjDataLogica, arr_Parametros);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
 
@@ -656,7 +657,7 @@ namespace CalraVo._1_Datos
                 // Instanciamos
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras1 = (CTA_PredefinidosCabeceras)met_Metodo.Invoke(ObjDataLogica, arr_Parametros);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
 
@@ -864,15 +865,15 @@ namespace CalraVo._1_Datos
                 // Instanciamos
                 g_mdl_INTERNO_COM_RemesasCabecera_Volcado_Modelo.MAE_Tesorerias = (MAE_Tesorerias)met_Metodo.Invoke(ObjDataLogica, arr_Parametros);
             }
-            catch (Control_Errores)
+            catch (Exception)
             {
 
 
             }
             finally
             {
-                // Set in finally so the dump wait loop ends even when the lookup fails. Only
-                // Control_Errores is caught, and the treasury is then left unset.
+                // Set in finally so the dump wait loop ends even when the lookup fails; the
+                // treasury is then left unset.
                 g_bol_Hilos_Terminados_Obtener_PARAVOLCADO[0] = true;
             }
 
