@@ -421,11 +421,14 @@ namespace CalraVo._1_Datos
                 // signature breaks this Invoke at run time, not at compile time.
                 arr_Param_Obtener_SEPA_Metodo[0] = g_dnm_Modelo_Obtener.idCuentaBancariaSEPA_Pago;
                 // The result is cast directly. If the invoked method returns another type, the
-                // cast throws an exception that is not a Control_Errores.
+                // cast throws and the account stays unset.
                 g_dnm_Modelo_Obtener.MAE_CuentasBancariasSEPA_Pagos = (MAE_CuentasBancariasSEPA_Pagos)mtd_Obtener.Invoke(Instance, arr_Param_Obtener_SEPA_Metodo);
 
             }
             catch (Control_Errores mdl_Control_Errores)
+            {
+            }
+            catch (Exception mdl_Exception)
             {
             }
             finally
