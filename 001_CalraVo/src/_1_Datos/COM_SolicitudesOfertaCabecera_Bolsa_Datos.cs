@@ -161,7 +161,7 @@ namespace CalraVo._1_Datos
  (_lst_CamposConRelacionABuscar.Contains("Empleado") ? " LEFT JOIN MAE_Empleados ON COM_SolicitudesOfertaCabecera.idEmpleado = MAE_Empleados.id" : "") +
  (_lst_CamposConRelacionABuscar.Contains("PedidoCompraCabecera") ? " LEFT JOIN COM_PedidosComprasCabecera ON COM_SolicitudesOfertaCabecera.idPedidoCompraCabecera = COM_PedidosComprasCabecera.id LEFT JOIN GEN_Delegaciones AS AXU1 ON COM_PedidosComprasCabecera.idDelegacion = AXU1.id" : "") + 
           " INNER JOIN COM_SolicitudesOfertaCabecera_Bolsa ON COM_SolicitudesOfertaCabecera_Bolsa.idSolicitudOfertaCabecera=COM_SolicitudesOfertaCabecera.id WHERE " +
-        " ( COM_SolicitudesOfertaCabecera.fechaBorrado is null ) AND COM_SolicitudesOfertaCabecera_Bolsa.idUsuario=@idUsuario" + " and " + ((_lng_id > -1) ? "COM_SolicitudesOfertaCabecera_Bolsaid=@id" : "1 = 1");
+        " ( COM_SolicitudesOfertaCabecera.fechaBorrado is null ) AND COM_SolicitudesOfertaCabecera_Bolsa.idUsuario=@idUsuario" + " and " + ((_lng_id > -1) ? "COM_SolicitudesOfertaCabecera_Bolsa.idSolicitudOfertaCabecera=@id" : "1 = 1");
                 List<SqlParameter> lst_SqlParameter = new List<SqlParameter>();
                 // The user id always comes from the validated session user, not from a parameter,
                 // which ties the listing to the caller's own basket.
