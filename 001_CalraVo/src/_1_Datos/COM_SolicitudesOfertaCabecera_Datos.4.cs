@@ -80,10 +80,10 @@ namespace CalraVo._1_Datos
                 cls_Selsaro_Context = new Selsaro_Entities();
                 cls_Selsaro_Context.Configuration.LazyLoadingEnabled = false;
 
-                // The companies that share data are looked up for the COM_FacturasCabecera file
+                // The companies that share data are looked up for the COM_SolicitudesOfertaCabecera file
                 // type, and their ids make up the IN list of the WHERE clause. An empty or null
                 // result leaves only the selected company.
-                List<long> lst_idEmpresasCompartidas = Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(BrireRio.COM_FacturasCabecera).Name);
+                List<long> lst_idEmpresasCompartidas = Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(BrireRio.COM_SolicitudesOfertaCabecera).Name);
                 string _str_ContenidoIN = Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_idEmpresasCompartidas);
 
                 string _str_Query = " SELECT " +
