@@ -257,16 +257,26 @@ namespace CalraVo._1_Datos
                         g_bol_Hilos_Terminados_Modelo[2] = true;
                     
                     //Anexos
-                    //Hilo
-                    ThreadStart l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new ThreadStart(Obtener_Anexos_Modelo);
-                    Thread l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new Thread(l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos);
-                    l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos.Start();
+                    if (_bol_Cargar_Anexos)
+                    {
+                        //Hilo
+                        ThreadStart l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new ThreadStart(Obtener_Anexos_Modelo);
+                        Thread l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new Thread(l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos);
+                        l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos.Start();
+                    }
+                    else
+                        g_bol_Hilos_Terminados_Modelo[3] = true;
                     
                     //Líneas
-                    //Hilo
-                    ThreadStart l_ts_Hilo_COM_SolicitudesOfertaLineas = new ThreadStart(Obtener_Lineas_Modelo);
-                    Thread l_thr_Hilo_COM_SolicitudesOfertaLineas = new Thread(l_ts_Hilo_COM_SolicitudesOfertaLineas);
-                    l_thr_Hilo_COM_SolicitudesOfertaLineas.Start();
+                    if (_bol_Cargar_Lineas)
+                    {
+                        //Hilo
+                        ThreadStart l_ts_Hilo_COM_SolicitudesOfertaLineas = new ThreadStart(Obtener_Lineas_Modelo);
+                        Thread l_thr_Hilo_COM_SolicitudesOfertaLineas = new Thread(l_ts_Hilo_COM_SolicitudesOfertaLineas);
+                        l_thr_Hilo_COM_SolicitudesOfertaLineas.Start();
+                    }
+                    else
+                        g_bol_Hilos_Terminados_Modelo[4] = true;
                     
                     //Recorrer variable que confirman si han terminado los hilos de procesamiento de datos.
                     bool l_bol_TerminadosTodosHilosDatos = false;
@@ -352,6 +362,7 @@ namespace CalraVo._1_Datos
                 g_mdl_COM_SolicitudesOfertaCabecera.MAE_Proveedores = (MAE_Proveedores)metMaestros.Invoke(oMaestros, parameters);
             }
             catch(Control_Errores) {}
+            catch(Exception) {}
             finally { g_bol_Hilos_Terminados_Modelo[2] = true; }
         }
 
