@@ -292,11 +292,13 @@ namespace CalraVo._1_Datos
             Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new Selsaro_Aplicacion.General.INTERNO_ValorDevuelto_Modelo();
 
             mdl_ValorDevuelto.TodoCorrecto = true;
+            System.Data.Entity.DbContextTransaction trn_Transaccion = null;
 
             try
             {
                 ///Creo el contexto
                 ctx_Selsaro_Entities = new Selsaro_Entities();
+                trn_Transaccion = ctx_Selsaro_Entities.Database.BeginTransaction();
 
                 // Every existing line of this request is removed before any insert, so the request
                 // always ends up with exactly the lines in the list passed in. An empty list still
@@ -307,7 +309,7 @@ namespace CalraVo._1_Datos
 
                 // Each item needs IdImpuestoTipo and IdImpuestoLinea set, because .Value throws on
                 // a null. That exception is wrapped as Control_Errores below, and the delete above
-                // has already run on a separate command by then.
+                // is rolled back together with the inserts.
                 if (_lst_INTERNO_ImportesImpuestos_Modelo.Count > 0)
                 {
                     foreach (Selsaro_Aplicacion.Modelos_Generales.INTERNO_ImportesImpuestos_Modelo item in _lst_INTERNO_ImportesImpuestos_Modelo)
@@ -355,6 +357,8 @@ namespace CalraVo._1_Datos
                         ctx_Selsaro_Entities.Database.ExecuteSqlCommand(str_SQL_Insercion, arr_Parametros);
                     }
                 }
+
+                trn_Transaccion.Commit();
             }
             catch (Selsaro_Aplicacion.General.Control_Errores ex_Control)
             {
@@ -366,6 +370,10 @@ namespace CalraVo._1_Datos
             }
             finally
             {
+                if (trn_Transaccion != null)
+                {
+                    trn_Transaccion.Dispose();
+                }
                 ctx_Selsaro_Entities.Database.Connection.Close();
                 ctx_Selsaro_Entities.Dispose();
             }
