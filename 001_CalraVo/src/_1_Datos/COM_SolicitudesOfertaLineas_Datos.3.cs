@@ -39,6 +39,7 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores g_exe_Excepcion) { }
+            catch (System.Reflection.TargetInvocationException g_exe_Invocacion) { if (!(g_exe_Invocacion.InnerException is Control_Errores)) throw; }
             finally { g_bol_Hilos_Terminados_Obtener[0] = true; }
         }
         /// <summary>
@@ -62,6 +63,7 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores g_exe_Excepcion) { }
+            catch (System.Reflection.TargetInvocationException g_exe_Invocacion) { if (!(g_exe_Invocacion.InnerException is Control_Errores)) throw; }
             finally { g_bol_Hilos_Terminados_Obtener[1] = true; }
         }
         /// <summary>
@@ -99,6 +101,7 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores g_exe_Excepcion) { }
+            catch (System.Reflection.TargetInvocationException g_exe_Invocacion) { if (!(g_exe_Invocacion.InnerException is Control_Errores)) throw; }
             finally { g_bol_Hilos_Terminados_Obtener[3] = true; }
         }
         /// <summary>
@@ -125,6 +128,7 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores g_exe_Excepcion) { }
+            catch (System.Reflection.TargetInvocationException g_exe_Invocacion) { if (!(g_exe_Invocacion.InnerException is Control_Errores)) throw; }
             finally { g_bol_Hilos_Terminados_Obtener[4] = true; }
         }
         /// <summary>
@@ -147,6 +151,7 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores g_exe_Excepcion) { }
+            catch (System.Reflection.TargetInvocationException g_exe_Invocacion) { if (!(g_exe_Invocacion.InnerException is Control_Errores)) throw; }
             finally { g_bol_Hilos_Terminados_Obtener[5] = true; }
         }
         /// <summary>
