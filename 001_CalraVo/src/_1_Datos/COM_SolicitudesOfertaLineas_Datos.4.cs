@@ -37,10 +37,13 @@ namespace CalraVo._1_Datos
                 var MetodoPadre = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEMBALAJES_OBTENERMODELO_POR_ID, BindingFlags.NonPublic | BindingFlags.Instance);
                 object[] args = { g_dnm_Modelo_Obtener.embalajePrincipalDelArticulo_idEmbalaje };
                 // Invoke wraps an exception thrown inside the target method in
-                // TargetInvocationException, which the Control_Errores handler does not catch.
+                // TargetInvocationException, so that wrapper is handled by its inner exception.
                 g_dnm_Modelo_Obtener.MAE_Embalajes2 = (MAE_Embalajes)(MetodoPadre.Invoke(obj, args));
             }
             catch (Control_Errores ex)
+            {
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores)
             {
             }
             finally
@@ -73,6 +76,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Embalajes3 = (MAE_Embalajes)(MetodoPadre.Invoke(obj, args));
             }
             catch (Control_Errores ex)
+            {
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores)
             {
             }
             finally
@@ -150,6 +156,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Ubicaciones = (MAE_Ubicaciones)(MetodoPadre.Invoke(obj, args));
             }
             catch (Control_Errores ex)
+            {
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores)
             {
             }
             finally
