@@ -241,6 +241,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 // Slot 0 must match the index marked in the else branch for this lookup in
@@ -265,6 +268,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Modelo_EnPromocion.MAE_Articulos = (BrireRio.MAE_Articulos)minMetodo.Invoke(objLibreriaLogica, arrParametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (System.Reflection.TargetInvocationException)
             {
             }
             finally
@@ -308,6 +314,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_EnPromocion[3] = true;
@@ -334,6 +343,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_EnPromocion[4] = true;
@@ -356,6 +368,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Modelo_EnPromocion.MAE_NomenclaturasPrecios = (BrireRio.MAE_NomenclaturasPrecios)minMetodo.Invoke(objLibreriaLogica, arrParametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (System.Reflection.TargetInvocationException)
             {
             }
             finally
@@ -401,6 +416,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_EnPromocion[7] = true;
@@ -425,6 +443,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_EnPromocion[8] = true;
@@ -447,6 +468,9 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Modelo_EnPromocion.MAE_Ubicaciones = (BrireRio.MAE_Ubicaciones)minMetodo.Invoke(objLibreriaLogica, arrParametros);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores)
+            {
+            }
+            catch (System.Reflection.TargetInvocationException)
             {
             }
             finally
