@@ -194,7 +194,7 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Embalajes_InternoModeloListado = (List<MAE_Embalajes>)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 #region Finalmente
@@ -228,7 +228,7 @@ namespace CalraVo._1_Datos
                 g_lst_MAE_Articulos_InternoModeloListado = (List<MAE_Articulos>)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 #region Finalmente
@@ -392,7 +392,7 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.MAE_Articulos = (MAE_Articulos)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 #region Finalmente
@@ -421,7 +421,7 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.EmbalajePrincipal_Modelo = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 #region Finalmente
@@ -452,7 +452,7 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_InternoModelo.EmbalajeRelacional_Modelo = (MAE_Embalajes)method_Procedimiento.Invoke(objeto_Clase_Procedimiento, arr_Parametros);
                 #endregion /Código/Excepciones
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 #region Finalmente
