@@ -207,7 +207,7 @@ namespace CalraVo._1_Datos
                 // return exactly that type or the cast throws.
                 g_lst_MAE_Embalajes_Porids = (List<MAE_Embalajes>)dynMethod_Articulos.Invoke(dst_gen, parametersArray);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { g_lst_MAE_Embalajes_Porids = null; }
             finally
             {
                 // Set in finally so the waiting loop in Obtener_Listado_PorIds ends even when the
@@ -238,7 +238,7 @@ namespace CalraVo._1_Datos
                 // The result must be exactly List<MAE_Articulos> for this cast to succeed.
                 g_lst_MAE_Articulos_Porids = (List<MAE_Articulos>)dynMethod_Articulos.Invoke(dst_gen, parametersArray);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally
             {
                 // Slot 1 is reserved for articles and is always set here, whatever the outcome of
