@@ -340,15 +340,16 @@ namespace CalraVo._1_Datos
                 MethodInfo l_MethodInfo_Obtener_Listado = l_Objct_CompraVenta_Datos.GetType().GetMethod
                                             (Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEMBALAJES_OBTENERMODELOLISTADO_POR_IDS, BindingFlags.NonPublic | BindingFlags.Instance);
 
-                // Only the main packaging ids of the lines are passed here. The second-unit ids
-                // gathered into the packaging id list are not included in this call.
-                object[] l_Objects_Parametros = { g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_SECUNDARIO.Select(x => x.idEmbalaje).ToList()};
+                // The packaging id list is passed here, with both the main and the second-unit
+                // packaging ids of the lines.
+                object[] l_Objects_Parametros = { g_lst_Embalajes_ListadoSecundario };
 
                 // If the Invoke fails, this field keeps whatever value it held before. The attach
                 // loop only reads the field when it is non-null and non-empty.
                 this.g_lst_MAE_Embalajes_ListadoSecundario = (List<MAE_Embalajes>)l_MethodInfo_Obtener_Listado.Invoke(l_Objct_CompraVenta_Datos, l_Objects_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores) { }
             finally
             {
                 // This flag is set in finally so that the waiting loop is released even when
@@ -375,6 +376,7 @@ namespace CalraVo._1_Datos
                 this.g_lst_MAE_Articulos_ListadoSecundario = (List<MAE_Articulos>)l_MethodInfo_Obtener_Listado.Invoke(l_Objct_CompraVenta_Datos, l_Objects_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores) { }
             finally
             {
                 // This marks the item worker as finished, whether it succeeded or failed.
