@@ -27,6 +27,7 @@ namespace CalraVo._1_Datos
         /// polled until every entry is true.
         /// </summary>
         private bool[] g_bol_Hilos_Terminados_Obtener_Listado = new bool[g_int_TotalHilos_Obtener_Listado];
+        private Control_Errores g_err_Obtener_Listado = null;
         private List<Selsaro_Aplicacion.Calculos.VentasCompras.INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo> g_lst_INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo = null;
         /// <summary>
         /// Returns the rates and promotions of one line, with their conditions attached. When the
@@ -112,6 +113,7 @@ namespace CalraVo._1_Datos
                         g_bol_Hilos_Terminados_Obtener_Listado[cn] = false;
                     }
 
+                    g_err_Obtener_Listado = null;
                     ThreadStart mthStart = new ThreadStart(Obtener_TarifasPromocionesCondicionantes_Modelo_Obtener);
                     Thread mthTh = new Thread(mthStart);
                     mthTh.Start();
@@ -135,6 +137,8 @@ namespace CalraVo._1_Datos
                         //Esperar un poco, para que no se coma la CPU.
                         Thread.Sleep(10);
                     }
+
+                    if (g_err_Obtener_Listado != null) throw g_err_Obtener_Listado;
 
                     //Cargar los datos.
                     foreach (Selsaro_Aplicacion.Calculos.VentasCompras.INTERNO_TarifaPromocion_VentasCompras_Modelo mdl_INTERNO_TarifaPromocion_VentasCompras_Modelo in g_lst_INTERNO_TarifaPromocion_VentasCompras_Modelo)
@@ -184,12 +188,12 @@ namespace CalraVo._1_Datos
                 g_lst_INTERNO_TarifaPromocion_CompraVenta_Condicionantes_Modelo = obj_COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes_Datos.Obtener_Listado_Por_idsidSolicitudOfertaLineaTarifaPromocion
                     (g_lst_INTERNO_TarifaPromocion_VentasCompras_Modelo.Select(m => m.Id).ToList());
             }
-            catch (Control_Errores) {}
+            catch (Control_Errores err) { g_err_Obtener_Listado = err; }
             finally
             {
                 // Setting the flag in finally means the waiting loop in Obtener_Listado ends
-                // whether the load succeeds or throws. A Control_Errores thrown here leaves the
-                // conditions list as it was, and nothing is reported to the caller.
+                // whether the load succeeds or throws. A Control_Errores thrown here is kept
+                // and rethrown to the caller once the wait ends.
                 g_bol_Hilos_Terminados_Obtener_Listado[0] = true;
             }
         }
@@ -203,6 +207,7 @@ namespace CalraVo._1_Datos
         /// </summary>
         private static int g_int_TotalHilos_Modelo_Listado = 1;
         private bool[] g_bol_Hilos_Terminados_Modelo_Listado = new bool[g_int_TotalHilos_Modelo_Listado];
+        private Control_Errores g_err_Modelo_Listado = null;
 
         /// <summary>
         /// Returns the model entries of several lines. If the id list is null or empty, no query
@@ -270,6 +275,7 @@ namespace CalraVo._1_Datos
                         //1.
                         if (_bol_Cargar_TarifasPromociones_Condicionantes == true)
                         {
+                            g_err_Modelo_Listado = null;
                             ThreadStart mthStart_2 = new ThreadStart(Obtener_Condicionantes_Modelo_Listado);
                             Thread mthTh_2 = new Thread(mthStart_2);
                             mthTh_2.Start();
@@ -299,6 +305,8 @@ namespace CalraVo._1_Datos
                             //Esperar un poco, para que no se coma la CPU.
                             Thread.Sleep(10);
                         }
+
+                        if (g_err_Modelo_Listado != null) throw g_err_Modelo_Listado;
 
                         //Cargar los datos.
                         foreach (COM_SolicitudesOfertaLineas_TarifasPromociones mdl_COM_SolicitudesOfertaLineas_TarifasPromociones in g_lst_COM_SolicitudesOfertaLineas_TarifasPromociones)
@@ -340,7 +348,7 @@ namespace CalraVo._1_Datos
                 g_lst_COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes = obj_COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes_Datos.Obtener_ModeloListado_Por_IdsSolicitudOfertaLineaTarifaPromocion
                     (g_lst_COM_SolicitudesOfertaLineas_TarifasPromociones.Select(x => x.id).ToList());
             }
-            catch (Control_Errores) {}
+            catch (Control_Errores err) { g_err_Modelo_Listado = err; }
             finally
             {
                 // Setting the flag in finally lets the polling loop in
