@@ -11,8 +11,8 @@ namespace CalraVo._1_Datos
     public class COM_Vencimientos_Bolsa_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
         /// <summary>
-        /// Lists the current user's basket of due dates for the selected company. The
-        /// shared-company list is computed and passed on but is not used by the basket query.
+        /// Lists the current user's basket of due dates for the selected company and the companies
+        /// that share its due dates.
         /// </summary>
         public override List<object> Obtener_Listado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
         {
@@ -109,16 +109,17 @@ namespace CalraVo._1_Datos
                 List<SqlParameter> lst_MasParametrosSql;
 
                 // Each due date is joined to its payments and their refunds and then grouped back
-                // to one row per due date. The CASE turns unmatched LEFT JOIN rows into 0, so a
-                // due date with no payments shows Importe_Pagos = 0 rather than NULL.
+                // to one row per due date. The totals are summed per due date in subqueries and
+                // ISNULL turns a missing total into 0, so a due date with no payments shows
+                // Importe_Pagos = 0 rather than NULL.
                 str_ConsultaSql = " SELECT " +
                     " id = COM_Vencimientos.id," +
                     " codigo = COM_Vencimientos.codigo," +
                     " observaciones = COM_Vencimientos.observaciones," +
                     " importe = COM_Vencimientos.importe," +
                     " fechaVencimiento = COM_Vencimientos.fechaVencimiento," +
-                    " Importe_Pagos=SUM(CASE WHEN (NOT COM_Pagos.importe IS NULL) THEN COM_Pagos.importe ELSE convert(decimal,0)END)," +
-                    " Importe_Devoluciones=SUM(CASE WHEN (NOT COM_DevolucionesPagos.importe IS NULL) THEN COM_DevolucionesPagos.importe ELSE convert(decimal,0)END)," +
+                    " Importe_Pagos=ISNULL((SELECT SUM(P.importe) FROM COM_Pagos AS P WHERE P.idVencimiento = COM_Vencimientos.id),convert(decimal,0))," +
+                    " Importe_Devoluciones=ISNULL((SELECT SUM(D.importe) FROM COM_DevolucionesPagos AS D INNER JOIN COM_Pagos AS P ON P.id = D.idPago WHERE P.idVencimiento = COM_Vencimientos.id),convert(decimal,0))," +
                     " estado = COM_Vencimientos.estado," +
                     " idTesoreria = COM_Vencimientos.idTesoreria," +
                     " idProveedor = MAE_Proveedores.id," +
@@ -168,8 +169,9 @@ namespace CalraVo._1_Datos
                     (_lst_CamposConRelacionABuscar.Contains("FacturaCabecera_Empleado") ? " LEFT JOIN MAE_Empleados ON Obj_COM_FacturasCabecera.idEmpleado = MAE_Empleados.id" : "") +
                     " INNER JOIN COM_Vencimientos_Bolsa ON COM_Vencimientos_Bolsa.idVencimiento=COM_Vencimientos.id" +
                     " WHERE " +
-                    "( COM_Vencimientos.fechaBorrado is null ) AND COM_Vencimientos_Bolsa.idUsuario=@idUsuario" +
-                    " and " + (_lng_id > -1 ? "COM_Vencimientos_Bolsa.id=@id" : "1 = 1") +
+                    "( COM_Vencimientos.fechaBorrado is null ) AND COM_Vencimientos_Bolsa.idUsuario=@idUsuario AND ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" +
+                    (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? " OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionadas) + ")" : "") + " )" +
+                    " and " + (_lng_id > -1 ? "COM_Vencimientos_Bolsa.idVencimiento=@id" : "1 = 1") +
                     " GROUP BY COM_Vencimientos.id,COM_Vencimientos.codigo,COM_Vencimientos.observaciones,COM_Vencimientos.importe,COM_Vencimientos.fechaVencimiento" +
                     ",COM_Vencimientos.estado,COM_Vencimientos.idTesoreria,MAE_Proveedores.id,GEN_Empresas.id,Obj_COM_FacturasCabecera.idProveedor,Obj_COM_FacturasCabecera.idEmpresa" +
                     ",Obj_COM_FacturasCabecera.numeroFactura,Obj_COM_FacturasCabecera.fecha," +
@@ -182,6 +184,7 @@ namespace CalraVo._1_Datos
                 // The user id is always taken from the validated session user, never from the
                 // caller. Each user therefore sees only their own basket.
                 lst_MasParametrosSql.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+                lst_MasParametrosSql.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
                 if (_lng_id > -1) { lst_MasParametrosSql.Add(new SqlParameter("@id", _lng_id)); }
 
                 // Result columns are matched to properties of
