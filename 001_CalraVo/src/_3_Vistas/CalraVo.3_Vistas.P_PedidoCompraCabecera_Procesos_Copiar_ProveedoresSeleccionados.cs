@@ -134,14 +134,19 @@ namespace CalraVo._3_Vistas
             }
 
             // Display order is applied only after all columns are added. Each saved key is looked
-            // up by column name, so it must match an existing Descripcion_Interna.
+            // up by column name; keys matching no column or positions outside the grid are skipped.
             if ((g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR != null) && 
                 (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR.LISTADO_COLUMNAS_ORDEN != null) && 
                 (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR.LISTADO_COLUMNAS_ORDEN.Count > 0))
             {
                 foreach (KeyValuePair<string, int> g_Kvp_LISTADO_COLUMNAS_ORDEN in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS_COPIAR.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[g_Kvp_LISTADO_COLUMNAS_ORDEN.Key].DisplayIndex = g_Kvp_LISTADO_COLUMNAS_ORDEN.Value;
+                    if (this.ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns.Contains(g_Kvp_LISTADO_COLUMNAS_ORDEN.Key) &&
+                        (g_Kvp_LISTADO_COLUMNAS_ORDEN.Value >= 0) &&
+                        (g_Kvp_LISTADO_COLUMNAS_ORDEN.Value < this.ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns.Count))
+                    {
+                        this.ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[g_Kvp_LISTADO_COLUMNAS_ORDEN.Key].DisplayIndex = g_Kvp_LISTADO_COLUMNAS_ORDEN.Value;
+                    }
                 }
             }
 
