@@ -306,6 +306,10 @@ namespace CalraVo._3_Vistas.Controladoras
                         INTERNO_ValorDevuelto_Modelo l_obj_INTERNO_ValorDevuelto_Modelo_Movimientos = new INTERNO_ValorDevuelto_Modelo();
                         l_obj_INTERNO_ValorDevuelto_Modelo_Movimientos.TodoCorrecto = true;
                         l_obj_INTERNO_ValorDevuelto_Modelo_Movimientos.Mensaje = "";
+                        // Movements and the date update commit together; any failure or exception
+                        // before Complete rolls every movement back.
+                        using (TransactionScope l_obj_TransactionScope = new TransactionScope(TransactionScopeOption.Required, TimeSpan.MaxValue))
+                        {
                         if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo != null && g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Count > 0)
                         {
                             // Only top-level lines are visited here; each one's child lines are
@@ -410,6 +414,8 @@ namespace CalraVo._3_Vistas.Controladoras
                             INTERNO_ValorDevuelto_Modelo l_obj_INTERNO_ValorDevuelto_Modelo_Fecha = Actualizar_Fecha(l_dtm_Datetime);
                             if (l_obj_INTERNO_ValorDevuelto_Modelo_Fecha.TodoCorrecto)
                             {
+                                l_obj_TransactionScope.Complete();
+                                l_obj_TransactionScope.Dispose();
                                 g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha = l_dtm_Datetime;
                             }
                             else
@@ -422,6 +428,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         else
                         {
                             l_obj_INTERNO_ValorDevuelto_Modelo = l_obj_INTERNO_ValorDevuelto_Modelo_Movimientos;
+                        }
                         }
                     }
                 }
