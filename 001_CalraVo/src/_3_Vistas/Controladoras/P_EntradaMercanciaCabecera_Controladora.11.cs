@@ -162,6 +162,7 @@ namespace CalraVo._3_Vistas.Controladoras
             INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo = new INTERNO_ValorDevuelto_Modelo();
             mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = true;
             mdl_INTERNO_ValorDevuelto_Modelo.Objeto = null;
+            List<INTERNO_ArticuloDiarioActualizar_Documentos_Modelo> lst_Movimientos_Actualizados = new List<INTERNO_ArticuloDiarioActualizar_Documentos_Modelo>();
 
             try
             {
@@ -217,9 +218,10 @@ namespace CalraVo._3_Vistas.Controladoras
                             mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo.Operacion_Anterior = mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo.operacion;
                             mdl_INTERNO_ValorDevuelto_Modelo_Lineas = Funciones_ArticuloMovimientosDiario.Actualizar_ArticuloMovimientoDiario(mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo);
                             // On the first failed movement the remaining lines are skipped and its
-                            // children are not touched. Movements already updated stay as they
-                            // are.
+                            // children are not touched. Movements already updated are moved back
+                            // to the previous branch when the change fails.
                             if (mdl_INTERNO_ValorDevuelto_Modelo_Lineas.TodoCorrecto == false) { break; }
+                            lst_Movimientos_Actualizados.Add(mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo);
                             #region Obtenemos sus hijas si existieran
                             if (mdl_INTERNO_ValorDevuelto_Modelo_Lineas.TodoCorrecto == true)
                             {
@@ -261,6 +263,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                         // the loop carries the failure out of the parent loop as
                                         // well.
                                         if (mdl_INTERNO_ValorDevuelto_Modelo_Lineas.TodoCorrecto == false) { break; }
+                                        lst_Movimientos_Actualizados.Add(mdl_INTERNO_ArticuloDiarioActualizar_Documentos_ModeloHijo);
                                     }
                                     // Propagates a child failure so no further parent lines are
                                     // processed.
@@ -301,7 +304,30 @@ namespace CalraVo._3_Vistas.Controladoras
                 mdl_INTERNO_ValorDevuelto_Modelo.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
                 Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaCabecera_Controladora/TareaAsincrona_Cambio_Delegacion_DoWork");
             }
-            finally { e.Result = mdl_INTERNO_ValorDevuelto_Modelo; }
+            finally
+            {
+                if (mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto == false)
+                { Revertir_Movimientos_Delegacion(lst_Movimientos_Actualizados); }
+                e.Result = mdl_INTERNO_ValorDevuelto_Modelo;
+            }
+        }
+        /// <summary>
+        /// Moves the given movements back from the new branch to the previous one.
+        /// </summary>
+        private void Revertir_Movimientos_Delegacion(List<INTERNO_ArticuloDiarioActualizar_Documentos_Modelo> _lst_Movimientos)
+        {
+            foreach (INTERNO_ArticuloDiarioActualizar_Documentos_Modelo mdl_Movimiento in _lst_Movimientos)
+            {
+                try
+                {
+                    Int64 lng_IdDelegacion_Nueva = Convert.ToInt64(mdl_Movimiento.IdDelegacion_Actual);
+                    mdl_Movimiento.IdDelegacion_Actual = Convert.ToInt64(mdl_Movimiento.IdDelegacion_Anterior);
+                    mdl_Movimiento.IdDelegacion_Anterior = lng_IdDelegacion_Nueva;
+                    Funciones_ArticuloMovimientosDiario.Actualizar_ArticuloMovimientoDiario(mdl_Movimiento);
+                }
+                catch (Exception ex)
+                { Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaCabecera_Controladora/Revertir_Movimientos_Delegacion"); }
+            }
         }
         /// <summary>
         /// Progress codes: 1 sets the bar total, 2 sets the current position, 3 sets the text. Any
