@@ -123,16 +123,23 @@ namespace CalraVo._3_Vistas.Controladoras
                         _mdl_MAE_Proveedores_Seleccionado.descuentoFinalFactura.HasValue ? _mdl_MAE_Proveedores_Seleccionado.descuentoFinalFactura.Value : 0,
                         _mdl_MAE_Proveedores_Seleccionado.recargo.HasValue ? _mdl_MAE_Proveedores_Seleccionado.recargo.Value : false);
 
+                    if (!_mdl_ValorDevuelto_Cabecera.TodoCorrecto)
+                    {
+                        _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
+                        _mdl_ValorDevuelto_Procesado.Mensaje = _mdl_ValorDevuelto_Cabecera.Mensaje;
+                    }
+
                     if (_mdl_ValorDevuelto_Cabecera.TodoCorrecto)
                     {
                         _obj_BackgroundWorker.ReportProgress(3, Mensajes.G_STR_ESPERANDO_BORRANDO_REGISTROSANTIGUOS());
 
-                        // Deletion and insertion only run when the document had lines loaded.
-                        if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo != null && g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Count > 0)
+                        // Deletion and insertion run over the loaded lines; with none loaded only
+                        // the in-memory header is updated.
+                        if (_mdl_ValorDevuelto_Cabecera.TodoCorrecto)
                         {
                             // Every line is visited here, child lines included, and not just the
                             // top-level ones that were recalculated.
-                            foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo _ModeloIterativo in g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo)
+                            foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo _ModeloIterativo in g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo ?? new List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo>())
                             {
                                 // The stored version of the line is reread so the reversal uses
                                 // the persisted article, warehouse, location, quantities, relation
@@ -268,6 +275,11 @@ namespace CalraVo._3_Vistas.Controladoras
                                                 _mdlInternoTrazabilidadOrigen.Operacion_Anterior = _mdl_COM_EntradasMercanciaLineas_AGuardarEnArticulosMovimientosDiario.operacion;
 
                                                 _mdlInterno_ValorDevueltoArticuloTrazabilidad = Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(_mdlInternoTrazabilidadOrigen);
+
+                                                if (!_mdlInterno_ValorDevueltoArticuloTrazabilidad.TodoCorrecto)
+                                                {
+                                                    break;
+                                                }
                                             }
                                         }
 
@@ -366,6 +378,11 @@ namespace CalraVo._3_Vistas.Controladoras
                                                             _mdlInternoTrazabilidadOrigen.Operacion_Anterior = _mdl_COM_EntradasMercanciaLineas_Promocion.operacion;
 
                                                             _mdlInterno_ValorDevueltoArticuloTrazabilidad = Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(_mdlInternoTrazabilidadOrigen);
+
+                                                            if (!_mdlInterno_ValorDevueltoArticuloTrazabilidad.TodoCorrecto)
+                                                            {
+                                                                break;
+                                                            }
                                                         }
                                                     }
                                                 }
@@ -464,15 +481,29 @@ namespace CalraVo._3_Vistas.Controladoras
                         }
                     }
                 }
-                catch (Control_Errores) { }
+                catch (Control_Errores)
+                {
+                    _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
+                    _mdl_ValorDevuelto_Procesado.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+                }
                 catch (Exception _Exception)
                 {
+                    _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
+                    _mdl_ValorDevuelto_Procesado.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+
                     Control_Errores.Errores_Log("", _Exception, "P_EntradaMercanciaCabecera_Controladora/Actualizar_LineasRecalculadas");
                 }
             }
-            catch (Control_Errores) { }
+            catch (Control_Errores)
+            {
+                _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
+                _mdl_ValorDevuelto_Procesado.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+            }
             catch (Exception _Exception)
             {
+                _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
+                _mdl_ValorDevuelto_Procesado.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
+
                 Control_Errores.Errores_Log("", _Exception, "P_EntradaMercanciaCabecera_Controladora/Actualizar_LineasRecalculadas");
             }
 
