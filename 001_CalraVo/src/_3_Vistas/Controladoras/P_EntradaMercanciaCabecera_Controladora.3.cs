@@ -182,8 +182,8 @@ namespace CalraVo._3_Vistas.Controladoras
                             }
                             else if (item.Equals("descripcion"))
                             {
-                                // A null descripcion throws here and ends in the general catch.
-                                g_strMayNom_EMS = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descripcion.ToString();
+                                // A null descripcion gives an empty menu name.
+                                g_strMayNom_EMS = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descripcion ?? "";
                             }
                         }
                         // The title only gets a suffix if at least one configured property had a
