@@ -419,9 +419,9 @@ namespace CalraVo._3_Vistas.Controladoras
                 foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo in g_lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo_EntradaMercanciaLineas_Columnas.Where(m => m.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.G_ENUM_TIPOSDATOS_TEXTO_IZQ)).ToList())
                 {
                     // A property missing from the line model makes GetProperty return null and
-                    // throws here; a null property value throws on ToString. Either ends the load
-                    // through the general catch below with no rows shown.
-                    if (lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo.Select(m => m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m)).ToList().Where(m => !m.ToString().IsNumeric()).Count() > 0)
+                    // throws here, ending the load through the general catch below with no rows
+                    // shown. Null property values are skipped in the numeric check.
+                    if (lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo.Select(m => m.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(m)).ToList().Where(m => m != null && !m.ToString().IsNumeric()).Count() > 0)
                     {
                         mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato = Enumerados.G_ENUM_TIPOSDATOS.G_ENUM_TIPOSDATOS_TEXTO_NORMAL;
 
