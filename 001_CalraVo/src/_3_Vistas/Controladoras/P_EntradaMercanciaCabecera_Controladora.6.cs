@@ -44,11 +44,12 @@ namespace CalraVo._3_Vistas.Controladoras
                     // null and throws, and a type that does not match the cast throws as well.
                     DateTime? _dtm_Valor = (DateTime?)_mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.GetType().GetProperty(item.Descripcion_Interna).GetValue(_mdl_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo, null);
 
-                    // A null date, decimal, long or int leaves the cell as it was. When an
-                    // existing row is refilled, its old value therefore stays visible instead of
-                    // being cleared.
+                    // A null date, decimal, long or int clears the cell, so a refilled existing
+                    // row does not keep its old value.
                     if (_dtm_Valor != null)
                         _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = _dtm_Valor.Value;
+                    else
+                        _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = null;
                 }
                 else if (item.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Bool))
                 {
@@ -62,6 +63,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     if (_dec_Valor != null)
                         _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = _dec_Valor;
+                    else
+                        _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = null;
                 }
                 else if (item.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Long))
                 {
@@ -69,6 +72,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     if (_lng_Valor != null)
                         _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = _lng_Valor;
+                    else
+                        _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = null;
                 }
                 else if (item.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Int))
                 {
@@ -76,6 +81,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     if (_int_Valor != null)
                         _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = _int_Valor;
+                    else
+                        _obj_RowDataGridView.Cells[_int_Contador_Columnas].Value = null;
                 }
                 else if (item.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.IntFeo))
                 {
