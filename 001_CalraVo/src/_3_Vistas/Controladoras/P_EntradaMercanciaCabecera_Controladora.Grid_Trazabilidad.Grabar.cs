@@ -460,7 +460,7 @@ namespace CalraVo._3_Vistas.Controladoras {
 
                     // Every step replaces _mdl_ValorDevuelto, so the value returned is the result
                     // of the last step run. A failed journal update skips the deletion of that id,
-                    // but the loop still moves on to the next id.
+                    // and any failure stops the loop so that failure is what is returned.
                     foreach (long iE in _lst_idEntradaMercanciaLineaTrazabilidad_ABorrar) {
 
                         COM_EntradasMercanciaLineas_Trazabilidad _mdlLinea_Trazabilidad = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Obtener_Modelo_Por_Id(iE);
@@ -515,6 +515,9 @@ namespace CalraVo._3_Vistas.Controladoras {
                         // Miro si hubo errores antes de borrar las lineasPedidos_trazabilidad
                         if (_mdl_ValorDevuelto.TodoCorrecto)
                             _mdl_ValorDevuelto = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(iE);
+
+                        if (!_mdl_ValorDevuelto.TodoCorrecto)
+                            break;
 
                     }
 
