@@ -375,6 +375,11 @@ namespace CalraVo._3_Vistas.Controladoras
                             {
                                 _mdl_ValorRetorno = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(__id);
                             }
+
+                            if (!_mdl_ValorRetorno.TodoCorrecto)
+                            {
+                                break;
+                            }
                     }
                 }
             }
