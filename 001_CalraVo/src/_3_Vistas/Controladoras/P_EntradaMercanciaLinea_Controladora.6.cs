@@ -353,6 +353,10 @@ namespace CalraVo._3_Vistas.Controladoras
                                     l_bol_VolverCargarImpuestos_ArticuloEnPromocion = true;
                                 }
                             }
+                            else
+                            {
+                                l_bol_VolverCargarImpuestos_ArticuloEnPromocion = true;
+                            }
 
                             if (l_bol_VolverCargarImpuestos_ArticuloEnPromocion)
                             {
