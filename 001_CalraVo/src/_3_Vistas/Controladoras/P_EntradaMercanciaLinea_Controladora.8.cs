@@ -262,9 +262,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo != null && g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo.Count > 0)
                         {
                             // One reversal per batch-tracking entry. Each call overwrites
-                            // mdl_VD_Resultado, so only the result of the last entry reaches the
-                            // checks below; an earlier failure inside the loop does not stop later
-                            // iterations.
+                            // mdl_VD_Resultado, and the loop stops at the first entry that fails,
+                            // so that failure reaches the checks below.
                             foreach (INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo l_mdl_INTERNO_Linea_Trazabilidad in g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_Listado_Modelo)
                             {
                                 #region ACTUALIZAR MAESTROS RELACIONADOS CON EL ARTICULO_TRAZABILIDAD/DTTMTRZ/AÑO/MES
@@ -323,6 +322,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                     #endregion
                                 });
                                 #endregion
+                                if (!mdl_VD_Resultado.TodoCorrecto) break;
                             }
                         }
                     }                    
@@ -398,8 +398,8 @@ namespace CalraVo._3_Vistas.Controladoras
                             {
                                 if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo != null && g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo.Count > 0)
                                 {
-                                    // As in the main loop, each call replaces the result, so only
-                                    // the last iteration decides whether the delete goes ahead.
+                                    // As in the main loop, each call replaces the result and the
+                                    // loop stops at the first entry that fails.
                                     foreach (INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo l_mdl_INTERNO_Linea_Trazabilidad in g_lst_INTERNO_COM_EntradasMercanciasLineas_Trazabilidad_ArticuloEnPromocion_Listado_Modelo)
                                     {
                                         #region ACTUALIZAR MAESTROS RELACIONADOS CON EL ARTICULO_TRAZABILIDAD/DTTMTRZ/AÑO/MES
@@ -458,6 +458,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                             #endregion
                                         });
                                         #endregion
+                                        if (!mdl_VD_Resultado.TodoCorrecto) break;
                                     }
                                 }
                             }
