@@ -30,8 +30,8 @@ namespace CalraVo._3_Vistas.Controladoras
         /// </summary>
         void TareaAsincrona_CargarDatos_ArticuloCodigoProveedor_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Stays null if e.Result cannot be cast. The finally block reads its properties
-            // regardless, so a failed cast leaves no usable result there.
+            // Stays null if e.Result cannot be cast. The finally block checks it before
+            // reading its properties, so a failed cast is treated as no article found.
             INTERNO_ValorDevuelto_Modelo obj_INTERNO_ValorDevuelto_Modelo = null;
 
             try
@@ -54,7 +54,7 @@ namespace CalraVo._3_Vistas.Controladoras
             finally
             {
                 //SI TODO HA IDO CORRECTTO
-                if (obj_INTERNO_ValorDevuelto_Modelo.TodoCorrecto && obj_INTERNO_ValorDevuelto_Modelo.Objeto != null)
+                if (obj_INTERNO_ValorDevuelto_Modelo != null && obj_INTERNO_ValorDevuelto_Modelo.TodoCorrecto && obj_INTERNO_ValorDevuelto_Modelo.Objeto != null)
                 {
                     //CONVERTIMOS EL OBJETO
                     MAE_Articulos mdl_MAE_Articulos = (MAE_Articulos)obj_INTERNO_ValorDevuelto_Modelo.Objeto;
