@@ -283,6 +283,8 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 if (Mensajes.MostrarMensaje_Pregunta(Mensajes.G_STR_MENSAJES_GENERAL_PREGUNTA_GUARDARCAMBIOS()))
                 {
+                    g_bol_GrabarDatos_TerminoCorrectamente = false;
+
                     GrabarDatos(false);
 
                     // The save runs on a worker, so this loop pumps messages until it finishes.
@@ -514,7 +516,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // entries sum to 60, this one holding 20. Traced becomes 40, pending becomes
                     // 60, and the quantity box shows 20. The check against excess therefore
                     // compares 20 with 60, not with 40.
-                    g_dcm_cantidadEmbalajePrincipal -= g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo.cantidad;
+                    g_dcm_cantidadEmbalajePrincipal = (g_lst_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo != null ? g_lst_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo.Sum(m => m.cantidad) : decimal.Zero) - g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo.cantidad;
                     g_frm_P_EntradaMercanciaLinea_Trazabilidad.Selsaro_Label_SinColor_TrazadoPrincipal_Valor.Text = g_dcm_cantidadEmbalajePrincipal.ToString();
                     // Pending is recomputed from the line quantity minus the adjusted traced
                     // total. The excess warning parses this label text, so it must stay in step
@@ -527,7 +529,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         // Same adjustment for the second unit, done only when this entry has a
                         // second-unit quantity. An entry with a null second unit leaves the
                         // relational total as summed in Datos_Iniciales.
-                        g_dcm_cantidadEmbalajeRelacional -= (decimal)g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo.segundaUnidad_cantidad;
+                        g_dcm_cantidadEmbalajeRelacional = (g_lst_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo != null ? g_lst_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo.Where(m => m.segundaUnidad_cantidad != null).Sum(m => m.segundaUnidad_cantidad.Value) : decimal.Zero) - (decimal)g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo.segundaUnidad_cantidad;
                         g_frm_P_EntradaMercanciaLinea_Trazabilidad.Selsaro_Label_SinColor_TrazadoRelacionado_Valor.Text = g_dcm_cantidadEmbalajeRelacional.ToString();
                         g_frm_P_EntradaMercanciaLinea_Trazabilidad.Selsaro_Label_SinColor_DiferenciaRelacionado_Valor.Text = (g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.segundaUnidad_cantidad - g_dcm_cantidadEmbalajeRelacional).ToString();
                     }
@@ -789,6 +791,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         VaciarDatos();
                         Datos_Iniciales(true);
+                    }
+                    else
+                    {
+                        g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Obtener(mdl_INTERNO_ValorDevuelto_Modelo.Id);
                     }
 
                     Funciones.Poner_Foco_Objeto(g_frm_P_EntradaMercanciaLinea_Trazabilidad, g_frm_P_EntradaMercanciaLinea_Trazabilidad.Selsaro_F3_SoloSeleccion_Simple_ArticuloTrazabilidad.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_TextBox_Codigo);
@@ -1327,6 +1333,8 @@ namespace CalraVo._3_Vistas.Controladoras
 
             try
             {
+                using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+                {
                 /// Actualizar ArticuloTrazabilidadDiario
                 if (g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo != null)
                 {
@@ -1376,7 +1384,10 @@ namespace CalraVo._3_Vistas.Controladoras
                         /// Borrar línea
                         mdl_INTERNO_ValorDevuelto_Modelo = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo != null ? g_mdl_INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Modelo.id : -1);
 
+                        if (mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto)
+                            ts.Complete();
                     }
+                }
                 }
             }
             catch (Control_Errores)
