@@ -387,7 +387,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     g_frm_P_FacturaCabecera_Anexo.Selsaro_TextBox_Anexos_Fax.Text = g_mdl_COM_FacturasCabecera_Anexos.fax;
 
-                    g_frm_P_FacturaCabecera_Anexo.Selsaro_Label_Anexos_Observaciones.Text = g_mdl_COM_FacturasCabecera_Anexos.observaciones;
+                    g_frm_P_FacturaCabecera_Anexo.Selsaro_TextBox_Anexos_Observaciones.Text = g_mdl_COM_FacturasCabecera_Anexos.observaciones;
                 }
 
                 // Cleared after filling because setting control values counts as a change. Without
