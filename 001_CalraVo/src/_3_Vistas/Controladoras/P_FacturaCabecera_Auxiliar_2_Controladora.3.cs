@@ -303,15 +303,15 @@ namespace CalraVo._3_Vistas.Controladoras
                             }
 
                             // When both fields are configured, the one listed last sets the menu
-                            // description. ToString on a null value throws and ends the load in
-                            // the catch.
+                            // description. ToString on a null invoice number throws and ends the
+                            // load in the catch; a null description gives an empty text.
                             if (item.Equals("numeroFactura"))
                             {
                                 str_DescripcionPantalla = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.numeroFactura.ToString();
                             }
                             else if (item.Equals("descripcion"))
                             {
-                                str_DescripcionPantalla = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion.ToString();
+                                str_DescripcionPantalla = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion != null ? g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion.ToString() : "";
                             }
                         }
 
