@@ -376,7 +376,7 @@ namespace CalraVo._3_Vistas.Controladoras
                             }
                             else if (item.Equals("descripcion"))
                             {
-                                viene_del_Titulo = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion.ToString();
+                                viene_del_Titulo = g_mdl_INTERNO_COM_FacturasCabecera_Modelo.descripcion ?? "";
                             }
                         }
                         if (valoresTitulo != "")
