@@ -93,6 +93,10 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 // The panel is cleared before the worker starts, so the background run only ever
                 // adds to an empty panel.
+                foreach (CTU_P_FacturaCabecera_Auxiliar_LineaResumen ctu_Linea in g_frm_P_FacturaCabecera_Auxiliar.Selsaro_Panel_Degradado_ResumenLineas.Controls.OfType<CTU_P_FacturaCabecera_Auxiliar_LineaResumen>().ToList())
+                {
+                    ctu_Linea.Dispose();
+                }
                 g_frm_P_FacturaCabecera_Auxiliar.Selsaro_Panel_Degradado_ResumenLineas.Controls.Clear();
 
                 List<object> list_Datos = new List<object>();
