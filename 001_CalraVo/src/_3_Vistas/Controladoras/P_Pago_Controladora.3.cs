@@ -84,7 +84,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         }
                     }
 
-                    RellenarDatos_Vencimiento_Final(mdl_VencimientosCompra.id);
+                    if (mdl_VencimientosCompra != null)
+                        RellenarDatos_Vencimiento_Final(mdl_VencimientosCompra.id);
 
                     if (g_mdl_INTERNO_COM_Vencimientos_Modelo != null)
                     {
