@@ -278,7 +278,7 @@ namespace CalraVo._3_Vistas.Controladoras
                             // recent-records search. When both are configured, the later one in
                             // the list wins. When neither is configured, an empty string is sent.
                             if (_strs_split.Equals("numeroDocumento")) { str_Descripcion_DelRegistro = g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.numeroDocumento.ToString(); }
-                            else if (_strs_split.Equals("descripcion")) { str_Descripcion_DelRegistro = g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descripcion.ToString(); }
+                            else if (_strs_split.Equals("descripcion")) { str_Descripcion_DelRegistro = (g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descripcion != null) ? g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descripcion.ToString() : ""; }
                         }
                         if (_str_Titulo_adicional != "")
                         {
