@@ -79,6 +79,9 @@ namespace CalraVo._3_Vistas.Controladoras
 
         #endregion TAREAS ASINCRONAS
 
+        // Supplier id used to pick supplier article codes while lines are recalculated; null otherwise.
+        private object g_obj_IdProveedor_Recalculo = null;
+
         private INTERNO_ValorDevuelto_Modelo Actualizar_LineasRecalculadas(MAE_Proveedores _mdl_MAE_Proveedores_Seleccionado, decimal _dcm_DescuentoGeneral, 
                 DateTime _dtt_FechaSeleccionada, BackgroundWorker _obj_BackgroundWorker)
         {
@@ -89,6 +92,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // All recalculation happens before the transaction opens, so the slow pricing work
                 // is not done while database locks are held.
                 List<COM_PedidosComprasLineas> l_lst_COM_PedidosComprasLineas_Nuevas = new List<COM_PedidosComprasLineas>();
+                g_obj_IdProveedor_Recalculo = _mdl_MAE_Proveedores_Seleccionado.id;
 
                 if (g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo != null && g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo.Count > 0)
                 {
@@ -235,6 +239,7 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 Control_Errores.Errores_Log(string.Empty, ex, "P_PedidoCompraCabecera_Controladora/Actualizar_LineasRecalculadas");
             }
+            g_obj_IdProveedor_Recalculo = null;
             return l_mdl_Respuesta;
         }
 
@@ -256,12 +261,12 @@ namespace CalraVo._3_Vistas.Controladoras
 
             /// CODIGOS ARTICULOS PROVEEDOR
             l_mdl_COM_PedidosComprasLineas.idProveedorCodigoArticuloProveedor = null;
-            // Uses the first non-deleted code that belongs to the header's idProveedor. If there
-            // is none, the field stays null.
+            // Uses the first non-deleted code that belongs to the supplier being recalculated, or
+            // else the header's idProveedor. If there is none, the field stays null.
             if (_obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado != null && _obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado.Count > 0)
             {
                 List<MAE_Proveedores_CodigosArticuloProveedor> l_lst_MAE_Proveedores_CodigosArticuloProveedor = _obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado.Where(m =>
-                    !m.fechaBorrado.HasValue && m.idProveedor.Equals(g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor)).ToList();
+                    !m.fechaBorrado.HasValue && m.idProveedor.Equals(g_obj_IdProveedor_Recalculo ?? g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor)).ToList();
 
                 if (l_lst_MAE_Proveedores_CodigosArticuloProveedor != null && l_lst_MAE_Proveedores_CodigosArticuloProveedor.Count > 0)
                 {
