@@ -84,6 +84,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
             catch (Control_Errores)
             {
+                _mdl_ValorDevuelto.TodoCorrecto = false;
             }
             catch (Exception ex)
             {
