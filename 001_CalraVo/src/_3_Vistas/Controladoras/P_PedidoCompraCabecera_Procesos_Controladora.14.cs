@@ -355,7 +355,9 @@ namespace CalraVo._3_Vistas.Controladoras
 				mdl_ValorDevuelto.Objeto = objListado_Lineas;
 			}
 			catch (Selsaro_Aplicacion.General.Control_Errores)
-			{ }
+			{
+				mdl_ValorDevuelto.TodoCorrecto = false;
+			}
 			catch (Exception ex)
 			{
 				mdl_ValorDevuelto.TodoCorrecto = false;
