@@ -63,7 +63,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     #region Parámetros secundarios para el autocompletado
 
                     g_frm_P_PedidoCompraLinea.Selsaro_ArbolSecundarioSeleccion_PedidoCompraLinea
-                        .Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.id;
+                        .Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idProveedor;
                     g_frm_P_PedidoCompraLinea.Selsaro_ArbolSecundarioSeleccion_PedidoCompraLinea
                         .Selsaro_ArbolSecundarioSeleccion_IDARTICULO = g_mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idArticulo;
 
