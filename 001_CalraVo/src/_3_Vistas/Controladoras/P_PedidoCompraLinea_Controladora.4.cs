@@ -258,7 +258,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // This is the same tax-type check for the promotional item, using the
                     // promotional tax type from the calculator. Unlike the main line, it always
                     // applies whether the line is new or edited, and the database lookup is
-                    // reached only when the tax totals list is non-empty and lacks this type.
+                    // skipped only when the tax totals list already contains this type.
                     if (oDatosDevueltos.TodoCorrecto)
                     {
                         bool and = false;
@@ -269,6 +269,10 @@ namespace CalraVo._3_Vistas.Controladoras
                             {
                                 and = true;
                             }
+                        }
+                        else
+                        {
+                            and = true;
                         }
 
                         if (and)
