@@ -268,7 +268,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
 
                 // The flag stays false while the article is being loaded. Only Completed, the
-                // catch below, or the jump to an existing line set it back to true.
+                // catch below, or the paths that run no worker set it back to true.
                 g_bol_TareaAsincrona_CambioArticulo_Termino = false;
 
                 //Miramos si el artículo ya lo hemos introducido en otra línea de compra.
@@ -281,6 +281,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 {
                     CambioArticulo_VaciarDatos(true, _bol_Seleccionar_CodigoArticuloProveedor);
                     Funciones.Poner_Foco_Objeto(g_frm_P_PedidoCompraLinea, g_frm_P_PedidoCompraLinea.Selsaro_F3_Articulo.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
                 else if (g_int_TipoPedidoCompraLinea_Array == 2)
                 {
@@ -464,6 +465,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_bol_TareaAsincrona_CambioArticulo_Termino = true;
 
                     RecargarDatos();
+                }
+                else
+                {
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
             }
             catch (Exception ex)
