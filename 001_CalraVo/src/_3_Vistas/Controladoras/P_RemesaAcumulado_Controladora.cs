@@ -603,13 +603,15 @@ namespace CalraVo._3_Vistas.Controladoras
                 INTERNO_ValorDevuelto_Modelo l_mdl_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)e.Result;
                 if (l_mdl_ValorDevuelto.TodoCorrecto == false)
                 {
+                    g_bol_GrabarDatos_TerminoCorrectamente = false;
+
                     // A failure with an empty message shows nothing. Otherwise the message is
                     // shown and focus moves to the offending control when one is given.
                     if (l_mdl_ValorDevuelto.Mensaje.Trim().Length > 0)
                     {
                         Mensajes.MostrarMensaje(l_mdl_ValorDevuelto.Mensaje);
 
-                        // g_bol_GrabarDatos_TerminoCorrectamente is not cleared on this path.
+                        // g_bol_GrabarDatos_TerminoCorrectamente is cleared on this path.
                         if (l_mdl_ValorDevuelto.Objeto != null)
                         {
                             Funciones.Poner_Foco_Objeto(g_frm_P_RemesaAcumulado, l_mdl_ValorDevuelto.Objeto);
