@@ -134,12 +134,14 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 mdl_ValorDevuelto.TodoCorrecto = false;
                 mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA();
+                return mdl_ValorDevuelto;
             }
             catch (Exception nex)
             {
                 Control_Errores.Errores_Log("", nex, "P_RemesaCabecera_Controladora/Grabar_RemesaLinea");
                 mdl_ValorDevuelto.TodoCorrecto = false;
                 mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA();
+                return mdl_ValorDevuelto;
             }
 
             // Añadimos las líneas de Remesa en Base de datos
