@@ -133,7 +133,7 @@ namespace CalraVo._3_Vistas.Controladoras
             System.Xml.XmlDocument obj_XmlDocument = new System.Xml.XmlDocument();
             System.Xml.XmlDeclaration xn_XmlDeclaration = obj_XmlDocument.CreateXmlDeclaration("1.0", "UTF-8", "yes");
             System.Xml.XmlElement xn_Document = obj_XmlDocument.CreateElement("Document");
-            xn_Document.SetAttribute("xmlns", "urn:iso:std:iso:20022:tech:xsd:pain.008.001.03");
+            xn_Document.SetAttribute("xmlns", "urn:iso:std:iso:20022:tech:xsd:pain.001.001.03");
             xn_Document.SetAttribute("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
             obj_XmlDocument.AppendChild(xn_XmlDeclaration);
             obj_XmlDocument.AppendChild(xn_Document);
