@@ -62,9 +62,8 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_frm_P_RemesaCabecera.Selsaro_TextBox_Observaciones.Text = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.observaciones;
 
                     g_frm_P_RemesaCabecera.Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.fecha.ToString("dd/MM/yyyy");
-                    // fechaPago is read through .Value, so a record with no payment date throws
-                    // here and the rest of the screen stays half loaded.
-                    g_frm_P_RemesaCabecera.Selsaro_FechaSeleccion_FechaPago.Selsaro_FechaSeleccion_Fecha = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.fechaPago.Value.ToString("dd/MM/yyyy");
+                    // fechaPago is optional; a record with no payment date clears the field.
+                    g_frm_P_RemesaCabecera.Selsaro_FechaSeleccion_FechaPago.Selsaro_FechaSeleccion_Fecha = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.fechaPago.HasValue ? g_mdl_INTERNO_COM_RemesasCabecera_Modelo.fechaPago.Value.ToString("dd/MM/yyyy") : "";
 
                     g_frm_P_RemesaCabecera.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", g_mdl_INTERNO_COM_RemesasCabecera_Modelo.importe);
 
