@@ -259,7 +259,8 @@ namespace CalraVo._3_Vistas.Controladoras
                 g_frm_P_RemesaCabecera.Selsaro_BarraProgreso_RemesaAcumulados.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_RemesaAcumulados;
                 g_frm_P_RemesaCabecera.Selsaro_BarraProgreso_RemesaAcumulados.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_RemesaAcumulados;
 
-                g_TareaAsincrona_Rellenar_DataGrid_RemesaAcumulados.RunWorkerAsync();
+                List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo> _lst_Filtrado = Filtrar_RemesaAcumulados();
+                g_TareaAsincrona_Rellenar_DataGrid_RemesaAcumulados.RunWorkerAsync(_lst_Filtrado != null ? new List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo>(_lst_Filtrado) : null);
             }
             catch (Exception _obj_Exception)
             {
@@ -275,8 +276,8 @@ namespace CalraVo._3_Vistas.Controladoras
         {
             try
             {
-                // With no filters this is the shared list itself, not a copy.
-                List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo> _lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = Filtrar_RemesaAcumulados();
+                // This is a copy taken on the UI thread before the run started, not the shared list.
+                List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo> _lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo = (List<_0_Modelos.INTERNO_COM_RemesasAcumulados_Listado_Modelo>)e.Argument;
 
                 if (_lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo != null && _lst_INTERNO_COM_RemesasAcumulados_Listado_Modelo.Count > 0)
                 {
