@@ -930,6 +930,7 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 INTERNO_ValorDevuelto_Modelo obj_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)e.Result;
+                g_bol_GrabarDatos_TerminoCorrectamente = obj_ValorDevuelto.TodoCorrecto;
 
                 if (!obj_ValorDevuelto.TodoCorrecto)
                 {
