@@ -235,10 +235,8 @@ namespace CalraVo._3_Vistas.Controladoras
                             }
                             else if (_txt_item.Equals("descripcion"))
                             {
-                                // Unlike the title loop, this line does not check for null. A null
-                                // descripcion throws here once the title loop reaches the
-                                // "descripcion" field.
-                                _txt_ConcatenacionDatosMostrar = g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.descripcion.ToString();
+                                // A null descripcion gives an empty description here.
+                                _txt_ConcatenacionDatosMostrar = g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.descripcion ?? "";
                             }
                         }
 
