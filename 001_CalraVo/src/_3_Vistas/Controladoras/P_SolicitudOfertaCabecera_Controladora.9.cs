@@ -103,6 +103,13 @@ namespace CalraVo._3_Vistas.Controladoras
                     // The default purchase type is read once and shared by every line.
                     GEN_TiposCompraVenta _mdl_GEN_TiposCompraVenta = Datos_Generales.GEN_TiposCompraVenta_Obtener_Registro_Por_Defecto(int.Parse(Variables.G_MDL_TIPOCOMPRAVENTA_COMPRA.Codigo));
 
+                    // The article codes of each line are filtered by the header's supplier, so
+                    // the header holds the selected supplier while the lines are built and gets
+                    // its previous value back afterwards.
+                    var _obj_IdProveedor_Anterior = g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor;
+                    g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor = _mdl_MAE_Proveedores_Seleccionado.id;
+                    try
+                    {
                     // Processing by the old line number keeps the original order in the new
                     // numbering.
                     foreach (INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo m in _lstCantidadesOfertas.OrderBy(m => m.numeroLinea))
@@ -119,6 +126,11 @@ namespace CalraVo._3_Vistas.Controladoras
                         _int_RegistrosAnalizados++;
                         _obj_BackgroundWorker.ReportProgress(2, _int_RegistrosAnalizados);
                     }                    
+                    }
+                    finally
+                    {
+                        g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor = _obj_IdProveedor_Anterior;
+                    }
                     #endregion Recalculamos el importe de las lineas
                 }
                 #region Agrabamos lo modificado
