@@ -78,7 +78,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     _mdl_Resultado_Procesos.Objeto = _lst_COM_SolicitudesOfertaLineas;
                 }
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores) { }
+            catch (Selsaro_Aplicacion.General.Control_Errores) { _mdl_Resultado_Procesos.TodoCorrecto = false; }
             catch (Exception _cls_Excepcion)
             {
                 _mdl_Resultado_Procesos.TodoCorrecto = false;
