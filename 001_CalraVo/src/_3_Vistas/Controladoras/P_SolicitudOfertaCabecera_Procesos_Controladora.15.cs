@@ -388,7 +388,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
 
             }       
-            catch (Control_Errores _exp_Control_ErroresComprobacion            ){   }
+            catch (Control_Errores _exp_Control_ErroresComprobacion            ){ _mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = false; }
             catch (Exception _exp_Exception)
             {         
                 // Any other exception marks the result as failed and is logged. Objeto may then be
