@@ -130,7 +130,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Control_Errores)
             {
-                //No hacer nada
+                _return.TodoCorrecto = false;
             }
             catch (Exception ex)
             {
