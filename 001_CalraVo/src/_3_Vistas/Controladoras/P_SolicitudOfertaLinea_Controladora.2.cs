@@ -55,7 +55,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     }
 
 
-                    g_frm_P_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.id;
+                    g_frm_P_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor;
                     g_frm_P_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_SolicitudOfertaLinea.Selsaro_ArbolSecundarioSeleccion_IDARTICULO = g_mdl_INTERNO_COM_SolicitudesOfertaLineas_Modelo.idArticulo;
 
                     //CAMPOS PARA CALCULOS
