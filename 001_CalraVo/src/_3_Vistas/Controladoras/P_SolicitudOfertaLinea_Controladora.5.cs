@@ -32,7 +32,7 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             finally
             {
-                if ((_mdl_Devuelto.TodoCorrecto) && (_mdl_Devuelto.Objeto != null))
+                if ((_mdl_Devuelto != null) && (_mdl_Devuelto.TodoCorrecto) && (_mdl_Devuelto.Objeto != null))
                 {
                     MAE_Articulos _mdl_MAE_Articulos = (MAE_Articulos)_mdl_Devuelto.Objeto;
                     // Reload only when the supplier code points to a different article. Picking a
