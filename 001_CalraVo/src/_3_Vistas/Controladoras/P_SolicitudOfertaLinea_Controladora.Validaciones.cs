@@ -245,9 +245,9 @@ namespace CalraVo._3_Vistas.Controladoras
                             // Unlike the main line, this tax check does not depend on whether the
                             // tax type changed. It uses the promotion's own tax type.
                             bool GEN_IMPUESTOSLINEAS_NO_EXISTE_2062 = false;
-                            // The lookup runs only when the tax amounts list has entries and none
-                            // of them matches the promotion's tax type. A null or empty list
-                            // leaves the flag false, and the check passes.
+                            // The lookup runs when none of the tax amounts matches the
+                            // promotion's tax type. A null or empty list always forces the
+                            // lookup.
                             if (g_lst_INTERNO_ImportesImpuestos_Modelo != null && g_lst_INTERNO_ImportesImpuestos_Modelo.Count > 0)
                             {
                                 INTERNO_ImportesImpuestos_Modelo ImportesImpuestos_Modelo = (from m in g_lst_INTERNO_ImportesImpuestos_Modelo
@@ -257,6 +257,10 @@ namespace CalraVo._3_Vistas.Controladoras
                                 {
                                     GEN_IMPUESTOSLINEAS_NO_EXISTE_2062 = true;
                                 }
+                            }
+                            else
+                            {
+                                GEN_IMPUESTOSLINEAS_NO_EXISTE_2062 = true;
                             }
 
                             if (GEN_IMPUESTOSLINEAS_NO_EXISTE_2062)
