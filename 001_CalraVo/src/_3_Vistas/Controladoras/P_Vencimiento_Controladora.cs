@@ -694,9 +694,12 @@ namespace CalraVo._3_Vistas.Controladoras
                 {
                     g_frm_P_Vencimiento.Panel_DatosPantalla.Enabled = true;
 
-                    // Uses the invoice model filled during loading. If no invoice was loaded, this
-                    // throws and the catch closes the screen.
-                    g_frm_P_Vencimiento.CTU_Cartera_Compras_Vencimiento.Rellenar_DataGrid(Enumerados.G_ENUM_CTU_CARTERA_COMPRAS_TIPODOCUMENTOFILTRO.Factura, g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id, true);
+                    // Uses the invoice model filled during loading. If no invoice was loaded, the
+                    // grid is left empty.
+                    if (g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null)
+                    {
+                        g_frm_P_Vencimiento.CTU_Cartera_Compras_Vencimiento.Rellenar_DataGrid(Enumerados.G_ENUM_CTU_CARTERA_COMPRAS_TIPODOCUMENTOFILTRO.Factura, g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id, true);
+                    }
                     g_frm_P_Vencimiento.Selsaro_ArbolSecundarioSeleccion_Vencimiento.RecargarSeleccionNodo();
                 }
 
