@@ -598,9 +598,12 @@ namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
                     DateTime dtt_FechaActual = g_frm_Pantalla_DeDondeereda.P_Base_FechaTrabajo;
                     if (((P_FacturaCabecera_Auxiliar_2)g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha.Trim(new Char[] { ' ', '/' }) != "")
                     {
-                        // A partly typed date makes ParseExact throw a FormatException out of this
-                        // method.
-                        dtt_FechaActual = DateTime.ParseExact(((P_FacturaCabecera_Auxiliar_2)g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                        // A partly typed date is ignored and the working date is kept.
+                        DateTime dtt_FechaTecleada;
+                        if (DateTime.TryParseExact(((P_FacturaCabecera_Auxiliar_2)g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtt_FechaTecleada))
+                        {
+                            dtt_FechaActual = dtt_FechaTecleada;
+                        }
                     }
 
                     // Picks the first line of this type whose validity range covers the date. A
@@ -926,6 +929,8 @@ namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
 
                 //Recalculo de datos
                 Actualizar_F3();
+
+                g_dcm_Recargo_Porcentaje = 0;
 
                 if (g_lst_GEN_ImpuestosLineas != null && g_lst_GEN_ImpuestosLineas.Count > 0)
                 {
