@@ -712,7 +712,11 @@ namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
                     // an empty masked date, in which case the working date is used.
                     if (((P_FacturaCabecera_Auxiliar)this.g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha.Trim(' ', '/') != "")
                     {
-                        _dtt_FechaActual = DateTime.ParseExact(((P_FacturaCabecera_Auxiliar)this.g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime _dtt_FechaFactura;
+                        if (DateTime.TryParseExact(((P_FacturaCabecera_Auxiliar)this.g_frm_Pantalla_DeDondeereda).Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _dtt_FechaFactura))
+                        {
+                            _dtt_FechaActual = _dtt_FechaFactura;
+                        }
                     }
                     // A line applies when fechaDesde is on or before the date and fechaHasta is
                     // either empty or on or after it. An empty fechaHasta means the line has no
@@ -1018,8 +1022,8 @@ namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
         #region Actualizar_CambioProveedor
         /// <summary>
         /// Replaces the supplier-dependent settings and recomputes at level 1 without triggering
-        /// the parent totals. If no tax line matches the date, the previous line id and rates are
-        /// left as they were.
+        /// the parent totals. If no tax line matches the date, the previous line id and tax rate
+        /// are left as they were.
         /// </summary>
         public void Actualizar_CambioProveedor(List<GEN_ImpuestosLineas> _lst_GEN_ImpuestosLineas, GEN_Retenciones _mdl_GEN_Retenciones, Decimal _dcm_DescuentoProntoPago_Porcentaje, Decimal _dcm_DescuentoFinalFactura_Porcentaje, Boolean _bol_RecargoEquivalencia)
         {
@@ -1037,6 +1041,8 @@ namespace CalraVo._3_Vistas.ControlesPersonalizados_DentroPaneles
                 this.g_dcm_DescuentoFinalFactura_Porcentaje = _dcm_DescuentoFinalFactura_Porcentaje;
 
                 this.Actualizar_F3();
+
+                this.g_dcm_Recargo_Porcentaje = 0;
 
                 if (this.g_lst_GEN_ImpuestosLineas != null && this.g_lst_GEN_ImpuestosLineas.Count > 0)
                 {
