@@ -49,7 +49,7 @@ namespace CalraVo._3_Vistas.Listados
             // This column is kept in the listing only so the colour rule can read it. Its
             // "EnPromocion" field name is passed where the other plain columns pass an empty
             // string. A row is painted with the promotion colours only when its value equals "X".
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.DECIMAL, false, 80, true, true, true, false, "EnPromocion", lst_INTERNO_ABS_Listado_CondicionesColores_Modelo_En_Promocion, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.BOOLEAN, false, 80, true, true, true, false, "EnPromocion", lst_INTERNO_ABS_Listado_CondicionesColores_Modelo_En_Promocion, false, null));
 
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("numeroLinea", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "numeroLinea", "Nº linea", Enumerados.G_ENUM_TIPOSDATOS.ENTERO, false, 60, true, true, true, false, "", null, false, null));
 
