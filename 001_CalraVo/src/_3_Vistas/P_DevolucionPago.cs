@@ -763,7 +763,7 @@ namespace CalraVo._3_Vistas
                     }
                     else
                     {
-                        ex_txt_P_DevolucionPago_Comision.Text = "0,00";
+                        ex_txt_P_DevolucionPago_IVAComisionCalculo.Text = "0,00";
                     }
                 }
             }
