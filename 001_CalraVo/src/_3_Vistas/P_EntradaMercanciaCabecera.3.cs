@@ -49,7 +49,7 @@ namespace CalraVo._3_Vistas
                             // Dates must come as text in exactly dd/MM/yyyy form. Any other layout
                             // makes ParseExact throw a FormatException during painting.
                             if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DATE)) Valor = DateTime.ParseExact(valorcampo.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                            else if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL)) Valor = decimal.Parse(valorcampo.ToString().Replace(",", "."));
+                            else if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL)) Valor = decimal.Parse(valorcampo.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                             else if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.INT)) Valor = int.Parse(valorcampo.ToString());
                             else if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.LONG)) Valor = long.Parse(valorcampo.ToString());
                             else if (ColumnaListado.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.OBJECT_KEY_CODE)) Valor = long.Parse(valorcampo.ToString());
@@ -62,6 +62,7 @@ namespace CalraVo._3_Vistas
                         // match.
                         foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo condicion in ColumnaListado.CondicionesColores)
                         {
+                            if ((object)Valor == null) break;
                             // The colours are copied before the test, so after the loop they hold
                             // the last condition examined. They are used only when b_Continuar
                             // marks a real match.
@@ -170,10 +171,10 @@ namespace CalraVo._3_Vistas
                         if (b_Continuar && str_CampoPintar.Trim().Length > 0)
                         {
 
-                            ((DataGridView)ex_dgv_P_EntradaMercanciaCabecera_Lineas).Rows[e.RowIndex].Cells[str_CampoPintar].Style.BackColor = obj_ColorFondo;
-                            ((DataGridView)ex_dgv_P_EntradaMercanciaCabecera_Lineas).Rows[e.RowIndex].Cells[str_CampoPintar].Style.SelectionBackColor = obj_ColorFondo;
-                            ((DataGridView)ex_dgv_P_EntradaMercanciaCabecera_Lineas).Rows[e.RowIndex].Cells[str_CampoPintar].Style.ForeColor = obj_ColorLetra;
-                            ((DataGridView)ex_dgv_P_EntradaMercanciaCabecera_Lineas).Rows[e.RowIndex].Cells[str_CampoPintar].Style.SelectionForeColor = obj_ColorLetra;
+                            e.CellStyle.BackColor = obj_ColorFondo;
+                            e.CellStyle.SelectionBackColor = obj_ColorFondo;
+                            e.CellStyle.ForeColor = obj_ColorLetra;
+                            e.CellStyle.SelectionForeColor = obj_ColorLetra;
 
 
                         }
