@@ -447,14 +447,17 @@ namespace CalraVo._3_Vistas
 
 
 
-            // Saved display positions are applied after all columns exist. Columns[key] throws if
-            // a saved key no longer names a column, so every saved key must name one.
+            // Saved display positions are applied after all columns exist. A saved key that no
+            // longer names a column is skipped.
             if (this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA != null && this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN != null && this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 //Cambiamos el orden de las columnas dependiendo de como lo haya guardado el usuario en la configuración
                 foreach (var columnas in this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_EntradaMercanciaCabecera_Bolsa_Listado.Columns[columnas.Key].DisplayIndex = columnas.Value;
+                    if (this.ex_dgv_P_EntradaMercanciaCabecera_Bolsa_Listado.Columns.Contains(columnas.Key) == true)
+                    {
+                        this.ex_dgv_P_EntradaMercanciaCabecera_Bolsa_Listado.Columns[columnas.Key].DisplayIndex = columnas.Value;
+                    }
                 }
             }
         }
