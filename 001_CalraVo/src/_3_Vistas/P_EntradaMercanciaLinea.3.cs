@@ -279,9 +279,13 @@ namespace CalraVo._3_Vistas
                 g_bol_Cambio_Precio = false;
                 if (ex_txt_P_EntradaMercanciaLinea_Precio.Text.Trim().Length > 0)
                 {
-                    // Unlike the quantity handlers this has no try block, so text that does not
-                    // parse as a decimal throws out of the focus event.
-                    g_obj_Controladora.Cambio_Precio(decimal.Parse(ex_txt_P_EntradaMercanciaLinea_Precio.Text.Trim()));
+                    // As in the quantity handlers, text that does not parse as a decimal is logged
+                    // and the controller is not updated.
+                    try
+                    {
+                        g_obj_Controladora.Cambio_Precio(decimal.Parse(ex_txt_P_EntradaMercanciaLinea_Precio.Text.Trim()));
+                    }
+                    catch (Exception ex) { Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaLinea/ex_txt_P_EntradaMercanciaLinea_Precio_Selsaro_TextBox_Evento_LostFocus"); }
                 }
                 else
                 {
@@ -304,8 +308,12 @@ namespace CalraVo._3_Vistas
                 if (ex_txt_P_EntradaMercanciaLinea_Descuento.Text.Trim().Length > 0)
                 {
                     // Same pattern as the price: empty text clears the general discount with null,
-                    // and text that does not parse throws from here.
-                    g_obj_Controladora.Cambio_DescuentoGeneral(decimal.Parse(ex_txt_P_EntradaMercanciaLinea_Descuento.Text.Trim()));
+                    // and text that does not parse is logged without updating the controller.
+                    try
+                    {
+                        g_obj_Controladora.Cambio_DescuentoGeneral(decimal.Parse(ex_txt_P_EntradaMercanciaLinea_Descuento.Text.Trim()));
+                    }
+                    catch (Exception ex) { Control_Errores.Errores_Log("", ex, "P_EntradaMercanciaLinea/ex_txt_P_EntradaMercanciaLinea_Descuento_Selsaro_TextBox_Evento_LostFocus"); }
                 }
                 else
                 {
