@@ -117,12 +117,15 @@ namespace CalraVo._3_Vistas
             }
 
             // Saved display positions are applied after all columns exist. A saved key with no
-            // matching column gives a null from Columns[key] and throws.
+            // matching column is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TRAZABILIDAD != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TRAZABILIDAD.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TRAZABILIDAD.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TRAZABILIDAD.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    if (ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad.Columns.Contains(kvp.Key))
+                    {
+                        ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    }
                 }
             }
         }
