@@ -281,7 +281,11 @@ namespace CalraVo._3_Vistas
             // Keeps the side panel at the saved width as the window resizes by placing the
             // splitter that far from the right edge. With a split container 1000 wide and a saved
             // width of 250, the splitter goes to 750 and the side panel stays 250 wide.
-            spl_P_EntradaMercanciaLinea_Principal.SplitterDistance = spl_P_EntradaMercanciaLinea_Principal.Width - g_int_CentroInformacion_Ancho;
+            int m_int_DistanciaSeparador = spl_P_EntradaMercanciaLinea_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (m_int_DistanciaSeparador >= spl_P_EntradaMercanciaLinea_Principal.Panel1MinSize)
+            {
+                spl_P_EntradaMercanciaLinea_Principal.SplitterDistance = m_int_DistanciaSeparador;
+            }
         }
         private void spl_P_EntradaMercanciaLinea_Principal_Panel2_SizeChanged(object sender, EventArgs e)
         {
