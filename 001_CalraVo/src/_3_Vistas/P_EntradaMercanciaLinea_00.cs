@@ -230,10 +230,10 @@ namespace CalraVo._3_Vistas
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 // Display indexes are applied only after all columns are added, because each key
-                // must already name a grid column. A saved key that matches no column will throw
-                // here.
+                // must already name a grid column. A saved key that matches no column is skipped.
                 foreach (KeyValuePair<string, int> _kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN)
-                    this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns[_kvp.Key].DisplayIndex = (int)_kvp.Value;
+                    if (this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns.Contains(_kvp.Key))
+                        this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns[_kvp.Key].DisplayIndex = (int)_kvp.Value;
             }
             ////////////////////////////////////////////////////////////////////////////////
             //##############################################################################
