@@ -167,7 +167,13 @@ namespace CalraVo._3_Vistas
             // The side panel keeps a fixed width on resize: the splitter moves so Panel2 stays
             // g_int_CentroInformacion_Ancho wide. With a form width of 1000 and a stored width of
             // 250, the splitter lands at 750.
-            spl_P_FacturaCabecera_Auxiliar_Principal.SplitterDistance = spl_P_FacturaCabecera_Auxiliar_Principal.Width - g_int_CentroInformacion_Ancho;
+            // The move is skipped when the form is too narrow (or minimized) for that width.
+            int i_int_Distancia = spl_P_FacturaCabecera_Auxiliar_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (i_int_Distancia >= spl_P_FacturaCabecera_Auxiliar_Principal.Panel1MinSize &&
+                i_int_Distancia <= spl_P_FacturaCabecera_Auxiliar_Principal.Width - spl_P_FacturaCabecera_Auxiliar_Principal.Panel2MinSize - spl_P_FacturaCabecera_Auxiliar_Principal.SplitterWidth)
+            {
+                spl_P_FacturaCabecera_Auxiliar_Principal.SplitterDistance = i_int_Distancia;
+            }
         }
         private void spl_P_FacturaCabecera_Auxiliar_Principal_Panel2_SizeChanged(object sender, EventArgs e)
         {
