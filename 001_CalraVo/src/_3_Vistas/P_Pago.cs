@@ -1219,7 +1219,7 @@ namespace CalraVo._3_Vistas
                     }
                     else
                     {
-                        this.ex_txt_P_Pago_Comision.Text = "0,00";
+                        this.ex_txt_P_Pago_IVAComisionCalculo.Text = "0,00";
                     }
                 }
             }
