@@ -66,8 +66,8 @@ namespace CalraVo._1_Datos
         }
 
         /// <summary>
-        /// The _lng_id parameter filters on the basket row id (COM_Pagos_Bolsa.id), not the payment
-        /// id. The method still returns a list, or null when nothing matches.
+        /// The _lng_id parameter is the payment id the listing shows (COM_Pagos_Bolsa.idPago). The
+        /// method still returns a list, or null when nothing matches.
         /// </summary>
         public override object Obtener_RegistroListado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo
                                                             , long _lng_id, List<long> _lst_ids)
@@ -183,10 +183,10 @@ namespace CalraVo._1_Datos
 		LEFT JOIN CTA_PredefinidosCabeceras AS AUX1 ON COM_Pagos.idPredefinidoCabecera_Pago=AUX1.id" : @"") + @"
 INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id
  WHERE " +
-                    @" ( " + @"COM_Pagos.fechaBorrado is null" + @" ) " + @"AND COM_Pagos_Bolsa.idUsuario=@idUsuario" + @" and " + (_lng_id > -1 ? @"COM_Pagos_Bolsa.id=@id" : "1 = 1");
+                    @" ( " + @"COM_Pagos.fechaBorrado is null" + @" ) " + @"AND COM_Pagos_Bolsa.idUsuario=@idUsuario" + @" and " + (_lng_id > -1 ? @"COM_Pagos_Bolsa.idPago=@id" : "1 = 1");
 
                 // @idUsuario is always sent because the WHERE clause always filters by the current
-                // user; @id is added only when the SQL contains COM_Pagos_Bolsa.id=@id, which
+                // user; @id is added only when the SQL contains COM_Pagos_Bolsa.idPago=@id, which
                 // happens only for _lng_id greater than -1.
                 List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
