@@ -158,6 +158,22 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, ((COM_DevolucionesPagos)new COM_DevolucionesPagos_Datos().Obtener(lng_id)).estado);
         }
 
+        // C5: the due dates' bag shows each due date's payments and returns once, however many returns a payment has; the
+        // joined rows were summed, so payments of 60 and 40 with two returns of the first showed 160 paid.
+        [Fact]
+        public void Vencimientos_Bolsa_ImportesPagosYDevoluciones()
+        {
+            long lng_id = Insertar_Vencimiento(Insertar_Factura("FC-9112", 100));
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_id + ", '2026-02-01', 60, 'A')");
+            Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_id + ", '2026-02-02', 40, 'A')");
+            for (int i = 1; i <= 2; i++) Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (" + i + ", " + lng_idPago + ", '2026-02-10', " + (10 * i) + ", 'A')");
+            Insertar("INSERT INTO COM_Vencimientos_Bolsa (idUsuario, idVencimiento) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_id + ")");
+
+            INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo mdl = new COM_Vencimientos_Bolsa_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(100m, mdl.Importe_Pagos);
+            Assert.Equal(30m, mdl.Importe_Devoluciones);
+        }
+
         // C8: a remittance header is saved and read back by id.
         [Fact]
         public void Remesas_Grabar_Y_Obtener()

@@ -656,6 +656,34 @@ namespace Tests.CalraVo
 
             Assert.Equal("Calle 9374", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
+        // C2: a receipt bringing 10 of an order line's 100 units of an article with a 5 % tolerance leaves the order partly
+        // pending when the receipt's line is saved (its situation is recalculated from the receipt); the tolerance check was
+        // inverted, so 90 units outstanding counted as served and the order was closed.
+        [Fact]
+        public void PedidosCompras_Tolerancia_RecepcionParcial_PartePendiente()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, porcentajeCancelacion_Compras) OUTPUT INSERTED.id VALUES ('A9391', 'Articulo', 1, 1, '2026-01-01', 5)");
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-08', 'A', 0, 1, 1, 1, 0)");
+            long lng_idLinea = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idPedido + ", 1, " + lng_idArticulo + ", 1, 1, 100, 1, 1, 1, 1, 100, 1, 1, 1, 1)");
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, total_bruto, total_baseImponible, total) " +
+                "OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-09', 1, 1, 1, 10, 10, 10)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea) OUTPUT INSERTED.id VALUES (" + lng_idEntrada + ", 1, " + lng_idArticulo + ", 1, 1, 10, 1, 1, 1, 1, 10, 1, 1, 1, " + lng_idLinea + ")");
+
+            INTERNO_ValorDevuelto_Modelo vlr = global::CalraVo.General.Funciones_Compras.Recalcular_Situacion_PedidosCompra(null, null, new List<long>() { lng_idEntrada });
+            Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
+            Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_PARTEPENDIENTE.Codigo), new Selsaro_Entities().Database.SqlQuery<int>("SELECT situacion FROM COM_PedidosComprasCabecera WHERE id = " + lng_idPedido).Single());
+        }
+        // C4: the invoice's summary row derives the gross from a typed base with both discounts as the base is derived from
+        // the gross: base 90.25 with 5 % prompt payment and 5 % final discount is gross 100.00, final discount 5.00 and prompt
+        // payment 4.75 (the final discount held both, 9.75, so gross - discounts was not the base).
+        [Fact]
+        public void Facturas_Bruto_DesdeBase_ConAmbosDescuentos()
+        {
+            Assert.Equal(new[] { 100m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Bruto(90.25m, 5m, 5m));
+            Assert.Equal(new[] { 90.25m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Base(100m, 5m, 5m));
+        }
         // C5: the one line the request header reloads after the line screen saves it carries the packaging labels its grid
         // shows, as the request's opening load does (they came back empty until the request was reopened).
         [Fact]
