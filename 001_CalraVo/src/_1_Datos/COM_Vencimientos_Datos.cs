@@ -144,8 +144,8 @@ namespace CalraVo._1_Datos
                     " importe = COM_Vencimientos.importe," +
                     " fechaVencimiento = COM_Vencimientos.fechaVencimiento," +
                     " fechaBorrado = COM_Vencimientos.fechaBorrado," +
-                    " Importe_Pagos = SUM(CASE WHEN (NOT COM_Pagos.importe IS NULL) THEN COM_Pagos.importe ELSE convert(decimal,0) END)," +
-                    " Importe_Devoluciones = SUM(CASE WHEN (NOT COM_DevolucionesPagos.importe IS NULL) THEN COM_DevolucionesPagos.importe ELSE convert(decimal,0) END)," +
+                    " Importe_Pagos = ISNULL((SELECT SUM(P.importe) FROM COM_Pagos AS P WHERE P.idVencimiento = COM_Vencimientos.id AND P.fechaBorrado IS NULL), convert(decimal,0))," +
+                    " Importe_Devoluciones = ISNULL((SELECT SUM(D.importe) FROM COM_DevolucionesPagos AS D INNER JOIN COM_Pagos AS P ON P.id = D.idPago WHERE P.idVencimiento = COM_Vencimientos.id AND P.fechaBorrado IS NULL AND D.fechaBorrado IS NULL), convert(decimal,0))," +
                     " Bolsa = (CASE WHEN MAX(COM_Vencimientos_Bolsa_Filtrado.id) > -1 THEN convert(bit,1) ELSE convert(bit,0) END)," +
                     " estado = COM_Vencimientos.estado," +
                     " idTesoreria = COM_Vencimientos.idTesoreria," +
