@@ -158,8 +158,8 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, ((COM_DevolucionesPagos)new COM_DevolucionesPagos_Datos().Obtener(lng_id)).estado);
         }
 
-        // C5: the due dates' bag shows each due date's payments and returns once, however many returns a payment has; the
-        // joined rows were summed, so payments of 60 and 40 with two returns of the first showed 160 paid.
+        // C5: the due dates' listing and bag show each due date's payments and returns once, however many returns a payment
+        // has; the joined rows were summed, so payments of 60 and 40 with two returns of the first showed 160 paid.
         [Fact]
         public void Vencimientos_Bolsa_ImportesPagosYDevoluciones()
         {
@@ -172,6 +172,9 @@ namespace Tests.CalraVo
             INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo mdl = new COM_Vencimientos_Bolsa_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo>().Single(m => m.id == lng_id);
             Assert.Equal(100m, mdl.Importe_Pagos);
             Assert.Equal(30m, mdl.Importe_Devoluciones);
+            INTERNO_COM_Vencimientos_Listado_Modelo mdl_Listado = new COM_Vencimientos_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_Vencimientos_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(100m, mdl_Listado.Importe_Pagos);
+            Assert.Equal(30m, mdl_Listado.Importe_Devoluciones);
         }
 
         // C8: a remittance header is saved and read back by id.
