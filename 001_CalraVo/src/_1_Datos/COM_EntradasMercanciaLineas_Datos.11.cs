@@ -142,7 +142,7 @@ mdl_modificado.fechaBorrado.HasValue ? new System.Data.SqlClient.SqlParameter("@
                                                    };
                     // Single() expects exactly one row from OUTPUT INSERTED.id. It throws if the
                     // insert returns no row or more than one.
-                    mdv.Id = db.Database.SqlQuery<long>(STR_SqlSentence, SQLParameterCollection).Single();
+                    mdv.Id = mdl_modificado.id = db.Database.SqlQuery<long>(STR_SqlSentence, SQLParameterCollection).Single();
                 }
 
                 //Grabar la trazabilidad del cambio

@@ -211,9 +211,9 @@ namespace CalraVo._1_Datos
                             };
 
                 // The INSERT carries OUTPUT INSERTED.id, so the statement returns exactly one row
-                // holding the new key; Single() reads it, and the id is not copied back onto the
-                // inserted model.
-                mdl_ValorDevuelto.Id = ctx.Database.SqlQuery<Int64>(str_SQL, arr_Parametros).Single();
+                // holding the new key; Single() reads it, and the id is copied onto the inserted
+                // model that the audit record gets.
+                mdl_ValorDevuelto.Id = mdl_COM_EntradasMercanciaLineas_TarifasPromociones_Condicionantes.id = ctx.Database.SqlQuery<Int64>(str_SQL, arr_Parametros).Single();
 
                 // The audit record gets an empty "before" object and the copied "after" object,
                 // with action INSERT, and uses the same context the insert ran on. If recording it

@@ -279,7 +279,7 @@ namespace CalraVo._1_Datos
 
                 // OUTPUT INSERTED.id returns the identity of the new row as a single bigint.
                 // Single() fails if the statement returns no row or more than one.
-                l_mdl_INTERNO_ValorDevuelto_Modelo.Id = mdb_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQL, l_obj_ParametrosConsulta).Single();
+                l_mdl_INTERNO_ValorDevuelto_Modelo.Id = l_mdl_COM_EntradasMercanciaLineas_TarifasPromociones.id = mdb_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQL, l_obj_ParametrosConsulta).Single();
 
                 // GRABAR LA TRAZABILIDAD!!
                 Datos_Generales.USR_Trazabilidad_Grabar(typeof(COM_EntradasMercanciaLineas_TarifasPromociones), mdl_UltimoCOM_EntradasMercanciaLineas_TarifasPromociones, l_mdl_COM_EntradasMercanciaLineas_TarifasPromociones, l_mdl_INTERNO_ValorDevuelto_Modelo.TipoAccion, mdb_Selsaro_Entities);
