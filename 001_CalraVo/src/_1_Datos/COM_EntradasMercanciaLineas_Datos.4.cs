@@ -42,6 +42,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores ex)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // Runs on success and on failure, so the waiting code always sees slot 0 as
@@ -64,6 +67,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Articulos = (MAE_Articulos)l_met_Libreria_Metodo.Invoke(l_obj_Libreria, l_par);
             }
             catch (Control_Errores ex)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -103,6 +109,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores ex)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[3] = true;
@@ -128,6 +137,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores ex)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[4] = true;
@@ -148,6 +160,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_NomenclaturasPrecios = (MAE_NomenclaturasPrecios)l_met_Libreria_Metodo.Invoke(l_obj_Libreria, parameters);
             }
             catch (Control_Errores ex)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally

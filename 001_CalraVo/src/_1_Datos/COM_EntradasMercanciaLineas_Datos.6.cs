@@ -48,6 +48,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 // The flag is set in finally so the waiting code sees this step as done on
@@ -74,6 +77,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_ArticuloEnPromocion.MAE_Articulos = (MAE_Articulos)miReflection.Invoke(oInstance, oObject);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -121,6 +127,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_ArticuloEnPromocion[3] = true;
@@ -147,6 +156,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener_ArticuloEnPromocion[4] = true;
@@ -170,6 +182,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_ArticuloEnPromocion.MAE_NomenclaturasPrecios = (MAE_NomenclaturasPrecios)miReflection.Invoke(oInstance, oObject);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
