@@ -51,6 +51,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_ArticuloEnPromocion.MAE_Embalajes2 = (MAE_Embalajes)method.Invoke(dnm, args);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Obtener_ArticuloEnPromocion[8] = true; }
         }
 
@@ -74,6 +75,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_ArticuloEnPromocion.MAE_Embalajes3 = (MAE_Embalajes)method.Invoke(dnm, args);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Obtener_ArticuloEnPromocion[9] = true; }
         }
 
@@ -97,6 +99,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_ArticuloEnPromocion.MAE_Ubicaciones = (MAE_Ubicaciones)method.Invoke(dnm, args);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Obtener_ArticuloEnPromocion[10] = true; }
         }
 
