@@ -54,7 +54,7 @@ namespace CalraVo._3_Vistas.Listados
             // "EnPromocion". Renaming one without the others would leave the colour rule pointing
             // at a different field. Dictionary.Add throws on a duplicate key, so every key here
             // must be unique.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.TEXTOSIMPLE, false, 80, true, false, false, false, "EnPromocion", l_lst_INTERNO_ABS_Listado_CondicionesColores_Modelo_EnPromocion, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.BOOLEAN, false, 80, true, false, false, false, "EnPromocion", l_lst_INTERNO_ABS_Listado_CondicionesColores_Modelo_EnPromocion, false, null));
 
             //CAMPO: NUMERO LINEA
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("numeroLinea", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "numeroLinea", "Nº linea", Enumerados.G_ENUM_TIPOSDATOS.NUMEROENTERO, false, 60, true, true, true, false, "", null, false, null));
