@@ -6,6 +6,7 @@ using BrireRio;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using Selsaro_Aplicacion.General;
+using Selsaro_Aplicacion.Modelos_Generales;
 using Tests.BrireRio;
 using Xunit;
 
@@ -257,6 +258,36 @@ namespace Tests.CalraVo
             INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(mdl_Leida.EntradasMercanciaLineas_Trazabilidad_AUX);
             Assert.Equal(12m, mdl_Lote.cantidad);
             Assert.Equal("L-9201", mdl_Lote.Articulos_Trazabilidad_Modelo.lote);
+        }
+
+        // C3: the main document's receipt, looked up from a receipt line (its F3 filtered by the supplier and the chosen delegation),
+        // is found among that delegation's receipts (the filter left that delegation out and listed the others').
+        [Fact]
+        public void EntradasMercancia_Listado_DeLaDelegacion()
+        {
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9204', 'Proveedor delegaciones', 1, 1, 1, 1)");
+            long lng_idDelegacion = Insertar("INSERT INTO GEN_Delegaciones (codigo, descripcion, idEmpresa, rectificativa) OUTPUT INSERTED.id VALUES ('D94', 'Delegacion entradas', 1, 0)");
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9204, " + lng_idDelegacion + ", 1, '2026-05-05', " + lng_idProveedor + ", 1, 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9205, 1, 1, '2026-05-05', " + lng_idProveedor + ", 1, 1)");
+
+            List<object> lst = new COM_EntradasMercanciaCabecera_Datos().Obtener_Listado(1, -1, new List<string>(), new List<INTERNO_Filtro_OpcionPadre_Modelo>() {
+                new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_PROVEEDOR, lng_idProveedor), new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_GEN_DELEGACION, lng_idDelegacion) }, null);
+            Assert.Equal(lng_idEntrada, ((INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo)Assert.Single(lst)).id);
+        }
+
+        // C3: a receipt's tax summary stored again keeps the stored one when one of its new lines cannot be stored (here one with
+        // no tax type): the old lines were deleted first and the lines before the failing one stayed.
+        [Fact]
+        public void EntradasMercancia_Resumen_FalloConservaElAnterior()
+        {
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9206, 1, 1, '2026-05-06', 1, 1, 1)");
+            COM_EntradasMercanciaCabecera_Resumen_Datos obj = new COM_EntradasMercanciaCabecera_Resumen_Datos();
+            Assert.True(obj.Insertar(new List<INTERNO_ImportesImpuestos_Modelo>() { new INTERNO_ImportesImpuestos_Modelo(1, "IVA", 1, 100m, 0m, 0m, 100m, 21m, 21m, null, 0m, 121m, true) }, lng_idEntrada).TodoCorrecto);
+
+            Assert.Throws<Control_Errores>(() => obj.Insertar(new List<INTERNO_ImportesImpuestos_Modelo>() { new INTERNO_ImportesImpuestos_Modelo(1, "IVA", 1, 200m, 0m, 0m, 200m, 21m, 42m, null, 0m, 242m, true),
+                new INTERNO_ImportesImpuestos_Modelo(null, "", null, 0m, 0m, 0m, 0m, null, 0m, null, 0m, 0m, true) }, lng_idEntrada));
+            COM_EntradasMercanciaCabecera_Resumen mdl = Assert.Single(obj.Obtener_ModeloListado_Por_IdEntradaMercanciaCabecera(lng_idEntrada, false));
+            Assert.Equal(121m, mdl.total);
         }
 
         // C4: an invoice saved as its screen saves it (header, tax summary) and tied to a goods receipt, with a due date:

@@ -640,6 +640,27 @@ namespace Tests.CalraVo
             for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
             Assert.Equal(181.5m, Total());
         }
+        // C3 processes: the receipts' process screen opened on the bag counts the user's own bagged receipts only (every user's
+        // bag rows were taken: a receipt bagged by two users came twice, and the other user's receipts came too).
+        [Fact]
+        public void EntradasMercancia_Procesos_SoloSuBolsa()
+        {
+            long lng_idPropia = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
+            long lng_idAjena = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9392, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
+            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idAjena + ")");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 10), new List<object>(), true);
+
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+            Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()
