@@ -76,7 +76,7 @@ namespace CalraVo._3_Vistas
                         {
                             // A comma decimal separator is turned into a dot before parsing, so
                             // "12,50" is read as "12.50".
-                            obj_ValorCelda = decimal.Parse(obj_CeldaObjeto.ToString().Replace(",", "."));
+                            obj_ValorCelda = decimal.Parse(obj_CeldaObjeto.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if (obj_ColumnasFormateo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.INT))
                         {
@@ -101,6 +101,7 @@ namespace CalraVo._3_Vistas
                     // type are skipped, but their colours are still copied into the locals.
                     foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo obj_Condiciones in obj_ColumnasFormateo.CondicionesColores)
                     {
+                        if ((object)obj_ValorCelda == null) break;
                         obj_ColorLetra = obj_Condiciones.COLOR_LETRA;
                         obj_ColorFondo = obj_Condiciones.COLOR_FONDO;
                         str_Columna = obj_ColumnasFormateo.DescripcionInterna_CampoAPintar;
@@ -183,10 +184,10 @@ namespace CalraVo._3_Vistas
                         // The rule's COLOR_LETRA goes to the background and COLOR_FONDO to the
                         // text. The selection colours get the same values, so a highlighted row
                         // keeps the rule colours.
-                        ex_dgv_P_RemesaCabecera_Acumulados.Rows[e.RowIndex].Cells[str_Columna].Style.BackColor = obj_ColorLetra;
-                        ex_dgv_P_RemesaCabecera_Acumulados.Rows[e.RowIndex].Cells[str_Columna].Style.SelectionBackColor = obj_ColorLetra;
-                        ex_dgv_P_RemesaCabecera_Acumulados.Rows[e.RowIndex].Cells[str_Columna].Style.ForeColor = obj_ColorFondo;
-                        ex_dgv_P_RemesaCabecera_Acumulados.Rows[e.RowIndex].Cells[str_Columna].Style.SelectionForeColor = obj_ColorFondo;
+                        e.CellStyle.BackColor = obj_ColorLetra;
+                        e.CellStyle.SelectionBackColor = obj_ColorLetra;
+                        e.CellStyle.ForeColor = obj_ColorFondo;
+                        e.CellStyle.SelectionForeColor = obj_ColorFondo;
                     }
                 }
             }

@@ -54,7 +54,7 @@ namespace CalraVo._3_Vistas
                         {
                             // The comma is turned into a dot before parsing, so "12,50" becomes
                             // "12.50" before it reaches decimal.Parse.
-                            o_ValorComprobar = decimal.Parse(o_Valor_DGV.ToString().Replace(",", "."));
+                            o_ValorComprobar = decimal.Parse(o_Valor_DGV.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if (o_ColumnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.INTEGER))
                         {
@@ -77,6 +77,7 @@ namespace CalraVo._3_Vistas
                     // conditions are read only while earlier ones have an unrecognised type.
                     foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo o_CondicionColor in o_ColumnaDatos.CondicionesColores)
                     {
+                        if ((object)o_ValorComprobar == null) break;
                         // The colours are taken before the test, so they always belong to the last
                         // condition the loop reached, matched or not. Painting still depends on
                         // b_Modificar alone.
@@ -164,12 +165,12 @@ namespace CalraVo._3_Vistas
                     // Otherwise the cell keeps its current colours.
                     if (b_Modificar == true && str_Nombre_Columna_Pintar.Trim().Length > 0)
                     {
-                        ex_dgv_P_RemesaCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.BackColor = o_Color_Letra;
+                        e.CellStyle.BackColor = o_Color_Letra;
                         // The selection colours are set to the same values as the normal ones, so
                         // a coloured cell keeps its look when it is selected.
-                        ex_dgv_P_RemesaCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.SelectionBackColor = o_Color_Letra;
-                        ex_dgv_P_RemesaCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.ForeColor = o_Color_Celda;
-                        ex_dgv_P_RemesaCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.SelectionForeColor = o_Color_Celda;
+                        e.CellStyle.SelectionBackColor = o_Color_Letra;
+                        e.CellStyle.ForeColor = o_Color_Celda;
+                        e.CellStyle.SelectionForeColor = o_Color_Celda;
                     }
                 }
             }
