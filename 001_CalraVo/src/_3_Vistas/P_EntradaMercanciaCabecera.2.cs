@@ -410,12 +410,13 @@ namespace CalraVo._3_Vistas
         }
       }
       // Display order is applied only after all columns have been added. A saved key that matches
-      // no column name makes the indexer return null, and setting DisplayIndex on it throws.
+      // no column name is skipped.
       if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEA != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEA.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEA.LISTADO_COLUMNAS_ORDEN.Count > 0)
       {
         foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEA.LISTADO_COLUMNAS_ORDEN)
         {
-          ex_dgv_P_EntradaMercanciaCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
+          if (ex_dgv_P_EntradaMercanciaCabecera_Lineas.Columns.Contains(kvp.Key))
+            ex_dgv_P_EntradaMercanciaCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
         }
       }
     }

@@ -407,13 +407,14 @@ namespace CalraVo._3_Vistas
                 }
             }
 
-            // Display order is applied only after every column has been added, because a saved key
-            // whose column is missing would make the indexer return null and throw.
+            // Display order is applied only after every column has been added; a saved key whose
+            // column is missing is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEATRAZABILIDAD != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEATRAZABILIDAD.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEATRAZABILIDAD.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (KeyValuePair<string, int> obj_Orden in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_ENTRADAMERCANCIALINEATRAZABILIDAD.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_EntradaMercanciaCabecera_LineasTrazabilidad.Columns[obj_Orden.Key].DisplayIndex = obj_Orden.Value;
+                    if (this.ex_dgv_P_EntradaMercanciaCabecera_LineasTrazabilidad.Columns.Contains(obj_Orden.Key))
+                        this.ex_dgv_P_EntradaMercanciaCabecera_LineasTrazabilidad.Columns[obj_Orden.Key].DisplayIndex = obj_Orden.Value;
                 }
             }
         }
