@@ -90,7 +90,8 @@ namespace CalraVo._3_Vistas
 			{
 				foreach ( KeyValuePair < string , int > m_dct_Item in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_RemesaAcumulados . LISTADO_COLUMNAS_ORDEN )
 				{
-					ex_dgv_P_RemesaCabecera_Acumulados . Columns [ m_dct_Item . Key ] . DisplayIndex = m_dct_Item . Value ;
+					if ( ex_dgv_P_RemesaCabecera_Acumulados . Columns . Contains ( m_dct_Item . Key ) )
+						ex_dgv_P_RemesaCabecera_Acumulados . Columns [ m_dct_Item . Key ] . DisplayIndex = m_dct_Item . Value ;
 				}
 			}
 		}

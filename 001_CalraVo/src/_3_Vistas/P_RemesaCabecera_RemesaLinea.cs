@@ -159,9 +159,9 @@ namespace CalraVo._3_Vistas
                 {
                     // Saved display indices are applied after all columns exist, because
                     // DisplayIndex can only point at a position within the column collection; a
-                    // saved key with no matching column makes the indexer return null and this
-                    // line throws.
-                    this.ex_dgv_P_RemesaCabecera_Lineas.Columns[orden.Key].DisplayIndex = orden.Value;
+                    // saved key with no matching column is skipped.
+                    if (this.ex_dgv_P_RemesaCabecera_Lineas.Columns.Contains(orden.Key))
+                        this.ex_dgv_P_RemesaCabecera_Lineas.Columns[orden.Key].DisplayIndex = orden.Value;
                 }
             }
         }
