@@ -193,6 +193,44 @@ namespace Tests.CalraVo
             Assert.Equal("Remesa abril", mdl_Leido.observaciones);
         }
 
+        // C8: a company's remittances listing holds its own remittances, not another company's (every company's were listed).
+        [Fact]
+        public void Remesas_Listado_SoloDeSuEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('E94', 'Otra empresa', 0)");
+            string str_Remesa = "INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) OUTPUT INSERTED.id VALUES (94, {0}, 1, {1}, '2026-04-02', 0, 0, 0, 0, 0, 'A')";
+            long lng_idPropia = Insertar(string.Format(str_Remesa, 1, Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T94', 'Banco', 1, 0)")));
+            long lng_idAjena = Insertar(string.Format(str_Remesa, lng_idOtraEmpresa, Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T94', 'Banco', " + lng_idOtraEmpresa + ", 0)")));
+            List<long> lst_Ids = new COM_RemesasCabecera_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_RemesasCabecera_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_idPropia, lst_Ids);
+            Assert.DoesNotContain(lng_idAjena, lst_Ids);
+        }
+
+        // C8: the remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
+        // the direct debits' pain.008, which no bank's schema accepts for a CstmrCdtTrfInitn).
+        [Fact]
+        public void Remesas_FicheroSEPA_EsquemaDeTransferencia()
+        {
+            long lng_idEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, razonSocial, nif, noCargaMicro) OUTPUT INSERTED.id VALUES ('E95', 'Empresa SEPA', 'Empresa SEPA SL', 'B95000000', 0)");
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T95', 'Banco SEPA', " + lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
+            long lng_id = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) " +
+                "OUTPUT INSERTED.id VALUES (95, " + lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
+            global::CalraVo._3_Vistas.P_RemesaCabecera frm = new global::CalraVo._3_Vistas.P_RemesaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 3),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASCABECERA));
+            global::CalraVo._3_Vistas.Controladoras.P_RemesaCabecera_Controladora ctl = frm.g_obj_Controladora;
+            ctl.g_mdl_INTERNO_COM_RemesasCabecera_Modelo = new COM_RemesasCabecera_Datos().Obtener(lng_id);
+            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_CUADERNO19, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Remesa_[NUMEROREMESA]" } };
+            System.ComponentModel.DoWorkEventArgs obj_Generar = new System.ComponentModel.DoWorkEventArgs(null);
+            ctl.GetType().GetMethod("TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Generar });
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).Mensaje);
+
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_95.xml"));
+            Assert.Equal("CstmrCdtTrfInitn", xml.DocumentElement.FirstChild.LocalName);
+            Assert.Equal("urn:iso:std:iso:20022:tech:xsd:pain.001.001.03", xml.DocumentElement.NamespaceURI);
+        }
+
         // C8: the remittance's capture by due dates and by documents counts each return against its own payment's due date
         // (pending = due date - payments + returns).
         [Fact]

@@ -557,6 +557,23 @@ namespace Tests.CalraVo
             Assert.Equal(126.2m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
             Assert.Equal(lng_idImpuestoCabecera, ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera);
         }
+        // C3: a receipt whose only line was deleted, given a new date with its lines recalculated, holds that date on its screen
+        // as stored (the header was stored with it while the screen kept the old date, which the next line's stock took).
+        [Fact]
+        public void EntradasMercancia_CambioFecha_SinLineas_EnPantalla()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9385, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            Assert.True(new COM_EntradasMercanciaLineas_Datos().Borrar(ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id).TodoCorrecto);
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_id);
+            // What the date's change (Cambio_Fecha) runs when the user answers to recalculate the lines.
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { new DateTime(2026, 6, 20), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Fecha_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).Mensaje);
+
+            Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
+            Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
+        }
         // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]
