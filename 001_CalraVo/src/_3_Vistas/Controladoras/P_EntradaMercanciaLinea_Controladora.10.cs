@@ -81,6 +81,7 @@ namespace CalraVo._3_Vistas.Controladoras
             g_frm_P_EntradaMercanciaLinea.Selsaro_Label_SinColor_Importe_Valor.Text = "0.00";
 
             //Vaciamos datos de las tarifas y promociones
+            if (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones != null) { while (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones.IsBusy) { Application.DoEvents(); } }
             g_frm_P_EntradaMercanciaLinea.Selsaro_DataGridView_TarifasPromociones.Rows.Clear();
             // Both counters go back to zero and are pushed to the progress bar, so the bar shows
             // an empty load and not the previous one.
