@@ -341,9 +341,8 @@ namespace CalraVo._3_Vistas.Controladoras
                 if(_lst_idEntradaMercanciaLineaTrazabilidad_ArticuloEnPromocion_ABorrar != null && _lst_idEntradaMercanciaLineaTrazabilidad_ArticuloEnPromocion_ABorrar.Count > 0)
                 {
                     // Each id is handled in turn. The journal is updated first and the line is
-                    // deleted only if that update reports success. A failed id skips its own
-                    // delete, but the loop moves on, and the returned model reflects the last call
-                    // made.
+                    // deleted only if that update reports success. The loop stops at the first id
+                    // that fails, so that failure is what the returned model reports.
                     foreach(long l in _lst_idEntradaMercanciaLineaTrazabilidad_ArticuloEnPromocion_ABorrar)
                     {
                         COM_EntradasMercanciaLineas_Trazabilidad mdl_COM_EntradasMercanciaLineas_Trazabilidad = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Obtener_Modelo_Por_Id(l);
@@ -395,6 +394,11 @@ namespace CalraVo._3_Vistas.Controladoras
                         if (mdl_Devuelto.TodoCorrecto)
                         {
                             mdl_Devuelto = g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(l);
+                        }
+
+                        if (!mdl_Devuelto.TodoCorrecto)
+                        {
+                            break;
                         }
                     }
                 }
