@@ -145,8 +145,9 @@ namespace CalraVo._3_Vistas
                 foreach (KeyValuePair<String, Int32> _almacenar in this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TRAZABILIDAD_ARTICULOENPROMOCION.LISTADO_COLUMNAS_ORDEN)
                 {
                     // The saved display order is applied only after all columns exist. A saved key
-                    // with no matching column name makes the indexer return null and throws.
-                    this.ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad_ArticuloEnPromocion.Columns[_almacenar.Key].DisplayIndex = _almacenar.Value;
+                    // with no matching column name is skipped.
+                    if (this.ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad_ArticuloEnPromocion.Columns.Contains(_almacenar.Key))
+                        this.ex_dgv_P_EntradaMercanciaLinea_LineasTrazabilidad_ArticuloEnPromocion.Columns[_almacenar.Key].DisplayIndex = _almacenar.Value;
                 }
             }
         }
