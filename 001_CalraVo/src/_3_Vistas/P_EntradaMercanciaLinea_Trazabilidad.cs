@@ -639,7 +639,11 @@ namespace CalraVo._3_Vistas
         /// </summary>
         private void P_EntradaMercanciaLinea_Trazabilidad_SizeChanged(Object sender, EventArgs e)
         {
-            spl_P_EntradaMercanciaLinea_Trazabilidad_Principal.SplitterDistance = (spl_P_EntradaMercanciaLinea_Trazabilidad_Principal.Width - g_int_CentroInformacion_Ancho);
+            int int_DistanciaSeparador = (spl_P_EntradaMercanciaLinea_Trazabilidad_Principal.Width - g_int_CentroInformacion_Ancho);
+            if (int_DistanciaSeparador >= spl_P_EntradaMercanciaLinea_Trazabilidad_Principal.Panel1MinSize)
+            {
+                spl_P_EntradaMercanciaLinea_Trazabilidad_Principal.SplitterDistance = int_DistanciaSeparador;
+            }
         }
 
         private void spl_P_EntradaMercanciaLinea_Trazabilidad_Principal_Panel2_SizeChanged(Object sender, EventArgs e)
