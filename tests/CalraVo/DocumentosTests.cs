@@ -638,6 +638,58 @@ namespace Tests.CalraVo
             INTERNO_ValorDevuelto_Modelo vlr = ctl.Validar_TrazabilidadObligatoria();
             Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
         }
+        // C3: a receipt line of 10 with its lots of 4 and 6, and its lots window opened from the receipt on an existing lot.
+        private static global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad EntradaMercancia_Lotes(int _int_Numero, out long[] _arr_idLotes)
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(_int_Numero, "", "");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_Linea = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0];
+            _arr_idLotes = new[] { 4, 6 }.Select(c => Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, idArticulo) OUTPUT INSERTED.id VALUES ('L-" + _int_Numero + "-" + c + "', " + mdl_Linea.idArticulo + ")") + ", " + mdl_Linea.id + ", " + c + ")")).ToArray();
+            return new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA_TRAZABILIDAD }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, new COM_EntradasMercanciaLineas_Datos().Obtener(mdl_Linea.id),
+                new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(mdl_Linea.id), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", false)
+                { Tag = "1", P_Base_TipoAperturaPantalla = 1, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+        }
+        // C3: moving in a line's lots window from one lot to the next shows the line's traced total less the lot shown (each
+        // lot shown was taken off again: on the lot of 6 of a line of 10 with lots of 4 and 6 it showed 0 traced, 10 pending).
+        [Fact]
+        public void EntradasMercancia_Lotes_Siguiente_TrazadoDeLaLinea()
+        {
+            long[] arr_idLotes;
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad frm = EntradaMercancia_Lotes(9386, out arr_idLotes);
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Trazabilidad_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Trazabilidad_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            foreach (long lng_idLote in arr_idLotes) Assert.True(ctl.CargarDatos(lng_idLote));
+
+            Assert.Equal(4m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_TrazadoPrincipal_Valor")).Text));
+            Assert.Equal(6m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_DiferenciaPrincipal_Valor")).Text));
+        }
+        // C3: a lot changed and saved twice in its window (Grabar keeps an existing lot on screen) moves the lot's stock
+        // journal from its old quantity to the last one saved (the second save took off the loaded 4 again: 4, 6, 8 left 6).
+        [Fact]
+        public void EntradasMercancia_Lote_DosGrabaciones_DiarioDelLote()
+        {
+            long[] arr_idLotes;
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad frm = EntradaMercancia_Lotes(9387, out arr_idLotes);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.True((bool)Invocar(ctl, "CargarDatos", arr_idLotes[0]));
+            foreach (string str_Cantidad in new[] { "6", "8" })
+            {
+                ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Cantidad")).Text = str_Cantidad;
+                INTERNO_ValorDevuelto_Modelo vlr = (INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final");
+                Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_Completed", null, new RunWorkerCompletedEventArgs(vlr, null, false));
+            }
+
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                Assert.Equal(8m, ctx.Database.SqlQuery<decimal>("SELECT cantidad FROM COM_EntradasMercanciaLineas_Trazabilidad WHERE id = " + arr_idLotes[0]).First());
+                // The lot came in with 4 by SQL, outside the journal: the saves add 8 - 4.
+                Assert.Equal(4m, ctx.Database.SqlQuery<decimal>("SELECT SUM(d.cantidad_EntradasMercancia) FROM MAE_Articulos_Trazabilidad_MovimientosDiarios d INNER JOIN COM_EntradasMercanciaLineas_Trazabilidad t " +
+                    "ON t.idArticulo_Trazabilidad = d.idArticulo_Trazabilidad WHERE t.id = " + arr_idLotes[0]).First());
+            }
+        }
         // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
         // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
         [Fact]
