@@ -71,20 +71,19 @@ namespace CalraVo._1_Datos
 
                 // Only non-public instance methods are matched; if the method is public or absent,
                 // GetMethod returns null and Invoke throws a NullReferenceException, which the
-                // catch below does not handle, so it propagates after the finally sets the flag.
+                // catch below swallows, leaving MAE_Proveedores unset.
                 MethodInfo x = oInstancia.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_DATOSMAESTROS_PROCEDIMIENTO_MAEPROVEEDORES_OBTENERMODELO_POR_ID_AUX1, BindingFlags.NonPublic | BindingFlags.Instance);
                 // Arity and order must match the reflected signature exactly: the supplier id
                 // followed by seven booleans, all passed as true. A mismatch raises
                 // TargetParameterCountException or ArgumentException at Invoke.
                 Object[] parameters_OBT_PROVE = { g_dnm_Modelo_Obtener.idProveedor, true, true, true, true, true, true, true };
 
-                // Invoke wraps anything the target throws in TargetInvocationException, so a
-                // Control_Errores raised inside the reflected method is not caught by the handler
-                // below.
+                // Invoke wraps anything the target throws in TargetInvocationException, so the
+                // handler below catches every exception, not only Control_Errores.
                 g_dnm_Modelo_Obtener.MAE_Proveedores = (MAE_Proveedores)x.Invoke(oInstancia, parameters_OBT_PROVE);
 
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -140,7 +139,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Empleados = (MAE_Empleados)x.Invoke(oInstancia, parameters_OBT_EMP);
 
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -173,7 +172,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_FormasPago = (MAE_FormasPago)x.Invoke(oInstancia, parameters_OBT_FDP);
 
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -206,7 +205,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)x.Invoke(oInstancia, parameters_OBT_PDF);
 
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores)
+            catch (Exception)
             {
             }
             finally
@@ -244,7 +243,7 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras1 = (CTA_PredefinidosCabeceras)x.Invoke(oInstancia, parameters_OBT_PDF_ABO);
 
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores)
+            catch (Exception)
             {
             }
             finally

@@ -306,8 +306,8 @@ namespace CalraVo._1_Datos
             try
             {
                 // The suppliers data class is loaded from a DLL at run time and its non-public
-                // method is found by name. If the file, type or method is missing, the error is
-                // not a Control_Errores, so it leaves this catch and escapes the thread.
+                // method is found by name. If the file, type or method is missing, the catch below
+                // swallows the error and MAE_Proveedores stays unset.
                 Assembly exe = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_MAESTROS + ".dll");
                 Type tipo = exe.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
 
@@ -319,7 +319,7 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.MAE_Proveedores = (MAE_Proveedores)met.Invoke(datosMaestros, param);
 
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -394,7 +394,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idPredefinidoCabecera };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -415,7 +415,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idExpediente };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTG_Expedientes = (CTG_Expedientes)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -436,7 +436,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idContrato };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTP_Contratos = (CTP_Contratos)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -459,7 +459,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idConcepto };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTG_Conceptos = (CTG_Conceptos)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -490,7 +490,7 @@ namespace CalraVo._1_Datos
                     {
                         // Characters 4 to 7 of the IBAN are passed as the bank code. An IBAN
                         // shorter than 8 characters throws ArgumentOutOfRangeException, which the
-                        // Control_Errores catch below does not handle.
+                        // catch below swallows, leaving EntidadesBancarias unassigned.
                         g_mdl_INTERNO_COM_FacturasCabecera_Modelo.EntidadesBancarias = Datos_Generales.GEN_EntidadesBancarias_Obtener_Modelo_Por_Codigo(g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CuentaBancaria_PorDefecto.iban.Substring(4,4));
                     }
 
@@ -498,7 +498,7 @@ namespace CalraVo._1_Datos
 
             
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
