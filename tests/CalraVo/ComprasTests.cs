@@ -351,6 +351,24 @@ namespace Tests.CalraVo
             Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
         }
 
+        // C10: the suppliers' declaration (Datos_Compras) gives each invoice of the period once, with its supplier's address
+        // of type 2 when there is one (an invoice whose supplier had none was left out; one with two such addresses came twice).
+        [Fact]
+        public void Facturas_DeclaracionProveedores_UnaFilaPorFactura()
+        {
+            long lng_idSinDireccion = Insertar("SELECT idProveedor FROM COM_FacturasCabecera WHERE id = " + Insertar_Factura("FC-9204", 50));
+            long lng_idDosDirecciones = Insertar("SELECT idProveedor FROM COM_FacturasCabecera WHERE id = " + Insertar_Factura("FC-9205", 70));
+            long lng_idPais = Insertar("INSERT INTO GEN_Paises (codigo_ISO2D) OUTPUT INSERTED.id VALUES ('ES')");
+            string str_Direccion = "INSERT INTO GEN_Direcciones (idProveedor, idPais, idProvincia, tipoDireccion) OUTPUT INSERTED.id VALUES (" + lng_idDosDirecciones + ", " + lng_idPais + ", " +
+                Insertar("INSERT INTO GEN_Provincias (codigo, idPais) OUTPUT INSERTED.id VALUES ('46', " + lng_idPais + ")") + ", '2')";
+            Insertar(str_Direccion);
+            Insertar(str_Direccion);
+
+            List<INTERNO_ResultadoDeclaracion> lst = global::CalraVo.Datos_Compras.COM_FacturaCabecera_ObtenerDeclaracionProveedores(new DateTime(2026, 3, 1), new DateTime(2026, 3, 1));
+            Assert.Equal(50m, Assert.Single(lst, m => m.idProveedor == lng_idSinDireccion).totalFinal);
+            Assert.Equal("ES", Assert.Single(lst, m => m.idProveedor == lng_idDosDirecciones).codigoPais);
+        }
+
         // C9: the supplier's purchases portfolio (P_Cartera_Compras; its panel reads CalraVo.Datos_Compras by reflection):
         // the invoice row carries its due dates, payments and returns and its balance (total - payments + returns).
         [Fact]

@@ -774,6 +774,22 @@ namespace Tests.CalraVo
             Assert.Equal(new[] { 100m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Bruto(90.25m, 5m, 5m));
             Assert.Equal(new[] { 90.25m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Base(100m, 5m, 5m));
         }
+        // C4: a stored annex opened on the separate annex screen and saved after another field changed keeps its remarks
+        // (they were loaded into a label, and the save stored the empty remarks box).
+        [Fact]
+        public void Facturas_AnexoAparte_Grabar_ConservaObservaciones()
+        {
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9376', 1, 1, 1, 1, 1, 1, '2026-06-08', '2026-06-08', 'A', 0, 0)");
+            Insertar("INSERT INTO COM_FacturasCabecera_Anexos (idFacturaCabecera, empresa, observaciones) OUTPUT INSERTED.id VALUES (" + lng_idFactura + ", 'Anexo 9376', 'Entregar por la tarde')");
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 8), "9376", lng_idFactura, 1);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(ctl, "CargarDatos", lng_idFactura);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Anexos_Direccion")).Text = "Calle 9376";
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+
+            Assert.Equal("Entregar por la tarde", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT observaciones FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
+        }
         // C5: the one line the request header reloads after the line screen saves it carries the packaging labels its grid
         // shows, as the request's opening load does (they came back empty until the request was reopened).
         [Fact]
