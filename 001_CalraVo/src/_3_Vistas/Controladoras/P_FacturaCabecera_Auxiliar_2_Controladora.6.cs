@@ -479,6 +479,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
 
                 // Limpiamos el panel
+                foreach (Control ctl_Linea in g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.OfType<Control>().ToList())
+                {
+                    ctl_Linea.Dispose();
+                }
                 g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.Clear();
 
                 // The list is handed to the worker as its argument rather than read from a field,

@@ -217,6 +217,10 @@ namespace CalraVo._3_Vistas.Controladoras
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_TextBox_DescuentoFinalFactura_Valor.Text = "0,00";
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_TextBox_DescuentoProntoPago.Text = "0,00";
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_TextBox_DescuentoProntoPago_Valor.Text = "0,00";
+            foreach (Control ctl_Linea in g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.OfType<Control>().ToList())
+            {
+                ctl_Linea.Dispose();
+            }
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Panel_Degradado_ResumenLineas.Controls.Clear();
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Label_SinColor_Bruto.Text = "0,00";
             g_frm_P_FacturaCabecera_Auxiliar_2.Selsaro_Label_SinColor_BaseImponible.Text = "0,00";
