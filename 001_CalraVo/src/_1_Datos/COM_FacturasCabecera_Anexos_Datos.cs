@@ -396,6 +396,8 @@ namespace CalraVo._1_Datos
                     // Single throws unless exactly one row comes back, so a failed or duplicated
                     // insert surfaces as an exception.
                     _mdl_ValorDevuelto.Id = _ent_Entry_Aplicacion.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
+
+                    _mdl_Actual.id = _mdl_ValorDevuelto.Id;
                 }
                 // The audit trail is written after the SQL succeeds. If the write throws, this
                 // line is skipped.
