@@ -196,6 +196,7 @@ namespace CalraVo._1_Datos
                     
                     // Lines, attachments and summary are started for every header found, whatever
                     // its keys, and no flag is set for them in this method.
+                    g_err_Obtener_Lineas = null;
                     System.Threading.ThreadStart delegado_10 = new System.Threading.ThreadStart(Obtener_Lineas_Modelo_Obtener);
                     System.Threading.Thread hilo_10 = new System.Threading.Thread(delegado_10);
                     hilo_10.Start();                    
@@ -229,6 +230,12 @@ namespace CalraVo._1_Datos
 
                         // The thread pauses 10 ms between scans of the flags.
                         System.Threading.Thread.Sleep(10);
+                    }
+
+                    // An order whose lines could not be read is not returned without them.
+                    if (g_err_Obtener_Lineas != null)
+                    {
+                        throw g_err_Obtener_Lineas;
                     }
                 }               
             }
