@@ -525,6 +525,7 @@ namespace CalraVo._1_Datos
                             }
 
                             // Inicializamos hilo.
+                            g_err_Obtener_PedidoCompraLinea_Listado = null;
                             System.Threading.ThreadStart childReferenceA = new System.Threading.ThreadStart(Obtener_PedidoCompraLinea_Modelo_Listado);
                             System.Threading.Thread childThreadA = new System.Threading.Thread(childReferenceA);
 
@@ -549,6 +550,12 @@ namespace CalraVo._1_Datos
 
                                 // Esperamos con delay para no bloquear en exceso y permitir el normal funcionamiento a la app.
                                 System.Threading.Thread.Sleep(10);
+                            }
+
+                            // Headers whose lines could not be read are not returned without them.
+                            if (g_err_Obtener_PedidoCompraLinea_Listado != null)
+                            {
+                                throw g_err_Obtener_PedidoCompraLinea_Listado;
                             }
                             #endregion
 
@@ -609,11 +616,14 @@ namespace CalraVo._1_Datos
             #endregion
         }
 
+        // The lines' error, kept by the worker for Obtener_Por_PedidosCompraLineas to raise.
+        private Control_Errores g_err_Obtener_PedidoCompraLinea_Listado = null;
+
         /// <summary>
         /// This runs on the worker thread and reads the header list published by
-        /// Obtener_Por_PedidosCompraLineas. A Control_Errores is swallowed, so headers can come
-        /// back without lines, but completion is always flagged so the caller is never left waiting
-        /// on an error.
+        /// Obtener_Por_PedidosCompraLineas. A Control_Errores is kept for the caller to raise once
+        /// the wait ends, and completion is always flagged so the caller is never left waiting on
+        /// an error.
         /// </summary>
         private void Obtener_PedidoCompraLinea_Modelo_Listado()
         {
@@ -628,6 +638,7 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores exc_Errores)
             {
+                g_err_Obtener_PedidoCompraLinea_Listado = exc_Errores;
             }
             finally
             {
