@@ -254,6 +254,7 @@ namespace CalraVo._1_Datos
                     // Single expects exactly one value from OUTPUT INSERTED.id for the one
                     // inserted row.
                     MyValorDevuelto.Id = MyCnxSelsaro.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdl_COM_PedidosComprasCabecera_Anexos.id = MyValorDevuelto.Id;
                 }
 
                 // TRAZABILIDAD
