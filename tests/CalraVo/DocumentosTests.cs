@@ -322,6 +322,74 @@ namespace Tests.CalraVo
 
             Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
         }
+
+        // An order whose line 1 is received (a goods-receipt line refers to it) and has a child line 2.
+        private static long Pedido_LineaRecibidaConHija(int _int_Numero, out long _lng_idPadre, out long _lng_idHija)
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A" + _int_Numero + "', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idCabecera = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+            string str_Linea = "INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea_Padre) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", {0}, 1, 1, 1, 1, 1, 5, 1, 1, 5, {1})";
+            _lng_idPadre = Insertar(string.Format(str_Linea, 1, "NULL"));
+            _lng_idHija = Insertar(string.Format(str_Linea, 2, _lng_idPadre));
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-11', 1, 1, 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea) OUTPUT INSERTED.id VALUES (" + lng_idEntrada + ", 1, " + lng_idArticulo + ", 1, 1, 1, 1, 1, 1, 5, 1, 1, 5, " + _lng_idPadre + ")");
+            return lng_idCabecera;
+        }
+
+        // How many of the lines are stored and marked deleted (fechaBorrado).
+        private static int Lineas_BorradasConservadas(long _lng_idPadre, long _lng_idHija)
+        {
+            return new Selsaro_Entities().Database.SqlQuery<int>("SELECT count(*) FROM COM_PedidosComprasLineas WHERE fechaBorrado IS NOT NULL AND id IN (" + _lng_idPadre + ", " + _lng_idHija + ")").Single();
+        }
+
+        // C2: a received line deleted from the order's grid (with its child line, as the grid deletes a parent) stays stored
+        // as deleted with its child; the child was erased for good while the received line stayed.
+        [Fact]
+        public void PedidosCompras_BorrarLineaRecibida_ConservaSuHija()
+        {
+            long lng_idPadre, lng_idHija;
+            long lng_idCabecera = Pedido_LineaRecibidaConHija(9661, out lng_idPadre, out lng_idHija);
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 10), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo = new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera);
+            DoWorkEventArgs obj_Borrar = new DoWorkEventArgs(new List<dynamic>() { new List<long>() { lng_idPadre }, new List<long>() });
+            Invocar(ctl, "TareaAsincrona_Borrar_Registro_PedidoCompraLinea_EnBaseDatos_DoWork", new BackgroundWorker(), obj_Borrar);
+
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Borrar.Result).TodoCorrecto);
+            Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
+        }
+
+        // C2: the same from the line's own screen (its delete, by the line's id): the received line and its child stay stored
+        // as deleted; the child was erased for good.
+        [Fact]
+        public void PedidosCompras_BorrarLineaRecibidaDesdeSuPantalla_ConservaSuHija()
+        {
+            long lng_idPadre, lng_idHija;
+            Pedido_LineaRecibidaConHija(9662, out lng_idPadre, out lng_idHija);
+
+            Assert.True(new COM_PedidosComprasLineas_Datos().Borrar(lng_idPadre).TodoCorrecto);
+            Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
+        }
+
+        // C2: the orders listing (as the listing window reads it) holds the signed-in company's orders only; another company's
+        // order was listed beside them.
+        [Fact]
+        public void PedidosCompras_Listado_SoloDeSuEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('E9663', 'Otra empresa', 0)");
+            string str_SQL = "INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES ({0}, 'Pedido', 1, {1}, '2026-06-12', 'A', 0, 1, 1, 1, 0)";
+            long lng_idPropio = Insertar(string.Format(str_SQL, 9663, 1));
+            long lng_idAjeno = Insertar(string.Format(str_SQL, 9664, lng_idOtraEmpresa));
+
+            List<long> lst_ids = new COM_PedidosComprasCabecera_Datos().Obtener_Listado(1, -1, new List<string>() { "Empresa", "Proveedor_Codigo" }, null, null)
+                .Cast<INTERNO_COM_PedidosComprasCabecera_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_idPropio, lst_ids);
+            Assert.DoesNotContain(lng_idAjeno, lst_ids);
+        }
         // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
         // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
         [Fact]
