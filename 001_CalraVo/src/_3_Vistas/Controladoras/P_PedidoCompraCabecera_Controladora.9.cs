@@ -33,13 +33,13 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 mdl_COM_PedidosComprasLineas_Devolver.idProveedorCodigoArticuloProveedor = null;
                 // The supplier article code is only set when the promotion lists codes and one of
-                // them belongs to this order's supplier and has no deletion date; otherwise it
-                // stays null.
+                // them belongs to the supplier being recalculated (else this order's supplier) and
+                // has no deletion date; otherwise it stays null.
                 if (_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado != null && _obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado.Count > 0)
                 {
                     IList<MAE_Proveedores_CodigosArticuloProveedor> mdl_MAE_Proveedores_CodigosArticuloProveedor_Listado = _obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado.Where(m =>
                     m.fechaBorrado == null &&
-                    m.idProveedor.Equals(g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor)).ToList();
+                    m.idProveedor.Equals(g_obj_IdProveedor_Recalculo ?? g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor)).ToList();
                     if (mdl_MAE_Proveedores_CodigosArticuloProveedor_Listado != null && mdl_MAE_Proveedores_CodigosArticuloProveedor_Listado.Count > 0)
                     {
                         // When several codes match, the first in list order is used.
