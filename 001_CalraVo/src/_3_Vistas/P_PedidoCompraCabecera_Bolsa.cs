@@ -330,9 +330,11 @@ namespace CalraVo._3_Vistas
                 {
                     // Saved display positions are applied only after every column has been added,
                     // because DisplayIndex is relative to the whole column set. A saved name that
-                    // no longer matches a column makes the indexer return null and the assignment
-                    // throws.
-                    ex_dgv_P_PedidoCompraCabecera_Bolsa_Listado.Columns[DC.Key].DisplayIndex = DC.Value;
+                    // no longer matches a column, or a position outside the grid, is skipped.
+                    if (ex_dgv_P_PedidoCompraCabecera_Bolsa_Listado.Columns.Contains(DC.Key) && DC.Value >= 0 && DC.Value < ex_dgv_P_PedidoCompraCabecera_Bolsa_Listado.Columns.Count)
+                    {
+                        ex_dgv_P_PedidoCompraCabecera_Bolsa_Listado.Columns[DC.Key].DisplayIndex = DC.Value;
+                    }
                 }
             }
         }

@@ -136,15 +136,19 @@ namespace CalraVo._3_Vistas
 
 
             // Display order is applied only after all columns exist, since DisplayIndex is
-            // relative to the full column set. A saved key with no matching column leaves
-            // Columns[key] null.
+            // relative to the full column set. A saved key with no matching column, or a
+            // position outside the grid, is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR != null &&
                 g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR.LISTADO_COLUMNAS_ORDEN != null &&
                 g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (var item in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[item.Key].DisplayIndex = item.Value;
+                    if (ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns.Contains(item.Key) && item.Value >= 0 &&
+                        item.Value < ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns.Count)
+                    {
+                        ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[item.Key].DisplayIndex = item.Value;
+                    }
                 }
             }
         }

@@ -104,8 +104,11 @@ namespace CalraVo._3_Vistas
                 {
                     // Saved positions are applied only after every column exists, because a
                     // DisplayIndex refers to the full column set. A saved key with no matching
-                    // column makes the indexer return null and this line throws.
-                    this.ex_dgv_P_PedidoCompraLinea_Lineas.Columns[dato.Key].DisplayIndex = dato.Value;
+                    // column, or a position outside the grid, is skipped.
+                    if (this.ex_dgv_P_PedidoCompraLinea_Lineas.Columns.Contains(dato.Key) && dato.Value >= 0 && dato.Value < this.ex_dgv_P_PedidoCompraLinea_Lineas.Columns.Count)
+                    {
+                        this.ex_dgv_P_PedidoCompraLinea_Lineas.Columns[dato.Key].DisplayIndex = dato.Value;
+                    }
                 }
             }
         }
