@@ -233,6 +233,47 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idOtra, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idImpuestoCabecera);
         }
 
+        // C2: another supplier chosen on a saved order, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // the line with the new supplier's code for its article; the header still named the old supplier while the lines
+        // were rebuilt, so the old supplier's code was stored.
+        [Fact]
+        public void PedidosCompras_CambioProveedor_CodigoArticuloDelNuevo()
+        {
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9386, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo[0].idArticulo;
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE MAE_Articulos SET idNomenclaturaPrecio_Compra_PorDefecto = 1 WHERE id = " + lng_idArticulo);
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 12.5)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9386N', 'Proveedor nuevo', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+            Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor + ", 'ANTIGUO')");
+            long lng_idCodigoNuevo = Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idNuevo + ", 'NUEVO')");
+
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto);
+            Assert.Equal(lng_idNuevo, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idProveedor);
+            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_PedidosComprasLineas WHERE idPedidoCompraCabecera = " + lng_idCabecera).ToList()));
+        }
+
+        // C2: an order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
+        // shows the number and description (PRV_OpcionesDetalle of COM_PEDIDOCOMPRACABECERA); the load failed on the null
+        // description and the screen closed.
+        [Fact]
+        public void PedidosCompras_Cargar_SinDescripcion()
+        {
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9387, 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 10), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, camposMostrar_TituloMantenimiento = "numeroDocumento,descripcion" });
+            frm.Tag = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+
+            Assert.True(ctl.CargarDatos(lng_id));
+            Assert.EndsWith("[ 9387] -Modificar", frm.P_Base_TituloPantalla);
+        }
+
         // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]
