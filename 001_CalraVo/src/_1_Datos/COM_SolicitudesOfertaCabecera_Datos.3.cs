@@ -60,6 +60,7 @@ namespace CalraVo._1_Datos
             {
                 // Ignorar
             }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores) { }
             finally
             {
                 this.g_bol_Hilos_Terminados_Obtener[1] = true;
@@ -117,6 +118,7 @@ namespace CalraVo._1_Datos
             {
                 // Ignorar
             }
+            catch (TargetInvocationException ex) when (ex.InnerException is Control_Errores) { }
             finally
             {
                 this.g_bol_Hilos_Terminados_Obtener[4] = true;
