@@ -109,6 +109,63 @@ namespace Tests.CalraVo
             Assert.Equal(48.4m, mdl_Copia.total);
         }
 
+        // C1: a request's supplier changed on its screen with the lines recalculated (Cambio de proveedor, "recalcular
+        // líneas") stores each line with the new supplier's code for its article; the lines were built while the request
+        // still held the old supplier, so they were stored with the old supplier's code.
+        [Fact]
+        public void SolicitudesOferta_CambioProveedor_CodigoDelNuevoProveedor()
+        {
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9411");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9411', 'Articulo', 1, 1, '2026-01-01', 1)");
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 4)");
+            string str_SQL_Proveedor = "INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('{0}', 'Proveedor {0}', 1, 1, " + lng_idImpuestoCabecera + ", 1)";
+            long lng_idProveedor = Insertar(string.Format(str_SQL_Proveedor, "P9411"));
+            long lng_idProveedorNuevo = Insertar(string.Format(str_SQL_Proveedor, "P9412"));
+            string str_SQL_Codigo = "INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", {0}, '{1}')";
+            long lng_idCodigo = Insertar(string.Format(str_SQL_Codigo, lng_idProveedor, "C-9411"));
+            long lng_idCodigoNuevo = Insertar(string.Format(str_SQL_Codigo, lng_idProveedorNuevo, "C-9412"));
+            long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9411, descripcion = "Solicitud 9411",
+                idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = lng_idProveedor, idMoneda = 1,
+                idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
+            Assert.True(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
+                idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1, idProveedorCodigoArticuloProveedor = lng_idCodigo,
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).TodoCorrecto);
+
+            // The header screen (not shown) with the request and its lines as it loads them, and the supplier change's worker.
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            ctl.g_lst_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo = ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.SolicitudOfertaLineas;
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() {
+                new MAE_Proveedores() { id = lng_idProveedorNuevo, idImpuestoCabecera = lng_idImpuestoCabecera, idMoneda = 1 }, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS }));
+
+            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener_Modelo_Por_Id(lng_idSolicitud, false, false, false, false, false).idProveedor);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
+        }
+
+        // C11: a request line with a second unit in another packaging, as the information centre lists it
+        // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
+        [Fact]
+        public void SolicitudesOferta_ListadoSecundario_EmbalajeRelacional()
+        {
+            long lng_idEmbalajeRelacional = Insertar("INSERT INTO MAE_Embalajes (codigo, descripcion, embalajeConRelacion) OUTPUT INSERTED.id VALUES ('K9431', 'Kilo', 0)");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9431', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9431, 'Solicitud 9431', 1, 1, '2026-07-04', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1)");
+            long lng_idLinea = Insertar("INSERT INTO COM_SolicitudesOfertaLineas (idSolicitudOfertaCabecera, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, segundaUnidad_idEmbalaje, segundaUnidad_cantidad, " +
+                "idNomenclaturaPrecio, precio, embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idSolicitud + ", " +
+                lng_idArticulo + ", 1, 1, 2, 1, 1, " + lng_idEmbalajeRelacional + ", 7, 1, 5, 1, 1, 5)");
+
+            object obj_Registro = new COM_SolicitudesOfertaLineas_Datos().Obtener_RegistroListado_Secundario(1, -1, new List<string>(), null, null, lng_idLinea, null);
+            INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo mdl_Linea = (INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo)Assert.Single((List<object>)obj_Registro);
+            Assert.Equal(1L, mdl_Linea.EmbalajePrincipal_Modelo.id);
+            Assert.Equal(lng_idEmbalajeRelacional, mdl_Linea.EmbalajeRelacional_Modelo.id);
+        }
+
         // C2: a purchase order saved as its screens save it (header; a line; the tax summary and totals the header
         // screen computes from its lines and saves) is read back by the header screen with its line, summary and totals.
         [Fact]
