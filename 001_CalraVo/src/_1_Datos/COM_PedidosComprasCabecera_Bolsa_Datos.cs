@@ -219,15 +219,15 @@ namespace CalraVo._1_Datos
                                         (_lst_CamposConRelacionABuscar.Contains("ClaveAnalitica") ? " LEFT JOIN CTA_ClavesAnaliticas ON COM_PedidosComprasCabecera.idClaveAnalitica = CTA_ClavesAnaliticas.id" : "") +
                                         @" INNER JOIN COM_PedidosComprasCabecera_Bolsa ON COM_PedidosComprasCabecera_Bolsa.idPedidoCompraCabecera=COM_PedidosComprasCabecera.id WHERE  ( COM_PedidosComprasCabecera.fechaBorrado is null ) AND COM_PedidosComprasCabecera_Bolsa.idUsuario=" + Selsaro_Aplicacion.General.Variables.G_MDL_USUARIOVALIDADO_MODELO.id.ToString() +
                                         //Se utiliza un 1=1 para poder concatenar opciones con and a continuación
-                                        @" and " + (_lng_id > -1 ? @"COM_PedidosComprasCabecera_Bolsa.id=@id" : "1 = 1");
+                                        @" and " + (_lng_id > -1 ? @"COM_PedidosComprasCabecera_Bolsa.idPedidoCompraCabecera=@id" : "1 = 1");
 
 
                 //Parametros
                 List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 // The @id parameter is added only when the query text contains @id, that is, when
                 // _lng_id is greater than -1. Both checks must use the same condition, or the
-                // command fails for a missing or unused parameter. The id is compared with the
-                // tray row id, COM_PedidosComprasCabecera_Bolsa.id, not with the order id.
+                // command fails for a missing or unused parameter. The id is the order id the
+                // listing shows (COM_PedidosComprasCabecera_Bolsa.idPedidoCompraCabecera).
                 if (_lng_id > -1)
                 {
                     lst_Parametros.Add(new SqlParameter("@id", _lng_id));
