@@ -183,6 +183,7 @@ namespace CalraVo._1_Datos
 		LEFT JOIN CTA_PredefinidosCabeceras AS AUX1 ON COM_Pagos.idPredefinidoCabecera_Pago=AUX1.id" : @"") + @"
 INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id
  WHERE " +
+                    @" ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" + (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? @" OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionadas) + @")" : "") + @" ) AND " +
                     @" ( " + @"COM_Pagos.fechaBorrado is null" + @" ) " + @"AND COM_Pagos_Bolsa.idUsuario=@idUsuario" + @" and " + (_lng_id > -1 ? @"COM_Pagos_Bolsa.idPago=@id" : "1 = 1");
 
                 // @idUsuario is always sent because the WHERE clause always filters by the current
@@ -190,6 +191,7 @@ INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id
                 // happens only for _lng_id greater than -1.
                 List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+                lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
                 if (_lng_id > -1)
                 {
                     lst_Parametros.Add(new SqlParameter("@id", _lng_id));
