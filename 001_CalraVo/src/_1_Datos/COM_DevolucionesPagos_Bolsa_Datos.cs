@@ -40,8 +40,7 @@ namespace CalraVo._1_Datos
                 obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 // Passes -1 and no id list, so the query returns every basket row of the current
-                // user. The shared-companies list is computed but does not appear in the SQL built
-                // in ConsultaRellenar_Listado.
+                // user for the selected company and the companies sharing its returns.
                 ConsultaRellenar_Listado(obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(COM_DevolucionesPagos_Bolsa).Name), _lst_CamposConRelacionABuscar, -1, null, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
 
                 // When the basket is empty, the method returns null rather than an empty list, so
@@ -274,6 +273,7 @@ namespace CalraVo._1_Datos
                                  " " + (_lst_CamposConRelacionABuscar.Contains("PredefinidoCabecera_Pago") == true ? " LEFT JOIN CTA_PredefinidosCabeceras ON COM_DevolucionesPagos.idPredefinidoCabecera_DevolucionPago = CTA_PredefinidosCabeceras.id" : String.Empty) + "" +
                                  " INNER JOIN COM_DevolucionesPagos_Bolsa ON COM_DevolucionesPagos_Bolsa.idDevolucionPago=COM_DevolucionesPagos.id" +
                                  " WHERE " +
+                                 " ( Obj_COM_FacturasCabecera.idEmpresa=@idEmpresa" + (_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0 ? " OR Obj_COM_FacturasCabecera.idEmpresa IN (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionadas) + ")" : "") + " ) AND " +
                                  "  ( COM_DevolucionesPagos.fechaBorrado is null ) " +
                                  " AND COM_DevolucionesPagos_Bolsa.idUsuario=@idUsuario" +
                                  " and " + (_lng_id > -1 ? "COM_DevolucionesPagos_Bolsa.idDevolucionPago=@id" : "1 = 1");
@@ -282,6 +282,7 @@ namespace CalraVo._1_Datos
                 // The basket always belongs to the validated user held in Variables. The same user
                 // id filters the listing, the inserts and the deletes.
                 lst_parameters.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
+                lst_parameters.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
                 // The @id parameter is only added when an id filter is written into the WHERE
                 // clause. -1 means "all rows for this user".
                 if (_lng_id > -1) { lst_parameters.Add(new SqlParameter("@id", _lng_id)); }
