@@ -2531,6 +2531,7 @@ namespace CalraVo._1_Datos
                     // wrapped below.
                     mdl_valor.Id =
                         obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, enumerable).Single();
+                    mdl_COM_Pagos_Actualizar.id = mdl_valor.Id;
                 }
 
                 // The audit trail is written for both insert and update. For an insert, the before
