@@ -432,9 +432,9 @@ namespace CalraVo._3_Vistas
                 // The saved display order is applied after every column exists.
                 foreach (KeyValuePair<string, int> prm in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    // Each saved key must be an existing column name, or the indexer finds no
-                    // column and the loop fails.
-                    ex_dgv_P_Pago_Bolsa_Listado.Columns[prm.Key].DisplayIndex = prm.Value;
+                    // A saved key that no longer names a column is skipped.
+                    if (ex_dgv_P_Pago_Bolsa_Listado.Columns.Contains(prm.Key))
+                        ex_dgv_P_Pago_Bolsa_Listado.Columns[prm.Key].DisplayIndex = prm.Value;
                 }
             }
         }
