@@ -327,13 +327,14 @@ namespace CalraVo._3_Vistas
             }
 
             // Saved display positions are applied after every column has been added, because
-            // DisplayIndex is set by column name and the column has to exist first. Each key must
-            // name a column created above.
+            // DisplayIndex is set by column name and the column has to exist first. A key that
+            // names no column created above is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (KeyValuePair<string, int> _kvp_Columna in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_Vencimiento_Bolsa_Listado.Columns[_kvp_Columna.Key].DisplayIndex = _kvp_Columna.Value;
+                    if (ex_dgv_P_Vencimiento_Bolsa_Listado.Columns.Contains(_kvp_Columna.Key))
+                        ex_dgv_P_Vencimiento_Bolsa_Listado.Columns[_kvp_Columna.Key].DisplayIndex = _kvp_Columna.Value;
                 }
             }
         }
