@@ -275,7 +275,8 @@ namespace CalraVo._3_Vistas
             {
                 foreach (KeyValuePair<String, int> p in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_DevolucionPago_Bolsa_Listado.Columns[p.Key].DisplayIndex = p.Value;
+                    if (ex_dgv_P_DevolucionPago_Bolsa_Listado.Columns.Contains(p.Key))
+                        ex_dgv_P_DevolucionPago_Bolsa_Listado.Columns[p.Key].DisplayIndex = p.Value;
                 }
             }
         }
