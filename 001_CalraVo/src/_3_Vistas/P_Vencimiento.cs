@@ -1135,7 +1135,11 @@ namespace CalraVo._3_Vistas
         /// </summary>
         private void P_Vencimiento_SizeChanged(object sender, EventArgs e)
         {
-            spl_P_Vencimiento_Principal.SplitterDistance = spl_P_Vencimiento_Principal.Width - g_int_CentroInformacion_Ancho;
+            int int_DistanciaSeparador = spl_P_Vencimiento_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (int_DistanciaSeparador >= spl_P_Vencimiento_Principal.Panel1MinSize)
+            {
+                spl_P_Vencimiento_Principal.SplitterDistance = int_DistanciaSeparador;
+            }
         }
 
         private void splitContainer1_Panel2_SizeChanged(object sender, EventArgs e)
