@@ -1045,7 +1045,11 @@ namespace CalraVo._3_Vistas
         {
             // The side panel keeps its stored width while the form resizes. For example, a
             // splitter 731 wide with a width of 150 gets a distance of 581.
-            spl_P_DevolucionPago_Principal.SplitterDistance = (spl_P_DevolucionPago_Principal.Width - g_int_CentroInformacion_Ancho);
+            int _int_DistanciaSeparador = (spl_P_DevolucionPago_Principal.Width - g_int_CentroInformacion_Ancho);
+            if (_int_DistanciaSeparador >= spl_P_DevolucionPago_Principal.Panel1MinSize)
+            {
+                spl_P_DevolucionPago_Principal.SplitterDistance = _int_DistanciaSeparador;
+            }
         }
 
         private void spl_P_DevolucionPago_Principal_Panel2_SizeChanged(Object sender, EventArgs e)
