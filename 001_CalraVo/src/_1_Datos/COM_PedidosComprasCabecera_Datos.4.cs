@@ -59,6 +59,10 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (TargetInvocationException)
+            {
+
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[1] = true;
@@ -110,6 +114,10 @@ namespace CalraVo._1_Datos
             {
 
             }
+            catch (TargetInvocationException)
+            {
+
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[4] = true;
@@ -128,6 +136,10 @@ namespace CalraVo._1_Datos
                 MethodInfo metodoLibreriaDll = objetoTipoLibreriaDll.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTAPREDEFINIDOCABECERA_OBTENERMODELO_POR_ID, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)metodoLibreriaDll.Invoke(objetoTipoLibreriaDll, new object[] { g_dnm_Modelo_Obtener.idPredefinidoCabecera_Pedido });
             }catch (Control_Errores error)
+            {
+
+            }
+            catch (TargetInvocationException)
             {
 
             }
@@ -150,6 +162,10 @@ namespace CalraVo._1_Datos
                 // attach each template to the wrong role.
                 g_dnm_Modelo_Obtener.CTA_PredefinidosCabeceras1 = (CTA_PredefinidosCabeceras)metodoLibreriaDll.Invoke(objetoTipoLibreriaDll, new object[] { g_dnm_Modelo_Obtener.idPredefinidoCabecera_Cancelacion });
             }catch(Control_Errores error)
+            {
+
+            }
+            catch (TargetInvocationException)
             {
 
             }

@@ -29,6 +29,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores tError)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[7] = true;
@@ -55,6 +58,9 @@ namespace CalraVo._1_Datos
 
             }
             catch (Control_Errores tError)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally

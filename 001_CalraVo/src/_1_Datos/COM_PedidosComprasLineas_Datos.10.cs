@@ -63,6 +63,9 @@ namespace CalraVo._1_Datos
             catch (Selsaro_Aplicacion.General.Control_Errores)
             {
             }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
             finally
             {
                 // The flag is set in finally so a waiter sees the helper as finished even when

@@ -65,11 +65,14 @@ namespace CalraVo._1_Datos
                 };
 
                 // MethodInfo.Invoke wraps anything the target throws in TargetInvocationException,
-                // so that exception is not caught by the Control_Errores handler. A null result
+                // so that exception is caught beside the Control_Errores handler. A null result
                 // stays null, and a result of another type throws InvalidCastException.
                 g_dnm_Modelo_Obtener.MAE_Embalajes2 = (MAE_Embalajes)XdtbMetodosMaestros.Invoke(XdtbInstanciaObjetoMaestros, XdtbParametroMaestros);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -107,6 +110,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Embalajes3 = (MAE_Embalajes)XdtbMetodosMaestros.Invoke(XdtbInstanciaObjetoMaestros, XdtbParametroMaestros);
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
@@ -202,6 +208,9 @@ namespace CalraVo._1_Datos
                 g_dnm_Modelo_Obtener.MAE_Ubicaciones = (MAE_Ubicaciones)XdtbMetodosMaestros.Invoke(XdtbInstanciaObjetoMaestros, XdtbParametroMaestros); 
             }
             catch (Control_Errores)
+            {
+            }
+            catch (TargetInvocationException)
             {
             }
             finally
