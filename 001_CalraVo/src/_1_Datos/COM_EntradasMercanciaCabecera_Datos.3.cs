@@ -138,6 +138,7 @@ namespace CalraVo._1_Datos
                     }
                     // Lines, summary and invoice are started without checking any id, so slots 7
                     // to 9 are never pre-set here and are left for their worker methods to mark.
+                    g_err_Obtener_Lineas = null;
                     System.Threading.ThreadStart dlgt_1_7 = new System.Threading.ThreadStart(Obtener_Lineas_Modelo_Obtener);
                     System.Threading.Thread tr_1_7 = new System.Threading.Thread(dlgt_1_7);
                     tr_1_7.Start();
@@ -171,6 +172,12 @@ namespace CalraVo._1_Datos
                         // The sleep runs even on the pass that finds every flag true, so each call
                         // waits at least 10 ms once the header is found.
                         System.Threading.Thread.Sleep(10);
+                    }
+
+                    // A receipt whose lines could not be read is not returned without them.
+                    if (g_err_Obtener_Lineas != null)
+                    {
+                        throw g_err_Obtener_Lineas;
                     }
                 }
 

@@ -11,6 +11,9 @@ namespace CalraVo._1_Datos
 {
     public partial class COM_EntradasMercanciaCabecera_Datos : ABS_Datos
     {
+        // The lines' error, kept by their thread for Obtener to raise once every thread is done.
+        private Control_Errores g_err_Obtener_Lineas = null;
+
         private void Obtener_Lineas_Modelo_Obtener()
         {
             try
@@ -19,6 +22,7 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores ex)
             {
+                g_err_Obtener_Lineas = ex;
             }
             finally
             {
