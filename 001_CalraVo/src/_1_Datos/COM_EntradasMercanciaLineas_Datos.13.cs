@@ -354,16 +354,12 @@ namespace CalraVo._1_Datos
                     try
                     {
                         // Promotional children point to their parent through
-                        // idEntradaMercanciaLinea_Padre, so they go first. Otherwise their
-                        // reference would block the parent delete.
-                        string sqlBorrarLineasPromocion = " DELETE FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaLinea_Padre is not null and idEntradaMercanciaLinea_Padre = @idPadre";
-                        Object[] parametrosPromocion = { new SqlParameter("@idPadre", core_COM_EntradasMercanciaLineas.id) };
-                        m_Selsaro_Context.Database.ExecuteSqlCommand(sqlBorrarLineasPromocion, parametrosPromocion);
-
+                        // idEntradaMercanciaLinea_Padre, so they go in the same statement as the
+                        // parent; otherwise their reference would block the parent delete.
                         // If another table still refers to this line, this statement fails with a
-                        // constraint error that the catch below turns into a soft delete. The
-                        // children deleted just before stay deleted.
-                        string sqlBorrar = " DELETE FROM  COM_EntradasMercanciaLineas WHERE id=@id";
+                        // constraint error that the catch below turns into a soft delete, and the
+                        // children stay with their parent.
+                        string sqlBorrar = " DELETE FROM  COM_EntradasMercanciaLineas WHERE id=@id OR (idEntradaMercanciaLinea_Padre is not null and idEntradaMercanciaLinea_Padre = @id)";
                         Object[] parametros = { new SqlParameter("@id", _lng_id) };
                         m_Selsaro_Context.Database.ExecuteSqlCommand(sqlBorrar, parametros);
 
@@ -419,7 +415,7 @@ namespace CalraVo._1_Datos
 
                         //Como no se ha podido borrar "BORRAMOS" con baja lógica.
                         //Campos para "borrado" BAJA
-                        string sqlBorrar = " UPDATE COM_EntradasMercanciaLineas SET fechaBorrado=@fechaBorrado  WHERE id=@id";
+                        string sqlBorrar = " UPDATE COM_EntradasMercanciaLineas SET fechaBorrado=@fechaBorrado  WHERE id=@id OR (idEntradaMercanciaLinea_Padre is not null and idEntradaMercanciaLinea_Padre = @id)";
                         // DateTime.Now is local machine time, so fechaBorrado is stored in local
                         // time.
                         Object[] parametros = {new SqlParameter("@fechaBorrado", DateTime.Now),
