@@ -34,6 +34,9 @@ namespace CalraVo._3_Vistas.Controladoras
         #endregion
 
         #region Procesos generales
+        // Supplier id used to pick supplier article codes while lines are recalculated; null otherwise.
+        private object g_obj_IdProveedor_Recalculo = null;
+
         /// <summary>
         /// Recalculates the top-level lines for a new supplier and date, then stores the header,
         /// reverses and deletes every old line, and inserts the recalculated ones. The
@@ -57,6 +60,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // old lines have been deleted. This way the old lines are still available to
                 // reverse their movements.
                 List<COM_EntradasMercanciaLineas> lst_COM_EntradasMercanciaLineas_Agregar = new List<COM_EntradasMercanciaLineas>();
+                g_obj_IdProveedor_Recalculo = _mdl_MAE_Proveedores_Seleccionado.id;
 
                 if (g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo != null && g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo.Count > 0)
                 {
@@ -506,6 +510,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 Control_Errores.Errores_Log("", _Exception, "P_EntradaMercanciaCabecera_Controladora/Actualizar_LineasRecalculadas");
             }
+            g_obj_IdProveedor_Recalculo = null;
 
             return _mdl_ValorDevuelto_Procesado;
         }

@@ -36,12 +36,12 @@ namespace CalraVo._3_Vistas.Controladoras
             obj_COM_EntradasMercanciaLineas.idEntradaMercanciaCabecera = this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
             obj_COM_EntradasMercanciaLineas.idProveedorCodigoArticuloProveedor = null;
             // The supplier article code stays null unless the article has at least one code for
-            // this header's supplier that is not deleted.
+            // the supplier being recalculated (else this header's supplier) that is not deleted.
             if (_obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado != null && _obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado.Count > 0)
             {
                 // Codes for other suppliers and codes with a deletion date are ignored. When
                 // several codes match, the first one in list order is used.
-                List<MAE_Proveedores_CodigosArticuloProveedor> lst_MAE_Proveedores_CodigosArticuloProveedor = _obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado.Where(m => !m.fechaBorrado.HasValue && m.idProveedor.Equals(this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor)).ToList();
+                List<MAE_Proveedores_CodigosArticuloProveedor> lst_MAE_Proveedores_CodigosArticuloProveedor = _obj_VentasCompras_Calculos.PROPIEDAD_CodigosArticuloProveedor_Listado.Where(m => !m.fechaBorrado.HasValue && m.idProveedor.Equals(this.g_obj_IdProveedor_Recalculo ?? this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor)).ToList();
                 if (lst_MAE_Proveedores_CodigosArticuloProveedor != null && lst_MAE_Proveedores_CodigosArticuloProveedor.Count > 0)
                 {
                     obj_COM_EntradasMercanciaLineas.idProveedorCodigoArticuloProveedor = lst_MAE_Proveedores_CodigosArticuloProveedor.FirstOrDefault().id;
@@ -238,11 +238,11 @@ namespace CalraVo._3_Vistas.Controladoras
                 obj_COM_EntradasMercanciaLineas.idEntradaMercanciaCabecera = this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
                 obj_COM_EntradasMercanciaLineas.idProveedorCodigoArticuloProveedor = null;
                 // Same supplier code rule as the main line: a code that is not deleted and belongs
-                // to this header's supplier, first match wins. Here it is checked against the
-                // promotional article's own code list.
+                // to the supplier being recalculated (else this header's supplier), first match
+                // wins. Here it is checked against the promotional article's own code list.
                 if (_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado != null && _obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado.Count > 0)
                 {
-                    List<MAE_Proveedores_CodigosArticuloProveedor> lst_MAE_Proveedores_CodigosArticuloProveedor = _obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado.Where(m => !m.fechaBorrado.HasValue && m.idProveedor.Equals(this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor)).ToList();
+                    List<MAE_Proveedores_CodigosArticuloProveedor> lst_MAE_Proveedores_CodigosArticuloProveedor = _obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_CodigosArticuloProveedor_Listado.Where(m => !m.fechaBorrado.HasValue && m.idProveedor.Equals(this.g_obj_IdProveedor_Recalculo ?? this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor)).ToList();
                     if (lst_MAE_Proveedores_CodigosArticuloProveedor != null && lst_MAE_Proveedores_CodigosArticuloProveedor.Count > 0)
                     {
                         obj_COM_EntradasMercanciaLineas.idProveedorCodigoArticuloProveedor = lst_MAE_Proveedores_CodigosArticuloProveedor.FirstOrDefault().id;
