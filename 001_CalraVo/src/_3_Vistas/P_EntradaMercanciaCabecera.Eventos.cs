@@ -115,7 +115,11 @@ namespace CalraVo._3_Vistas
         {
             // The splitter keeps the right panel at the saved width. For example, a width of 731
             // with a saved 150 puts the splitter at 581.
-            spl_P_EntradaMercanciaCabecera_Principal.SplitterDistance = spl_P_EntradaMercanciaCabecera_Principal.Width - g_int_CentroInformacion_Ancho;
+            int m_int_DistanciaSeparador = spl_P_EntradaMercanciaCabecera_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (m_int_DistanciaSeparador >= spl_P_EntradaMercanciaCabecera_Principal.Panel1MinSize)
+            {
+                spl_P_EntradaMercanciaCabecera_Principal.SplitterDistance = m_int_DistanciaSeparador;
+            }
         }
         private void spl_P_EntradaMercanciaCabecera_Principal_Panel2_SizeChanged(object sender, EventArgs e)
         {
