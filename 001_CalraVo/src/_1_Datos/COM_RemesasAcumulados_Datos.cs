@@ -512,7 +512,8 @@ namespace CalraVo._1_Datos
                                                  _mdl_COM_RemesasAcumulados_Grabar.carta != null ? new SqlParameter("@carta", _mdl_COM_RemesasAcumulados_Grabar.carta) : new SqlParameter("@carta", DBNull.Value),
                                                  _mdl_COM_RemesasAcumulados_Grabar.tipoEntrega != null ? new SqlParameter("@tipoEntrega", _mdl_COM_RemesasAcumulados_Grabar.tipoEntrega) : new SqlParameter("@tipoEntrega", DBNull.Value) 
                                                     };
-                    _mdl_INTERNO_ValorDevuelto_Modelo.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQLINS,l_arr_ParametrosINS).Single();
+                    _mdl_COM_RemesasAcumulados_Grabar.id = _obj_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQLINS,l_arr_ParametrosINS).Single();
+                    _mdl_INTERNO_ValorDevuelto_Modelo.Id = _mdl_COM_RemesasAcumulados_Grabar.id;
                 }
 
                 // The log is written with the same context, after the update or insert has already

@@ -1133,7 +1133,8 @@ new SqlParameter("@estado",mdl_COM_RemesasCabecera_Grabar_Datos.estado),
 				mdl_COM_RemesasCabecera_Grabar_Datos.fechaBorrado.HasValue?new SqlParameter("@fechaBorrado",mdl_COM_RemesasCabecera_Grabar_Datos.fechaBorrado.Value):new SqlParameter("@fechaBorrado",DBNull.Value),
 				mdl_COM_RemesasCabecera_Grabar_Datos.numeroTalonPagare!=null?new SqlParameter("@numeroTalonPagare",mdl_COM_RemesasCabecera_Grabar_Datos.numeroTalonPagare):new SqlParameter("@numeroTalonPagare",DBNull.Value)};
 
-                    mdl_Resultado.Id = db.Database.SqlQuery<long>(str_SQL, parametros).Single();
+                    mdl_COM_RemesasCabecera_Grabar_Datos.id = db.Database.SqlQuery<long>(str_SQL, parametros).Single();
+                    mdl_Resultado.Id = mdl_COM_RemesasCabecera_Grabar_Datos.id;
                 }
                 // Aqui pondriamos el control de Trazabilidad
                 Datos_Generales.USR_Trazabilidad_Grabar(typeof(COM_RemesasCabecera), mdl_COM_RemesasCabecera_Anteriores_Datos, mdl_COM_RemesasCabecera_Grabar_Datos, mdl_Resultado.TipoAccion, db);

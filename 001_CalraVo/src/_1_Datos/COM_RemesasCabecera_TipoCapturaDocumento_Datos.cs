@@ -266,7 +266,8 @@ namespace CalraVo._1_Datos
                     };
                     // OUTPUT INSERTED.id returns the generated key as a single row. Single throws
                     // if the insert yields no row or more than one.
-                    obj_INTERNO_ValorDevuelto_Modelo.Id = obj_Exp_Selsaro_Entities.Database.SqlQuery<long>(str_consulta_SQL, arr_parametrosSql).Single();
+                    obj_COM_RemesasCabecera_TipoCapturaDocumento.id = obj_Exp_Selsaro_Entities.Database.SqlQuery<long>(str_consulta_SQL, arr_parametrosSql).Single();
+                    obj_INTERNO_ValorDevuelto_Modelo.Id = obj_COM_RemesasCabecera_TipoCapturaDocumento.id;
                 }
                 // The audit trail is written through the same context after either branch, with
                 // the action type set above, so it sees the final values.

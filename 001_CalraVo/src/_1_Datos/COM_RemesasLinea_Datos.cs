@@ -1496,7 +1496,8 @@ namespace CalraVo._1_Datos
                                          (mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.tipoEntrega==null)?new SqlParameter("@tipoEntrega",DBNull.Value):new SqlParameter("@tipoEntrega",mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.tipoEntrega)
                                        };
 
-                    mdl_INTERNOValorDevuelto.Id = mdl_Selsaro_EntitiesTransaction.Database.SqlQuery<long>(str_SQL, lst_parametros).Single();
+                    mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.id = mdl_Selsaro_EntitiesTransaction.Database.SqlQuery<long>(str_SQL, lst_parametros).Single();
+                    mdl_INTERNOValorDevuelto.Id = mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.id;
 
                 }
 
