@@ -740,6 +740,28 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
             Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
         }
+        // C3: another supplier chosen on a saved receipt, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // the line with the new supplier's code for its article; the header still named the old supplier while the lines
+        // were rebuilt, so the old supplier's code was stored.
+        [Fact]
+        public void EntradasMercancia_CambioProveedor_CodigoArticuloDelNuevo()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9388, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9388N', 'Proveedor nuevo', 1, 1, 1, 1)");
+            Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor + ", 'ANTIGUO')");
+            long lng_idCodigoNuevo = Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idNuevo + ", 'NUEVO')");
+            // What the supplier's change (Cambio_Proveedor) runs when the user answers to recalculate the lines.
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).Mensaje);
+
+            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
+            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+        }
         // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]
