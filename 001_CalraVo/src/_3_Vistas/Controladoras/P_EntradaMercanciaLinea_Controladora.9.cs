@@ -324,8 +324,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
 
                 // Cleared here and set back to true in every path that ends the change: the
-                // worker's Completed handler, the catch below, or the jump to an existing line.
-                // When the user cancels with answer 3, it stays false until the next change ends.
+                // worker's Completed handler, the catch below, or the paths that run no worker.
                 g_bol_TareaAsincrona_CambioArticulo_Termino = false;
 
                 //SI EL ARTICULO ESTA EN OTRA LINEA
@@ -339,6 +338,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     //PONER FOCO EN EL CAMPO DE CODIGO DE ARTICULO
                     Funciones.Poner_Foco_Objeto(g_frm_P_EntradaMercanciaLinea, g_frm_P_EntradaMercanciaLinea.Selsaro_F3_Articulo.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
                 //SELECCIONAR LOS DATOS DE LA LINEA ANTERIOR
                 else if (int_Respuesta == 2)
@@ -554,6 +554,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     //REINICIAR PARA CARGAR DE NUEVO LOS DATOS
                     g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                     RecargarDatos();
+                }
+                else
+                {
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
             }
             catch (Exception obj_Exception)
