@@ -335,7 +335,10 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 //Guardar Datos
-                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Articulo_Id;
+                // A tariff change updates the calculation before this runs, so the article is read
+                // from the filter the supplier code selector got when the promotion was shown.
+                INTERNO_Filtro_OpcionPadre_Modelo mdl_INTERNO_Filtro_OpcionPadre_Modelo_Articulo_OLD = g_frm_P_EntradaMercanciaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS == null ? null : g_frm_P_EntradaMercanciaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS.Find(m => m.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_MAE_ARTICULO));
+                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = mdl_INTERNO_Filtro_OpcionPadre_Modelo_Articulo_OLD != null ? mdl_INTERNO_Filtro_OpcionPadre_Modelo_Articulo_OLD.VALOR : -1;
                 // These values are saved before the reset below writes -1 and an empty code over
                 // them, so the earlier free-item selection can still be read afterwards.
                 g_lng_PromocionPorUnidad_CodigosArticuloProveedor_Id_OLD = g_frm_P_EntradaMercanciaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id;
