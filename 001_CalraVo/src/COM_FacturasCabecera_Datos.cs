@@ -22,8 +22,8 @@ namespace CalraVo
                 try
                 {
                     // The add-on library is loaded by path from the initial library folder. If the
-                    // file is missing, the resulting exception is not Control_Errores and escapes
-                    // the worker, though its flag is still set.
+                    // file is missing, the catch below swallows the error and the flag is still
+                    // set.
                     Assembly l_lib_Assembly = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
                     Type l_typ_Clase = l_lib_Assembly.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD);
                     object l_obj_Instancia = Activator.CreateInstance(l_typ_Clase);
@@ -33,12 +33,12 @@ namespace CalraVo
                     MethodInfo l_met_Metodo = l_obj_Instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTACLAVESANALITICAS_OBTENERMODELO_POR_ID, BindingFlags.NonPublic | BindingFlags.Instance);
                     object[] l_obj_Atributos = { g_dnm_Modelo_Obtener.idClaveAnalitica };
                     // Invoke wraps any exception thrown inside the target method in a
-                    // TargetInvocationException, so the catch below does not see it as
+                    // TargetInvocationException, so the catch below takes any exception, not only
                     // Control_Errores. A null result leaves the property null, and a result of
                     // another type makes the cast throw.
                     g_dnm_Modelo_Obtener.CTA_ClavesAnaliticas = (CTA_ClavesAnaliticas)l_met_Metodo.Invoke(l_obj_Instancia, l_obj_Atributos);
                 }
-                catch (Control_Errores) { }
+                catch (Exception) { }
                 finally { g_bol_Hilos_Terminados_Obtener[7] = true; }
             }
             /// <summary>
@@ -57,7 +57,7 @@ namespace CalraVo
                     object[] l_obj_Atributos = { g_dnm_Modelo_Obtener.idExpediente };
                     g_dnm_Modelo_Obtener.CTG_Expedientes = (CTG_Expedientes)l_met_Metodo.Invoke(l_obj_Instancia, l_obj_Atributos);
                 }
-                catch (Control_Errores) { }
+                catch (Exception) { }
                 finally { g_bol_Hilos_Terminados_Obtener[8] = true; }
             }
             /// <summary>
@@ -74,7 +74,7 @@ namespace CalraVo
                     object[] l_obj_Atributos = { g_dnm_Modelo_Obtener.idContrato };
                     g_dnm_Modelo_Obtener.CTP_Contratos = (CTP_Contratos)l_met_Metodo.Invoke(l_obj_Instancia, l_obj_Atributos);
                 }
-                catch (Control_Errores) { }
+                catch (Exception) { }
                 finally { g_bol_Hilos_Terminados_Obtener[9] = true; }
             }
             /// <summary>
@@ -92,7 +92,7 @@ namespace CalraVo
                     object[] l_obj_Atributos = { g_dnm_Modelo_Obtener.idConcepto };
                     g_dnm_Modelo_Obtener.CTG_Conceptos= (CTG_Conceptos)l_met_Metodo.Invoke(l_obj_Instancia, l_obj_Atributos);
                 }
-                catch (Control_Errores) { }
+                catch (Exception) { }
                 finally { g_bol_Hilos_Terminados_Obtener[10] = true; }
             }
             /// <summary>

@@ -427,9 +427,9 @@ namespace CalraVo._1_Datos
         }
 
         /// <summary>
-        /// Runs on its own thread and writes to the shared invoice model. Only Control_Errores is
-        /// swallowed. Any other exception still sets the flag, but it goes unhandled on that
-        /// thread.
+        /// Runs on its own thread and writes to the shared invoice model. Any error is swallowed
+        /// (the masters' own error arrives wrapped by Invoke) and leaves MAE_Proveedores unset;
+        /// the flag is set either way.
         /// </summary>
         private void Obtener_Proveedor_Modelo()
         {
@@ -445,7 +445,7 @@ namespace CalraVo._1_Datos
                 object[] _arr_Parametros = new object[] { g_mdl_COM_FacturasCabecera.idProveedor, true, true, true, true, true, true, true };
                 g_mdl_COM_FacturasCabecera.MAE_Proveedores = (MAE_Proveedores)_mtf_Procedimiento.Invoke(_obj_Datos_Generales, _arr_Parametros);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Modelo[0] = true; }
         }
         /// <summary>
@@ -462,7 +462,7 @@ namespace CalraVo._1_Datos
                 object[] _arr_Parametros = new object[] { g_mdl_COM_FacturasCabecera.idEmpleado };
                 g_mdl_COM_FacturasCabecera.MAE_Empleados = (MAE_Empleados)_mtf_Procedimiento.Invoke(_obj_Datos_Generales, _arr_Parametros);
             }
-            catch (Control_Errores) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Modelo[1] = true; }
         }
         /// <summary>
