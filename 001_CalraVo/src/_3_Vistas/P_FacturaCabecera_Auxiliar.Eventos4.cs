@@ -354,7 +354,10 @@ namespace CalraVo._3_Vistas
             {
                 foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_EntradasMercancias.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    if (ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Columns.Contains(kvp.Key))
+                    {
+                        ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    }
                 }
             }
         }

@@ -324,9 +324,11 @@ namespace CalraVo._3_Vistas
             {
                 foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    // Every saved key must name an existing column, or the indexer throws and Load
-                    // records a load failure.
-                    ex_dgv_P_FacturaCabecera_Auxiliar_Bolsa_Listado.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    // A saved key that no longer names a column is skipped.
+                    if (ex_dgv_P_FacturaCabecera_Auxiliar_Bolsa_Listado.Columns.Contains(kvp.Key))
+                    {
+                        ex_dgv_P_FacturaCabecera_Auxiliar_Bolsa_Listado.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    }
                 }
             }
         }
