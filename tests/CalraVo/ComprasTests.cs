@@ -178,6 +178,24 @@ namespace Tests.CalraVo
             Assert.Equal(30m, mdl_Listado.Importe_Devoluciones);
         }
 
+        // C5: the invoice read for its due dates (Obtener_Auxiliar, whose totals the due date screen suggests and checks) counts
+        // each due date and payment once; the joined rows were summed, so a due date of 100 paid 60 + 40 with two returns of
+        // the first gave 300 in due dates and 160 paid.
+        [Fact]
+        public void Facturas_Obtener_Auxiliar_ImportesVencimientosYPagos()
+        {
+            long lng_idFactura = Insertar_Factura("FC-9113", 100);
+            long lng_id = Insertar_Vencimiento(lng_idFactura);
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_id + ", '2026-02-01', 60, 'A')");
+            Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_id + ", '2026-02-02', 40, 'A')");
+            for (int i = 1; i <= 2; i++) Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (" + i + ", " + lng_idPago + ", '2026-02-10', " + (10 * i) + ", 'A')");
+
+            INTERNO_COM_FacturasCabecera_Modelo mdl = new COM_FacturasCabecera_Datos().Obtener_Auxiliar(lng_idFactura);
+            Assert.Equal(100m, mdl.Importe_Vencimientos);
+            Assert.Equal(100m, mdl.Importe_Pagos);
+            Assert.Equal(30m, mdl.Importe_Devoluciones);
+        }
+
         // C8: a remittance header is saved and read back by id.
         [Fact]
         public void Remesas_Grabar_Y_Obtener()
