@@ -220,7 +220,11 @@ namespace CalraVo._3_Vistas
             // The side panel keeps a fixed width on resize: the splitter moves so Panel2 stays
             // g_int_CentroInformacion_Ancho wide. With the splitter 1000 wide and 250 stored,
             // SplitterDistance becomes 750.
-            spl_P_PedidoCompraLinea_Principal.SplitterDistance = spl_P_PedidoCompraLinea_Principal.Width - g_int_CentroInformacion_Ancho;
+            int int_DistanciaSeparador = spl_P_PedidoCompraLinea_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (int_DistanciaSeparador >= spl_P_PedidoCompraLinea_Principal.Panel1MinSize)
+            {
+                spl_P_PedidoCompraLinea_Principal.SplitterDistance = int_DistanciaSeparador;
+            }
         }
 
         private void spl_P_PedidoCompraLinea_Principal_Panel2_SizeChanged(object sender, EventArgs e)
