@@ -297,8 +297,11 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 // Stores the current free-unit promotion article and supplier code before they are
                 // reset to -1 and empty below. The stored values are the only record of what was
-                // selected once this method returns.
-                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Articulo_Id;
+                // selected once this method returns. A tariff change updates the calculation
+                // before this runs, so the article is read from the filter the supplier code
+                // selector got when the promotion was shown.
+                INTERNO_Filtro_OpcionPadre_Modelo Filtro_Padre_Articulo_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS == null ? null : g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS.Find(m => m.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_MAE_ARTICULO));
+                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = Filtro_Padre_Articulo_OLD != null ? Filtro_Padre_Articulo_OLD.VALOR : -1;
                 g_lng_PromocionPorUnidad_CodigosArticuloProveedor_Id_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id;
                 g_str_PromocionPorUnidad_CodigosArticuloProveedor_Codigo_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Codigo;
                 
