@@ -180,12 +180,15 @@ namespace CalraVo._3_Vistas
         }
       }
       // Display order is applied only after all columns have been added. A saved key that matches
-      // no column name makes the indexer return null, and setting DisplayIndex on it throws.
+      // no column name, or a position outside the grid, is skipped.
       if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_SolicitudOfertaLinea != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_SolicitudOfertaLinea.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_SolicitudOfertaLinea.LISTADO_COLUMNAS_ORDEN.Count > 0)
       {
         foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_SolicitudOfertaLinea.LISTADO_COLUMNAS_ORDEN)
         {
-          ex_dgv_P_SolicitudOfertaCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
+          if (ex_dgv_P_SolicitudOfertaCabecera_Lineas.Columns.Contains(kvp.Key) && kvp.Value >= 0 && kvp.Value < ex_dgv_P_SolicitudOfertaCabecera_Lineas.Columns.Count)
+          {
+            ex_dgv_P_SolicitudOfertaCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
+          }
         }
       }
     }

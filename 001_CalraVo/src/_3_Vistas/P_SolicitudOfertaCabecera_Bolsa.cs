@@ -357,14 +357,17 @@ namespace CalraVo._3_Vistas
                 }
             }
 
-            // Display order is applied only after every column has been added. Columns[entry.Key]
-            // needs the named column to exist, and setting DisplayIndex earlier would be shifted
-            // by columns added later.
+            // Display order is applied only after every column has been added, since setting
+            // DisplayIndex earlier would be shifted by columns added later. A saved key that
+            // names no column, or a position outside the grid, is skipped.
             if ((g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA != null) && (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN != null) && (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN.Count > 0))
             {
                 foreach (KeyValuePair<string, int> entry in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_BOLSA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_SolicitudOfertaCabecera_Bolsa_Listado.Columns[entry.Key].DisplayIndex = entry.Value;
+                    if (this.ex_dgv_P_SolicitudOfertaCabecera_Bolsa_Listado.Columns.Contains(entry.Key) && entry.Value >= 0 && entry.Value < this.ex_dgv_P_SolicitudOfertaCabecera_Bolsa_Listado.Columns.Count)
+                    {
+                        this.ex_dgv_P_SolicitudOfertaCabecera_Bolsa_Listado.Columns[entry.Key].DisplayIndex = entry.Value;
+                    }
                 }
             }
         }

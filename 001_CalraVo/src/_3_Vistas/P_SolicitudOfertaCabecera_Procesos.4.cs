@@ -133,9 +133,13 @@ namespace CalraVo._3_Vistas
                 foreach (KeyValuePair<string, int> i_KVP_Columna in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR_COPIAR.LISTADO_COLUMNAS_ORDEN)
                 {
                     // Applied after every column exists so a saved position can point at any
-                    // column; a saved key naming no grid column throws here, since the indexer
-                    // returns null.
-                    ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[i_KVP_Columna.Key].DisplayIndex = i_KVP_Columna.Value;
+                    // column; a saved key naming no grid column, or a position outside the grid,
+                    // is skipped.
+                    if (ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns.Contains(i_KVP_Columna.Key) && i_KVP_Columna.Value >= 0 &&
+                        i_KVP_Columna.Value < ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns.Count)
+                    {
+                        ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[i_KVP_Columna.Key].DisplayIndex = i_KVP_Columna.Value;
+                    }
                 }
             }
         }

@@ -140,8 +140,12 @@ namespace CalraVo._3_Vistas
                 {
                     // Saved display order is applied only after every column exists, because
                     // DisplayIndex is relative to the full column set. A saved key with no
-                    // matching column name makes this indexer throw.
-                    ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[p.Key].DisplayIndex = p.Value;
+                    // matching column name, or a position outside the grid, is skipped.
+                    if (ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns.Contains(p.Key) && p.Value >= 0 &&
+                        p.Value < ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns.Count)
+                    {
+                        ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[p.Key].DisplayIndex = p.Value;
+                    }
                 }
             }
         }

@@ -112,9 +112,12 @@ namespace CalraVo._3_Vistas
                 foreach (KeyValuePair<string, Int32> item in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN)
                 {
                     // Runs only after every column has been added, because DisplayIndex is set by
-                    // name. Each saved key has to match a column Name (Descripcion_Interna) that
-                    // was created above.
-                    ex_dgv_P_SolicitudOfertaLinea_Lineas.Columns[item.Key].DisplayIndex = item.Value;
+                    // name. A saved key that matches no column Name (Descripcion_Interna) created
+                    // above, or a position outside the grid, is skipped.
+                    if (ex_dgv_P_SolicitudOfertaLinea_Lineas.Columns.Contains(item.Key) && item.Value >= 0 && item.Value < ex_dgv_P_SolicitudOfertaLinea_Lineas.Columns.Count)
+                    {
+                        ex_dgv_P_SolicitudOfertaLinea_Lineas.Columns[item.Key].DisplayIndex = item.Value;
+                    }
                 }
             }
         }
