@@ -120,7 +120,11 @@ namespace CalraVo._3_Vistas
         {
             // The splitter keeps the right panel at the saved width. For example, a width of 731
             // with a saved 150 puts the splitter at 581.
-            spl_P_SolicitudOfertaCabecera_Principal.SplitterDistance = spl_P_SolicitudOfertaCabecera_Principal.Width - g_int_CentroInformacion_Ancho;
+            int int_DistanciaSeparador = spl_P_SolicitudOfertaCabecera_Principal.Width - g_int_CentroInformacion_Ancho;
+            if (int_DistanciaSeparador >= spl_P_SolicitudOfertaCabecera_Principal.Panel1MinSize)
+            {
+                spl_P_SolicitudOfertaCabecera_Principal.SplitterDistance = int_DistanciaSeparador;
+            }
         }
         private void spl_P_SolicitudOfertaCabecera_Principal_Panel2_SizeChanged(object sender, EventArgs e)
         {

@@ -206,7 +206,11 @@ namespace CalraVo._3_Vistas
 
         private void P_SolicitudOfertaLinea_SizeChanged(object sender, System.EventArgs e)
         {
-            this.spl_P_SolicitudOfertaLinea_Principal.SplitterDistance = (this.spl_P_SolicitudOfertaLinea_Principal.Width - g_int_CentroInformacion_Ancho);
+            int int_DistanciaSeparador = (this.spl_P_SolicitudOfertaLinea_Principal.Width - g_int_CentroInformacion_Ancho);
+            if (int_DistanciaSeparador >= this.spl_P_SolicitudOfertaLinea_Principal.Panel1MinSize)
+            {
+                this.spl_P_SolicitudOfertaLinea_Principal.SplitterDistance = int_DistanciaSeparador;
+            }
         }
 
         private void spl_P_SolicitudOfertaLinea_Principal_Panel2_SizeChanged(object sender, System.EventArgs e)
