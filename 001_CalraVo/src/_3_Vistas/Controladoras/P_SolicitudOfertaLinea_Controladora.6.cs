@@ -167,6 +167,7 @@ namespace CalraVo._3_Vistas.Controladoras
             g_frm_P_SolicitudOfertaLinea.Selsaro_Label_SinColor_RelacionSegundaUnidad_Calculo.Text = "";
             g_frm_P_SolicitudOfertaLinea.Selsaro_TextBox_Precio.Text = "0.000";
             g_frm_P_SolicitudOfertaLinea.Selsaro_Label_SinColor_Importe_Valor.Text = "0.00";
+            if (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones != null) { while (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones.IsBusy) { Application.DoEvents(); } }
             g_frm_P_SolicitudOfertaLinea.Selsaro_DataGridView_TarifasPromociones.Rows.Clear();
             g_int_TotalRegistrosInsertados_TarifasPromociones = 0;
             g_int_TotalRegistros_TarifasPromociones = 0;
@@ -320,6 +321,7 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 g_frm_P_SolicitudOfertaLinea.Selsaro_TextBox_Precio.Text = "0.000";
                 g_frm_P_SolicitudOfertaLinea.Selsaro_Label_SinColor_Importe_Valor.Text = "0.00";
+                if (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones != null) { while (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones.IsBusy) { Application.DoEvents(); } }
                 g_frm_P_SolicitudOfertaLinea.Selsaro_DataGridView_TarifasPromociones.Rows.Clear();
                 g_int_TotalRegistrosInsertados_TarifasPromociones = 0;
                 g_int_TotalRegistros_TarifasPromociones = 0;
