@@ -92,7 +92,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_obj_TareaAsincrona_Cambio_Articulo.WorkerSupportsCancellation = true;
                 }
                 // Stays false until TareaAsincrona_Cambio_Articulo_Completed, the catch below, or
-                // the previous-line selection sets it back to true.
+                // the paths that run no worker (cancel, previous-line selection) set it back to true.
                 g_bol_TareaAsincrona_CambioArticulo_Termino = false;
 
                 //Antes de cargar el articulo, comprobar si el articulo ha sido añadido en otra linea o no
@@ -106,6 +106,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // does not stay on screen.
                     CambioArticulo_VaciarDatos(true, _bol_Seleccionar_CodigoArticuloProveedor);
                     Funciones.Poner_Foco_Objeto(g_frm_P_SolicitudOfertaLinea, g_frm_P_SolicitudOfertaLinea.Selsaro_F3_Articulo.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
                 else if (_int_ContinuarCarga == 2)//Seleccionar linea anterior
                 {
@@ -305,6 +306,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_frm_P_SolicitudOfertaLinea.P_Base_id = _lng_ID_Listado;
                     g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                     RecargarDatos();
+                }
+                else
+                {
+                    g_bol_TareaAsincrona_CambioArticulo_Termino = true;
                 }
 
             }
