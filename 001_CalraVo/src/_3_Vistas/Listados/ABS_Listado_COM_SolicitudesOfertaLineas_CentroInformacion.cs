@@ -59,7 +59,7 @@ namespace CalraVo._3_Vistas.Listados
             // The "EnPromocion" string passed after the header flags is the field the colour
             // condition is tested against. It must match the dictionary key and the data field, or
             // no row will be coloured.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.STRING, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_EnPromocion, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.BOOLEAN, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_EnPromocion, false, null));
 
 
             //                                          BORRABLE - ID PARA ORDENAR - CAMPO - Titulo - TIPO - BUSQUEDA - ANCHO - VISIBLE - CABECERA VISUAL - BODY VISIBLE

@@ -56,7 +56,7 @@ namespace CalraVo._3_Vistas.Listados
             g_lst_INTERNO_ABS_Listado_CondicionesColores_EnPromocion.Add(g_mdl_INTERNO_ABS_Listado_CondicionesColores_EnPromocion);
             // The colour condition is tested on the "EnPromocion" field, which must match both the
             // key and the data property.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.STRING, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_EnPromocion, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.Boleano, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_EnPromocion, false, null));
 
 
             //                                          BORRABLE - ID PARA ORDENAR - CAMPO - Titulo - TIPO - BUSQUEDA - ANCHO - VISIBLE - CABECERA VISUAL - BODY VISIBLE
