@@ -161,17 +161,17 @@ namespace CalraVo._3_Vistas
                     }
 
 
-                    // The cell is only restyled on a match with a non-blank target column.
-                    // Otherwise it keeps whatever style it already had.
+                    // The cell is only restyled on a match with a non-blank target column, through
+                    // the style of this paint; otherwise it is painted with the grid's default style.
                     if (l_bol_Encontrado && l_str_DescripcionInterna.Trim().Length > 0)
                     {
-                        ex_dgv_P_SolicitudOfertaCabecera_Lineas.Rows[e.RowIndex].Cells[l_str_DescripcionInterna].Style.BackColor = COL_A_FONDO;
+                        e.CellStyle.BackColor = COL_A_FONDO;
                         // Selection colours are set too so a selected cell still shows the rule's
                         // colours.
-                        ex_dgv_P_SolicitudOfertaCabecera_Lineas.Rows[e.RowIndex].Cells[l_str_DescripcionInterna].Style.SelectionBackColor = COL_A_FONDO;
+                        e.CellStyle.SelectionBackColor = COL_A_FONDO;
 
-                        ex_dgv_P_SolicitudOfertaCabecera_Lineas.Rows[e.RowIndex].Cells[l_str_DescripcionInterna].Style.ForeColor = COL_A_LETRA;
-                        ex_dgv_P_SolicitudOfertaCabecera_Lineas.Rows[e.RowIndex].Cells[l_str_DescripcionInterna].Style.SelectionForeColor = COL_A_LETRA;
+                        e.CellStyle.ForeColor = COL_A_LETRA;
+                        e.CellStyle.SelectionForeColor = COL_A_LETRA;
                     }
                 }
             }
