@@ -12,6 +12,9 @@ namespace CalraVo._1_Datos
 {
     public partial class COM_SolicitudesOfertaCabecera_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
+        // The lines' error, kept by their thread for Obtener to raise once every thread is done.
+        private Selsaro_Aplicacion.General.Control_Errores g_err_Obtener_Lineas = null;
+
         private void Obtener_Lineas_Modelo_Obtener()
         {
             try
@@ -20,12 +23,12 @@ namespace CalraVo._1_Datos
                 // Loads the lines that belong to the header with this id.
                 g_dnm_Modelo_Obtener.SolicitudOfertaLineas = cls_SolicitudOfertaLineas_Datos.Obtener_SolicitudOfertaLinea_PorCabecera(g_dnm_Modelo_Obtener.id);
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores) { }
+            catch (Selsaro_Aplicacion.General.Control_Errores tError) { g_err_Obtener_Lineas = tError; }
             finally
             {
                 // Set in finally so the lines task is always marked done, even when loading fails.
-                // Code waiting on these flags would otherwise wait forever. When a Control_Errores
-                // is swallowed, SolicitudOfertaLineas keeps its previous value.
+                // Code waiting on these flags would otherwise wait forever. A Control_Errores is
+                // kept for Obtener to raise.
                 g_bol_Hilos_Terminados_Obtener[(int)Datos.EN_COM_SolicitudesOfertaCabecera_Relaciones.SolicitudOfertaLineas] = true;
             }
         }

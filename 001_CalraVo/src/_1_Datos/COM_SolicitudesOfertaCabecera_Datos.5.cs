@@ -271,6 +271,7 @@ namespace CalraVo._1_Datos
                     if (_bol_Cargar_Lineas)
                     {
                         //Hilo
+                        g_err_Obtener_Lineas_Modelo = null;
                         ThreadStart l_ts_Hilo_COM_SolicitudesOfertaLineas = new ThreadStart(Obtener_Lineas_Modelo);
                         Thread l_thr_Hilo_COM_SolicitudesOfertaLineas = new Thread(l_ts_Hilo_COM_SolicitudesOfertaLineas);
                         l_thr_Hilo_COM_SolicitudesOfertaLineas.Start();
@@ -294,6 +295,12 @@ namespace CalraVo._1_Datos
                             }
                         }
                         Thread.Sleep(10);
+                    }
+
+                    // A request whose lines could not be read is not returned without them.
+                    if (_bol_Cargar_Lineas && g_err_Obtener_Lineas_Modelo != null)
+                    {
+                        throw g_err_Obtener_Lineas_Modelo;
                     }
 
                     #endregion
@@ -377,6 +384,10 @@ namespace CalraVo._1_Datos
             finally { g_bol_Hilos_Terminados_Modelo[3] = true; }
         }
 
+        // The lines' error, kept by their thread for Ejecutar_Consulta_Modelo to raise once every
+        // thread is done.
+        private Control_Errores g_err_Obtener_Lineas_Modelo = null;
+
         private void Obtener_Lineas_Modelo()
         {
             try
@@ -384,7 +395,7 @@ namespace CalraVo._1_Datos
                 COM_SolicitudesOfertaLineas_Datos l_COM_SolicitudesOfertaLineas_Datos = new COM_SolicitudesOfertaLineas_Datos();
                 g_mdl_COM_SolicitudesOfertaCabecera.COM_SolicitudesOfertaLineas = l_COM_SolicitudesOfertaLineas_Datos.Obtener_ModeloListado_Por_IdSolicitudOfertaCabecera(g_mdl_COM_SolicitudesOfertaCabecera.id,true);
             }
-            catch(Control_Errores) {}
+            catch(Control_Errores tError) { g_err_Obtener_Lineas_Modelo = tError; }
             finally { g_bol_Hilos_Terminados_Modelo[4] = true; }
         }
 

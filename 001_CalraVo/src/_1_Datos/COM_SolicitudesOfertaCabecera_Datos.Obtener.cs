@@ -116,6 +116,7 @@ namespace CalraVo._1_Datos
 
 					// Lines, attachments and summary are always loaded, whatever ids are set, and
 					// this method never sets their flags itself.
+					g_err_Obtener_Lineas = null;
 					System.Threading.ThreadStart trs = new System.Threading.ThreadStart(Obtener_Lineas_Modelo_Obtener);
 					System.Threading.Thread thr = new System.Threading.Thread(trs);
 					thr.Start();
@@ -145,6 +146,12 @@ namespace CalraVo._1_Datos
 						}
 
 						System.Threading.Thread.Sleep(10);
+					}
+
+					// A request whose lines could not be read is not returned without them.
+					if (g_err_Obtener_Lineas != null)
+					{
+						throw g_err_Obtener_Lineas;
 					}
 				}
 			}
