@@ -235,7 +235,7 @@ namespace CalraVo._1_Datos
 
                     // OUTPUT INSERTED.id yields one row, and Single throws on anything else. The
                     // column must map to Int64.
-                    l_mdl_Datos.Id = l_mdl_EF.Database.SqlQuery<System.Int64>(t_str_SQL, t_arr_Parametros).Single();
+                    l_mdl_Datos.Id = q_mdl_COM_SolicitudesOfertaCabecera_Anexos_Antiguo.id = l_mdl_EF.Database.SqlQuery<System.Int64>(t_str_SQL, t_arr_Parametros).Single();
                 }
                 // The argument order here is before image (m), then after image (q), for both
                 // update and insert. No transaction wraps the write and the audit, so an audit

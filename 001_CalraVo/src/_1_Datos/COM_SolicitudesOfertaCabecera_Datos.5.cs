@@ -598,6 +598,7 @@ namespace CalraVo._1_Datos
 
                     // Single requires the INSERT to return exactly one row.
                     l_INTERNO_ValorDevuelto_Modelo.Id = context.Database.SqlQuery<long>(l_str_SQL, l_arr_Parametros).Single();
+                    l_mdlOriginal.id = l_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // The audit receives the "before" and "after" models and the action type, and it

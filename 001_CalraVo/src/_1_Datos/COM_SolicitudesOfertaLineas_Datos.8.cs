@@ -211,7 +211,7 @@ namespace CalraVo._1_Datos
                     // lookup is needed. Single expects exactly one row. If the INSERT returns
                     // none, or the id cannot be read as a long, the exception is wrapped in
                     // Control_Errores by the general catch.
-                    v_Mdl_ValorDevuelto_Modelo.Id = v_entidades.Database.SqlQuery<long>(v_Str_Query, parametros).Single();
+                    v_Mdl_ValorDevuelto_Modelo.Id = v_com_solicitudesofertalineas.id = v_entidades.Database.SqlQuery<long>(v_Str_Query, parametros).Single();
                 }
 
                 // Both branches arrive here with TipoAccion set. On update, the first object holds

@@ -80,7 +80,7 @@ namespace CalraVo._1_Datos
                                                     _mdl_COM_SolicitudesOfertaLineas_Nuevo.fechaBorrado.HasValue ? new SqlParameter("@fechaBorrado", _mdl_COM_SolicitudesOfertaLineas_Nuevo.fechaBorrado.Value) : new SqlParameter("@fechaBorrado", DBNull.Value),					};
                 // Single throws unless exactly one id comes back. A failed insert therefore
                 // surfaces as an exception, not as a zero id.
-                _mdl_ValorDevuelto.Id = _Selsaro_Entities.Database.SqlQuery<long>(CmdSQL, parameters).Single();
+                _mdl_ValorDevuelto.Id = _mdl_COM_SolicitudesOfertaLineas_Nuevo.id = _Selsaro_Entities.Database.SqlQuery<long>(CmdSQL, parameters).Single();
 
 
                 #region COM_SolicitudesOfertaLineas_TarifasPromociones

@@ -221,7 +221,7 @@ namespace CalraVo._1_Datos
                 // OUTPUT INSERTED.id yields exactly one row per inserted row, so Single returns
                 // the new id. Any other row count throws, and the throw is wrapped as a
                 // Control_Errores below.
-                _mdl_ValorDevuelto.Id = db_Consulta.Database.SqlQuery<Int64>(consultaSQL, parametersArray).Single();
+                _mdl_ValorDevuelto.Id = _mdl_Actual.id = db_Consulta.Database.SqlQuery<Int64>(consultaSQL, parametersArray).Single();
 
                 // An insert has no previous state, so the new, empty _mdl_Anterior serves as the
                 // "before" side of the audit entry. The trail entry gets the same context as the

@@ -514,7 +514,7 @@ namespace CalraVo._1_Datos
                                                         };
                                                     
                 // Single() expects exactly one id back from the OUTPUT clause.
-                mdl_INTERNO_ValorDevuelto_Modelo.Id = selsaroEntities.Database.SqlQuery<Int64>(str_SQL, arr_Parametros).Single();
+                mdl_INTERNO_ValorDevuelto_Modelo.Id = _mdl_COM_SolicitudesOfertaLineas_TarifasPromociones.id = selsaroEntities.Database.SqlQuery<Int64>(str_SQL, arr_Parametros).Single();
 
                 if (_mdl_COM_SolicitudesOfertaLineas_TarifasPromociones.COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes != null && _mdl_COM_SolicitudesOfertaLineas_TarifasPromociones.COM_SolicitudesOfertaLineas_TarifasPromociones_Condicionantes.Count > 0)
                 {
