@@ -58,7 +58,7 @@ namespace CalraVo._3_Vistas.Listados
             g_lst_INTERNO_ABS_Listado_CondicionesColores_Modelo.Add(g_mdl_INTERNO_ABS_Listado_CondicionesColores_Modelo);
             // The boolean column uses itself as the source for its colour rule. The rule compares
             // against "X", so it depends on how the base class turns a bool into text.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.BOOL, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_Modelo, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.BOOLEANO, false, 80, true, false, false, false, "EnPromocion", g_lst_INTERNO_ABS_Listado_CondicionesColores_Modelo, false, null));
             
             // "numeroLinea" is also the default sort column. Renaming this key means changing
             // ORDENACION_NOMBRECOLUMNA_PORDEFECTO too.

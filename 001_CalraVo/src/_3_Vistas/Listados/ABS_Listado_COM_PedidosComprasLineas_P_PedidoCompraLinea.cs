@@ -60,7 +60,7 @@ namespace CalraVo._3_Vistas.Listados
             // column.
             lst_INTERNO_ABS_Listado_CondicionesColores_Modelo.Add(mdl_INTERNO_ABS_Listado_CondicionesColores_Modelo);
             //Definicion
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.SI_NO, false, 80, true, false, false, false, "EnPromocion", lst_INTERNO_ABS_Listado_CondicionesColores_Modelo, false, null));
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("EnPromocion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "EnPromocion", "En Promoción", Enumerados.G_ENUM_TIPOSDATOS.DocumentoBoleano, false, 80, true, false, false, false, "EnPromocion", lst_INTERNO_ABS_Listado_CondicionesColores_Modelo, false, null));
             // Keep this key in step with ORDENACION_NOMBRECOLUMNA_PORDEFECTO, which sorts by
             // "numeroLinea" by default.
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("numeroLinea", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "numeroLinea", "Nº linea", Enumerados.G_ENUM_TIPOSDATOS.NUMERICO_ENTERO, false, 60, true, true, true, false, "", null, false, null));
