@@ -168,16 +168,16 @@ namespace CalraVo._3_Vistas
                             }
                         }
                     }
-                    // The style is set on the target cell of the same row. This is not done
-                    // through e.CellStyle. Both the normal and selection colours are set, so a
-                    // selected row still shows the rule colours.
+                    // The style is set through the style of this paint, so a row refilled in place
+                    // loses colours it no longer matches. Both the normal and selection colours are
+                    // set, so a selected row still shows the rule colours.
                     if (bol_eliminarcelda && str_Nombre_Columna_Pintar.Trim().Length > 0)
                     {
                         //cambiamos los valores a los que correspondan
-                        ex_dgv_P_PedidoCompraCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.BackColor = clr_CololorFondo;
-                        ex_dgv_P_PedidoCompraCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.SelectionBackColor = clr_CololorFondo;
-                        ex_dgv_P_PedidoCompraCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.ForeColor = clr_ColorLetra;
-                        ex_dgv_P_PedidoCompraCabecera_Lineas.Rows[e.RowIndex].Cells[str_Nombre_Columna_Pintar].Style.SelectionForeColor = clr_ColorLetra;
+                        e.CellStyle.BackColor = clr_CololorFondo;
+                        e.CellStyle.SelectionBackColor = clr_CololorFondo;
+                        e.CellStyle.ForeColor = clr_ColorLetra;
+                        e.CellStyle.SelectionForeColor = clr_ColorLetra;
 
                     }
 
