@@ -129,11 +129,12 @@ namespace AlleMex._3_Vistas
                 && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 // Runs only after all columns are added, so a saved position can refer to any
-                // column. Each key must be the Name of a column created above. Setting one
-                // DisplayIndex shifts the others, so entries are applied in dictionary order.
+                // column. A key that is not the Name of a column created above is skipped. Setting
+                // one DisplayIndex shifts the others, so entries are applied in dictionary order.
                 foreach (var obj_KeyValuePair in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_Diario_Lineas.Columns[obj_KeyValuePair.Key].DisplayIndex = obj_KeyValuePair.Value;
+                    if (ex_dgv_P_Diario_Lineas.Columns.Contains(obj_KeyValuePair.Key))
+                        ex_dgv_P_Diario_Lineas.Columns[obj_KeyValuePair.Key].DisplayIndex = obj_KeyValuePair.Value;
                 }
             }
         }

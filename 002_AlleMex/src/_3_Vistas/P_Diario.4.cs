@@ -229,15 +229,15 @@ namespace AlleMex._3_Vistas
                     }
                 }
                 // The saved display order is applied only after every column exists, because the
-                // name indexer needs the column to be present. An unknown saved name throws, the
-                // error is logged, and the remaining orders are not applied.
+                // name indexer needs the column to be present. An unknown saved name is skipped.
                 if (this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS.LISTADO_COLUMNAS_ORDEN.Count > 0)
                 {
                     foreach (var item in this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS.LISTADO_COLUMNAS_ORDEN)
                     {
                         // DisplayIndex only changes where the column is drawn. Columns[index]
                         // still follows the order in which columns were added.
-                        this.ex_dgv_P_Diario_Cabeceras.Columns[item.Key].DisplayIndex = item.Value;
+                        if (this.ex_dgv_P_Diario_Cabeceras.Columns.Contains(item.Key))
+                            this.ex_dgv_P_Diario_Cabeceras.Columns[item.Key].DisplayIndex = item.Value;
                     }
                 }
             }

@@ -290,7 +290,8 @@ namespace AlleMex._3_Vistas
             {
                 foreach (KeyValuePair<string, int> _obj_Pair in this.g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELDIA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_Diario_Cabeceras_DelDia.Columns[_obj_Pair.Key].DisplayIndex = _obj_Pair.Value;
+                    if (this.ex_dgv_P_Diario_Cabeceras_DelDia.Columns.Contains(_obj_Pair.Key))
+                        this.ex_dgv_P_Diario_Cabeceras_DelDia.Columns[_obj_Pair.Key].DisplayIndex = _obj_Pair.Value;
                 }
             }
         }

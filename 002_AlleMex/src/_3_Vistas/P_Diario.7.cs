@@ -113,7 +113,8 @@ namespace AlleMex._3_Vistas
             {
                 foreach (KeyValuePair<string, int> dic in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELASEMANA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_Diario_Cabeceras_DeLaSemana.Columns[dic.Key].DisplayIndex = dic.Value;
+                    if (ex_dgv_P_Diario_Cabeceras_DeLaSemana.Columns.Contains(dic.Key))
+                        ex_dgv_P_Diario_Cabeceras_DeLaSemana.Columns[dic.Key].DisplayIndex = dic.Value;
                 }
             }
         }

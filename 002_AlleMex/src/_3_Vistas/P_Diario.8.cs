@@ -237,12 +237,13 @@ namespace AlleMex._3_Vistas
             }
 
             // Saved display order is applied after every column exists. A saved key that no longer
-            // matches a column name makes the indexer return null and throw.
+            // matches a column name is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELMES != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELMES.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELMES.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (KeyValuePair<string, int> COLUMNAS_ORDEN in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DELMES.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_Diario_Cabeceras_DelMes.Columns[COLUMNAS_ORDEN.Key].DisplayIndex = COLUMNAS_ORDEN.Value;
+                    if (ex_dgv_P_Diario_Cabeceras_DelMes.Columns.Contains(COLUMNAS_ORDEN.Key))
+                        ex_dgv_P_Diario_Cabeceras_DelMes.Columns[COLUMNAS_ORDEN.Key].DisplayIndex = COLUMNAS_ORDEN.Value;
                 }
             }
         }

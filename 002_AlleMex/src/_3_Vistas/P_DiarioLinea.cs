@@ -717,7 +717,8 @@ namespace AlleMex._3_Vistas
             {
                 foreach (var kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_APUNTES.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_DiarioLinea_Apuntes.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    if (ex_dgv_P_DiarioLinea_Apuntes.Columns.Contains(kvp.Key))
+                        ex_dgv_P_DiarioLinea_Apuntes.Columns[kvp.Key].DisplayIndex = kvp.Value;
                 }
             }
         }

@@ -334,12 +334,13 @@ namespace AlleMex._3_Vistas
             }
 
             // Saved display order is applied after all columns exist; a saved key with no matching
-            // column makes the indexer return null and throws.
+            // column is skipped.
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DESCUADRE != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DESCUADRE.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DESCUADRE.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 foreach (KeyValuePair<string, int> item in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_CABECERAS_DESCUADRE.LISTADO_COLUMNAS_ORDEN)
                 {
-                    this.ex_dgv_P_Diario_Cabeceras_Descuadre.Columns[item.Key].DisplayIndex = item.Value;
+                    if (this.ex_dgv_P_Diario_Cabeceras_Descuadre.Columns.Contains(item.Key))
+                        this.ex_dgv_P_Diario_Cabeceras_Descuadre.Columns[item.Key].DisplayIndex = item.Value;
                 }
             }
         }
