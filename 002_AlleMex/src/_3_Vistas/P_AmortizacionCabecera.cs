@@ -593,7 +593,8 @@ namespace AlleMex._3_Vistas
                 // DisplayIndex refers to the full column set.
                 foreach (KeyValuePair<string, int> _item  in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_AmortizacionCabecera_Lineas.Columns[_item.Key].DisplayIndex = _item.Value;
+                    if (ex_dgv_P_AmortizacionCabecera_Lineas.Columns.Contains(_item.Key))
+                        ex_dgv_P_AmortizacionCabecera_Lineas.Columns[_item.Key].DisplayIndex = _item.Value;
                 }
             }
         }
