@@ -99,7 +99,8 @@ namespace AlleMex._3_Vistas
                     // This runs only after every column is added, because a DisplayIndex must be
                     // lower than the column count. Each assignment shifts the other columns, so
                     // the final layout depends on the order the saved entries are enumerated.
-                    ex_dgv_P_InformeContableCabecera_Acumulado.Columns[order.Key].DisplayIndex = order.Value;
+                    if (ex_dgv_P_InformeContableCabecera_Acumulado.Columns.Contains(order.Key))
+                        ex_dgv_P_InformeContableCabecera_Acumulado.Columns[order.Key].DisplayIndex = order.Value;
                 }
             }
 

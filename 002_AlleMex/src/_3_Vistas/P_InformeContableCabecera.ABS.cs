@@ -131,11 +131,12 @@ namespace AlleMex._3_Vistas
                 g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESLINEA.LISTADO_COLUMNAS_ORDEN != null &&
                 g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESLINEA.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
-                // Every saved key must name a column created above, because the name lookup
-                // returns null for an unknown key.
+                // A saved key that names no column created above is skipped, because the name
+                // lookup returns null for an unknown key.
                 foreach (KeyValuePair<string, int> kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESLINEA.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_InformeContableCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
+                    if (ex_dgv_P_InformeContableCabecera_Lineas.Columns.Contains(kvp.Key))
+                        ex_dgv_P_InformeContableCabecera_Lineas.Columns[kvp.Key].DisplayIndex = kvp.Value;
                 }
             }
         }

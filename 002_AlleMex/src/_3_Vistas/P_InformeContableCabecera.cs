@@ -508,10 +508,11 @@ namespace AlleMex._3_Vistas
             if (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE.LISTADO_COLUMNAS_ORDEN != null && g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE.LISTADO_COLUMNAS_ORDEN.Count > 0)
             {
                 // Runs after every column is added, because each key is looked up by column name;
-                // a saved key with no matching column gets null from the indexer and throws here.
+                // a saved key with no matching column is skipped.
                 foreach (var orden in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_InformeContableCabecera_Desglose.Columns[orden.Key].DisplayIndex = orden.Value;
+                    if (ex_dgv_P_InformeContableCabecera_Desglose.Columns.Contains(orden.Key))
+                        ex_dgv_P_InformeContableCabecera_Desglose.Columns[orden.Key].DisplayIndex = orden.Value;
                 }
             }
         }

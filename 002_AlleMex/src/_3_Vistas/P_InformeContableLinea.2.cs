@@ -153,12 +153,13 @@ namespace AlleMex._3_Vistas
                 ((g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO.LISTADO_COLUMNAS_ORDEN != null) &&
                 (g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO.LISTADO_COLUMNAS_ORDEN.Count > 0)))
             {
-                // This runs after all columns are added, so every saved key must match a created
-                // column name. Setting DisplayIndex shifts the other columns, so the final layout
+                // This runs after all columns are added; a saved key that matches no created column
+                // name is skipped. Setting DisplayIndex shifts the other columns, so the final layout
                 // depends on the order the entries are applied.
                 foreach (KeyValuePair<string, int> entry in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESACUMULADO.LISTADO_COLUMNAS_ORDEN)
                 {
-                    ex_dgv_P_InformeContableLinea_Acumulado.Columns[entry.Key].DisplayIndex = entry.Value;
+                    if (ex_dgv_P_InformeContableLinea_Acumulado.Columns.Contains(entry.Key))
+                        ex_dgv_P_InformeContableLinea_Acumulado.Columns[entry.Key].DisplayIndex = entry.Value;
                 }
             }
         }

@@ -128,9 +128,9 @@ namespace AlleMex._3_Vistas
             {
                 foreach (KeyValuePair<string, int> item in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_INFORMESCONTABLESDESGLOSE.LISTADO_COLUMNAS_ORDEN)
                 {
-                    // Every saved key must name a column added above; an unknown name makes
-                    // Columns[] return null and the assignment throws.
-                    ex_dgv_P_InformeContableLinea_Desglose.Columns[item.Key].DisplayIndex = item.Value;
+                    // A saved key that names no column added above is skipped.
+                    if (ex_dgv_P_InformeContableLinea_Desglose.Columns.Contains(item.Key))
+                        ex_dgv_P_InformeContableLinea_Desglose.Columns[item.Key].DisplayIndex = item.Value;
                 }
             }
         }
