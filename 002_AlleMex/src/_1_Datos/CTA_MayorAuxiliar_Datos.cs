@@ -485,6 +485,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the identity generated for the new row. Single
                     // expects exactly one row back from the single-row insert.
                     l_obj_DevuelveLoGrabado.Id = l_obj_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQL, l_arr_Parametros).Single();
+                    l_obj_CTA_MayorAuxiliar.id = l_obj_DevuelveLoGrabado.Id;
                 }
 
                 // The audit runs on the same context as the write. For a new record the previous

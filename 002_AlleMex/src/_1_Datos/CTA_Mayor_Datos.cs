@@ -985,6 +985,7 @@ namespace AlleMex._1_Datos
 
                     // Ejecutar la grabación y obtener Id
                     _mdl_ValorDevuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_tsql_SQL, _arr_Parametros).Single();
+                    _obj_Modelo.id = _mdl_ValorDevuelto.Id;
                 }
 
                 // Realizo el registro en la tabla de usuario de trazabilidad

@@ -443,6 +443,7 @@ namespace AlleMex._1_Datos
                                               };
 
                     obj_INTERNO_ValorDevuelto_Modelo.Id = obj_Selsaro_Entities.Database.SqlQuery<long>(str_INSERT, arr_Parametros).Single();
+                    mdl_Obj.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                 }
                 // The audit record uses the same context as the write but no transaction scope, so
                 // a failure here leaves the update or insert already applied.
