@@ -850,6 +850,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the new identity in the same statement; Single()
                     // requires exactly one row back.
                     _mdl_INTERNO_ValorDevuelto_Modelo.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_InsertSQL, _arr_Parametros).Single();
+                    _mdl_Viejo.id = _mdl_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // The audit record is written through the same context, after the update or insert

@@ -2078,6 +2078,7 @@ namespace AlleMex._1_Datos
                     };
 
                     intEntero_ValorDevuelto_Modelo.Id = db.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdl_CTA_DiarioLinea_BBDD.id = intEntero_ValorDevuelto_Modelo.Id;
 
                 }
 
