@@ -425,6 +425,7 @@ namespace AlleMex._1_Datos
                     // Single expects exactly one row back from OUTPUT INSERTED.id, which holds for
                     // a single-row INSERT.
                     mdl_Resultado.Id = objSelsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdl_CTA_ClavesAnaliticas.id = mdl_Resultado.Id;
                 }
                 // On creation, mdlCopia_Guardar is still an empty instance, so the audit sees
                 // every field as changed from its default. This Grabar is not wrapped in a

@@ -581,6 +581,7 @@ namespace AlleMex._1_Datos
 					// Single requires exactly one returned row; the insert's OUTPUT always yields
 					// one.
 					_mdl_ValorDevuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _parameters).Single();
+					_mdl_CTA_Conceptos.id = _mdl_ValorDevuelto.Id;
 				}
 
 				// TRAZABILIDAD

@@ -309,6 +309,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns exactly one value for a single-row insert, so
                     // Single() yields the new identity.
                     v_mdl_INTERNO_ValorDevuelto_Modelo.Id = v_obj_Selsaro_Entities.Database.SqlQuery<long>(v_str_SQL, v_arr_param).Single();
+                    v_mdl_ThisCTA_DepartamentosEmails.id = v_mdl_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // Grabado de Trazabilidad.

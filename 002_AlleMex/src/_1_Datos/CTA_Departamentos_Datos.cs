@@ -608,6 +608,7 @@ namespace AlleMex._1_Datos
 
                     object[] _arr_Parametros = new object[] { new SqlParameter("@codigo", _mdlModelo_Grabar.codigo) , new SqlParameter("@descripcion", _mdlModelo_Grabar.descripcion) , new SqlParameter("@idEmpresa", _mdlModelo_Grabar.idEmpresa) , _mdlModelo_Grabar.fechaBorrado.HasValue ? new SqlParameter("@fechaBorrado", _mdlModelo_Grabar.fechaBorrado.Value) : new SqlParameter("@fechaBorrado", DBNull.Value) , };
                     _mdlValor_Devuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
+                    _mdlModelo_Grabar.id = _mdlValor_Devuelto.Id;
                 }
 
                 // For an insert, _mdlModelo_Anterior stays as a freshly constructed, empty
