@@ -673,6 +673,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the new identity in the same statement. Single()
                     // throws if there is not exactly one row.
                     _int_ValorDevuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros_SQLClient).Single();
+                    _mdl_CTA_AmortizacionesCabecera_Obtenido.id = _int_ValorDevuelto.Id;
                 }
                 // On insert, _mdl_CTA_AmortizacionesCabecera is still a freshly constructed, empty
                 // object, so the audit entry records a blank "before" image.

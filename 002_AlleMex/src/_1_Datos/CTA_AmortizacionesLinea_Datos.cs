@@ -583,6 +583,7 @@ namespace AlleMex._1_Datos
                         new System.Data.SqlClient.SqlParameter("@fechaCalculoInicio", _mdl_CTA_AmortizacionesLinea_Real.fechaCalculoInicio),
                         new System.Data.SqlClient.SqlParameter("@fechaCalculoFin", _mdl_CTA_AmortizacionesLinea_Real.fechaCalculoFin),
                         _mdl_CTA_AmortizacionesLinea_Real.fechaBorrado.HasValue ? new System.Data.SqlClient.SqlParameter("@fechaBorrado", _mdl_CTA_AmortizacionesLinea_Real.fechaBorrado.Value) : new System.Data.SqlClient.SqlParameter("@fechaBorrado", System.DBNull.Value)  ).Single(); 
+                    _mdl_CTA_AmortizacionesLinea_Real.id = _obj_Resultado.Id;
                 }
                 // On an insert "Antes" stays a blank new entity, so the audit trail records an ADD
                 // with nothing as the old values.

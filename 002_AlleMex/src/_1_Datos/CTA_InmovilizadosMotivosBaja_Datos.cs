@@ -471,6 +471,7 @@ namespace AlleMex._1_Datos
                                     ,new SqlParameter("@descripcion",_mdl_CTA_InmovilizadosMotivosBaja.descripcion)
                                     , _mdl_CTA_InmovilizadosMotivosBaja.fechaBorrado.HasValue ?  new SqlParameter("@fechaBorrado",_mdl_CTA_InmovilizadosMotivosBaja.fechaBorrado.Value) : (SqlParameter)new SqlParameter("@fechaBorrado",DBNull.Value)};
                     _mdl_ValorDevueltoModelo.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _param).Single();
+                    _mdl_CTA_InmovilizadosMotivosBaja.id = _mdl_ValorDevueltoModelo.Id;
                 }
 
                 Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_InmovilizadosMotivosBaja), _mdl_CTA_InmovilizadosMotivosBaja_Anterior, _mdl_CTA_InmovilizadosMotivosBaja, _mdl_ValorDevueltoModelo.TipoAccion, _obj_Selsaro_Entities);

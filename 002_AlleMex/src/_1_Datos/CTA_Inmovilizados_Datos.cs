@@ -1156,6 +1156,7 @@ namespace AlleMex._1_Datos
                         };
                     //
                     obj_INTERNO_ValorDevuelto_Modelo.Id = obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    obj_CTA_Inmovilizados_Actual.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                     #endregion
                 }
                 //
