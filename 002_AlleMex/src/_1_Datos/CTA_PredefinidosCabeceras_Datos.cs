@@ -972,6 +972,7 @@ namespace AlleMex._1_Datos
                         };
 
                         obj_Retorno.Id = obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                        mdl_CTA_PredefinidosCabeceras.id = obj_Retorno.Id;
                     }
 
                     // Guardamos la traza.

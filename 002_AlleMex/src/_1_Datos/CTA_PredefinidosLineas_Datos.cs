@@ -982,6 +982,7 @@ new SqlParameter("@id", mdl_CTA_PredefinidosLineas.id) };
                     // generated, so it is read with SqlQuery and Single instead of
                     // ExecuteSqlCommand.
                     obj_Valor.Id = Selsaro_Entities.Database.SqlQuery<Int64>(str_SQL, arr1).Single();
+                    mdl_CTA_PredefinidosLineas.id = obj_Valor.Id;
                 }
                 // The audit is written through the same context as the change, once for either
                 // branch, using the action type set above.
