@@ -1152,6 +1152,7 @@ AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS
 
                     mdd_Modelo_Existente.volcado.HasValue ? new SqlParameter("@volcado", mdd_Modelo_Existente.volcado.Value):new SqlParameter("@volcado", DBNull.Value)};
                     mdd_INTERNO_ValorDevuelto_Modelo.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdd_Modelo_Existente.id = mdd_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // Traceability is written through the same context after either branch. On insert,

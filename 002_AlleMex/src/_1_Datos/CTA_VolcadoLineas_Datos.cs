@@ -538,6 +538,7 @@ namespace AlleMex._1_Datos
 
                     //  Asignamos el id Devuelto
                     _dnm_Listado.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL, _arr_Parametros).Single();
+                    _mdl_CTA_VolcadoLineas_Buscar.id = _dnm_Listado.Id;
                 }
 
                 // The trace is written through the same context after the UPDATE or INSERT. There
