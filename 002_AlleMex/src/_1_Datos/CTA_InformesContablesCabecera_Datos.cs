@@ -530,6 +530,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the identity generated for the new row as a
                     // single value, which becomes the returned Id.
                     objDevolver.Id = objSelsaro_Entities.Database.SqlQuery<long>(strSQL, arrParametros).Single<long>();
+                    objCTA_InformesContablesCabecera_Grabar.id = objDevolver.Id;
                 }
 
                 // For an insert the old model stays a freshly constructed empty object, so the

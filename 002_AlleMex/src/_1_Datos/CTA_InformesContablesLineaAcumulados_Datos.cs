@@ -812,6 +812,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the identity of the new row. Single expects
                     // exactly that one row back.
                     obj_INTERNO_ValorDevuelto_Modelo.Id = obj_Selsaro_Entities.Database.SqlQuery<Int64>(str_sql, parameters).Single();
+                    obj_CTA_InformesContablesLineaAcumulados_BuscarEnBd.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 //Grabamos la traza

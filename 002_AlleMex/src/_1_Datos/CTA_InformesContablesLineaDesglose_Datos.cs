@@ -317,6 +317,7 @@ namespace AlleMex._1_Datos
                     // OUTPUT INSERTED.id returns the identity generated for the new row, which
                     // becomes the returned Id; the passed model's id is not written.
                     obj_INTERNO_ValorDevuelto_Modelo.Id = obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    obj_Modelo_Destino.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                     //
                     // ----------------------------------------------------------------------------
                     //

@@ -901,6 +901,7 @@ catch (Exception e)
                     INTERNO_mdl_CTA_InformesContablesLinea.fechaBorrado != null ? new SqlParameter("@fechaBorrado", (DateTime)INTERNO_mdl_CTA_InformesContablesLinea.fechaBorrado) : new SqlParameter("@fechaBorrado", System.DBNull.Value)
                     };
                     INTERNO_valorDevuelto_modelo.Id = obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    INTERNO_mdl_CTA_InformesContablesLinea.id = INTERNO_valorDevuelto_modelo.Id;
                     }
                 // Traceability is written on the same context after either branch, with the before
                 // image, the after image and the action type.
