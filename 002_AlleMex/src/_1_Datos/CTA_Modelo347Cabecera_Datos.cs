@@ -604,6 +604,7 @@ namespace AlleMex._1_Datos
                     // throws unless exactly one row comes back, which an INSERT of one VALUES row
                     // guarantees.
                     l_mdl_Valor_Devuelto.Id = _obj_Selsaro_Entities.Database.SqlQuery<long>(l_str_SQL, arr_Parametros).Single();
+                    l_mdl_Modelo_Contabilidad_Obtenido.id = l_mdl_Valor_Devuelto.Id;
                 }
                 // The audit entry is written on the same context after the insert or update. It is
                 // not inside a transaction scope, so a failure here leaves the data change already

@@ -990,6 +990,7 @@ namespace AlleMex._1_Datos
                     // Single expects exactly one row from the OUTPUT clause and throws if none or
                     // more come back.
                     obj_INTERNO_ValorDevuelto_Modelo.Id = dbSelsaroEntities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdl_BBDD.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // The audit write uses this method's context and records the before and after
