@@ -658,6 +658,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Clientes = (MAE_Clientes)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Modelo[0] = true; }
         }
 
@@ -678,6 +679,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Proveedores = (MAE_Proveedores)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Modelo[1] = true; }
         }
 
