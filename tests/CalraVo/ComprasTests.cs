@@ -6,6 +6,7 @@ using BrireRio;
 using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using Selsaro_Aplicacion.General;
+using Selsaro_Aplicacion.Modelos_Generales;
 using Tests.BrireRio;
 using Xunit;
 
@@ -158,6 +159,43 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, ((COM_DevolucionesPagos)new COM_DevolucionesPagos_Datos().Obtener(lng_id)).estado);
         }
 
+        // C5: the due dates' listing and bag show each due date's payments and returns once, however many returns a payment
+        // has; the joined rows were summed, so payments of 60 and 40 with two returns of the first showed 160 paid.
+        [Fact]
+        public void Vencimientos_Bolsa_ImportesPagosYDevoluciones()
+        {
+            long lng_id = Insertar_Vencimiento(Insertar_Factura("FC-9112", 100));
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_id + ", '2026-02-01', 60, 'A')");
+            Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_id + ", '2026-02-02', 40, 'A')");
+            for (int i = 1; i <= 2; i++) Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (" + i + ", " + lng_idPago + ", '2026-02-10', " + (10 * i) + ", 'A')");
+            Insertar("INSERT INTO COM_Vencimientos_Bolsa (idUsuario, idVencimiento) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_id + ")");
+
+            INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo mdl = new COM_Vencimientos_Bolsa_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_Vencimientos_Bolsa_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(100m, mdl.Importe_Pagos);
+            Assert.Equal(30m, mdl.Importe_Devoluciones);
+            INTERNO_COM_Vencimientos_Listado_Modelo mdl_Listado = new COM_Vencimientos_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_Vencimientos_Listado_Modelo>().Single(m => m.id == lng_id);
+            Assert.Equal(100m, mdl_Listado.Importe_Pagos);
+            Assert.Equal(30m, mdl_Listado.Importe_Devoluciones);
+        }
+
+        // C5: the invoice read for its due dates (Obtener_Auxiliar, whose totals the due date screen suggests and checks) counts
+        // each due date and payment once; the joined rows were summed, so a due date of 100 paid 60 + 40 with two returns of
+        // the first gave 300 in due dates and 160 paid.
+        [Fact]
+        public void Facturas_Obtener_Auxiliar_ImportesVencimientosYPagos()
+        {
+            long lng_idFactura = Insertar_Factura("FC-9113", 100);
+            long lng_id = Insertar_Vencimiento(lng_idFactura);
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_id + ", '2026-02-01', 60, 'A')");
+            Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_id + ", '2026-02-02', 40, 'A')");
+            for (int i = 1; i <= 2; i++) Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (" + i + ", " + lng_idPago + ", '2026-02-10', " + (10 * i) + ", 'A')");
+
+            INTERNO_COM_FacturasCabecera_Modelo mdl = new COM_FacturasCabecera_Datos().Obtener_Auxiliar(lng_idFactura);
+            Assert.Equal(100m, mdl.Importe_Vencimientos);
+            Assert.Equal(100m, mdl.Importe_Pagos);
+            Assert.Equal(30m, mdl.Importe_Devoluciones);
+        }
+
         // C8: a remittance header is saved and read back by id.
         [Fact]
         public void Remesas_Grabar_Y_Obtener()
@@ -171,6 +209,44 @@ namespace Tests.CalraVo
             Assert.Equal(7, mdl_Leido.codigo);
             Assert.Equal(lng_idTesoreria, mdl_Leido.idTesoreria);
             Assert.Equal("Remesa abril", mdl_Leido.observaciones);
+        }
+
+        // C8: a company's remittances listing holds its own remittances, not another company's (every company's were listed).
+        [Fact]
+        public void Remesas_Listado_SoloDeSuEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('E94', 'Otra empresa', 0)");
+            string str_Remesa = "INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) OUTPUT INSERTED.id VALUES (94, {0}, 1, {1}, '2026-04-02', 0, 0, 0, 0, 0, 'A')";
+            long lng_idPropia = Insertar(string.Format(str_Remesa, 1, Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T94', 'Banco', 1, 0)")));
+            long lng_idAjena = Insertar(string.Format(str_Remesa, lng_idOtraEmpresa, Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T94', 'Banco', " + lng_idOtraEmpresa + ", 0)")));
+            List<long> lst_Ids = new COM_RemesasCabecera_Datos().Obtener_Listado(1, 1, new List<string>(), null, null).Cast<INTERNO_COM_RemesasCabecera_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_idPropia, lst_Ids);
+            Assert.DoesNotContain(lng_idAjena, lst_Ids);
+        }
+
+        // C8: the remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
+        // the direct debits' pain.008, which no bank's schema accepts for a CstmrCdtTrfInitn).
+        [Fact]
+        public void Remesas_FicheroSEPA_EsquemaDeTransferencia()
+        {
+            long lng_idEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, razonSocial, nif, noCargaMicro) OUTPUT INSERTED.id VALUES ('E95', 'Empresa SEPA', 'Empresa SEPA SL', 'B95000000', 0)");
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T95', 'Banco SEPA', " + lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
+            long lng_id = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) " +
+                "OUTPUT INSERTED.id VALUES (95, " + lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
+            global::CalraVo._3_Vistas.P_RemesaCabecera frm = new global::CalraVo._3_Vistas.P_RemesaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 3),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASCABECERA));
+            global::CalraVo._3_Vistas.Controladoras.P_RemesaCabecera_Controladora ctl = frm.g_obj_Controladora;
+            ctl.g_mdl_INTERNO_COM_RemesasCabecera_Modelo = new COM_RemesasCabecera_Datos().Obtener(lng_id);
+            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_CUADERNO19, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Remesa_[NUMEROREMESA]" } };
+            System.ComponentModel.DoWorkEventArgs obj_Generar = new System.ComponentModel.DoWorkEventArgs(null);
+            ctl.GetType().GetMethod("TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Generar });
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).Mensaje);
+
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_95.xml"));
+            Assert.Equal("CstmrCdtTrfInitn", xml.DocumentElement.FirstChild.LocalName);
+            Assert.Equal("urn:iso:std:iso:20022:tech:xsd:pain.001.001.03", xml.DocumentElement.NamespaceURI);
         }
 
         // C8: the remittance's capture by due dates and by documents counts each return against its own payment's due date
@@ -240,6 +316,36 @@ namespace Tests.CalraVo
             Assert.Equal("L-9201", mdl_Lote.Articulos_Trazabilidad_Modelo.lote);
         }
 
+        // C3: the main document's receipt, looked up from a receipt line (its F3 filtered by the supplier and the chosen delegation),
+        // is found among that delegation's receipts (the filter left that delegation out and listed the others').
+        [Fact]
+        public void EntradasMercancia_Listado_DeLaDelegacion()
+        {
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9204', 'Proveedor delegaciones', 1, 1, 1, 1)");
+            long lng_idDelegacion = Insertar("INSERT INTO GEN_Delegaciones (codigo, descripcion, idEmpresa, rectificativa) OUTPUT INSERTED.id VALUES ('D94', 'Delegacion entradas', 1, 0)");
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9204, " + lng_idDelegacion + ", 1, '2026-05-05', " + lng_idProveedor + ", 1, 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9205, 1, 1, '2026-05-05', " + lng_idProveedor + ", 1, 1)");
+
+            List<object> lst = new COM_EntradasMercanciaCabecera_Datos().Obtener_Listado(1, -1, new List<string>(), new List<INTERNO_Filtro_OpcionPadre_Modelo>() {
+                new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_PROVEEDOR, lng_idProveedor), new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_GEN_DELEGACION, lng_idDelegacion) }, null);
+            Assert.Equal(lng_idEntrada, ((INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo)Assert.Single(lst)).id);
+        }
+
+        // C3: a receipt's tax summary stored again keeps the stored one when one of its new lines cannot be stored (here one with
+        // no tax type): the old lines were deleted first and the lines before the failing one stayed.
+        [Fact]
+        public void EntradasMercancia_Resumen_FalloConservaElAnterior()
+        {
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9206, 1, 1, '2026-05-06', 1, 1, 1)");
+            COM_EntradasMercanciaCabecera_Resumen_Datos obj = new COM_EntradasMercanciaCabecera_Resumen_Datos();
+            Assert.True(obj.Insertar(new List<INTERNO_ImportesImpuestos_Modelo>() { new INTERNO_ImportesImpuestos_Modelo(1, "IVA", 1, 100m, 0m, 0m, 100m, 21m, 21m, null, 0m, 121m, true) }, lng_idEntrada).TodoCorrecto);
+
+            Assert.Throws<Control_Errores>(() => obj.Insertar(new List<INTERNO_ImportesImpuestos_Modelo>() { new INTERNO_ImportesImpuestos_Modelo(1, "IVA", 1, 200m, 0m, 0m, 200m, 21m, 42m, null, 0m, 242m, true),
+                new INTERNO_ImportesImpuestos_Modelo(null, "", null, 0m, 0m, 0m, 0m, null, 0m, null, 0m, 0m, true) }, lng_idEntrada));
+            COM_EntradasMercanciaCabecera_Resumen mdl = Assert.Single(obj.Obtener_ModeloListado_Por_IdEntradaMercanciaCabecera(lng_idEntrada, false));
+            Assert.Equal(121m, mdl.total);
+        }
+
         // C4: an invoice saved as its screen saves it (header, tax summary) and tied to a goods receipt, with a due date:
         // the receipt shows its invoice, the invoice's receipts' totals (its posting reads them), its tax lines and due dates.
         [Fact]
@@ -261,6 +367,24 @@ namespace Tests.CalraVo
             Assert.Equal(21m, mdl_Impuesto.impuesto_Valor);
             Assert.Equal(121m, new COM_FacturasCabecera_Datos().Obtener_Modelo_Por_Id(lng_idFactura, false, false, false).total);
             Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
+        }
+
+        // C10: the suppliers' declaration (Datos_Compras) gives each invoice of the period once, with its supplier's address
+        // of type 2 when there is one (an invoice whose supplier had none was left out; one with two such addresses came twice).
+        [Fact]
+        public void Facturas_DeclaracionProveedores_UnaFilaPorFactura()
+        {
+            long lng_idSinDireccion = Insertar("SELECT idProveedor FROM COM_FacturasCabecera WHERE id = " + Insertar_Factura("FC-9204", 50));
+            long lng_idDosDirecciones = Insertar("SELECT idProveedor FROM COM_FacturasCabecera WHERE id = " + Insertar_Factura("FC-9205", 70));
+            long lng_idPais = Insertar("INSERT INTO GEN_Paises (codigo_ISO2D) OUTPUT INSERTED.id VALUES ('ES')");
+            string str_Direccion = "INSERT INTO GEN_Direcciones (idProveedor, idPais, idProvincia, tipoDireccion) OUTPUT INSERTED.id VALUES (" + lng_idDosDirecciones + ", " + lng_idPais + ", " +
+                Insertar("INSERT INTO GEN_Provincias (codigo, idPais) OUTPUT INSERTED.id VALUES ('46', " + lng_idPais + ")") + ", '2')";
+            Insertar(str_Direccion);
+            Insertar(str_Direccion);
+
+            List<INTERNO_ResultadoDeclaracion> lst = global::CalraVo.Datos_Compras.COM_FacturaCabecera_ObtenerDeclaracionProveedores(new DateTime(2026, 3, 1), new DateTime(2026, 3, 1));
+            Assert.Equal(50m, Assert.Single(lst, m => m.idProveedor == lng_idSinDireccion).totalFinal);
+            Assert.Equal("ES", Assert.Single(lst, m => m.idProveedor == lng_idDosDirecciones).codigoPais);
         }
 
         // C9: the supplier's purchases portfolio (P_Cartera_Compras; its panel reads CalraVo.Datos_Compras by reflection):

@@ -109,6 +109,63 @@ namespace Tests.CalraVo
             Assert.Equal(48.4m, mdl_Copia.total);
         }
 
+        // C1: a request's supplier changed on its screen with the lines recalculated (Cambio de proveedor, "recalcular
+        // líneas") stores each line with the new supplier's code for its article; the lines were built while the request
+        // still held the old supplier, so they were stored with the old supplier's code.
+        [Fact]
+        public void SolicitudesOferta_CambioProveedor_CodigoDelNuevoProveedor()
+        {
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9411");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9411', 'Articulo', 1, 1, '2026-01-01', 1)");
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 4)");
+            string str_SQL_Proveedor = "INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('{0}', 'Proveedor {0}', 1, 1, " + lng_idImpuestoCabecera + ", 1)";
+            long lng_idProveedor = Insertar(string.Format(str_SQL_Proveedor, "P9411"));
+            long lng_idProveedorNuevo = Insertar(string.Format(str_SQL_Proveedor, "P9412"));
+            string str_SQL_Codigo = "INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", {0}, '{1}')";
+            long lng_idCodigo = Insertar(string.Format(str_SQL_Codigo, lng_idProveedor, "C-9411"));
+            long lng_idCodigoNuevo = Insertar(string.Format(str_SQL_Codigo, lng_idProveedorNuevo, "C-9412"));
+            long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9411, descripcion = "Solicitud 9411",
+                idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = lng_idProveedor, idMoneda = 1,
+                idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
+            Assert.True(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
+                idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1, idProveedorCodigoArticuloProveedor = lng_idCodigo,
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).TodoCorrecto);
+
+            // The header screen (not shown) with the request and its lines as it loads them, and the supplier change's worker.
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            ctl.g_lst_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo = ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.SolicitudOfertaLineas;
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() {
+                new MAE_Proveedores() { id = lng_idProveedorNuevo, idImpuestoCabecera = lng_idImpuestoCabecera, idMoneda = 1 }, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS }));
+
+            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener_Modelo_Por_Id(lng_idSolicitud, false, false, false, false, false).idProveedor);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
+        }
+
+        // C11: a request line with a second unit in another packaging, as the information centre lists it
+        // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
+        [Fact]
+        public void SolicitudesOferta_ListadoSecundario_EmbalajeRelacional()
+        {
+            long lng_idEmbalajeRelacional = Insertar("INSERT INTO MAE_Embalajes (codigo, descripcion, embalajeConRelacion) OUTPUT INSERTED.id VALUES ('K9431', 'Kilo', 0)");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9431', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9431, 'Solicitud 9431', 1, 1, '2026-07-04', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1)");
+            long lng_idLinea = Insertar("INSERT INTO COM_SolicitudesOfertaLineas (idSolicitudOfertaCabecera, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, segundaUnidad_idEmbalaje, segundaUnidad_cantidad, " +
+                "idNomenclaturaPrecio, precio, embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idSolicitud + ", " +
+                lng_idArticulo + ", 1, 1, 2, 1, 1, " + lng_idEmbalajeRelacional + ", 7, 1, 5, 1, 1, 5)");
+
+            object obj_Registro = new COM_SolicitudesOfertaLineas_Datos().Obtener_RegistroListado_Secundario(1, -1, new List<string>(), null, null, lng_idLinea, null);
+            INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo mdl_Linea = (INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo)Assert.Single((List<object>)obj_Registro);
+            Assert.Equal(1L, mdl_Linea.EmbalajePrincipal_Modelo.id);
+            Assert.Equal(lng_idEmbalajeRelacional, mdl_Linea.EmbalajeRelacional_Modelo.id);
+        }
+
         // C2: a purchase order saved as its screens save it (header; a line; the tax summary and totals the header
         // screen computes from its lines and saves) is read back by the header screen with its line, summary and totals.
         [Fact]
@@ -233,6 +290,47 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idOtra, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idImpuestoCabecera);
         }
 
+        // C2: another supplier chosen on a saved order, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // the line with the new supplier's code for its article; the header still named the old supplier while the lines
+        // were rebuilt, so the old supplier's code was stored.
+        [Fact]
+        public void PedidosCompras_CambioProveedor_CodigoArticuloDelNuevo()
+        {
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9386, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo[0].idArticulo;
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE MAE_Articulos SET idNomenclaturaPrecio_Compra_PorDefecto = 1 WHERE id = " + lng_idArticulo);
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 12.5)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9386N', 'Proveedor nuevo', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+            Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idProveedor + ", 'ANTIGUO')");
+            long lng_idCodigoNuevo = Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idNuevo + ", 'NUEVO')");
+
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto);
+            Assert.Equal(lng_idNuevo, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idProveedor);
+            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_PedidosComprasLineas WHERE idPedidoCompraCabecera = " + lng_idCabecera).ToList()));
+        }
+
+        // C2: an order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
+        // shows the number and description (PRV_OpcionesDetalle of COM_PEDIDOCOMPRACABECERA); the load failed on the null
+        // description and the screen closed.
+        [Fact]
+        public void PedidosCompras_Cargar_SinDescripcion()
+        {
+            long lng_id = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9387, 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 10), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, camposMostrar_TituloMantenimiento = "numeroDocumento,descripcion" });
+            frm.Tag = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+
+            Assert.True(ctl.CargarDatos(lng_id));
+            Assert.EndsWith("[ 9387] -Modificar", frm.P_Base_TituloPantalla);
+        }
+
         // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]
@@ -321,6 +419,74 @@ namespace Tests.CalraVo
             ctl.Reordenar_NumeroLineas_PedidoCompraLinea(lst_Lineas[2].id, 2);
 
             Assert.Equal(new[] { 1, 3, 2 }, new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera).OrderBy(m => m.id).Select(m => m.numeroLinea));
+        }
+
+        // An order whose line 1 is received (a goods-receipt line refers to it) and has a child line 2.
+        private static long Pedido_LineaRecibidaConHija(int _int_Numero, out long _lng_idPadre, out long _lng_idHija)
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A" + _int_Numero + "', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idCabecera = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+            string str_Linea = "INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea_Padre) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", 1, " + lng_idArticulo + ", {0}, 1, 1, 1, 1, 1, 5, 1, 1, 5, {1})";
+            _lng_idPadre = Insertar(string.Format(str_Linea, 1, "NULL"));
+            _lng_idHija = Insertar(string.Format(str_Linea, 2, _lng_idPadre));
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-11', 1, 1, 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea) OUTPUT INSERTED.id VALUES (" + lng_idEntrada + ", 1, " + lng_idArticulo + ", 1, 1, 1, 1, 1, 1, 5, 1, 1, 5, " + _lng_idPadre + ")");
+            return lng_idCabecera;
+        }
+
+        // How many of the lines are stored and marked deleted (fechaBorrado).
+        private static int Lineas_BorradasConservadas(long _lng_idPadre, long _lng_idHija)
+        {
+            return new Selsaro_Entities().Database.SqlQuery<int>("SELECT count(*) FROM COM_PedidosComprasLineas WHERE fechaBorrado IS NOT NULL AND id IN (" + _lng_idPadre + ", " + _lng_idHija + ")").Single();
+        }
+
+        // C2: a received line deleted from the order's grid (with its child line, as the grid deletes a parent) stays stored
+        // as deleted with its child; the child was erased for good while the received line stayed.
+        [Fact]
+        public void PedidosCompras_BorrarLineaRecibida_ConservaSuHija()
+        {
+            long lng_idPadre, lng_idHija;
+            long lng_idCabecera = Pedido_LineaRecibidaConHija(9661, out lng_idPadre, out lng_idHija);
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 10), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo = new COM_PedidosComprasLineas_Datos().Obtener_PedidoCompraLinea_PorCabecera(lng_idCabecera);
+            DoWorkEventArgs obj_Borrar = new DoWorkEventArgs(new List<dynamic>() { new List<long>() { lng_idPadre }, new List<long>() });
+            Invocar(ctl, "TareaAsincrona_Borrar_Registro_PedidoCompraLinea_EnBaseDatos_DoWork", new BackgroundWorker(), obj_Borrar);
+
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Borrar.Result).TodoCorrecto);
+            Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
+        }
+
+        // C2: the same from the line's own screen (its delete, by the line's id): the received line and its child stay stored
+        // as deleted; the child was erased for good.
+        [Fact]
+        public void PedidosCompras_BorrarLineaRecibidaDesdeSuPantalla_ConservaSuHija()
+        {
+            long lng_idPadre, lng_idHija;
+            Pedido_LineaRecibidaConHija(9662, out lng_idPadre, out lng_idHija);
+
+            Assert.True(new COM_PedidosComprasLineas_Datos().Borrar(lng_idPadre).TodoCorrecto);
+            Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
+        }
+
+        // C2: the orders listing (as the listing window reads it) holds the signed-in company's orders only; another company's
+        // order was listed beside them.
+        [Fact]
+        public void PedidosCompras_Listado_SoloDeSuEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('E9663', 'Otra empresa', 0)");
+            string str_SQL = "INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES ({0}, 'Pedido', 1, {1}, '2026-06-12', 'A', 0, 1, 1, 1, 0)";
+            long lng_idPropio = Insertar(string.Format(str_SQL, 9663, 1));
+            long lng_idAjeno = Insertar(string.Format(str_SQL, 9664, lng_idOtraEmpresa));
+
+            List<long> lst_ids = new COM_PedidosComprasCabecera_Datos().Obtener_Listado(1, -1, new List<string>() { "Empresa", "Proveedor_Codigo" }, null, null)
+                .Cast<INTERNO_COM_PedidosComprasCabecera_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_idPropio, lst_ids);
+            Assert.DoesNotContain(lng_idAjeno, lst_ids);
         }
         // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
         // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
@@ -557,6 +723,45 @@ namespace Tests.CalraVo
             Assert.Equal(126.2m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
             Assert.Equal(lng_idImpuestoCabecera, ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera);
         }
+        // C3: a receipt whose only line was deleted, given a new date with its lines recalculated, holds that date on its screen
+        // as stored (the header was stored with it while the screen kept the old date, which the next line's stock took).
+        [Fact]
+        public void EntradasMercancia_CambioFecha_SinLineas_EnPantalla()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9385, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            Assert.True(new COM_EntradasMercanciaLineas_Datos().Borrar(ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id).TodoCorrecto);
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_id);
+            // What the date's change (Cambio_Fecha) runs when the user answers to recalculate the lines.
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { new DateTime(2026, 6, 20), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Fecha_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).Mensaje);
+
+            Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
+            Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
+        }
+        // C3: another supplier chosen on a saved receipt, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // the line with the new supplier's code for its article; the header still named the old supplier while the lines
+        // were rebuilt, so the old supplier's code was stored.
+        [Fact]
+        public void EntradasMercancia_CambioProveedor_CodigoArticuloDelNuevo()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9388, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9388N', 'Proveedor nuevo', 1, 1, 1, 1)");
+            Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor + ", 'ANTIGUO')");
+            long lng_idCodigoNuevo = Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idNuevo + ", 'NUEVO')");
+            // What the supplier's change (Cambio_Proveedor) runs when the user answers to recalculate the lines.
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).Mensaje);
+
+            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
+            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+        }
         // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]
@@ -621,6 +826,58 @@ namespace Tests.CalraVo
             INTERNO_ValorDevuelto_Modelo vlr = ctl.Validar_TrazabilidadObligatoria();
             Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
         }
+        // C3: a receipt line of 10 with its lots of 4 and 6, and its lots window opened from the receipt on an existing lot.
+        private static global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad EntradaMercancia_Lotes(int _int_Numero, out long[] _arr_idLotes)
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(_int_Numero, "", "");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo mdl_Linea = ctl_Cabecera.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0];
+            _arr_idLotes = new[] { 4, 6 }.Select(c => Insertar("INSERT INTO COM_EntradasMercanciaLineas_Trazabilidad (idArticulo_Trazabilidad, idEntradaMercanciaLinea, cantidad) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Trazabilidad (lote, idArticulo) OUTPUT INSERTED.id VALUES ('L-" + _int_Numero + "-" + c + "', " + mdl_Linea.idArticulo + ")") + ", " + mdl_Linea.id + ", " + c + ")")).ToArray();
+            return new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA_TRAZABILIDAD }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, new COM_EntradasMercanciaLineas_Datos().Obtener(mdl_Linea.id),
+                new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(mdl_Linea.id), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", false)
+                { Tag = "1", P_Base_TipoAperturaPantalla = 1, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+        }
+        // C3: moving in a line's lots window from one lot to the next shows the line's traced total less the lot shown (each
+        // lot shown was taken off again: on the lot of 6 of a line of 10 with lots of 4 and 6 it showed 0 traced, 10 pending).
+        [Fact]
+        public void EntradasMercancia_Lotes_Siguiente_TrazadoDeLaLinea()
+        {
+            long[] arr_idLotes;
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad frm = EntradaMercancia_Lotes(9386, out arr_idLotes);
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Trazabilidad_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Trazabilidad_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            foreach (long lng_idLote in arr_idLotes) Assert.True(ctl.CargarDatos(lng_idLote));
+
+            Assert.Equal(4m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_TrazadoPrincipal_Valor")).Text));
+            Assert.Equal(6m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_DiferenciaPrincipal_Valor")).Text));
+        }
+        // C3: a lot changed and saved twice in its window (Grabar keeps an existing lot on screen) moves the lot's stock
+        // journal from its old quantity to the last one saved (the second save took off the loaded 4 again: 4, 6, 8 left 6).
+        [Fact]
+        public void EntradasMercancia_Lote_DosGrabaciones_DiarioDelLote()
+        {
+            long[] arr_idLotes;
+            global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad frm = EntradaMercancia_Lotes(9387, out arr_idLotes);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Assert.True((bool)Invocar(ctl, "CargarDatos", arr_idLotes[0]));
+            foreach (string str_Cantidad in new[] { "6", "8" })
+            {
+                ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Cantidad")).Text = str_Cantidad;
+                INTERNO_ValorDevuelto_Modelo vlr = (INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final");
+                Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
+                Invocar(ctl, "TareaAsincrona_GrabarDatos_Completed", null, new RunWorkerCompletedEventArgs(vlr, null, false));
+            }
+
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+            {
+                Assert.Equal(8m, ctx.Database.SqlQuery<decimal>("SELECT cantidad FROM COM_EntradasMercanciaLineas_Trazabilidad WHERE id = " + arr_idLotes[0]).First());
+                // The lot came in with 4 by SQL, outside the journal: the saves add 8 - 4.
+                Assert.Equal(4m, ctx.Database.SqlQuery<decimal>("SELECT SUM(d.cantidad_EntradasMercancia) FROM MAE_Articulos_Trazabilidad_MovimientosDiarios d INNER JOIN COM_EntradasMercanciaLineas_Trazabilidad t " +
+                    "ON t.idArticulo_Trazabilidad = d.idArticulo_Trazabilidad WHERE t.id = " + arr_idLotes[0]).First());
+            }
+        }
         // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
         // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
         [Fact]
@@ -640,6 +897,27 @@ namespace Tests.CalraVo
             for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
             Assert.Equal(181.5m, Total());
         }
+        // C3 processes: the receipts' process screen opened on the bag counts the user's own bagged receipts only (every user's
+        // bag rows were taken: a receipt bagged by two users came twice, and the other user's receipts came too).
+        [Fact]
+        public void EntradasMercancia_Procesos_SoloSuBolsa()
+        {
+            long lng_idPropia = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
+            long lng_idAjena = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9392, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
+            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idAjena + ")");
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 10), new List<object>(), true);
+
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+            Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
+        }
         // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()
@@ -655,6 +933,50 @@ namespace Tests.CalraVo
             Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
 
             Assert.Equal("Calle 9374", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
+        }
+        // C2: a receipt bringing 10 of an order line's 100 units of an article with a 5 % tolerance leaves the order partly
+        // pending when the receipt's line is saved (its situation is recalculated from the receipt); the tolerance check was
+        // inverted, so 90 units outstanding counted as served and the order was closed.
+        [Fact]
+        public void PedidosCompras_Tolerancia_RecepcionParcial_PartePendiente()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, porcentajeCancelacion_Compras) OUTPUT INSERTED.id VALUES ('A9391', 'Articulo', 1, 1, '2026-01-01', 5)");
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-08', 'A', 0, 1, 1, 1, 0)");
+            long lng_idLinea = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idPedido + ", 1, " + lng_idArticulo + ", 1, 1, 100, 1, 1, 1, 1, 100, 1, 1, 1, 1)");
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, total_bruto, total_baseImponible, total) " +
+                "OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-09', 1, 1, 1, 10, 10, 10)");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio, idPedidoCompraLinea) OUTPUT INSERTED.id VALUES (" + lng_idEntrada + ", 1, " + lng_idArticulo + ", 1, 1, 10, 1, 1, 1, 1, 10, 1, 1, 1, " + lng_idLinea + ")");
+
+            INTERNO_ValorDevuelto_Modelo vlr = global::CalraVo.General.Funciones_Compras.Recalcular_Situacion_PedidosCompra(null, null, new List<long>() { lng_idEntrada });
+            Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
+            Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_PARTEPENDIENTE.Codigo), new Selsaro_Entities().Database.SqlQuery<int>("SELECT situacion FROM COM_PedidosComprasCabecera WHERE id = " + lng_idPedido).Single());
+        }
+        // C4: the invoice's summary row derives the gross from a typed base with both discounts as the base is derived from
+        // the gross: base 90.25 with 5 % prompt payment and 5 % final discount is gross 100.00, final discount 5.00 and prompt
+        // payment 4.75 (the final discount held both, 9.75, so gross - discounts was not the base).
+        [Fact]
+        public void Facturas_Bruto_DesdeBase_ConAmbosDescuentos()
+        {
+            Assert.Equal(new[] { 100m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Bruto(90.25m, 5m, 5m));
+            Assert.Equal(new[] { 90.25m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Base(100m, 5m, 5m));
+        }
+        // C4: a stored annex opened on the separate annex screen and saved after another field changed keeps its remarks
+        // (they were loaded into a label, and the save stored the empty remarks box).
+        [Fact]
+        public void Facturas_AnexoAparte_Grabar_ConservaObservaciones()
+        {
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9376', 1, 1, 1, 1, 1, 1, '2026-06-08', '2026-06-08', 'A', 0, 0)");
+            Insertar("INSERT INTO COM_FacturasCabecera_Anexos (idFacturaCabecera, empresa, observaciones) OUTPUT INSERTED.id VALUES (" + lng_idFactura + ", 'Anexo 9376', 'Entregar por la tarde')");
+            global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo frm = new global::CalraVo._3_Vistas.P_FacturaCabecera_Anexo(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 8), "9376", lng_idFactura, 1);
+            object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(ctl, "CargarDatos", lng_idFactura);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Anexos_Direccion")).Text = "Calle 9376";
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)Invocar(ctl, "GrabarDatos_Final")).TodoCorrecto);
+
+            Assert.Equal("Entregar por la tarde", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT observaciones FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
         // C5: the one line the request header reloads after the line screen saves it carries the packaging labels its grid
         // shows, as the request's opening load does (they came back empty until the request was reopened).

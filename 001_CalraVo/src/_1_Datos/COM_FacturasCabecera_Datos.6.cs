@@ -105,11 +105,11 @@ namespace CalraVo._1_Datos
                 cnn.Configuration.LazyLoadingEnabled = false;
 
                 // Each invoice row repeats once per due date, payment and refund joined under it,
-                // so a vencimiento amount is summed again for every payment it has and a payment
-                // for every refund it has. Example: one due date of 100 with two payments gives
-                // Importe_Vencimientos = 200. Any column added to the SELECT must also go in the
+                // so the due date and payment totals are summed per invoice in subqueries, where
+                // each is counted once. Example: one due date of 100 with two payments gives
+                // Importe_Vencimientos = 100. Any column added to the SELECT must also go in the
                 // GROUP BY.
-                string str_Sql = " SELECT id=COM_FacturasCabecera.id,numeroFactura=COM_FacturasCabecera.numeroFactura,total=COM_FacturasCabecera.total,total_sinRetencion=COM_FacturasCabecera.total_sinRetencion,fecha=COM_FacturasCabecera.fecha,fechaIntroduccion=COM_FacturasCabecera.fechaIntroduccion,estado=COM_FacturasCabecera.estado,descripcion=COM_FacturasCabecera.descripcion,descuentoProntoPago=COM_FacturasCabecera.descuentoProntoPago,total_descuentoFinalFactura=COM_FacturasCabecera.total_descuentoFinalFactura,descuentoFinalFactura=COM_FacturasCabecera.descuentoFinalFactura,total_descuentoProntoPago=COM_FacturasCabecera.total_descuentoProntoPago,autoliquidacion=COM_FacturasCabecera.autoliquidacion,noDeclararEnInformativas=COM_FacturasCabecera.noDeclararEnInformativas,facturaArrendamiento=COM_FacturasCabecera.facturaArrendamiento,facturaAduana=COM_FacturasCabecera.facturaAduana,bienesInversion=COM_FacturasCabecera.bienesInversion,gasto=COM_FacturasCabecera.gasto,criterioCaja=COM_FacturasCabecera.criterioCaja,total_retencion=COM_FacturasCabecera.total_retencion,total_retencion_Base=COM_FacturasCabecera.total_retencion_Base,numeroFacturaProveedor=COM_FacturasCabecera.numeroFacturaProveedor,total_bruto=COM_FacturasCabecera.total_bruto,total_baseImponible=COM_FacturasCabecera.total_baseImponible,total_impuesto=COM_FacturasCabecera.total_impuesto,total_recargo=COM_FacturasCabecera.total_recargo,Importe_Vencimientos=SUM(CASE WHEN (NOT COM_Vencimientos.importe IS NULL) THEN COM_Vencimientos.importe ELSE convert(decimal,0)END),Importe_Pagos=SUM(CASE WHEN (NOT COM_Pagos.importe IS NULL) THEN COM_Pagos.importe ELSE convert(decimal,0)END),Importe_Devoluciones=SUM(CASE WHEN (NOT COM_DevolucionesPagos.importe IS NULL) THEN COM_DevolucionesPagos.importe ELSE convert(decimal,0)END),idProveedor=COM_FacturasCabecera.idProveedor,idDelegacion=COM_FacturasCabecera.idDelegacion,idFormaPago=COM_FacturasCabecera.idFormaPago,idEmpresa=COM_FacturasCabecera.idEmpresa,idPredefinidoCabecera=COM_FacturasCabecera.idPredefinidoCabecera,idImpuestoCabecera=COM_FacturasCabecera.idImpuestoCabecera,idEmpleado=COM_FacturasCabecera.idEmpleado,idPredefinidoCabecera_Abono=COM_FacturasCabecera.idPredefinidoCabecera_Abono,idExpediente=COM_FacturasCabecera.idExpediente,idContrato=COM_FacturasCabecera.idContrato,idConcepto=COM_FacturasCabecera.idConcepto,idClaveAnalitica=COM_FacturasCabecera.idClaveAnalitica,idRetencionTipo=COM_FacturasCabecera.idRetencionTipo FROM COM_FacturasCabecera LEFT JOIN COM_Vencimientos ON COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_Vencimientos.fechaBorrado IS null  LEFT JOIN COM_Pagos ON COM_Vencimientos.id = COM_Pagos.idVencimiento and COM_Pagos.fechaBorrado IS null  LEFT JOIN COM_DevolucionesPagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago and COM_DevolucionesPagos.fechaBorrado IS null  WHERE  COM_FacturasCabecera.fechaBorrado IS null AND COM_FacturasCabecera.id=@id  GROUP BY COM_FacturasCabecera.id,COM_FacturasCabecera.numeroFactura,COM_FacturasCabecera.total,COM_FacturasCabecera.total_sinRetencion,COM_FacturasCabecera.fecha,COM_FacturasCabecera.fechaIntroduccion,COM_FacturasCabecera.estado,COM_FacturasCabecera.descripcion,COM_FacturasCabecera.descuentoProntoPago,COM_FacturasCabecera.total_descuentoFinalFactura,COM_FacturasCabecera.descuentoFinalFactura,COM_FacturasCabecera.total_descuentoProntoPago,COM_FacturasCabecera.autoliquidacion,COM_FacturasCabecera.noDeclararEnInformativas,COM_FacturasCabecera.facturaArrendamiento,COM_FacturasCabecera.facturaAduana,COM_FacturasCabecera.bienesInversion,COM_FacturasCabecera.gasto,COM_FacturasCabecera.criterioCaja,COM_FacturasCabecera.total_retencion,COM_FacturasCabecera.total_retencion_Base,COM_FacturasCabecera.numeroFacturaProveedor,COM_FacturasCabecera.total_bruto,COM_FacturasCabecera.total_baseImponible,COM_FacturasCabecera.total_impuesto,COM_FacturasCabecera.total_recargo,COM_FacturasCabecera.idProveedor,COM_FacturasCabecera.idDelegacion,COM_FacturasCabecera.idFormaPago,COM_FacturasCabecera.idEmpresa,COM_FacturasCabecera.idPredefinidoCabecera,COM_FacturasCabecera.idImpuestoCabecera,COM_FacturasCabecera.idEmpleado,COM_FacturasCabecera.idPredefinidoCabecera_Abono,COM_FacturasCabecera.idExpediente,COM_FacturasCabecera.idContrato,COM_FacturasCabecera.idConcepto,COM_FacturasCabecera.idClaveAnalitica,COM_FacturasCabecera.idRetencionTipo";
+                string str_Sql = " SELECT id=COM_FacturasCabecera.id,numeroFactura=COM_FacturasCabecera.numeroFactura,total=COM_FacturasCabecera.total,total_sinRetencion=COM_FacturasCabecera.total_sinRetencion,fecha=COM_FacturasCabecera.fecha,fechaIntroduccion=COM_FacturasCabecera.fechaIntroduccion,estado=COM_FacturasCabecera.estado,descripcion=COM_FacturasCabecera.descripcion,descuentoProntoPago=COM_FacturasCabecera.descuentoProntoPago,total_descuentoFinalFactura=COM_FacturasCabecera.total_descuentoFinalFactura,descuentoFinalFactura=COM_FacturasCabecera.descuentoFinalFactura,total_descuentoProntoPago=COM_FacturasCabecera.total_descuentoProntoPago,autoliquidacion=COM_FacturasCabecera.autoliquidacion,noDeclararEnInformativas=COM_FacturasCabecera.noDeclararEnInformativas,facturaArrendamiento=COM_FacturasCabecera.facturaArrendamiento,facturaAduana=COM_FacturasCabecera.facturaAduana,bienesInversion=COM_FacturasCabecera.bienesInversion,gasto=COM_FacturasCabecera.gasto,criterioCaja=COM_FacturasCabecera.criterioCaja,total_retencion=COM_FacturasCabecera.total_retencion,total_retencion_Base=COM_FacturasCabecera.total_retencion_Base,numeroFacturaProveedor=COM_FacturasCabecera.numeroFacturaProveedor,total_bruto=COM_FacturasCabecera.total_bruto,total_baseImponible=COM_FacturasCabecera.total_baseImponible,total_impuesto=COM_FacturasCabecera.total_impuesto,total_recargo=COM_FacturasCabecera.total_recargo,Importe_Vencimientos=ISNULL((SELECT SUM(V.importe) FROM COM_Vencimientos AS V WHERE V.idFacturaCabecera = COM_FacturasCabecera.id AND V.fechaBorrado IS null),convert(decimal,0)),Importe_Pagos=ISNULL((SELECT SUM(P.importe) FROM COM_Pagos AS P INNER JOIN COM_Vencimientos AS V ON V.id = P.idVencimiento AND V.fechaBorrado IS null WHERE V.idFacturaCabecera = COM_FacturasCabecera.id AND P.fechaBorrado IS null),convert(decimal,0)),Importe_Devoluciones=SUM(CASE WHEN (NOT COM_DevolucionesPagos.importe IS NULL) THEN COM_DevolucionesPagos.importe ELSE convert(decimal,0)END),idProveedor=COM_FacturasCabecera.idProveedor,idDelegacion=COM_FacturasCabecera.idDelegacion,idFormaPago=COM_FacturasCabecera.idFormaPago,idEmpresa=COM_FacturasCabecera.idEmpresa,idPredefinidoCabecera=COM_FacturasCabecera.idPredefinidoCabecera,idImpuestoCabecera=COM_FacturasCabecera.idImpuestoCabecera,idEmpleado=COM_FacturasCabecera.idEmpleado,idPredefinidoCabecera_Abono=COM_FacturasCabecera.idPredefinidoCabecera_Abono,idExpediente=COM_FacturasCabecera.idExpediente,idContrato=COM_FacturasCabecera.idContrato,idConcepto=COM_FacturasCabecera.idConcepto,idClaveAnalitica=COM_FacturasCabecera.idClaveAnalitica,idRetencionTipo=COM_FacturasCabecera.idRetencionTipo FROM COM_FacturasCabecera LEFT JOIN COM_Vencimientos ON COM_FacturasCabecera.id = COM_Vencimientos.idFacturaCabecera and COM_Vencimientos.fechaBorrado IS null  LEFT JOIN COM_Pagos ON COM_Vencimientos.id = COM_Pagos.idVencimiento and COM_Pagos.fechaBorrado IS null  LEFT JOIN COM_DevolucionesPagos ON COM_Pagos.id = COM_DevolucionesPagos.idPago and COM_DevolucionesPagos.fechaBorrado IS null  WHERE  COM_FacturasCabecera.fechaBorrado IS null AND COM_FacturasCabecera.id=@id  GROUP BY COM_FacturasCabecera.id,COM_FacturasCabecera.numeroFactura,COM_FacturasCabecera.total,COM_FacturasCabecera.total_sinRetencion,COM_FacturasCabecera.fecha,COM_FacturasCabecera.fechaIntroduccion,COM_FacturasCabecera.estado,COM_FacturasCabecera.descripcion,COM_FacturasCabecera.descuentoProntoPago,COM_FacturasCabecera.total_descuentoFinalFactura,COM_FacturasCabecera.descuentoFinalFactura,COM_FacturasCabecera.total_descuentoProntoPago,COM_FacturasCabecera.autoliquidacion,COM_FacturasCabecera.noDeclararEnInformativas,COM_FacturasCabecera.facturaArrendamiento,COM_FacturasCabecera.facturaAduana,COM_FacturasCabecera.bienesInversion,COM_FacturasCabecera.gasto,COM_FacturasCabecera.criterioCaja,COM_FacturasCabecera.total_retencion,COM_FacturasCabecera.total_retencion_Base,COM_FacturasCabecera.numeroFacturaProveedor,COM_FacturasCabecera.total_bruto,COM_FacturasCabecera.total_baseImponible,COM_FacturasCabecera.total_impuesto,COM_FacturasCabecera.total_recargo,COM_FacturasCabecera.idProveedor,COM_FacturasCabecera.idDelegacion,COM_FacturasCabecera.idFormaPago,COM_FacturasCabecera.idEmpresa,COM_FacturasCabecera.idPredefinidoCabecera,COM_FacturasCabecera.idImpuestoCabecera,COM_FacturasCabecera.idEmpleado,COM_FacturasCabecera.idPredefinidoCabecera_Abono,COM_FacturasCabecera.idExpediente,COM_FacturasCabecera.idContrato,COM_FacturasCabecera.idConcepto,COM_FacturasCabecera.idClaveAnalitica,COM_FacturasCabecera.idRetencionTipo";
 
                 object[] parametros = { new SqlParameter("@id", _lng_id) };
 
@@ -306,8 +306,8 @@ namespace CalraVo._1_Datos
             try
             {
                 // The suppliers data class is loaded from a DLL at run time and its non-public
-                // method is found by name. If the file, type or method is missing, the error is
-                // not a Control_Errores, so it leaves this catch and escapes the thread.
+                // method is found by name. If the file, type or method is missing, the catch below
+                // swallows the error and MAE_Proveedores stays unset.
                 Assembly exe = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_MAESTROS + ".dll");
                 Type tipo = exe.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
 
@@ -319,7 +319,7 @@ namespace CalraVo._1_Datos
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.MAE_Proveedores = (MAE_Proveedores)met.Invoke(datosMaestros, param);
 
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -394,7 +394,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idPredefinidoCabecera };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTA_PredefinidosCabeceras = (CTA_PredefinidosCabeceras)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -415,7 +415,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idExpediente };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTG_Expedientes = (CTG_Expedientes)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -436,7 +436,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idContrato };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTP_Contratos = (CTP_Contratos)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -459,7 +459,7 @@ namespace CalraVo._1_Datos
                 object[] param = { g_mdl_INTERNO_COM_FacturasCabecera_Modelo.idConcepto };
                 g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CTG_Conceptos = (CTG_Conceptos)met.Invoke(datosMaestros, param);
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -490,7 +490,7 @@ namespace CalraVo._1_Datos
                     {
                         // Characters 4 to 7 of the IBAN are passed as the bank code. An IBAN
                         // shorter than 8 characters throws ArgumentOutOfRangeException, which the
-                        // Control_Errores catch below does not handle.
+                        // catch below swallows, leaving EntidadesBancarias unassigned.
                         g_mdl_INTERNO_COM_FacturasCabecera_Modelo.EntidadesBancarias = Datos_Generales.GEN_EntidadesBancarias_Obtener_Modelo_Por_Codigo(g_mdl_INTERNO_COM_FacturasCabecera_Modelo.CuentaBancaria_PorDefecto.iban.Substring(4,4));
                     }
 
@@ -498,7 +498,7 @@ namespace CalraVo._1_Datos
 
             
             }
-            catch (Control_Errores ex)
+            catch (Exception ex)
             {
             }
             finally

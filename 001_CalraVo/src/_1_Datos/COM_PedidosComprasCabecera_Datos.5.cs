@@ -29,6 +29,9 @@ namespace CalraVo._1_Datos
             catch (Control_Errores tError)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[7] = true;
@@ -57,12 +60,18 @@ namespace CalraVo._1_Datos
             catch (Control_Errores tError)
             {
             }
+            catch (TargetInvocationException)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[8] = true;
             }
         }
         
+        // The lines' error, kept by their thread for Obtener to raise once every thread is done.
+        private Control_Errores g_err_Obtener_Lineas = null;
+
         private void Obtener_Lineas_Modelo_Obtener()
         {
             try
@@ -72,6 +81,7 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores tError)
             {
+                g_err_Obtener_Lineas = tError;
             }
             finally
             {

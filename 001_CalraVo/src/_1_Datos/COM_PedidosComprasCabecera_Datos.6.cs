@@ -204,11 +204,10 @@ namespace CalraVo._1_Datos
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.idProveedor=@idProveedor) ";
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.idEmpresa=@idEmpresa) ";
                     // When lines were passed but none of them is still live, lst_NumerosDocumentos
-                    // is empty and the condition becomes 1 = 1, so every matching order of the
-                    // supplier is listed instead of none. When it is not empty, the IN list reuses
-                    // the line ids, not the header ids returned by the first query, and compares
-                    // them against COM_PedidosComprasCabecera.id.
-                    str_Sql += "  AND ( " + ((lst_NumerosDocumentos.Count > 0) ? "COM_PedidosComprasCabecera.id in ( " + str_CondicionWhere_NumerosDocumento + ")" : " 1 = 1 ") + " ) ";
+                    // is empty and the condition becomes 1 = 0, so no order is listed. When it is
+                    // not empty, the IN list holds the header ids returned by the first query and
+                    // compares them against COM_PedidosComprasCabecera.id.
+                    str_Sql += "  AND ( " + ((lst_NumerosDocumentos.Count > 0) ? "COM_PedidosComprasCabecera.id in ( " + Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_NumerosDocumentos) + ")" : ((str_CondicionWhere_NumerosDocumento != "") ? " 1 = 0 " : " 1 = 1 ")) + " ) ";
                     // An order qualifies if its state is closed or dumped (CERRADO or VOLCADO),
                     // and its situation is pending or partly pending.
                     str_Sql += "  AND ( COM_PedidosComprasCabecera.estado=@estado_CERRADO OR COM_PedidosComprasCabecera.estado=@estado_VOLCADO ) ";
@@ -526,6 +525,7 @@ namespace CalraVo._1_Datos
                             }
 
                             // Inicializamos hilo.
+                            g_err_Obtener_PedidoCompraLinea_Listado = null;
                             System.Threading.ThreadStart childReferenceA = new System.Threading.ThreadStart(Obtener_PedidoCompraLinea_Modelo_Listado);
                             System.Threading.Thread childThreadA = new System.Threading.Thread(childReferenceA);
 
@@ -550,6 +550,12 @@ namespace CalraVo._1_Datos
 
                                 // Esperamos con delay para no bloquear en exceso y permitir el normal funcionamiento a la app.
                                 System.Threading.Thread.Sleep(10);
+                            }
+
+                            // Headers whose lines could not be read are not returned without them.
+                            if (g_err_Obtener_PedidoCompraLinea_Listado != null)
+                            {
+                                throw g_err_Obtener_PedidoCompraLinea_Listado;
                             }
                             #endregion
 
@@ -610,11 +616,14 @@ namespace CalraVo._1_Datos
             #endregion
         }
 
+        // The lines' error, kept by the worker for Obtener_Por_PedidosCompraLineas to raise.
+        private Control_Errores g_err_Obtener_PedidoCompraLinea_Listado = null;
+
         /// <summary>
         /// This runs on the worker thread and reads the header list published by
-        /// Obtener_Por_PedidosCompraLineas. A Control_Errores is swallowed, so headers can come
-        /// back without lines, but completion is always flagged so the caller is never left waiting
-        /// on an error.
+        /// Obtener_Por_PedidosCompraLineas. A Control_Errores is kept for the caller to raise once
+        /// the wait ends, and completion is always flagged so the caller is never left waiting on
+        /// an error.
         /// </summary>
         private void Obtener_PedidoCompraLinea_Modelo_Listado()
         {
@@ -629,6 +638,7 @@ namespace CalraVo._1_Datos
             }
             catch (Control_Errores exc_Errores)
             {
+                g_err_Obtener_PedidoCompraLinea_Listado = exc_Errores;
             }
             finally
             {

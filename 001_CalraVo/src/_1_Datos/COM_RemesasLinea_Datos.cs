@@ -421,11 +421,14 @@ namespace CalraVo._1_Datos
                 // signature breaks this Invoke at run time, not at compile time.
                 arr_Param_Obtener_SEPA_Metodo[0] = g_dnm_Modelo_Obtener.idCuentaBancariaSEPA_Pago;
                 // The result is cast directly. If the invoked method returns another type, the
-                // cast throws an exception that is not a Control_Errores.
+                // cast throws and the account stays unset.
                 g_dnm_Modelo_Obtener.MAE_CuentasBancariasSEPA_Pagos = (MAE_CuentasBancariasSEPA_Pagos)mtd_Obtener.Invoke(Instance, arr_Param_Obtener_SEPA_Metodo);
 
             }
             catch (Control_Errores mdl_Control_Errores)
+            {
+            }
+            catch (Exception mdl_Exception)
             {
             }
             finally
@@ -1493,7 +1496,8 @@ namespace CalraVo._1_Datos
                                          (mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.tipoEntrega==null)?new SqlParameter("@tipoEntrega",DBNull.Value):new SqlParameter("@tipoEntrega",mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.tipoEntrega)
                                        };
 
-                    mdl_INTERNOValorDevuelto.Id = mdl_Selsaro_EntitiesTransaction.Database.SqlQuery<long>(str_SQL, lst_parametros).Single();
+                    mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.id = mdl_Selsaro_EntitiesTransaction.Database.SqlQuery<long>(str_SQL, lst_parametros).Single();
+                    mdl_INTERNOValorDevuelto.Id = mdl_COM_RemesasLinea_ModeloAGrabarAntiguo.id;
 
                 }
 

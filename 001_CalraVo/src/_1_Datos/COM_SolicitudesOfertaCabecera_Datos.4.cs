@@ -12,6 +12,9 @@ namespace CalraVo._1_Datos
 {
     public partial class COM_SolicitudesOfertaCabecera_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
+        // The lines' error, kept by their thread for Obtener to raise once every thread is done.
+        private Selsaro_Aplicacion.General.Control_Errores g_err_Obtener_Lineas = null;
+
         private void Obtener_Lineas_Modelo_Obtener()
         {
             try
@@ -20,12 +23,12 @@ namespace CalraVo._1_Datos
                 // Loads the lines that belong to the header with this id.
                 g_dnm_Modelo_Obtener.SolicitudOfertaLineas = cls_SolicitudOfertaLineas_Datos.Obtener_SolicitudOfertaLinea_PorCabecera(g_dnm_Modelo_Obtener.id);
             }
-            catch (Selsaro_Aplicacion.General.Control_Errores) { }
+            catch (Selsaro_Aplicacion.General.Control_Errores tError) { g_err_Obtener_Lineas = tError; }
             finally
             {
                 // Set in finally so the lines task is always marked done, even when loading fails.
-                // Code waiting on these flags would otherwise wait forever. When a Control_Errores
-                // is swallowed, SolicitudOfertaLineas keeps its previous value.
+                // Code waiting on these flags would otherwise wait forever. A Control_Errores is
+                // kept for Obtener to raise.
                 g_bol_Hilos_Terminados_Obtener[(int)Datos.EN_COM_SolicitudesOfertaCabecera_Relaciones.SolicitudOfertaLineas] = true;
             }
         }
@@ -80,10 +83,10 @@ namespace CalraVo._1_Datos
                 cls_Selsaro_Context = new Selsaro_Entities();
                 cls_Selsaro_Context.Configuration.LazyLoadingEnabled = false;
 
-                // The companies that share data are looked up for the COM_FacturasCabecera file
+                // The companies that share data are looked up for the COM_SolicitudesOfertaCabecera file
                 // type, and their ids make up the IN list of the WHERE clause. An empty or null
                 // result leaves only the selected company.
-                List<long> lst_idEmpresasCompartidas = Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(BrireRio.COM_FacturasCabecera).Name);
+                List<long> lst_idEmpresasCompartidas = Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(BrireRio.COM_SolicitudesOfertaCabecera).Name);
                 string _str_ContenidoIN = Funciones.Formar_ContenidoIN_ParaConsultaWhere(lst_idEmpresasCompartidas);
 
                 string _str_Query = " SELECT " +

@@ -257,16 +257,27 @@ namespace CalraVo._1_Datos
                         g_bol_Hilos_Terminados_Modelo[2] = true;
                     
                     //Anexos
-                    //Hilo
-                    ThreadStart l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new ThreadStart(Obtener_Anexos_Modelo);
-                    Thread l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new Thread(l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos);
-                    l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos.Start();
+                    if (_bol_Cargar_Anexos)
+                    {
+                        //Hilo
+                        ThreadStart l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new ThreadStart(Obtener_Anexos_Modelo);
+                        Thread l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos = new Thread(l_ts_Hilo_COM_SolicitudesOfertaCabecera_Anexos);
+                        l_thr_Hilo_COM_SolicitudesOfertaCabecera_Anexos.Start();
+                    }
+                    else
+                        g_bol_Hilos_Terminados_Modelo[3] = true;
                     
                     //Líneas
-                    //Hilo
-                    ThreadStart l_ts_Hilo_COM_SolicitudesOfertaLineas = new ThreadStart(Obtener_Lineas_Modelo);
-                    Thread l_thr_Hilo_COM_SolicitudesOfertaLineas = new Thread(l_ts_Hilo_COM_SolicitudesOfertaLineas);
-                    l_thr_Hilo_COM_SolicitudesOfertaLineas.Start();
+                    if (_bol_Cargar_Lineas)
+                    {
+                        //Hilo
+                        g_err_Obtener_Lineas_Modelo = null;
+                        ThreadStart l_ts_Hilo_COM_SolicitudesOfertaLineas = new ThreadStart(Obtener_Lineas_Modelo);
+                        Thread l_thr_Hilo_COM_SolicitudesOfertaLineas = new Thread(l_ts_Hilo_COM_SolicitudesOfertaLineas);
+                        l_thr_Hilo_COM_SolicitudesOfertaLineas.Start();
+                    }
+                    else
+                        g_bol_Hilos_Terminados_Modelo[4] = true;
                     
                     //Recorrer variable que confirman si han terminado los hilos de procesamiento de datos.
                     bool l_bol_TerminadosTodosHilosDatos = false;
@@ -284,6 +295,12 @@ namespace CalraVo._1_Datos
                             }
                         }
                         Thread.Sleep(10);
+                    }
+
+                    // A request whose lines could not be read is not returned without them.
+                    if (_bol_Cargar_Lineas && g_err_Obtener_Lineas_Modelo != null)
+                    {
+                        throw g_err_Obtener_Lineas_Modelo;
                     }
 
                     #endregion
@@ -352,6 +369,7 @@ namespace CalraVo._1_Datos
                 g_mdl_COM_SolicitudesOfertaCabecera.MAE_Proveedores = (MAE_Proveedores)metMaestros.Invoke(oMaestros, parameters);
             }
             catch(Control_Errores) {}
+            catch(Exception) {}
             finally { g_bol_Hilos_Terminados_Modelo[2] = true; }
         }
 
@@ -366,6 +384,10 @@ namespace CalraVo._1_Datos
             finally { g_bol_Hilos_Terminados_Modelo[3] = true; }
         }
 
+        // The lines' error, kept by their thread for Ejecutar_Consulta_Modelo to raise once every
+        // thread is done.
+        private Control_Errores g_err_Obtener_Lineas_Modelo = null;
+
         private void Obtener_Lineas_Modelo()
         {
             try
@@ -373,7 +395,7 @@ namespace CalraVo._1_Datos
                 COM_SolicitudesOfertaLineas_Datos l_COM_SolicitudesOfertaLineas_Datos = new COM_SolicitudesOfertaLineas_Datos();
                 g_mdl_COM_SolicitudesOfertaCabecera.COM_SolicitudesOfertaLineas = l_COM_SolicitudesOfertaLineas_Datos.Obtener_ModeloListado_Por_IdSolicitudOfertaCabecera(g_mdl_COM_SolicitudesOfertaCabecera.id,true);
             }
-            catch(Control_Errores) {}
+            catch(Control_Errores tError) { g_err_Obtener_Lineas_Modelo = tError; }
             finally { g_bol_Hilos_Terminados_Modelo[4] = true; }
         }
 
@@ -576,6 +598,7 @@ namespace CalraVo._1_Datos
 
                     // Single requires the INSERT to return exactly one row.
                     l_INTERNO_ValorDevuelto_Modelo.Id = context.Database.SqlQuery<long>(l_str_SQL, l_arr_Parametros).Single();
+                    l_mdlOriginal.id = l_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // The audit receives the "before" and "after" models and the action type, and it

@@ -658,6 +658,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Clientes = (MAE_Clientes)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Modelo[0] = true; }
         }
 
@@ -678,6 +679,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Proveedores = (MAE_Proveedores)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
+            catch (TargetInvocationException) { }
             finally { g_bol_Hilos_Terminados_Modelo[1] = true; }
         }
 
@@ -990,6 +992,7 @@ namespace AlleMex._1_Datos
                     // Single expects exactly one row from the OUTPUT clause and throws if none or
                     // more come back.
                     obj_INTERNO_ValorDevuelto_Modelo.Id = dbSelsaroEntities.Database.SqlQuery<long>(str_SQL, arr_Parametros).Single();
+                    mdl_BBDD.id = obj_INTERNO_ValorDevuelto_Modelo.Id;
                 }
 
                 // The audit write uses this method's context and records the before and after

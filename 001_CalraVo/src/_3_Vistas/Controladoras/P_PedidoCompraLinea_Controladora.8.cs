@@ -101,6 +101,12 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 g_frm_P_PedidoCompraLinea.Selsaro_TextBox_Precio.Text = "0.000";
                 g_frm_P_PedidoCompraLinea.Selsaro_Label_SinColor_Importe_Valor.Text = "0.00";
+                // Waits for a running price-list/promotion fill, so its rows do not arrive after
+                // this Clear.
+                if (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones != null)
+                {
+                    while (g_obj_TareaAsincrona_Rellenar_DataGridView_TarifasPromociones.IsBusy) Application.DoEvents();
+                }
                 g_frm_P_PedidoCompraLinea.Selsaro_DataGridView_TarifasPromociones.Rows.Clear();
                 g_int_TotalRegistrosInsertados_TarifasPromociones = 0;
                 g_int_TotalRegistros_TarifasPromociones = 0;
@@ -291,8 +297,11 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 // Stores the current free-unit promotion article and supplier code before they are
                 // reset to -1 and empty below. The stored values are the only record of what was
-                // selected once this method returns.
-                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Articulo_Id;
+                // selected once this method returns. A tariff change updates the calculation
+                // before this runs, so the article is read from the filter the supplier code
+                // selector got when the promotion was shown.
+                INTERNO_Filtro_OpcionPadre_Modelo Filtro_Padre_Articulo_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS == null ? null : g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS.Find(m => m.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_MAE_ARTICULO));
+                g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD = Filtro_Padre_Articulo_OLD != null ? Filtro_Padre_Articulo_OLD.VALOR : -1;
                 g_lng_PromocionPorUnidad_CodigosArticuloProveedor_Id_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id;
                 g_str_PromocionPorUnidad_CodigosArticuloProveedor_Codigo_OLD = g_frm_P_PedidoCompraLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Codigo;
                 
