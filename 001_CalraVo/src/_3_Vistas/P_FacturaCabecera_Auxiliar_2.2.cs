@@ -230,7 +230,7 @@ public partial class P_FacturaCabecera_Auxiliar_2 : P_Base_Mantenimientos
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_Texto_Inicial = "";
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_Tipo_Decimal_Decimales = 0;
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_Tipo_Decimal_Enteros = 16;
-		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_Tipos = Selsaro_Aplicacion.General.Enumerados.G_ENUM_TEXTBOX_TIPODATO.NUMERICO;
+		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_Tipos = Selsaro_Aplicacion.General.Enumerados.G_ENUM_TEXTBOX_TIPODATO.ALFANUMERICO;
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Selsaro_TextBox_UseSystemPasswordChar = false;
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Location = new System.Drawing.Point(115, 52);
 		this.ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor.Name = "ex_txt_P_FacturaCabecera_Auxiliar_2_NumeroFacturaProveedor";
