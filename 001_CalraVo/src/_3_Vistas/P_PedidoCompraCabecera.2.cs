@@ -51,10 +51,10 @@ namespace CalraVo._3_Vistas
                         }
                         else if (mdl_listadocolumdatos.TipoDato == G_ENUM_TIPOSDATOS.DECIMALO)
                         {
-                            // A comma is turned into a dot before parsing with the current
-                            // culture. For example, "12,50" becomes "12.50". This reads as 12.50
-                            // only where the dot is the culture's decimal separator.
-                            dyn_Valor_Buscar = decimal.Parse(val_valorcelda.ToString().Replace(",", "."));
+                            // A comma is turned into a dot before parsing with the invariant
+                            // culture. For example, "12,50" becomes "12.50", which reads as 12.50
+                            // whatever the current culture is.
+                            dyn_Valor_Buscar = decimal.Parse(val_valorcelda.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if (mdl_listadocolumdatos.TipoDato == G_ENUM_TIPOSDATOS.ENTERO)
                         {
@@ -95,7 +95,7 @@ namespace CalraVo._3_Vistas
                             // literal "X". The configured comparison value is ignored here.
                             if (mdl_listadocolumdatos.TipoDato == G_ENUM_TIPOSDATOS.BOLEANO)
                             {
-                                if (dyn_Valor_Buscar.Equals("X"))
+                                if (dyn_Valor_Buscar != null && dyn_Valor_Buscar.Equals("X"))
                                 {
                                     bol_eliminarcelda = true;
                                     break;
@@ -106,7 +106,7 @@ namespace CalraVo._3_Vistas
                                 // This is dynamic Equals on the converted cell value, so the
                                 // configured value must have the same runtime type. For example, a
                                 // decimal 5 is not equal to an int 5 through Equals.
-                                if (dyn_Valor_Buscar.Equals(ItemCondicionesColores.VALOR_DECOMPRACION))
+                                if (dyn_Valor_Buscar != null && dyn_Valor_Buscar.Equals(ItemCondicionesColores.VALOR_DECOMPRACION))
                                 {
                                     bol_eliminarcelda = true;
                                     break;
