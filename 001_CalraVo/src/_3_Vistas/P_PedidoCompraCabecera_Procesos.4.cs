@@ -23,7 +23,11 @@ namespace CalraVo._3_Vistas
             if (ex_btn_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.Tag.ToString().Equals("1")) { l_ListSortDirection = ListSortDirection.Descending; }
 
             // Do the sort
-            ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Sort(ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador], l_ListSortDirection);
+            if (ex_cbo_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem != null &&
+                !String.IsNullOrWhiteSpace(((INTERNO_ComboBox_Modelo)ex_cbo_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador))
+            {
+                ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Sort(ex_dgv_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador], l_ListSortDirection);
+            }
 
             //DespuesAplicarOrdenacionLista
             Listado_ProveedoresASeleccionar_Ordenar_DataGridView();
@@ -141,9 +145,10 @@ namespace CalraVo._3_Vistas
                     if ((this.g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR == null || this.g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR.Count == 0) && (F.g_dct_ListadoFiltros == null || F.g_dct_ListadoFiltros.Count == 0)) { l_bol_RecargarListadoPorFiltros = false; }
 
                     // Dictionary is copied with ToDictionary, so later changes made through the
-                    // dialog's own dictionary do not reach the stored filters. This line calls
-                    // ToDictionary on F.g_dct_ListadoFiltros even when it is null.
-                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = F.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                    // dialog's own dictionary do not reach the stored filters. A null
+                    // F.g_dct_ListadoFiltros is stored as an empty dictionary, which the refill
+                    // reads without a null check.
+                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = F.g_dct_ListadoFiltros == null ? new Dictionary<string, object>() : F.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
                     if (l_bol_RecargarListadoPorFiltros)
                     {
                         g_obj_Controladora.Procesos_Copiar_Rellenar_DataGridView_ProveedoresASeleccionar(ex_txt_P_PedidoCompraCabecera_Procesos_Copiar_ProveedoresASeleccionar_Busqueda.Text, false);
