@@ -144,8 +144,10 @@ namespace CalraVo._3_Vistas
 
                 // The filters are copied into a new dictionary, so changes the dialog later makes
                 // to its own dictionary do not reach the controller's copy. This step runs before
-                // the refill because the refill reads the filters from the controller.
-                this.g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = frm_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                // the refill because the refill reads the filters from the controller. A null
+                // dictionary from the dialog is stored as an empty one, since the refill reads it
+                // without a null check.
+                this.g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = frm_Listados_Filtros.g_dct_ListadoFiltros == null ? new Dictionary<string, object>() : frm_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
 
                 if (bol_Crear_LdctFiltros)
                 {
