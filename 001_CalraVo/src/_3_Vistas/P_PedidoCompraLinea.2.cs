@@ -126,7 +126,7 @@ namespace CalraVo._3_Vistas
                 ex_btn_P_PedidoCompraLinea_ArbolSecundarioSeleccion_MostrarOcultar.Selsaro_Button_Bloqueable = false;
 
                 //Control de Usuario y apertura sólo como consulta.
-                if (this.P_Base_TipoAperturaPantalla == 0 || !Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, false))
+                if ((this.P_Base_TipoAperturaPantalla == 0 && !Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 1, false)) || (this.P_Base_TipoAperturaPantalla != 0 && !Selsaro_General.Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, false)))
                 {
                     Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
                 }
