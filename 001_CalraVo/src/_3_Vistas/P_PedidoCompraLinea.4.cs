@@ -56,9 +56,9 @@ namespace CalraVo._3_Vistas
 
                     String rm_str_ColumnaAModificar = "";
                     // The value compared is read from the column named by Descripcion_Interna,
-                    // which can differ from the column being painted. A null cell value makes
-                    // ToString throw here, and this handler has no try/catch.
-                    String rm_str_ValorDeCampo = ex_dgv_P_PedidoCompraLinea_TarifasPromociones.Rows[e.RowIndex].Cells[obj_INTERNO_ABS_Listado_ColumnasDatos.Descripcion_Interna].Value.ToString();
+                    // which can differ from the column being painted. A null cell value is read
+                    // as an empty string.
+                    String rm_str_ValorDeCampo = Convert.ToString(ex_dgv_P_PedidoCompraLinea_TarifasPromociones.Rows[e.RowIndex].Cells[obj_INTERNO_ABS_Listado_ColumnasDatos.Descripcion_Interna].Value) ?? "";
                     foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo item in obj_INTERNO_ABS_Listado_ColumnasDatos.CondicionesColores)
                     {
                         Color_LetraColumna = item.COLOR_LETRA;
@@ -317,9 +317,12 @@ namespace CalraVo._3_Vistas
 
                 if (ex_txt_P_PedidoCompraLinea_Precio.Text.Trim().Length > 0)
                 {
-                    // Same edit-flag pattern as the quantity, but with no try/catch: unparseable
-                    // price text throws out of this handler.
-                    g_obj_Controladora.Cambio_Precio(decimal.Parse(ex_txt_P_PedidoCompraLinea_Precio.Text.Trim()));
+                    // Same edit-flag pattern as the quantity: unparseable price text is ignored.
+                    decimal dec_Precio;
+                    if (decimal.TryParse(ex_txt_P_PedidoCompraLinea_Precio.Text.Trim(), out dec_Precio))
+                    {
+                        g_obj_Controladora.Cambio_Precio(dec_Precio);
+                    }
                 }
                 else
                 {
@@ -343,8 +346,12 @@ namespace CalraVo._3_Vistas
                 if (ex_txt_P_PedidoCompraLinea_Descuento.Text.Trim().Length > 0)
                 {
                     // Same edit-flag pattern as the price. A blank box clears the general
-                    // discount, and bad text is not caught here.
-                    g_obj_Controladora.Cambio_DescuentoGeneral(decimal.Parse(ex_txt_P_PedidoCompraLinea_Descuento.Text.Trim()));
+                    // discount, and bad text is ignored.
+                    decimal dec_Descuento;
+                    if (decimal.TryParse(ex_txt_P_PedidoCompraLinea_Descuento.Text.Trim(), out dec_Descuento))
+                    {
+                        g_obj_Controladora.Cambio_DescuentoGeneral(dec_Descuento);
+                    }
                 }
                 else
                 {
