@@ -42,8 +42,8 @@ namespace CalraVo._3_Vistas
                     dynamic dyn_Valor = null;
                     var obj_ValorConvertir = ex_dgv_P_PedidoCompraLinea_Lineas.Rows[e.RowIndex].Cells[obj_CondicionesDevueltas.Descripcion_Interna].Value;
 
-                    // When the source cell is empty dyn_Valor stays null, and any later comparison
-                    // on it is made against null.
+                    // When the source cell is empty dyn_Valor stays null, and no condition is
+                    // tested.
                     if (obj_ValorConvertir != null)
                     {
                         // Fecha
@@ -56,10 +56,9 @@ namespace CalraVo._3_Vistas
                         }
                         else if (obj_CondicionesDevueltas.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.F_DECIMAL))
                         {
-                            // The comma is replaced by a dot before parsing; Decimal.Parse without
-                            // a culture uses the current one, so this only yields the intended
-                            // value where the dot is the decimal separator.
-                            dyn_Valor = Decimal.Parse(obj_ValorConvertir.ToString().Replace(",", "."));
+                            // The comma is replaced by a dot before parsing with the invariant
+                            // culture, whose decimal separator is the dot.
+                            dyn_Valor = Decimal.Parse(obj_ValorConvertir.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if (obj_CondicionesDevueltas.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.F_NUMERICO))
                         {
@@ -87,6 +86,11 @@ namespace CalraVo._3_Vistas
                     // match.
                     foreach (var obj_Condicion in obj_CondicionesDevueltas.CondicionesColores)
                     {
+                        if (dyn_Valor == null)
+                        {
+                            break;
+                        }
+
                         // Colours and target column are taken before the condition is tested; they
                         // only reach the cell when bol_Encontrado is set, so a failed condition
                         // leaves nothing behind.
