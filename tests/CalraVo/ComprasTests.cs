@@ -409,5 +409,30 @@ namespace Tests.CalraVo
             Assert.Equal(500m, mdl_Factura.Saldo);
             Assert.Equal(4, lst.Count);
         }
+
+        // C8: on the remittance's accumulated view, choosing another payment type marks the screen as modified, so paging
+        // to another record or closing asks to save it (no change on that screen was ever flagged, and the new type was lost).
+        [Fact]
+        public void Remesas_Acumulado_CambioTipoPago_Modifica()
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) OUTPUT INSERTED.id VALUES (96, 1, 1, " +
+                Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T96', 'Banco', 1, 0)") + ", '2026-04-04', 0, 0, 0, 0, 1, 'A')");
+            long lng_idAcumulado = Insertar("INSERT INTO COM_RemesasAcumulados (idProveedor, importe, concepto, tipoPago, transferencia_MismoDia) OUTPUT INSERTED.id VALUES (1, 75, 'Acumulado', " +
+                global::CalraVo.General.Variables_Compras.G_MDL_TIPOPAGO_TRANSFERENCIA_SEPA.Codigo + ", 0)");
+            global::CalraVo._3_Vistas.P_RemesaAcumulado frm = new global::CalraVo._3_Vistas.P_RemesaAcumulado((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 4),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASACUMULADO), new COM_RemesasCabecera_Datos().Obtener(lng_idCabecera),
+                Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre) { P_Base_TipoAperturaPantalla = 1, P_Base_id = lng_idAcumulado, Tag = "P_RemesaAcumulado_96" };
+            Func<string, System.Windows.Forms.RadioButton> fn_Tipo = str => (System.Windows.Forms.RadioButton)frm.GetType().GetProperty("Selsaro_RadioButton_" + str, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            frm.Show();
+            System.Windows.Forms.Application.DoEvents();
+            Assert.True(fn_Tipo("TransferenciaSEPA").Checked);
+            Assert.False(frm.P_Base_SeModificoDatosPantalla);
+
+            fn_Tipo("EmisionChequeBancario").Checked = true;
+            bool bol_Modificado = frm.P_Base_SeModificoDatosPantalla;
+            frm.P_Base_SeModificoDatosPantalla = false;
+            frm.Close();
+            Assert.True(bol_Modificado);
+        }
     }
 }

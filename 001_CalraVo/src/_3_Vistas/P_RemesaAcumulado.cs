@@ -245,6 +245,9 @@ namespace CalraVo._3_Vistas
                     // final pager state.
                     g_obj_Controladora.RecargarDatos();
 
+                    // From here on the user's edits mark the screen as modified.
+                    g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial = true;
+
                 }
                 else
                 {
@@ -331,6 +334,8 @@ namespace CalraVo._3_Vistas
                     this.pnl_P_RemesaAcumulado_Transferencias.Enabled = false;
                 }
 
+
+                Controlar_Modificaciones();
 
                 // The flag is cleared only on the normal path. An exception thrown between setting
                 // and clearing it would leave the handler ignoring every later change.
