@@ -218,7 +218,7 @@ namespace CalraVo._3_Vistas
             if (ex_usc_F3_P_RemesaLinea_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_Id > -1L)
             {
                 if (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo == null ||
-                    (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null && !g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id.Equals(this.ex_usc_F3_P_RemesaLinea_Ejercicio.Selsaro_F3_SoloSeleccion_Id)))
+                    (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null && !g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id.Equals(this.ex_usc_F3_P_RemesaLinea_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_Id)))
                 {
                     // Bloqueamos hijos si estan cargados
                     g_obj_Controladora.Bloquea_Desbloquea(P_RemesaLinea_Controladora.G_ENUM_NIVELES.Vencimento, P_RemesaLinea_Controladora.G_ENUM_ACCIONES_BLOQUEO.Desbloquear_SiActual);
