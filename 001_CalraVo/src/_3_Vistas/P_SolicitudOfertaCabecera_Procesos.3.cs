@@ -64,10 +64,12 @@ namespace CalraVo._3_Vistas
             }
         }
         /// <summary>
-        /// Rejecting shows its tab without any permission check.
+        /// Rejecting shows its tab after the same permission check as opening.
         /// </summary>
         private void ex_btn_P_SolicitudOfertaCabecera_Procesos_Rechazar_Click(object sender, EventArgs e)
         {
+            if (Selsaro_General.Datos_Generales.Permisos_Comprobar(((PRV_OpcionesDetalle)g_mdl_INTERNO_OpcionesDetalle_Modelo).opcion, g_lst_INTERNO_Permisos_Modelo, (int)Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOPERMISOS.ADMINISTRADOR, true, nameof(ex_btn_P_SolicitudOfertaCabecera_Procesos_Rechazar)))
+            {
             ex_tab_P_SolicitudOfertaCabecera_Procesos_TABCONTROL.TabPages.RemoveByKey(tbp_Cerrar.Name);
             ex_tab_P_SolicitudOfertaCabecera_Procesos_TABCONTROL.TabPages.RemoveByKey(tbp_Abrir.Name);
             ex_tab_P_SolicitudOfertaCabecera_Procesos_TABCONTROL.TabPages.RemoveByKey(tbp_CrearPedidos.Name);
@@ -75,6 +77,7 @@ namespace CalraVo._3_Vistas
             ex_tab_P_SolicitudOfertaCabecera_Procesos_TABCONTROL.TabPages.RemoveByKey(tbp_Rechazar.Name);
 
             ex_tab_P_SolicitudOfertaCabecera_Procesos_TABCONTROL.TabPages.Add(TabPage_Rechazar);
+            }
         }
         private void ex_btn_P_SolicitudOfertaCabecera_Procesos_Cerrar_IniciarProceso_Click(object sender, EventArgs e)
         {
