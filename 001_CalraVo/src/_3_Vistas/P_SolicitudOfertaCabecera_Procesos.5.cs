@@ -22,7 +22,10 @@ namespace CalraVo._3_Vistas
 			// means ascending. This handler sorts by the chosen column and then calls
 			// Listado_ProveedoresSeleccionados_Ordenar_DataGridView, so the same sort is applied
 			// twice.
-			ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Sort(ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem).Identificador], direccion);
+			if (ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem != null && ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem).Identificador.Trim().Length > 0)
+			{
+				ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Sort(ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem).Identificador], direccion);
+			}
 			Listado_ProveedoresSeleccionados_Ordenar_DataGridView();
 		}
 
@@ -127,8 +130,9 @@ namespace CalraVo._3_Vistas
 					flag = false;
 				}
 				// The dialog's filters are copied into a new dictionary, so the controller keeps
-				// its own instance rather than the dialog's.
-				g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = pE_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary((KeyValuePair<string, object> entry) => entry.Key, (KeyValuePair<string, object> entry) => entry.Value);
+				// its own instance rather than the dialog's; no filters leave it empty, not null,
+				// because the controller reads its Count when it fills the lists.
+				g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (pE_Listados_Filtros.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : pE_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary((KeyValuePair<string, object> entry) => entry.Key, (KeyValuePair<string, object> entry) => entry.Value);
 				if (flag)
 				{
 					g_obj_Controladora.Procesos_Copiar_Rellenar_DataGridView_ProveedoresSeleccionados(ex_txt_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Busqueda.Text);
