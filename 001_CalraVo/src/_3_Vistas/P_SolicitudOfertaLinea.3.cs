@@ -51,9 +51,9 @@ namespace CalraVo._3_Vistas
                     Font FUENTE = e.CellStyle.Font;
                     string str_Columna_A_Pintar = "";
                     // The value compared is taken from the model's Descripcion_Interna column,
-                    // which can differ from the column being painted; a null cell value makes
-                    // ToString throw here, and nothing in this handler catches it.
-                    string str_DatoValorCelda = ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.Rows[e.RowIndex].Cells[obj_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna].Value.ToString();
+                    // which can differ from the column being painted; a null cell value is
+                    // compared as an empty string.
+                    string str_DatoValorCelda = Convert.ToString(ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.Rows[e.RowIndex].Cells[obj_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna].Value);
 
                     // Rules are tried in order and the first whose comparison value equals the
                     // cell text wins; the colours of earlier non-matching rules are overwritten on
@@ -337,21 +337,28 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
-            if (g_bol_Cambio_Precio)
+            try
             {
+                if (g_bol_Cambio_Precio)
+                {
+                    g_bol_Cambio_Precio = false;
+                    if (ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim().Length > 0)
+                    {
+                        // Like the quantity handlers, invalid text is logged and the controller
+                        // is not called.
+                        g_obj_Controladora.Cambio_Precio(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim()));
+                    }
+                    else
+                    {
+                        g_obj_Controladora.Cambio_Precio(null);
+                    }
+                }
                 g_bol_Cambio_Precio = false;
-                if (ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim().Length > 0)
-                {
-                    // Unlike the quantity handlers, this parse has no try, so invalid text throws
-                    // out of the event handler.
-                    g_obj_Controladora.Cambio_Precio(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_Precio.Text.Trim()));
-                }
-                else
-                {
-                    g_obj_Controladora.Cambio_Precio(null);
-                }
             }
-            g_bol_Cambio_Precio = false;
+            catch (Exception ex)
+            {
+                Control_Errores.Errores_Log("", ex, "P_SolicitudOfertaLinea/ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_LostFocus");
+            }
         }
 
         #endregion
@@ -365,20 +372,27 @@ namespace CalraVo._3_Vistas
 
         private void ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_LostFocus(object sender, EventArgs e)
         {
-            if (g_bol_Cambio_Descuento)
+            try
             {
+                if (g_bol_Cambio_Descuento)
+                {
+                    g_bol_Cambio_Descuento = false;
+                    if (ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim().Length > 0)
+                    {
+                        // Invalid text is also logged and the controller is not called.
+                        g_obj_Controladora.Cambio_DescuentoGeneral(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim()));
+                    }
+                    else
+                    {
+                        g_obj_Controladora.Cambio_DescuentoGeneral(null);
+                    }
+                }
                 g_bol_Cambio_Descuento = false;
-                if (ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim().Length > 0)
-                {
-                    // This parse also has no try, so invalid text throws out of the event handler.
-                    g_obj_Controladora.Cambio_DescuentoGeneral(decimal.Parse(ex_txt_P_SolicitudOfertaLinea_Descuento.Text.Trim()));
-                }
-                else
-                {
-                    g_obj_Controladora.Cambio_DescuentoGeneral(null);
-                }
             }
-            g_bol_Cambio_Descuento = false;
+            catch (Exception ex)
+            {
+                Control_Errores.Errores_Log("", ex, "P_SolicitudOfertaLinea/ex_txt_P_SolicitudOfertaLinea_Descuento_Selsaro_TextBox_Evento_LostFocus");
+            }
         }
 
         #endregion
