@@ -50,10 +50,9 @@ namespace CalraVo._3_Vistas
                         obj_Valor = DateTime.ParseExact(txt_Valor.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                     }
                 else if (obj_Datos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL)) {
-                        // The comma is turned into a dot before parsing, but Decimal.Parse without
-                        // a culture uses the current culture, so the result depends on the
-                        // machine's decimal separator.
-                        obj_Valor = Decimal.Parse(txt_Valor.ToString().Replace(",","."));
+                        // The comma is turned into a dot before parsing, and the invariant culture
+                        // is used so the result does not depend on the machine's decimal separator.
+                        obj_Valor = Decimal.Parse(txt_Valor.ToString().Replace(",","."), CultureInfo.InvariantCulture);
                 }
                 else if (obj_Datos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.ENTERO_INT))
 {
@@ -90,7 +89,7 @@ namespace CalraVo._3_Vistas
                         {
                             // For SI_O_NO columns the condition value is ignored: the cell is
                             // coloured whenever its raw value equals "X".
-                            if (obj_Valor.Equals("X"))
+                            if (Object.Equals((object)obj_Valor, "X"))
                             {
                                 bol_CambiarColor = true;
                                     break;
@@ -101,7 +100,7 @@ namespace CalraVo._3_Vistas
                             // Uses object.Equals on the parsed value, so a condition stored with a
                             // different numeric type than the parsed cell value (for example Int64
                             // against Int32) never matches even when the numbers are equal.
-                            if (obj_Valor.Equals(obj_Condicion.VALOR_DECOMPRACION))
+                            if (Object.Equals((object)obj_Valor, (object)obj_Condicion.VALOR_DECOMPRACION))
 {
                                 bol_CambiarColor = true;
                             break;
