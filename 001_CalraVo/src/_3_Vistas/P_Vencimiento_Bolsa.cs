@@ -341,8 +341,8 @@ namespace CalraVo._3_Vistas
 
         private void ex_btn_P_Vencimiento_Bolsa_OrdenListado_Click(object sender, EventArgs e)//por DataGridView
         {
-            // Only the image changes here. The Tag is not updated, so Ordenar_DataGridView sorts
-            // with whatever Tag value the button already has.
+            // Cambiar_Imagen_Boton_Orden switches both the image and the Tag, so
+            // Ordenar_DataGridView sorts in the new direction.
             if (ex_btn_P_Vencimiento_Bolsa_OrdenListado.Tag.ToString().Equals("1"))
             {
                 Selsaro_Aplicacion.General.Funciones.Cambiar_Imagen_Boton_Orden(1, ex_btn_P_Vencimiento_Bolsa_OrdenListado);
