@@ -12,6 +12,8 @@ namespace CalraVo._3_Vistas
 {
     public partial class Pruebas : P_Base
     {
+        // Year the invoice picker is currently limited to; null when it has no year filter.
+        private object obj_EjercicioFiltrado = null;
         // CONSTRUCTOR
         public Pruebas(INTERNO_ValoresGenerales_Modelo _mdl_INTERNO_ValoresGenerales_Modelo, DateTime _dtt_FechaTrabajo)
         {
@@ -49,7 +51,7 @@ namespace CalraVo._3_Vistas
             // A value of -1 means no year is selected; both pickers start at -1 in the designer.
             if (ex_usc_F3_P_Inmovilizado_Ejercicio.Selsaro_F3_SoloSeleccion_Id > -1)
             {
-                if (!ex_usc_F3_P_Inmovilizado_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_Id.Equals(ex_usc_F3_P_Inmovilizado_Ejercicio.Selsaro_F3_SoloSeleccion_Id))
+                if (!object.Equals(obj_EjercicioFiltrado, ex_usc_F3_P_Inmovilizado_Ejercicio.Selsaro_F3_SoloSeleccion_Id))
                 {
                     ex_usc_F3_P_Inmovilizado_FacturaCabecera.Enabled = true;
 
@@ -58,6 +60,7 @@ namespace CalraVo._3_Vistas
                     // rather than added to.
                     lst_Filtros.Add(new INTERNO_Filtro_OpcionPadre_Modelo("idEjercicio", ex_usc_F3_P_Inmovilizado_Ejercicio.Selsaro_F3_SoloSeleccion_Id));
                     ex_usc_F3_P_Inmovilizado_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS = lst_Filtros;
+                    obj_EjercicioFiltrado = ex_usc_F3_P_Inmovilizado_Ejercicio.Selsaro_F3_SoloSeleccion_Id;
                 }
             }
             else
@@ -66,6 +69,7 @@ namespace CalraVo._3_Vistas
                 // so it is not left limited to the old year.
                 ex_usc_F3_P_Inmovilizado_FacturaCabecera.Enabled = false;
                 ex_usc_F3_P_Inmovilizado_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS = null;
+                obj_EjercicioFiltrado = null;
             }
         }
 
