@@ -529,10 +529,14 @@ namespace AlleMex
                                          Object _opcionesClase = Activator.CreateInstance(_modeloRecord_Opciones);
                                          System.Reflection.MethodInfo _procedimiento3 = _opcionesClase.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_GRABAR_REGISTRO, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                                          object[] _arrOpciones3 = { Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_VENCIMIENTO, _ent_Vencimientos };
-                                         // Each save overwrites the previous result, so only the
-                                         // last due date's outcome decides whether the document is
-                                         // closed.
+                                         // The first due date that fails to save stops the
+                                         // remaining ones, and its result decides whether the
+                                         // document is closed.
                                          _mdl_ValorDevulto_Factura = (INTERNO_ValorDevuelto_Modelo)_procedimiento3.Invoke(_opcionesClase, _arrOpciones3);
+                                         if (!_mdl_ValorDevulto_Factura.TodoCorrecto)
+                                         {
+                                             break;
+                                         }
                                      }
                                  }
                              }                            
