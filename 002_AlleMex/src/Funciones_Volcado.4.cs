@@ -157,11 +157,11 @@ namespace AlleMex
             }
 
             //Vendedor Aut
-            if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.idVendedor_Autoventa != null)
+            if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.idVendedor_Autoventa != null
+                && _mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores5.idEmpleado != null)
             {
-                // Here MAE_Empleados.idProveedor is evaluated before idEmpleado is checked, so
-                // MAE_Vendedores5.MAE_Empleados must already be loaded whenever
-                // idVendedor_Autoventa is set.
+                // This is reached only when idEmpleado is set, so MAE_Vendedores5.MAE_Empleados
+                // must already be loaded here.
                 if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores5.MAE_Empleados.idProveedor != null
                     && _mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores5.idEmpleado != null)
                 {
@@ -190,7 +190,7 @@ namespace AlleMex
             //Vendedor Rep
             if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.idVendedor_Repartidor != null)
             {
-                // As with van-sale, the employee's supplier is read before idEmpleado is checked.
+                // The employee's supplier is read before idEmpleado is checked.
                 if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores2.MAE_Empleados.idProveedor != null
                     && _mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores2.idEmpleado != null)
                 {
