@@ -189,9 +189,9 @@ namespace AlleMex
             else
             {
                 // The per-line key matches those written by the remittance fillers, for example
-                // vector "1" with line id 57 reads "1_57". A key that was never written makes the
-                // dictionary indexer throw instead of returning null.
-                if (_lng_idLinea != null && g_dct_Vectores_Cuentas[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosCuentas.vector, _lng_idLinea)] != null)
+                // vector "1" with line id 57 reads "1_57". A key that was never written falls back
+                // to the fixed idMayor of the template line.
+                if (_lng_idLinea != null && g_dct_Vectores_Cuentas.ContainsKey(string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosCuentas.vector, _lng_idLinea)) && g_dct_Vectores_Cuentas[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosCuentas.vector, _lng_idLinea)] != null)
                 {
                     _mdl_CTA_VolcadoLineas.idMayor = g_dct_Vectores_Cuentas[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosCuentas.vector, _lng_idLinea)];
                 }
@@ -210,7 +210,7 @@ namespace AlleMex
             {
                 // A per-line amount takes precedence over the header amount with the same vector.
                 // For example, "31_57" is used before "31" when building line 57.
-                if (_lng_idLinea != null && g_dct_Vectores_Importe[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosImportes.vector, _lng_idLinea)] != null)
+                if (_lng_idLinea != null && g_dct_Vectores_Importe.ContainsKey(string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosImportes.vector, _lng_idLinea)) && g_dct_Vectores_Importe[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosImportes.vector, _lng_idLinea)] != null)
                 {
                     _vNullable = g_dct_Vectores_Importe[string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosImportes.vector, _lng_idLinea)];
                 }
@@ -263,7 +263,7 @@ namespace AlleMex
             // skipped.
             _mdl_CTA_VolcadoLineas.concepto = _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.conceptoFijo;
 
-            if (_lng_idLinea != null)
+            if (_lng_idLinea != null && _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosConceptos != null)
             {
                 if (g_dct_Vectores_Conceptos.ContainsKey(string.Format("{0}_{1}", _mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo.CTA_PredefinidosConceptos.vector, _lng_idLinea)))
                 {
