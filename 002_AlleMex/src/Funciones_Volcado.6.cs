@@ -284,6 +284,26 @@ namespace AlleMex
                         }
                     }
                 }
+                else
+                {
+                    List<CTA_VolcadoLineas> loc_CTA_VolcadoLineas_Lst_auxiliar = new List<CTA_VolcadoLineas>();
+                    foreach (T2 _remesasLinea in ((dynamic)_T_INTERNO_COM_RemesasCabecera_Volcado_Modelo).RemesaLineas)
+                    {
+                        CTA_VolcadoLineas loc_obj_ctavolcadolineas = Rellenar_VolcadoLineas(_mdl_INTERNO_CTA_PredefinidosLineas_Volcado_Modelo, ((dynamic)_remesasLinea).id);
+                        if (loc_obj_ctavolcadolineas != null)
+                        {
+                            loc_CTA_VolcadoLineas_Lst_auxiliar.Add(loc_obj_ctavolcadolineas);
+                        }
+                    }
+                    // One line per account: the first line of each account keeps its side and
+                    // description, and its amount becomes the account total.
+                    foreach (IGrouping<long?, CTA_VolcadoLineas> loc_Grupo in loc_CTA_VolcadoLineas_Lst_auxiliar.OrderBy(m => m.idMayor).GroupBy(m => m.idMayor))
+                    {
+                        CTA_VolcadoLineas loc_CTA_VolcadoLineas_Control = loc_Grupo.First();
+                        loc_CTA_VolcadoLineas_Control.importe = loc_Grupo.Sum(m => m.importe);
+                        loc_obj_ctavolcadolineas_lst.Add(loc_CTA_VolcadoLineas_Control);
+                    }
+                }
             }
             else
             {
