@@ -228,6 +228,11 @@ namespace AlleMex
                             }
                             #endregion
                         }
+                        else
+                        {
+                            obj_Return = new INTERNO_ValorDevuelto_Modelo();
+                            bol_grabar = false;
+                        }
 
                         // The document is marked as posted only when no check and no save has
                         // failed.
@@ -562,17 +567,20 @@ namespace AlleMex
                                         }
 
                                         // Borrar previsión antigua...
-                                        Assembly _myExternalAssembly_PREVISIONES_Borrar = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_PREVISIONES + ".dll");
-                                        Type objDatosType_PREVISIONES_Borrar = _myExternalAssembly_PREVISIONES_Borrar.GetType(Variables.G_STR_LIBRERIA_PREVISIONES + "." + Variables.G_STR_LIBRERIA_OPCIONES);
-                                        object _MyObj_PREVISIONES_Borrar = (Activator.CreateInstance(objDatosType_PREVISIONES_Borrar));
-                                        MethodInfo _MyMethodInfo_Procedimiento_PREVISIONES_Borrar = _MyObj_PREVISIONES_Borrar.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_BORRAR_REGISTRO, BindingFlags.Instance | BindingFlags.NonPublic);
-                                        object[] _Parameters_Procedimiento_PREVISIONES_Borrar = new object[] { Variables.G_STR_OPCION_PRE_PREVISION, lng_id_Temp };
-                                        _modelObject_Return_Internal = (INTERNO_ValorDevuelto_Modelo)_MyMethodInfo_Procedimiento_PREVISIONES_Borrar.Invoke(_MyObj_PREVISIONES_Borrar, _Parameters_Procedimiento_PREVISIONES_Borrar);
-                                        if (!_modelObject_Return_Internal.TodoCorrecto)
+                                        if (mdl_PREVISION != null)
                                         {
-                                            // Only failures overwrite the result, so the last
-                                            // failure in the loop is what gets returned.
-                                            obj_Return = _modelObject_Return_Internal;
+                                            Assembly _myExternalAssembly_PREVISIONES_Borrar = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_PREVISIONES + ".dll");
+                                            Type objDatosType_PREVISIONES_Borrar = _myExternalAssembly_PREVISIONES_Borrar.GetType(Variables.G_STR_LIBRERIA_PREVISIONES + "." + Variables.G_STR_LIBRERIA_OPCIONES);
+                                            object _MyObj_PREVISIONES_Borrar = (Activator.CreateInstance(objDatosType_PREVISIONES_Borrar));
+                                            MethodInfo _MyMethodInfo_Procedimiento_PREVISIONES_Borrar = _MyObj_PREVISIONES_Borrar.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_BORRAR_REGISTRO, BindingFlags.Instance | BindingFlags.NonPublic);
+                                            object[] _Parameters_Procedimiento_PREVISIONES_Borrar = new object[] { Variables.G_STR_OPCION_PRE_PREVISION, mdl_PREVISION.id };
+                                            _modelObject_Return_Internal = (INTERNO_ValorDevuelto_Modelo)_MyMethodInfo_Procedimiento_PREVISIONES_Borrar.Invoke(_MyObj_PREVISIONES_Borrar, _Parameters_Procedimiento_PREVISIONES_Borrar);
+                                            if (!_modelObject_Return_Internal.TodoCorrecto)
+                                            {
+                                                // Only failures overwrite the result, so the last
+                                                // failure in the loop is what gets returned.
+                                                obj_Return = _modelObject_Return_Internal;
+                                            }
                                         }
 
                                     }
