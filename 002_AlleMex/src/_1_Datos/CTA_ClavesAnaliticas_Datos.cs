@@ -97,7 +97,7 @@ namespace AlleMex._1_Datos
                       " FROM CTA_ClavesAnaliticas" + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? " LEFT JOIN GEN_Empresas ON CTA_ClavesAnaliticas.idEmpresa=GEN_Empresas.id" : "") +
                       " WHERE CTA_ClavesAnaliticas.fechaBorrado IS null AND " +
                       " ( CTA_ClavesAnaliticas.idEmpresa=@idEmpresa " + ((_lst_idEmpresasRelacionas != null && _lst_idEmpresasRelacionas.Count > 0) ? " OR CTA_ClavesAnaliticas.idEmpresa in (" + str_IdNodosHijosCuentasEnCadena + ") " : " ") + " ) AND "
-                      + (_lng_id > -1 ? ("id = " + _lng_id) : " 1 = 1  ") +
+                      + (_lng_id > -1 ? ("CTA_ClavesAnaliticas.id = " + _lng_id) : " 1 = 1  ") +
                       " AND " + (!str_FiltroOpcionPadre_NombreCampo.Equals("") ? (str_FiltroOpcionPadre_NombreCampo.Equals(Variables.G_STR_OPCION_GEN_EMPRESA) ? "CTA_ClavesAnaliticas.idEmpresa=@id_Padre" : "1 = 1") : "1 = 1");
 
                 lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
@@ -140,7 +140,7 @@ namespace AlleMex._1_Datos
             {
                 objSelsaro_Entities = new Selsaro_Entities();
                 objSelsaro_Entities.Configuration.LazyLoadingEnabled = false;
-                ConsultaRellenar_F3(objSelsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(CTA_PredefinidosConceptos).Name), _str_CampoBusqueda, _str_filtro, -1, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
+                ConsultaRellenar_F3(objSelsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(CTA_ClavesAnaliticas).Name), _str_CampoBusqueda, _str_filtro, -1, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
                 if (g_mdl_INTERNO_CTA_ClavesAnaliticas_Listado_Modelo_F3 != null)
                 {
                     mdl_Resultado = g_mdl_INTERNO_CTA_ClavesAnaliticas_Listado_Modelo_F3;
@@ -191,14 +191,14 @@ namespace AlleMex._1_Datos
             {
                 // The F3 lookup matches codigo or descripcion exactly, with no wildcards. Any
                 // _str_CampoBusqueda other than "codigo" searches descripcion. It takes the first
-                // match, and it does not restrict by company.
+                // match among the selected company and the companies sharing its keys.
                 string str_SQL = " SELECT distinct id = id,codigo = codigo,descripcion = descripcion" +
                      " FROM CTA_ClavesAnaliticas " +
-                     "WHERE fechaBorrado IS null AND " + (_lng_id > -1 ? ("id=" + _lng_id) : (_str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro"));
+                     "WHERE fechaBorrado IS null AND ( idEmpresa=@idEmpresa " + ((_lst_idEmpresasRelacionas != null && _lst_idEmpresasRelacionas.Count > 0) ? " OR idEmpresa in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_idEmpresasRelacionas) + ") " : " ") + " ) AND " + (_lng_id > -1 ? ("id=" + _lng_id) : (_str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro"));
 
                 // _str_Filtro must not be null. SqlParameter with a null value sends no value, and
                 // the query would fail.
-                object[] arr_Parametros = new object[] { new SqlParameter("@Filtro", _str_Filtro) };
+                object[] arr_Parametros = new object[] { new SqlParameter("@Filtro", _str_Filtro), new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada) };
 
                 g_mdl_INTERNO_CTA_ClavesAnaliticas_Listado_Modelo_F3 = _obj_Selsaro_Entities.Database.SqlQuery<AlleMex._0_Modelos.INTERNO_CTA_ClavesAnaliticas_Listado_Modelo>(str_SQL, arr_Parametros).FirstOrDefault();
             }
