@@ -165,8 +165,7 @@ namespace AlleMex._1_Datos
         {
             try
             {
-                // With a null or empty id list no query runs and the previous contents of
-                // g_lst_CTA_DepartamentosEmails are returned, which is null on a fresh instance.
+                // With a null or empty id list no query runs and an empty list is returned.
                 if (_lst_IdsDepartamento != null && _lst_IdsDepartamento.Count > 0)
                 {
                     // Builds the IN clause text directly from the ids, so this query passes no
@@ -175,6 +174,10 @@ namespace AlleMex._1_Datos
 
                     string v_str_SQL = Obtener_Consulta_Modelo() + " WHERE " + v_str_Where;
                     Ejecutar_Consulta_Modelo_Listado(v_str_SQL, new object[] { });
+                }
+                else
+                {
+                    g_lst_CTA_DepartamentosEmails = new System.Collections.Generic.List<CTA_DepartamentosEmails>();
                 }
             }
             catch (Control_Errores)
