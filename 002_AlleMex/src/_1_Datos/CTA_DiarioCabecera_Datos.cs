@@ -201,14 +201,14 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 //SQL de la consulta
-                String _str_SQL1 = " SELECT CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta AND CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial ";
+                String _str_SQL1 = " SELECT CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta AND CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial AND CTA_DiarioCabecera.fechaBorrado is null ";
                 //Parámetros de la consulta
                  Object[] _arr_Parametros = new object[] { new SqlParameter("@idPredefinidoFichero_Especial", _lng_idPredefinidoFichero), new SqlParameter("@fechaDesde", _dtt_FechaDesde), new SqlParameter("@fechaHasta", _dtt_FechaHasta) };
                 //Mediante la consulta obtiene el id
                 long? _lngdcId = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL1, _arr_Parametros).FirstOrDefault();
                 // SqlQuery<long> yields 0 when no row exists, so only a positive id counts as
                 // found. The null check never fires, because the value comes from a non-nullable
-                // long. This test ignores fechaBorrado and idEmpresa.
+                // long. This test ignores idEmpresa.
                 if(_lngdcId!=null && _lngdcId.Value>0)
                 {
                     _bol_Existe = true;
@@ -474,6 +474,7 @@ namespace AlleMex._1_Datos
 
         //Variables
         CTA_DiarioCabecera g_mdl_CTA_DiarioCabecera = null;
+        private Control_Errores g_err_Hilo_Modelo = null;
         /// <summary>
         /// The field initialiser uses the static g_int_TotalHilos_Modelo. Static fields are
         /// initialised before any instance is created, so the array is always sized 1 here, even
@@ -518,14 +519,14 @@ namespace AlleMex._1_Datos
 
 
                 List<SqlParameter> _lst_Parametros_1 = new List<SqlParameter>();
-                // The opening query filters only by the special file id and the date range, not by
-                // idEmpresa, so it picks up opening entries of every company in the range, unlike
-                // the ordinary-entry query above.
+                // The opening query filters by the special file id, idEmpresa and the date range,
+                // like the ordinary-entry query above.
                 String _str_SQL1_1 = " SELECT id = CTA_DiarioCabecera.id , NumeroAsiento = CTA_DiarioCabecera.numeroAsiento , Fecha = CTA_DiarioCabecera.fecha , Orden = " + 0 +
                    " FROM CTA_DiarioCabecera WHERE " +
-                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and " +
+                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and CTA_DiarioCabecera.idEmpresa=@idEmpresa and " +
                    " CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta ";
                 _lst_Parametros_1.Add(new SqlParameter("@idPredefinidoFichero_Especial", Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id));
+                _lst_Parametros_1.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                 _lst_Parametros_1.Add(new SqlParameter("@fechaDesde", _dtt_FechaDesde));
                 _lst_Parametros_1.Add(new SqlParameter("@fechaHasta", _dtt_FechaHasta));
                 object[] _arr_Parametros_1 = _lst_Parametros_1.ToArray();
@@ -536,9 +537,10 @@ namespace AlleMex._1_Datos
                 List<SqlParameter> _lst_Parametros_2 = new List<SqlParameter>();
                 String _str_SQL1_2 = " SELECT id = CTA_DiarioCabecera.id , NumeroAsiento = CTA_DiarioCabecera.numeroAsiento , Fecha = CTA_DiarioCabecera.fecha , Orden = " + 2 +
                    " FROM CTA_DiarioCabecera WHERE " +
-                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and " +
+                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and CTA_DiarioCabecera.idEmpresa=@idEmpresa and " +
                    " CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta ";
                 _lst_Parametros_2.Add(new SqlParameter("@idPredefinidoFichero_Especial", Variables.G_PREDEFINIDOFICHERO_GENERAL_REGULARIZACION.Id));
+                _lst_Parametros_2.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                 _lst_Parametros_2.Add(new SqlParameter("@fechaDesde", _dtt_FechaDesde));
                 _lst_Parametros_2.Add(new SqlParameter("@fechaHasta", _dtt_FechaHasta));
                 object[] _arr_Parametros_2 = _lst_Parametros_2.ToArray();
@@ -549,9 +551,10 @@ namespace AlleMex._1_Datos
                 List<SqlParameter> _lst_Parametros_3 = new List<SqlParameter>();
                 String _str_SQL1_3 = " SELECT id = CTA_DiarioCabecera.id , NumeroAsiento = CTA_DiarioCabecera.numeroAsiento , Fecha = CTA_DiarioCabecera.fecha , Orden = " + 3 +
                    " FROM CTA_DiarioCabecera WHERE " +
-                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and " +
+                   " CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial and CTA_DiarioCabecera.idEmpresa=@idEmpresa and " +
                    " CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta ";
                 _lst_Parametros_3.Add(new SqlParameter("@idPredefinidoFichero_Especial", Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Id));
+                _lst_Parametros_3.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                 _lst_Parametros_3.Add(new SqlParameter("@fechaDesde", _dtt_FechaDesde));
                 _lst_Parametros_3.Add(new SqlParameter("@fechaHasta", _dtt_FechaHasta));
                 object[] _arr_Parametros_3 = _lst_Parametros_3.ToArray();
@@ -684,6 +687,7 @@ namespace AlleMex._1_Datos
                     {
                         g_bol_Hilos_Terminados_Modelo[i] = false;
                     }
+                    g_err_Hilo_Modelo = null;
                     //#### HILO AUXILIAR
                     if (_bol_Cargar_Lineas) {
                         ThreadStart _TS_VENTANA_AUXILIAR = new ThreadStart(Obtener_DiarioLineas_Modelo_Listado);
@@ -708,6 +712,10 @@ namespace AlleMex._1_Datos
                             }
                         }
                         Thread.Sleep(10);
+                    }
+                    if (g_err_Hilo_Modelo != null)
+                    {
+                        throw g_err_Hilo_Modelo;
                     }
                 }
             }
@@ -737,7 +745,7 @@ namespace AlleMex._1_Datos
                 // that field.
                 g_mdl_CTA_DiarioCabecera.CTA_DiarioLinea = _obj_CTA_DiarioLinea_Datos.Obtener_ModeloListado_Por_IdDiarioCabecera(g_mdl_CTA_DiarioCabecera.id, true);
             }
-            catch (Control_Errores err){ }
+            catch (Control_Errores err){ g_err_Hilo_Modelo = err; }
             finally
             {
                 // The flag is set in finally so the waiting loop in Ejecutar_Consulta_Modelo ends
@@ -949,8 +957,8 @@ namespace AlleMex._1_Datos
 
                 // The reconciliation status is derived from the lines. Example: 3 reconciled lines
                 // and 2 not reconciled give the partly-reconciled code; 3 and 0 give reconciled; 0
-                // reconciled lines give not reconciled. The line query does not exclude
-                // soft-deleted lines, and lines with any other status code count in neither total.
+                // reconciled lines give not reconciled. The line query excludes soft-deleted
+                // lines, and lines with any other status code count in neither total.
                 String _str_SQL1 = " SELECT " +
                 "case when(AUX_1.Punteadas > 0 and  AUX_1.NoPunteadas > 0) " +
                 "    then '" + Variables.G_MDL_TIPOPUNTEO_SEMIPUNTEADO.Codigo + "' " +
@@ -963,7 +971,7 @@ namespace AlleMex._1_Datos
                 " SELECT " +
                 " sum(case when((not CTA_DiarioLinea.punteado is null) and CTA_DiarioLinea.punteado = '" + Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo + "') then 1 else 0 end) as Punteadas, " +
                 " sum(case when(CTA_DiarioLinea.punteado is null or CTA_DiarioLinea.punteado = '" + Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo + "') then 1 else 0 end) as NoPunteadas " +
-                " FROM CTA_DiarioLinea WHERE CTA_DiarioLinea.idDiarioCabecera=@idDiarioCabecera " +
+                " FROM CTA_DiarioLinea WHERE CTA_DiarioLinea.idDiarioCabecera=@idDiarioCabecera AND CTA_DiarioLinea.fechaBorrado is null " +
                 " ) AS AUX_1 ";
                 //Parámetros de la consulta
                  Object[] _arr_Parametros = new object[] { new SqlParameter("@idDiarioCabecera", _lng_id) };
