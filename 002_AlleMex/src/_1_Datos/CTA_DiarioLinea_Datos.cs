@@ -1099,11 +1099,10 @@ namespace AlleMex._1_Datos
                 {
                     List<SqlParameter> lst_arr_Parametros_Apertura = new List<SqlParameter>();
 
-                    // The inner TOP 1 is not filtered by company; the outer query applies
-                    // idEmpresa. If the first match belongs to another company, no opening lines
-                    // are returned.
+                    // The inner TOP 1 is filtered by company as well as the outer query, so the
+                    // earliest opening entry of the requested company is chosen.
                     string str_SQL_Apertura = Consulta_ParaInformeContable()
-                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha asc  ) ";
+                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha asc  ) ";
 
                     lst_arr_Parametros_Apertura.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                     lst_arr_Parametros_Apertura.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
@@ -1129,7 +1128,7 @@ namespace AlleMex._1_Datos
 
                     // The latest regularisation entry within the dates is chosen.
                     string str_SQL_Regularizacion = Consulta_ParaInformeContable()
-                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  ) ";
+                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  ) ";
 
                     lst_arr_Parametros_Regularizacion.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                     lst_arr_Parametros_Regularizacion.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
@@ -1155,7 +1154,7 @@ namespace AlleMex._1_Datos
 
                     // The latest closing entry within the dates is chosen.
                     string str_SQL_Cierre = Consulta_ParaInformeContable()
-                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  ) ";
+                        + @" WHERE CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  ) ";
 
                     lst_arr_Parametros_Cierre.Add(new SqlParameter("@idEmpresa", _lng_idEmpresa));
                     lst_arr_Parametros_Cierre.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
@@ -1280,7 +1279,7 @@ namespace AlleMex._1_Datos
                 // Only one opening entry is taken: the earliest by date within the range. Its
                 // lines still have to pass the entry-number and account filters.
                 string str_SQL_Apertura = Consulta_ParaInformeOficial_LibroDiario(1)
-                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha asc  )"
+                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha asc  )"
                     + str_Filtro_Rangos;
 
                 lst_arr_Parametros_Apertura.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
@@ -1313,7 +1312,7 @@ namespace AlleMex._1_Datos
                 // Regularisation and closing take the latest matching entry in the range (fecha
                 // desc), while opening takes the earliest.
                 string str_SQL_Regularizacion = Consulta_ParaInformeOficial_LibroDiario(3)
-                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  )"
+                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  )"
                     + str_Filtro_Rangos;
 
                 lst_arr_Parametros_Regularizacion.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
@@ -1344,7 +1343,7 @@ namespace AlleMex._1_Datos
                 List<SqlParameter> lst_arr_Parametros_Cierre = new List<SqlParameter>();
 
                 string str_SQL_Cierre = Consulta_ParaInformeOficial_LibroDiario(4)
-                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  )"
+                    + @" WHERE CTA_DiarioCabecera.fechaBorrado is null and CTA_DiarioLinea.fechaBorrado is null and CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.id in  ( SELECT TOP 1 CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.idEmpresa=@idEmpresa and CTA_DiarioCabecera.fecha>=@fechaDesde and CTA_DiarioCabecera.fecha<=@fechaHasta and CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial  ORDER BY CTA_DiarioCabecera.fecha desc  )"
                     + str_Filtro_Rangos;
 
                 lst_arr_Parametros_Cierre.Add(new SqlParameter("@fechaDesde", _dtt_Fecha_Desde));
