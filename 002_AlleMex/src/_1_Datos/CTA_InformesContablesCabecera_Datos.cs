@@ -134,7 +134,7 @@ namespace AlleMex._1_Datos
                                     + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? " LEFT JOIN GEN_Empresas ON CTA_InformesContablesCabecera.idEmpresa=GEN_Empresas.id" : "")
                                     + " WHERE CTA_InformesContablesCabecera.fechaBorrado IS null "
                                     + " AND " + "( CTA_InformesContablesCabecera.idEmpresa=@idEmpresa " + ((_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0) ? " OR CTA_InformesContablesCabecera.idEmpresa in (" + IN_Id + ") " : " ") + ")"
-                                    + " AND " + "( " + (_lng_id > -1 ? "CTA_InformesContablesCabecera.id = " + _lng_id : " 1 = 1 ") + " ) " + " ";
+                                    + " AND " + "( " + (_lng_id > -1 ? "CTA_InformesContablesCabecera.id = " + _lng_id : ((_lst_ids != null && _lst_ids.Count > 0) ? "CTA_InformesContablesCabecera.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") " : " 1 = 1 ")) + " ) " + " ";
 
                 lstParam.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
 
