@@ -677,6 +677,9 @@ namespace AlleMex._1_Datos
             catch (Control_Errores)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 g_bol_Hilos_Terminados_Obtener[1] = true;
@@ -891,7 +894,7 @@ namespace AlleMex._1_Datos
                 List<SqlParameter> lst_Param = new List<SqlParameter>();
 
                 string str_CondicionesIN = Funciones.Formar_ContenidoIN_ParaConsultaWhere((List<long>)_lst_Ids_NoContenidos);
-                string str_SQL = Obtener_Consulta_Modelo() + " WHERE " + nameof(CTA_Inmovilizados.naturaleza) + "=@naturaleza AND " +
+                string str_SQL = Obtener_Consulta_Modelo() + " WHERE " + nameof(CTA_Inmovilizados.fechaBorrado) + " IS NULL AND " + nameof(CTA_Inmovilizados.naturaleza) + "=@naturaleza AND " +
                                                                          " ( " + nameof(CTA_Inmovilizados.noAmortizar) + " is null OR " + nameof(CTA_Inmovilizados.noAmortizar) + "=@noAmortizar ) AND " + nameof(CTA_Inmovilizados.amortizadoTerminado) + "=@amortizadoTerminado AND " +
                                                                          nameof(CTA_Inmovilizados.fechaInicioAmortizacion) + "<=@fechaAmortizacionCabecera " +
                                                                          ((_lst_Ids_NoContenidos != null && _lst_Ids_NoContenidos.Count > 0) ? " AND ( not " + nameof(CTA_Inmovilizados.id) + " in (" + str_CondicionesIN + ") )" : "") +
