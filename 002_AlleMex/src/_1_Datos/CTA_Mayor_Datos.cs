@@ -120,8 +120,7 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities = new Selsaro_Entities();
                 _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
-                // The id and the id list are passed on, but the query only uses the id; the id
-                // list is not applied.
+                // The id and the id list are passed on, and the query applies both.
                 ConsultaRellenar_Listado(_obj_Selsaro_Entities
                                         , _lng_idEmpresaSeleccionada                                                            //Empresa seleccionada
                                         , _lng_idEjercicioActual                                                                //Ejercicio actual
@@ -219,6 +218,10 @@ namespace AlleMex._1_Datos
                     : " ") + " ) AND " +
                     // Ver si el usuario me ha pedido filtrar por Id
                     (_lng_id > -1 ? "CTA_Mayor.id = " + _lng_id : " 1 = 1  ") + " AND " +
+                    // Ver si el usuario me ha pedido filtrar por Ids
+                    (_lst_ids != null && _lst_ids.Count > 0
+                    ? " ( " + Formar_ContenidoIN_ParaConsultaWhere(nameof(BrireRio.CTA_Mayor), nameof(BrireRio.CTA_Mayor.id), G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Todos, _lst_ids) + " ) "
+                    : " 1 = 1  ") + " AND " +
                     // Delimitación Inicial
                     (_lng_id == -1
                     ? " ( CTA_Mayor.idEjercicio_Baja IS NULL OR GEN_EjerciciosActivos_Empresa.temporadaFechaFin >=@fecha  ) AND "
