@@ -222,9 +222,8 @@ namespace AlleMex._1_Datos
                 String l_str_SQL = @" SELECT distinct " +
                                  "id = id," +
                                  "codigo = codigo" +
-                                 " FROM " + ctCTA_Conceptos.ctNombreTabla +
-                                 " WHERE fechaBorrado IS null" +
-                                 " AND " + (_lng_id > -1 ? "id=" + _lng_id : (_str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro"));
+                                 " FROM " + ctCTA_Modelo347Cabecera.ctNombreTabla +
+                                 " WHERE " + (_lng_id > -1 ? "id=" + _lng_id : (_str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro"));
                 Object[] arr_ParametrosConsulta =
                 {
                     new System.Data.SqlClient.SqlParameter("@Filtro", _str_Filtro),
@@ -260,6 +259,7 @@ namespace AlleMex._1_Datos
         /// </summary>
         private bool[] g_bol_Hilos_Terminados_Obtener = new bool[g_int_TotalHilos_Obtener];
         private static int g_int_TotalHilos_Obtener = 1;
+        private Control_Errores g_ex_Error_Obtener = null;
 
         /// <summary>
         /// This loads one header by id and attaches its lines on a worker thread, blocking until
@@ -293,6 +293,7 @@ namespace AlleMex._1_Datos
                         g_bol_Hilos_Terminados_Obtener[i] = false;
                     }
 
+                    g_ex_Error_Obtener = null;
                     System.Threading.ThreadStart delegado = new System.Threading.ThreadStart(Obtener_Lineas_Modelo_OBTENER);
                     System.Threading.Thread hilo = new System.Threading.Thread(delegado);
                     hilo.Start();
@@ -314,6 +315,10 @@ namespace AlleMex._1_Datos
                             }
                         }
                         System.Threading.Thread.Sleep(10);
+                    }
+                    if (g_ex_Error_Obtener != null)
+                    {
+                        throw g_ex_Error_Obtener;
                     }
                 }
             }
@@ -346,7 +351,7 @@ namespace AlleMex._1_Datos
             }
             catch (Control_Errores ex)
             {
-
+                g_ex_Error_Obtener = ex;
             }
             finally
             {
@@ -662,7 +667,7 @@ namespace AlleMex._1_Datos
                         try
                         {
 
-                            String l_str_SQL = " DELETE FROM  " + ctCTA_Conceptos.ctNombreTabla + " WHERE id=@id";
+                            String l_str_SQL = " DELETE FROM  " + ctCTA_Modelo347Cabecera.ctNombreTabla + " WHERE id=@id";
 
                             object[] arr_Parametros = new object[]
                             {
@@ -672,7 +677,7 @@ namespace AlleMex._1_Datos
 
                             _obj_Selsaro_Entities.Database.ExecuteSqlCommand(l_str_SQL, arr_Parametros);
 
-                            Selsaro_General.Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Conceptos), null, l_mdl_Modelo_Contabilidad, G_ENUM_TIPOACCION.BORRAR, _obj_Selsaro_Entities);
+                            Selsaro_General.Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Modelo347Cabecera), null, l_mdl_Modelo_Contabilidad, G_ENUM_TIPOACCION.BORRAR, _obj_Selsaro_Entities);
                         }
                         catch (Exception ex)
                         {
@@ -710,7 +715,7 @@ namespace AlleMex._1_Datos
                         {
                             // The soft delete stamps the local server-side time of this process.
                             // Lookups that filter on fechaBorrado IS null stop returning the row.
-                            String l_str_SQL2 = " UPDATE " + ctCTA_Conceptos.ctNombreTabla + " SET fechaBorrado=@fechaBorrado " + " WHERE id=@id";
+                            String l_str_SQL2 = " UPDATE " + ctCTA_Modelo347Cabecera.ctNombreTabla + " SET fechaBorrado=@fechaBorrado " + " WHERE id=@id";
 
                             object[] arr_Parametros2 = new object[]
                             {
@@ -722,7 +727,7 @@ namespace AlleMex._1_Datos
 
                             // The audit trail records a BORRAR action whether the row was removed
                             // or only marked.
-                            Selsaro_General.Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Conceptos), null, l_mdl_Modelo_Contabilidad, G_ENUM_TIPOACCION.BORRAR, _obj_Selsaro_Entities);
+                            Selsaro_General.Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Modelo347Cabecera), null, l_mdl_Modelo_Contabilidad, G_ENUM_TIPOACCION.BORRAR, _obj_Selsaro_Entities);
                         }
                     }
                     l_mdl_Valor_Devuelto.Id = _lng_id;
