@@ -81,9 +81,10 @@ namespace AlleMex._1_Datos
         {
             try
             {
-                // An id of -1 or lower lists every live entry. The @id parameter is always passed,
+                // An id of -1 or lower lists the live entries in the id list, or every live entry
+                // when no ids are given. The @id parameter is always passed,
                 // even when the query does not use it.
-                string str_SQL = " SELECT id = id,codigo = codigo,descripcion = descripcion FROM CTA_PlanGeneralContable WHERE fechaBorrado IS null AND " + (_lng_id > -1 ? "id=@id" : "1 = 1");
+                string str_SQL = " SELECT id = id,codigo = codigo,descripcion = descripcion FROM CTA_PlanGeneralContable WHERE fechaBorrado IS null AND " + (_lng_id > -1 ? "id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "(" + Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_PlanGeneralContable", "id", Selsaro_Aplicacion.General.Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.NADA, _lst_ids) + ")" : "1 = 1"));
 
                 object[] arr_Parametros = { new SqlParameter("@id", _lng_id) };
 
