@@ -122,7 +122,8 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 // _lng_id narrows the listing to one template when it is -1 or greater. With -1
-                // the whole filtered listing is returned.
+                // the listing is narrowed to _lst_ids when given, else the whole filtered listing
+                // is returned.
                 ConsultaRellenar_Listado(
                     _obj_Selsaro_Entities,
                     _lng_idEmpresaSeleccionada,
@@ -224,7 +225,7 @@ namespace AlleMex._1_Datos
                         : "") +
                     " WHERE " +
                         "CTA_PredefinidosCuentas.fechaBorrado IS null AND " +
-                        (_lng_id > -1 ? "CTA_PredefinidosCuentas.id=@id" : "1 = 1") + " AND " +
+                        (_lng_id > -1 ? "CTA_PredefinidosCuentas.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosCuentas.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) + " AND " +
                         (!str_CampoFiltroPadre.Equals("")
                             ? (str_CampoFiltroPadre.Equals(Variables.G_STR_OPCION_CTA_PREDEFINIDOFICHERO)
                                 ? "CTA_PredefinidosCuentas.idPredefinidoFichero=@id_Padre"
