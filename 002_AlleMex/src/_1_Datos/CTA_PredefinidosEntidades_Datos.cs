@@ -377,9 +377,8 @@ namespace AlleMex._1_Datos
         {
             try
             {
-                // With a null or empty list no query runs and the method returns whatever the list
-                // field already holds: null on a fresh instance, the previous result on a reused
-                // one.
+                // With a null or empty list no query runs and the method returns null.
+                this.g_lst_CTA_PredefinidosEntidades = null;
                 if (_lst_Ids != null && _lst_Ids.Count > 0)
                 {
                     string str_FormarContenidoIN;
