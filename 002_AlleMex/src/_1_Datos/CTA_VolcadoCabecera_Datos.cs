@@ -1003,13 +1003,13 @@ AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS
 
         /// <summary>
         /// Lists live headers for one related document whose file type is in the given list. With a
-        /// null or empty list, no query runs and the value left in g_lst_CTA_VolcadoCabecera by the
-        /// previous call on this instance is returned.
+        /// null or empty list, no query runs and null is returned.
         /// </summary>
         public List<CTA_VolcadoCabecera> Obtener_ModeloListado_Por_DocumentoPredefinidosFicheros(long _lng_idDocumento, List<long> _lst_idPredefinidoFichero)
         {
             try
             {
+                g_lst_CTA_VolcadoCabecera = null;
                 if (_lst_idPredefinidoFichero != null && _lst_idPredefinidoFichero.Count > 0)
                 {
                     string str_SQLIN = Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_VolcadoCabecera", "idPredefinidoFichero", Selsaro_Aplicacion.General.Enumerados.G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.NO_QUOTED, _lst_idPredefinidoFichero);
@@ -1036,8 +1036,8 @@ AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS
         }
 
         /// <summary>
-        /// This field is shared by the listing helpers. It is overwritten on each successful query
-        /// and is not reset between calls.
+        /// This field is shared by the listing helpers. It is overwritten on each successful query;
+        /// Obtener_ModeloListado_Por_DocumentoPredefinidosFicheros clears it first.
         /// </summary>
         List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera = null;
         void Ejecutar_Consulta_Modelo_Listado(string _str_SQL, object[] _arr_Parametros)
