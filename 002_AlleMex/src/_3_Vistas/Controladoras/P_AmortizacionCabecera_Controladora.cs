@@ -207,10 +207,11 @@ namespace AlleMex._3_Vistas.Controladoras
             g_frm_P_AmortizacionCabecera.Selsaro_F3_SoloSeleccion_ClavePredefinida.Selsaro_F3_SoloSeleccion_Descripcion = "";
             g_frm_P_AmortizacionCabecera.Selsaro_F3_SoloSeleccion_ClavePredefinida.Selsaro_F3_SoloSeleccion_FechaBorrado = null;
 
-            g_frm_P_AmortizacionCabecera.Selsaro_F3_Delegacion.Selsaro_F3_Id = -1;
-            g_frm_P_AmortizacionCabecera.Selsaro_F3_Delegacion.Selsaro_F3_Codigo = "";
-            g_frm_P_AmortizacionCabecera.Selsaro_F3_Delegacion.Selsaro_F3_Descripcion = "";
-            g_frm_P_AmortizacionCabecera.Selsaro_F3_Delegacion.Selsaro_F3_FechaBorrado = null;
+            g_frm_P_AmortizacionCabecera.Selsaro_F3_MayorAmortizacionAcumulada.Selsaro_F3_Id = -1;
+            g_frm_P_AmortizacionCabecera.Selsaro_F3_MayorAmortizacionAcumulada.Selsaro_F3_Codigo = "";
+            g_frm_P_AmortizacionCabecera.Selsaro_F3_MayorAmortizacionAcumulada.Selsaro_F3_Descripcion = "";
+            g_frm_P_AmortizacionCabecera.Selsaro_F3_MayorAmortizacionAcumulada.Selsaro_F3_FechaBorrado = null;
+            g_frm_P_AmortizacionCabecera.Selsaro_F3_MayorAmortizacionAcumulada.Selsaro_F3_IdEjercicio_Baja = null;
 
             g_lst_INTERNO_CTA_AmortizacionesLinea_Listado_Modelo = new List<INTERNO_CTA_AmortizacionesLinea_Listado_Modelo>();
             g_frm_P_AmortizacionCabecera.Selsaro_DataGridView_Lineas.Rows.Clear();
@@ -642,6 +643,7 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (Exception exErrorGeneral)
             {
                 Control_Errores.Errores_Log("", exErrorGeneral, "P_AmortizacionCabecera_Controladora/CargarDatos");
+                bol_Devolver = false;
             }
 
             return bol_Devolver;
