@@ -715,9 +715,9 @@ namespace AlleMex._3_Vistas.Controladoras
                     mdl_CTA_AmortizacionesLinea_Grabar.tipoAmortizacion = decimal.Parse(g_frm_P_AmortizacionLinea.Selsaro_TextBox_TipoAmortizacion.Text.Trim());
                     mdl_CTA_AmortizacionesLinea_Grabar.importeAmortizar = decimal.Parse(g_frm_P_AmortizacionLinea.Selsaro_TextBox_ImporteAmortizar.Text.Trim());
                     // The dates are parsed in the exact dd/MM/yyyy form used everywhere on this
-                    // screen, with the invariant culture.
-                    mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoInicio = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Inicio.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                    mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoFin = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Fin.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    // screen, with the current culture they were written with.
+                    mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoInicio = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Inicio.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
+                    mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoFin = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Fin.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
 
                     obj_INTERNO_ValorDevuelto_Modelo = g_obj_CTA_AmortizacionesLinea_Datos.Grabar((object)mdl_CTA_AmortizacionesLinea_Grabar);
 
