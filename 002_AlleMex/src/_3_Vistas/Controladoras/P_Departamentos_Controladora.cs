@@ -71,6 +71,9 @@ namespace AlleMex._3_Vistas.Controladoras
             this.g_frm_P_Departamentos.Selsaro_TextBox_Descripcion.Text = "";
             // INI- 00004
             this.g_frm_P_Departamentos.Selsaro_Panel_Emails.Controls.Clear();
+            this.g_Array_ListadoLineas_Emails.Clear();
+            this.g_int_NumeroLineas_Emails = 0;
+            this.g_int_Emails_PosicionY = 5;
             // FIN- 00004
 
             if (g_frm_P_Departamentos.P_Base_TituloPantalla.Split(new string[] { " [" }, StringSplitOptions.None).Count() > 1)
@@ -360,7 +363,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 }
             }
             catch (Control_Errores) { bol_Termino = false; }
-            catch (Exception ex) { Control_Errores.Errores_Log("", ex, "P_Departamentos_Controladora/CargarDatos"); }
+            catch (Exception ex) { Control_Errores.Errores_Log("", ex, "P_Departamentos_Controladora/CargarDatos"); bol_Termino = false; }
 
             return bol_Termino;
         }
@@ -849,21 +852,24 @@ namespace AlleMex._3_Vistas.Controladoras
                 // INI- KAIROS
                 if(mdl_ValorDevuelto.TodoCorrecto)
                 {
-                    // The external delete is called only after the local delete succeeded, and it
-                    // is called whatever connection string is configured.
-                    Assembly asm = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" +
-                        Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
+                    // The external delete is called only after the local delete succeeded, and
+                    // only when a connection string for the external system is configured.
+                    if (Variables.G_STR_CONEXION_BASEDATOS_KAIROSPRO != null && Variables.G_STR_CONEXION_BASEDATOS_KAIROSPRO.Trim().Length > 0)
+                    {
+                        Assembly asm = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" +
+                            Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
 
-                    Type tipo_claseStealth = asm.GetType(
-                        Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
-                    object instanciaClase = Activator.CreateInstance(tipo_claseStealth);
+                        Type tipo_claseStealth = asm.GetType(
+                            Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
+                        object instanciaClase = Activator.CreateInstance(tipo_claseStealth);
 
-                    MethodInfo metodoConParametros = instanciaClase.GetType().GetMethod(
-                        Variables.G_STR_LIBRERIA_DATOSKAIROSPRO_PROCEDIMIENTO_KRSDEPARTAMENTOS_BORRAR, 
-                        BindingFlags.NonPublic | BindingFlags.Instance);
+                        MethodInfo metodoConParametros = instanciaClase.GetType().GetMethod(
+                            Variables.G_STR_LIBRERIA_DATOSKAIROSPRO_PROCEDIMIENTO_KRSDEPARTAMENTOS_BORRAR, 
+                            BindingFlags.NonPublic | BindingFlags.Instance);
 
-                    object[] parametrosConFormato = new object[] { this.g_mdl_CTA_Departamentos.id};
-                    metodoConParametros.Invoke(instanciaClase, parametrosConFormato);
+                        object[] parametrosConFormato = new object[] { this.g_mdl_CTA_Departamentos.id};
+                        metodoConParametros.Invoke(instanciaClase, parametrosConFormato);
+                    }
 
 
                     // Synchronization runs only when both deletes got this far. An exception above
@@ -978,7 +984,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     controlusuario_Posicion.Location = new Point(controlusuario_Posicion.Location.X, controlusuario_Posicion.Location.Y - 35);
                 }
 
-                this.g_int_NumeroLineas_Emails--;
+                this.g_int_NumeroLineas_Emails = this.g_Array_ListadoLineas_Emails.Count > 0 ? this.g_Array_ListadoLineas_Emails.Max() : 0;
 
                 // Hiding and showing the panel again makes it redraw after the lines have moved.
                 this.g_frm_P_Departamentos.Selsaro_Panel_Emails.Visible = false;
