@@ -120,7 +120,7 @@ namespace AlleMex._3_Vistas.Controladoras
       if (this.g_frm_P_DiarioLinea.P_Base_SeModificoDatosPantalla && Mensajes.MostrarMensaje_Pregunta(Mensajes.G_STR_MENSAJES_GENERAL_PREGUNTA_GUARDARCAMBIOS()))
       {
         this.GrabarDatos(false, false);
-        while (this.g_obj_TareaAsincrona_GrabarDatos.IsBusy)
+        while (this.g_obj_TareaAsincrona_GrabarDatos != null && this.g_obj_TareaAsincrona_GrabarDatos.IsBusy)
           Application.DoEvents();
         return this.g_bol_GrabarDatos_TerminoCorrectamente;
       }
@@ -367,6 +367,7 @@ namespace AlleMex._3_Vistas.Controladoras
         // same guard.
         if (this.g_lng_idVolcadoCabecera > -1L)
         {
+          this.g_bol_GrabarDatos_TerminoCorrectamente = false;
           Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_NOSEPUEDEMODIFICARASIENTOVOLCADO());
         }
         else
