@@ -389,8 +389,12 @@ namespace AlleMex._3_Vistas.Controladoras
                 g_frm_P_Diario.Selsaro_Button_ConBorde_Cabecera_Puntear.Tag = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
 
                 g_frm_P_Diario.Selsaro_TextBox_NumeroAsiento.Text = "";
+                // A lock left by an imported or closed-year entry shown before is lifted; a fully
+                // blocked screen stays read-only.
+                g_frm_P_Diario.Selsaro_TextBox_NumeroAsiento.Selsaro_TextBox_ReadOnly = g_bol_Bloqueado_Completo;
                 // A new entry defaults to the working date of the screen, not the current date.
                 g_frm_P_Diario.Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha = g_frm_P_Diario.P_Base_FechaTrabajo.ToString("dd/MM/yyyy");
+                g_frm_P_Diario.Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_ReadOnly = g_bol_Bloqueado_Completo;
 
                 g_frm_P_Diario.Selsaro_RadioButton_TiposAsientos_Normal.Checked = true;
                 g_frm_P_Diario.Selsaro_RadioButton_TiposAsientos_Normal.Enabled = true;
