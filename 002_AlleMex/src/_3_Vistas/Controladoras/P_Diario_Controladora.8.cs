@@ -185,8 +185,8 @@ namespace AlleMex._3_Vistas.Controladoras
 
                             if (mdl_ULTIMO != null)
                             {
-                                // Both values come from the same row. Because lng_ultimoId is then
-                                // set, the refresh queries by last id rather than by date.
+                                // Both values come from the same row. Only the date is passed on,
+                                // so the refresh queries by date and reloads the changed entry.
                                 dtt_fechaActualizacionInterna_ULTIMA = new DateTime?(mdl_ULTIMO.fechaActualizacionInterna.Value);
                                 lng_ultimoId = new long?(mdl_ULTIMO.id);
                             }
@@ -195,7 +195,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         // This pulls the changed entry back from the database along with anything
                         // other PCs changed, so the row drawn below carries stored values,
                         // including the new fechaActualizacionInterna.
-                        Actualizar_UltimosRegistrosModificados_Listado_Cabecera(dtt_fechaActualizacionInterna_ULTIMA, lng_ultimoId);
+                        Actualizar_UltimosRegistrosModificados_Listado_Cabecera(dtt_fechaActualizacionInterna_ULTIMA, null);
 
                         INTERNO_CTA_DiarioCabecera_Listado_Modelo mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo = null;
 
