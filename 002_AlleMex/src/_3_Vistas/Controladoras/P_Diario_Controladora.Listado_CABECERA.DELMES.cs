@@ -363,7 +363,8 @@ namespace AlleMex._3_Vistas.Controladoras
                         String valor = (String)_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo.GetType().GetProperty(LISTA_COLUMNAS.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioCabecera_Listado_Modelo, null);
                         // Numeric text is stored as a long, so "00042" becomes 42 and the column
                         // sorts and displays as a number.
-                        long? valorParseado = long.Parse(valor);
+                        long lng_Valor;
+                        long? valorParseado = long.TryParse(valor, out lng_Valor) ? lng_Valor : (long?)null;
                         if (valorParseado.HasValue)
                         {
                             obj_DataGridViewRow.Cells[int_Contador].Value = valorParseado;
