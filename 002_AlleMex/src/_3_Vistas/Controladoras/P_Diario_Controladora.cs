@@ -156,15 +156,16 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (System.Threading.ThreadAbortException)
             {
                 // Every failure, including ThreadAbortException, is reported as a cancellation.
-                // Completed then skips all grid filling, and nothing is logged here.
+                // Completed then skips all grid filling. Only general exceptions are logged here.
                 e.Cancel = true;
             }
             catch (Control_Errores)
             {
                 e.Cancel = true;
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                Control_Errores.Errores_Log("", Ex, "P_Diario_Controladora/TareaAsincrona_Cargar_Listado_Desde_BD_CABECERAS_DoWork");
                 e.Cancel = true;
             }
         }
