@@ -212,8 +212,8 @@ namespace AlleMex._3_Vistas.Controladoras
             mod.TodoCorrecto = true;
             try
             {
-                // CargarDatos runs on the worker thread but writes to form controls.
-                if (!CargarDatos(g_frm_P_InformeContableAcumulado.P_Base_id))
+                // CargarDatos writes to form controls, so it is run on the UI thread through Invoke.
+                if (!(bool)g_frm_P_InformeContableAcumulado.Invoke(new Func<bool>(() => CargarDatos(g_frm_P_InformeContableAcumulado.P_Base_id))))
                 {
                     mod.TodoCorrecto = false;
                     mod.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA();
