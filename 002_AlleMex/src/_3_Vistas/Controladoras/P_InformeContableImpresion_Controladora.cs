@@ -590,6 +590,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     // zero. It only becomes a number once a breakdown account has entries or an
                     // accumulated line has a value.
                     decimal? decimal_Totales_DebeHaber = null;
+                    _dct_Calculos_Por_IdInformeContableLinea_Actual[_mdl_CTA_InformesContablesLinea.id] = null;
                     //realizo los cálculos de la linea del título correspondiente
                     #region Cálculo Line DiarioLinea
 
@@ -731,6 +732,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         //desglose linea a linea por la linea
                         foreach (EF.CTA_InformesContablesLineaAcumulados obj_CTA_InformesContablesLineaAcumulados in _mdl_CTA_InformesContablesLinea.CTA_InformesContablesLineaAcumulados.OrderBy(m => m.linea))
                         {
+                            decimal_LinesAcumulados = null;
                             if (_dct_Calculos_Por_IdInformeContableLinea_Actual.ContainsKey(obj_CTA_InformesContablesLineaAcumulados.idInformeContableLinea_Operacion))
                             {
                                 //le sumo el valor a la operacion
@@ -743,10 +745,10 @@ namespace AlleMex._3_Vistas.Controladoras
                                 obj_CTA_InformesContablesLineaAux = g_mdl_CTA_InformesContablesCabecera.CTA_InformesContablesLinea.Where(m => m.id.Equals(obj_CTA_InformesContablesLineaAcumulados.idInformeContableLinea_Operacion)).FirstOrDefault();
                                 if (obj_CTA_InformesContablesLineaAux != null)
                                 {
-                                    // Recursion ends because the target adds its own entry before
-                                    // returning. A line that accumulates itself, directly or
-                                    // through a chain, re-enters before its key is added and so
-                                    // does not see its own value.
+                                    // Recursion ends because each title line adds its own entry,
+                                    // empty at first, before working out its accumulations. A line
+                                    // that accumulates itself, directly or through a chain, finds
+                                    // that empty entry and so does not see its own value.
                                     Calculos(obj_CTA_InformesContablesLineaAux, _lst_INTERNO_CTA_DiarioLinea_AUX_Modelo, ref _dct_Calculos_Por_IdInformeContableLinea_Actual);
                                     if (_dct_Calculos_Por_IdInformeContableLinea_Actual.ContainsKey(obj_CTA_InformesContablesLineaAcumulados.idInformeContableLinea_Operacion))
                                     {
@@ -824,7 +826,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     }
                     #endregion
                     //añado la linea al listado de calculos
-                    _dct_Calculos_Por_IdInformeContableLinea_Actual.Add(_mdl_CTA_InformesContablesLinea.id, decimal_Totales_DebeHaber);
+                    _dct_Calculos_Por_IdInformeContableLinea_Actual[_mdl_CTA_InformesContablesLinea.id] = decimal_Totales_DebeHaber;
                 }
             }
         }
