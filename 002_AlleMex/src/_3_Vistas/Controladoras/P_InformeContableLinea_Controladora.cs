@@ -346,16 +346,19 @@ namespace AlleMex._3_Vistas.Controladoras
 
                     #endregion 
 
-                    g_frm_P_InformeContableLinea.Selsaro_TextBox_Descripcion.Text = g_mdl_CTA_InformesContablesLinea.descripcion;
-                    g_frm_P_InformeContableLinea.Selsaro_TextBox_Linea.Text = g_mdl_CTA_InformesContablesLinea.linea.ToString();
-                    g_frm_P_InformeContableLinea.Selsaro_TextBox_Espacios.Text = g_mdl_CTA_InformesContablesLinea.espacios.ToString();
-                    g_frm_P_InformeContableLinea.Selsaro_TextBox_ControlSigno.Text = g_mdl_CTA_InformesContablesLinea.signo;
-                    g_frm_P_InformeContableLinea.Selsaro_ComboBox_Especial.SelectedItem = g_lst_Especiales_INTERNO_ComboBox_Modelo.Where(m => m.Identificador.Equals(g_mdl_CTA_InformesContablesLinea.lineaEspecial.ToString())).FirstOrDefault();
-
-                    if (g_mdl_CTA_InformesContablesLinea.nivelTitulo.HasValue)
+                    g_frm_P_InformeContableLinea.Invoke((MethodInvoker)delegate
                     {
-                        g_frm_P_InformeContableLinea.Selsaro_ComboBox_NivelTitulo.SelectedItem = g_lst_NivelTitulo_INTERNO_ComboBox_Modelo.Where(m => m.Identificador.Equals(g_mdl_CTA_InformesContablesLinea.nivelTitulo.Value.ToString())).FirstOrDefault();
-                    }
+                        g_frm_P_InformeContableLinea.Selsaro_TextBox_Descripcion.Text = g_mdl_CTA_InformesContablesLinea.descripcion;
+                        g_frm_P_InformeContableLinea.Selsaro_TextBox_Linea.Text = g_mdl_CTA_InformesContablesLinea.linea.ToString();
+                        g_frm_P_InformeContableLinea.Selsaro_TextBox_Espacios.Text = g_mdl_CTA_InformesContablesLinea.espacios.ToString();
+                        g_frm_P_InformeContableLinea.Selsaro_TextBox_ControlSigno.Text = g_mdl_CTA_InformesContablesLinea.signo;
+                        g_frm_P_InformeContableLinea.Selsaro_ComboBox_Especial.SelectedItem = g_lst_Especiales_INTERNO_ComboBox_Modelo.Where(m => m.Identificador.Equals(g_mdl_CTA_InformesContablesLinea.lineaEspecial.ToString())).FirstOrDefault();
+
+                        if (g_mdl_CTA_InformesContablesLinea.nivelTitulo.HasValue)
+                        {
+                            g_frm_P_InformeContableLinea.Selsaro_ComboBox_NivelTitulo.SelectedItem = g_lst_NivelTitulo_INTERNO_ComboBox_Modelo.Where(m => m.Identificador.Equals(g_mdl_CTA_InformesContablesLinea.nivelTitulo.Value.ToString())).FirstOrDefault();
+                        }
+                    });
 
                     #region TITULO DEL FORMULARIO
 
