@@ -206,7 +206,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         // A value above zero cuts the account code down to that many leading
                         // characters. Example: 4300001 with 3 shown as 430. Zero or less keeps the
                         // full code.
-                        if (_int_Digitos_O_Mayor > 0) {
+                        if (_int_Digitos_O_Mayor > 0 && str_Cuenta.Length > _int_Digitos_O_Mayor) {
                             str_Cuenta = str_Cuenta.Substring(0, _int_Digitos_O_Mayor);
                         }
                         // Types are set explicitly so Excel stores numbers and dates as values it
@@ -264,6 +264,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 if (workbook != null)
                 {
                     workbook.Dispose();
+                    workbook = null;
                 }
             }
             return workbook;
