@@ -51,6 +51,11 @@ namespace AlleMex._3_Vistas.Controladoras
                     // The workbook travels to the UI thread in Objeto_Auxiliar_1; from then on the
                     // completed handler owns it and disposes it.
                     mdl_Interno_ValorDevuelto.Objeto_Auxiliar_1 = ExportarExcel_BalanceSumaSaldo_Final(g_frm_P_InformesOficiales.Selsaro_TextBox_BalanceSumaSaldo_TituloCabecera.Text, str_Cuenta_Desde, str_Cuenta_Hasta);
+                    if (mdl_Interno_ValorDevuelto.Objeto_Auxiliar_1 == null)
+                    {
+                        mdl_Interno_ValorDevuelto.TodoCorrecto = false;
+                        mdl_Interno_ValorDevuelto.Mensaje = "";
+                    }
                 }
             }
             catch (System.Threading.ThreadAbortException ex)
@@ -474,8 +479,8 @@ namespace AlleMex._3_Vistas.Controladoras
             }
             catch (Exception ex)
             {
-                // On an error the message is shown here directly and the workbook is disposed, but
-                // the same reference is still returned to the caller.
+                // On an error the message is shown here directly and the workbook is disposed, and
+                // null is returned to the caller.
                 Control_Errores.Errores_Log("", ex, "P_InformesOficiales_Controladora/ExportarExcel_BalanceSumaSaldo_Final");
 
                 Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_EXPORTAREXCEL());
@@ -483,6 +488,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 if (ret_xlw_Listado != null)
                 {
                     ret_xlw_Listado.Dispose();
+                    ret_xlw_Listado = null;
                 }
             }
 
