@@ -89,9 +89,9 @@ namespace AlleMex._3_Vistas.Controladoras
 
 						// When both dates are given, both stay exactly as entered. A fiscal year
 						// is stored only when both dates fall in the same one.
-						if (g_mdl_GEN_EjerciciosActivos_Empresa_Desde != null && g_mdl_GEN_EjerciciosActivos_Empresa_Hasta != null)
+						if (g_dtt_FechaDesde != null && g_dtt_FechaHasta != null)
 						{
-							if (g_mdl_GEN_EjerciciosActivos_Empresa_Desde.id == g_mdl_GEN_EjerciciosActivos_Empresa_Hasta.id)
+							if (g_mdl_GEN_EjerciciosActivos_Empresa_Desde != null && g_mdl_GEN_EjerciciosActivos_Empresa_Hasta != null && g_mdl_GEN_EjerciciosActivos_Empresa_Desde.id == g_mdl_GEN_EjerciciosActivos_Empresa_Hasta.id)
 							{
 								g_mdl_GEN_EjerciciosActivos_Empresa = g_mdl_GEN_EjerciciosActivos_Empresa_Hasta;
 							}
