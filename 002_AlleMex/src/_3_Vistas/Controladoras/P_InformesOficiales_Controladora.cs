@@ -56,7 +56,7 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 // Default dates are written as "dd/MM/yyyy" text, the format the printing path
                 // later reads back with ParseExact.
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_FechaListado.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_FechaTrabajo.ToString("dd/MM/yyyy");
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_FechaListado.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_FechaTrabajo.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 // Each book's date range defaults to the start and end of the active fiscal year.
                 g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroDiario_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy");
@@ -192,8 +192,8 @@ namespace AlleMex._3_Vistas.Controladoras
                     lng_ValorInicial_Asiento = 1;
                     // With automatic numbering on and the box empty, numbering starts at 1. With
                     // automatic numbering off the value stays null. Text that is not a number
-                    // makes long.Parse throw, and that error is only logged, so no report opens
-                    // and no message is shown.
+                    // makes long.Parse throw, and that error is logged and a general error
+                    // message is shown, so no report opens.
                     if (g_frm_P_InformesOficiales.Selsaro_TextBox_LibroDiario_DatosIniciales_Asiento.Text.Trim().Length > 0) { lng_ValorInicial_Asiento = long.Parse(g_frm_P_InformesOficiales.Selsaro_TextBox_LibroDiario_DatosIniciales_Asiento.Text.Trim()); }
                 }
 
@@ -262,7 +262,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 System.Reflection.Assembly obj_Assembly = System.Reflection.Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_INFORMES + ".dll");
                 // The report class is found by name in a library loaded at runtime; GetType
                 // returns null when the name does not match, so CreateInstance then throws and the
-                // error is only logged, with no message to the user.
+                // error is logged and a general error message is shown to the user.
                 Type clase = obj_Assembly.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_INFORMES + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_DATOSINFORMES);
                 object instanceDelFormulario = Activator.CreateInstance(clase);
                 int i = (int)mdl_ValorDevuelto.Objeto_Auxiliar_3;
@@ -285,6 +285,7 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (Exception _ex)
             {
                 Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", _ex, "P_InformesOficiales_Controladora/TareaAsincrona_Impresion_LibroDiario_Completed");
+                Selsaro_Aplicacion.General.Mensajes.MostrarMensaje(Selsaro_Aplicacion.General.Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GENERARDATOS());
             }
         }
         #endregion
