@@ -275,7 +275,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
             try
             {
-                // CargarDatos returns false only when it catches Control_Errores. In that case the
+                // CargarDatos returns false when loading fails. In that case the
                 // completion handler shows the load error and closes the screen.
                 if (!CargarDatos(g_frm_P_Inmovilizado.P_Base_id))
                 {
@@ -498,7 +498,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         {
                             // Each name must be a property of the entity. For a name that is not,
                             // GetProperty returns null and the call throws. That falls into the
-                            // general catch, which logs the error but still returns true.
+                            // general catch, which logs the error and returns false.
                             object _valorCampo = g_mdl_CTA_Inmovilizados.GetType().GetProperty(item).GetValue(g_mdl_CTA_Inmovilizados, null);
 
                             if (_valorCampo != null)
@@ -533,7 +533,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 }
             }
             catch (Selsaro_Aplicacion.General.Control_Errores) { _bol_todocorrecto = false; }
-            catch (Exception _ex) { Control_Errores.Errores_Log("", _ex, "P_Inmovilizado_Controladora/CargarDatos"); }
+            catch (Exception _ex) { Control_Errores.Errores_Log("", _ex, "P_Inmovilizado_Controladora/CargarDatos"); _bol_todocorrecto = false; }
             return _bol_todocorrecto;
         }
         #endregion
@@ -677,7 +677,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
                     // The record's own id, or -1 when it is new, is passed so the record being
                     // edited does not count as a duplicate of itself. The search is limited to the
-                    // current company.
+                    // company the record is saved under.
                     if (Datos_Generales.Buscar_CodigoRepetido
                     (
                          "CTA_Inmovilizados"
@@ -686,7 +686,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         , "id"
                         , g_mdl_CTA_Inmovilizados != null ? g_mdl_CTA_Inmovilizados.id : -1
                         , "idEmpresa"
-                        , g_frm_P_Inmovilizado.P_Base_ValoresGenerales.lng_idEmpresa
+                        , g_mdl_CTA_Inmovilizados != null && g_mdl_CTA_Inmovilizados.idEmpresa != -1 ? g_mdl_CTA_Inmovilizados.idEmpresa : Datos_Generales.GEN_Empresas_Devolver_IdEmpresa_AGrabar(g_frm_P_Inmovilizado.P_Base_ValoresGenerales.lng_idEmpresa, "CTA_Inmovilizados")
                         , true
                     ))
                     {
