@@ -603,6 +603,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 try
                 {
                     CTA_Mayor mdl_CTA_Mayor = new CTA_Mayor();
+                    var lst_Nuevos = new List<CTA_PlanGeneralContable>();
 
                     // A new account is sent with id -1. The data layer tells insert from update by
                     // the id.
@@ -615,7 +616,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     }
                     else
                     {
-                        mdl_CTA_Mayor.idEmpresa = Datos_Generales.GEN_Empresas_Devolver_IdEmpresa_AGrabar(g_frm_P_Mayor.P_Base_ValoresGenerales.lng_idEmpresa, "MAE_FormasPago");
+                        mdl_CTA_Mayor.idEmpresa = Datos_Generales.GEN_Empresas_Devolver_IdEmpresa_AGrabar(g_frm_P_Mayor.P_Base_ValoresGenerales.lng_idEmpresa, "CTA_Mayor");
                     }
                     // Saving keeps the current deactivation exercise unchanged. Deactivation is
                     // only changed through Dar_DeBajaAlta.
@@ -653,6 +654,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                 // created.
                                 mdlNuevo.descripcion = mdl_CTA_Mayor.descripcion;
                                 g_obj_CTA_PlanGeneralContable_Datos.Grabar(mdlNuevo);
+                                lst_Nuevos.Add(mdlNuevo);
                                 str_DescripcionCuentaGeneral = mdlNuevo.descripcion;
                             }
                             else
@@ -673,6 +675,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                     mdlNuevo2.codigo = mdl_CTA_Mayor.codigo.Trim().Substring(0, 2);
                                     mdlNuevo2.descripcion = str_DescripcionCuentaGeneral;
                                     g_obj_CTA_PlanGeneralContable_Datos.Grabar(mdlNuevo2);
+                                    lst_Nuevos.Add(mdlNuevo2);
                                     str_DescripcionCuentaGeneral2 = mdlNuevo2.descripcion;
                                 }
                                 else
@@ -690,6 +693,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                         mdlNuevo3.codigo = mdl_CTA_Mayor.codigo.Trim().Substring(0, 3);
                                         mdlNuevo3.descripcion = str_DescripcionCuentaGeneral2;
                                         g_obj_CTA_PlanGeneralContable_Datos.Grabar(mdlNuevo3);
+                                        lst_Nuevos.Add(mdlNuevo3);
                                         str_DescripcionCuentaGeneral3 = mdlNuevo3.descripcion;
                                     }
                                     else
@@ -708,6 +712,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                             mdlNuevo4.codigo = mdl_CTA_Mayor.codigo.Trim().Substring(0, 4);
                                             mdlNuevo4.descripcion = str_DescripcionCuentaGeneral3;
                                             g_obj_CTA_PlanGeneralContable_Datos.Grabar(mdlNuevo4);
+                                            lst_Nuevos.Add(mdlNuevo4);
                                         }
                                     }
                                     
@@ -725,6 +730,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     // Disposing here is also done by the using block. Calling Dispose twice on a
                     // TransactionScope has no further effect.
                     Transaction.Dispose();
+                    g_lst_CTA_PlanGeneralContable.AddRange(lst_Nuevos);
                 }
                 catch (Control_Errores)
                 {
