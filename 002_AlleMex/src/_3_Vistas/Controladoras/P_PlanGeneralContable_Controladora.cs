@@ -177,9 +177,10 @@ namespace AlleMex._3_Vistas.Controladoras
 
             try
             {
-                // This runs on the worker thread, yet CargarDatos writes to form controls. That is
-                // why the load is split from the tab refresh in the completed handler.
-                if (!this.CargarDatos(this.g_frm_P_PlanGeneralContable.P_Base_id))
+                // This runs on the worker thread, and CargarDatos writes to form controls, so it is
+                // invoked on the form's thread. That is why the load is split from the tab refresh
+                // in the completed handler.
+                if (!(bool)this.g_frm_P_PlanGeneralContable.Invoke(new Func<bool>(() => this.CargarDatos(this.g_frm_P_PlanGeneralContable.P_Base_id))))
                 {
                     m_mdl_ValorDevuelto.TodoCorrecto = false;
                     m_mdl_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA();
