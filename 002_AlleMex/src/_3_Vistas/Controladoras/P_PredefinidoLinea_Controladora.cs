@@ -186,7 +186,7 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 // CargarDatos reports its own failures through the returned model. The catches
                 // below only cover anything that escapes it.
-                mdl = CargarDatos(g_frm_P_PredefinidoLinea.P_Base_id);
+                mdl = (INTERNO_ValorDevuelto_Modelo)g_frm_P_PredefinidoLinea.Invoke(new Func<INTERNO_ValorDevuelto_Modelo>(() => CargarDatos(g_frm_P_PredefinidoLinea.P_Base_id)));
             }
             catch (System.Threading.ThreadAbortException ex)
             {
@@ -520,11 +520,11 @@ namespace AlleMex._3_Vistas.Controladoras
             mdl.TodoCorrecto = true;
             try
             {
-                INTERNO_ValorDevuelto_Modelo oResultadoValidacion = this.ValidarDatos();
+                INTERNO_ValorDevuelto_Modelo oResultadoValidacion = (INTERNO_ValorDevuelto_Modelo)g_frm_P_PredefinidoLinea.Invoke(new Func<INTERNO_ValorDevuelto_Modelo>(this.ValidarDatos));
                 if (oResultadoValidacion.TodoCorrecto)
                 {
                     // Saving only happens after every check in ValidarDatos has passed.
-                    mdl = GrabarDatos_Final();
+                    mdl = (INTERNO_ValorDevuelto_Modelo)g_frm_P_PredefinidoLinea.Invoke(new Func<INTERNO_ValorDevuelto_Modelo>(GrabarDatos_Final));
                 }
                 else
                 {
