@@ -620,10 +620,11 @@ namespace AlleMex._3_Vistas.Controladoras
 
                     #endregion
 
+                    bool bol_SeModificoDatosPantalla = g_frm_P_Predefinido.P_Base_SeModificoDatosPantalla;
                     g_frm_P_Predefinido.P_Base_ActualizarRegistro_ConObjeto(lst_objetos, mdl_ValorDevuelto.TipoAccion);
-                    // After a line is deleted, the unsaved-changes flag is cleared, so leaving the
-                    // screen does not ask to save.
-                    g_frm_P_Predefinido.P_Base_SeModificoDatosPantalla = false;
+                    // The deleted line is already stored, so the unsaved-changes flag goes back to
+                    // the state it had before the delete.
+                    g_frm_P_Predefinido.P_Base_SeModificoDatosPantalla = bol_SeModificoDatosPantalla;
                 }
             }
             catch (Exception ex)
