@@ -193,8 +193,21 @@ namespace AlleMex._3_Vistas.Controladoras
                                         }
                                     }
                                 }
-                                catch (Control_Errores ce) { }
-                                catch (Exception ex) { }
+                                catch (Control_Errores ce)
+                                {
+                                    lst_Incorrecctos.Add(lng_id);
+                                    str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                    str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                    str_ResultadoFinal += "ERROR : " + ce.Message + Environment.NewLine;
+                                }
+                                catch (Exception ex)
+                                {
+                                    Control_Errores.Errores_Log(ex.Message, ex, "P_Procesos_AbrirDocumento_Controladora/TareaAsincrona_AbrirDocumentos_DoWork");
+                                    lst_Incorrecctos.Add(lng_id);
+                                    str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                    str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                    str_ResultadoFinal += "ERROR : " + ex.Message + Environment.NewLine;
+                                }
                             }
                             #endregion
                         }
