@@ -172,8 +172,21 @@ namespace AlleMex._3_Vistas.Controladoras
                                             }
                                         }
                                     }
-                                    catch (Control_Errores ce) { }
-                                    catch (Exception ex) { }
+                                    catch (Control_Errores ce)
+                                    {
+                                        lst_Incorrecctos.Add(lng_id);
+                                        str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                        str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                        str_ResultadoFinal += "ERROR : " + ce.Message + Environment.NewLine;
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        Control_Errores.Errores_Log(ex.Message, ex, "P_Procesos_CerrarDocumento_Controladora/TareaAsincrona_CerrarDocumentos_DoWork");
+                                        lst_Incorrecctos.Add(lng_id);
+                                        str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                        str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                        str_ResultadoFinal += "ERROR : " + ex.Message + Environment.NewLine;
+                                    }
                                 }
                                 #endregion
                             }
@@ -219,8 +232,21 @@ namespace AlleMex._3_Vistas.Controladoras
                                             }
                                         }
                                     }
-                                    catch (Control_Errores ce) { }
-                                    catch (Exception ex) { }
+                                    catch (Control_Errores ce)
+                                    {
+                                        lst_Incorrecctos.Add(lng_id);
+                                        str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                        str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                        str_ResultadoFinal += "ERROR : " + ce.Message + Environment.NewLine;
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        Control_Errores.Errores_Log(ex.Message, ex, "P_Procesos_CerrarDocumento_Controladora/TareaAsincrona_CerrarDocumentos_DoWork");
+                                        lst_Incorrecctos.Add(lng_id);
+                                        str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                        str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                        str_ResultadoFinal += "ERROR : " + ex.Message + Environment.NewLine;
+                                    }
                                 }
                                 #endregion
                             }
@@ -326,8 +352,8 @@ namespace AlleMex._3_Vistas.Controladoras
         #region Funciones
 
         /// <summary>
-        /// Joins the visible cells, each followed by " || ". A null Value in a visible cell throws,
-        /// and the outer catch of the worker handles it.
+        /// Joins the visible cells, each followed by " || ". A null Value in a visible cell is
+        /// written as an empty text.
         /// </summary>
         private string Componer_Datos_Linea(System.Windows.Forms.DataGridViewRow _dgvr_Fila)
         {
@@ -336,7 +362,7 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 if (dgvc.Visible)
                 {
-                    str_Devuelve += dgvc.Value.ToString() + " || ";
+                    str_Devuelve += Convert.ToString(dgvc.Value) + " || ";
                 }
             }
 
