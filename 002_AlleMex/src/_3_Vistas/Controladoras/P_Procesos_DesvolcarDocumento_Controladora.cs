@@ -292,8 +292,26 @@ namespace AlleMex._3_Vistas.Controladoras
                                         }
                                     }
                                 }
-                                catch (Control_Errores) { }
-                                catch (Exception) { }
+                                catch (Control_Errores)
+                                {
+                                    lst_Id_Lineas_No_Procesadas.Add(lng_id);
+
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + "REGISTRO ---" + Environment.NewLine;
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + Componer_Datos_Linea(obj_dgvr) + Environment.NewLine;
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_DESVOLCAR_DOCUMENTO() + Environment.NewLine;
+                                }
+                                catch (Exception ex)
+                                {
+                                    Control_Errores.Errores_Log(ex.Message,
+                                                                ex,
+                                                                "P_Procesos_DesvolcarDocumento_Controladora/TareaAsincrona_Desvolcar_Documentos_DoWork");
+
+                                    lst_Id_Lineas_No_Procesadas.Add(lng_id);
+
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + "REGISTRO ---" + Environment.NewLine;
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + Componer_Datos_Linea(obj_dgvr) + Environment.NewLine;
+                                    str_Lineas_NoProcesdas = str_Lineas_NoProcesdas + "ERROR : " + ex.Message + Environment.NewLine;
+                                }
                                 finally
                                 {
                                     scope.Dispose();
