@@ -382,8 +382,7 @@ namespace AlleMex._3_Vistas.Controladoras
                             using (TransactionScope scope = new TransactionScope(TransactionScopeOption.Required))
                             {
                                 // An exception thrown while posting is caught here. That row is
-                                // then added neither to the failed list nor to the refresh list,
-                                // so it appears in neither count.
+                                // then added to the failed list with the generic error message.
                                 try
                                 {
                                     #region - Volcar datos -
@@ -452,9 +451,26 @@ namespace AlleMex._3_Vistas.Controladoras
                                 }
                                 catch (Control_Errores)
                                 {
+                                    // Lo añado a la lista de imilinar.
+                                    g_lst_IdEliminar.Add(lng_id);
+
+                                    // Añado el texto.
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
                                 }
-                                catch (Exception)
+                                catch (Exception m)
                                 {
+                                    // Lo añado a la lista de imilinar.
+                                    g_lst_IdEliminar.Add(lng_id);
+
+                                    // Añado el texto.
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
+
+                                    // Control de errores.
+                                    Control_Errores.Errores_Log(m.Message, m, "P_Procesos_VolcarDocumento_Controladora/TareaAsincrona_Volcar_Documentos_DoWork");
                                 }
                                 finally
                                 {
