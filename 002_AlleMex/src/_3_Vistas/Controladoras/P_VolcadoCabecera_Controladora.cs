@@ -721,6 +721,8 @@ namespace AlleMex._3_Vistas.Controladoras
                 // skips the lines.
                 if (g_mdl_INTERNO_CTA_VolcadoCabecera_Modelo != null)
                 {
+                    MethodInvoker obj_Establecer_Controles = delegate
+                    {
                     //Establecer Indice Para Paginacion
                     if (g_frm_P_VolcadoCabecera.P_Base_PantallaOrigen != null && g_frm_P_VolcadoCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados != null && g_frm_P_VolcadoCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Count > 0)
                     {
@@ -788,6 +790,9 @@ namespace AlleMex._3_Vistas.Controladoras
                     
                     //Poder modificar datos pantalla por si se actualiza desde algun sitio
                     g_frm_P_VolcadoCabecera.P_Base_SeModificoDatosPantalla = false;
+                    };
+                    if (g_frm_P_VolcadoCabecera.InvokeRequired) g_frm_P_VolcadoCabecera.Invoke(obj_Establecer_Controles);
+                    else obj_Establecer_Controles();
                 }
             }
             catch (Control_Errores ex_BE)
