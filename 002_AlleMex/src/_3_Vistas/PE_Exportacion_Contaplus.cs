@@ -89,6 +89,16 @@ namespace AlleMex._3_Vistas
         #region Controles
         private void ex_btn_PE_Exportacion_Contaplus_Ejecutar_Click(object sender, EventArgs e)
         {
+            int _int_Numero;
+            string _str_Numero = ex_txt_PE_Exportacion_Contaplus_NumeroExpedienteInternoAdministrativo.Text;
+
+            if (_str_Numero.Trim().Length > 0 && !Int32.TryParse(_str_Numero, out _int_Numero))
+            {
+                MessageBox.Show(this, "El número de expediente no es válido.");
+                ex_txt_PE_Exportacion_Contaplus_NumeroExpedienteInternoAdministrativo.Focus();
+                return;
+            }
+
             // Must be set before Close, since the caller reads Acepto once the dialog has closed.
             g_bol_Acepto = true;
             this.Close();
