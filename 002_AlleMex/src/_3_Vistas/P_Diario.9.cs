@@ -67,7 +67,7 @@ namespace AlleMex._3_Vistas
             {
                 // The flag stays true for the whole block and is reset on both the normal path and
                 // the catch path. A failure here therefore never leaves it stuck at true.
-                g_bol_Modificando_Orden_Cabeceras_DelDia = true;
+                g_bol_Modificando_Orden_Cabeceras_Descuadre = true;
 
                 // Only a left click changes the sort column. Other buttons just set and clear the
                 // flag.
@@ -77,33 +77,33 @@ namespace AlleMex._3_Vistas
                     string INTERNO_Combobox_anterior = "";
                     // With nothing selected, the previous id stays as "". The comparison below
                     // then counts as a change of column, and the order image is left alone.
-                    if (ex_cbo_P_Diario_Cabeceras_DelDia_OrdenListado.SelectedItem != null)
-                        INTERNO_Combobox_anterior = ((INTERNO_ComboBox_Modelo)ex_cbo_P_Diario_Cabeceras_DelDia_OrdenListado.SelectedItem).Identificador;
+                    if (ex_cbo_P_Diario_Cabeceras_Descuadre_OrdenListado.SelectedItem != null)
+                        INTERNO_Combobox_anterior = ((INTERNO_ComboBox_Modelo)ex_cbo_P_Diario_Cabeceras_Descuadre_OrdenListado.SelectedItem).Identificador;
 
                     // Cambiar el item del combobox.
-                    ex_cbo_P_Diario_Cabeceras_DelDia_OrdenListado.SelectedItem = ex_cbo_P_Diario_Cabeceras_DelDia_OrdenListado.Items.Cast<INTERNO_ComboBox_Modelo>().Where(m => m.Identificador.Equals(ex_dgv_P_Diario_Cabeceras_DelDia.Columns[e.ColumnIndex].Name)).FirstOrDefault();
+                    ex_cbo_P_Diario_Cabeceras_Descuadre_OrdenListado.SelectedItem = ex_cbo_P_Diario_Cabeceras_Descuadre_OrdenListado.Items.Cast<INTERNO_ComboBox_Modelo>().Where(m => m.Identificador.Equals(ex_dgv_P_Diario_Cabeceras_Descuadre.Columns[e.ColumnIndex].Name)).FirstOrDefault();
 
                     // Comprobar que si el combobox anterior y el nuevo seleccionado son los mismos no cambio el orden del control. Y comprobar el orden de la columna.
-                    if (INTERNO_Combobox_anterior.Equals(((INTERNO_ComboBox_Modelo)ex_cbo_P_Diario_Cabeceras_DelDia_OrdenListado.SelectedItem).Identificador))
+                    if (INTERNO_Combobox_anterior.Equals(((INTERNO_ComboBox_Modelo)ex_cbo_P_Diario_Cabeceras_Descuadre_OrdenListado.SelectedItem).Identificador))
                     {
                         // Cambiar la Imagen del boton de orden.
-                        if (ex_dgv_P_Diario_Cabeceras_DelDia.SortOrder == System.Windows.Forms.SortOrder.Ascending)
-                            Funciones.Cambiar_Imagen_Boton_Orden(1, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
+                        if (ex_dgv_P_Diario_Cabeceras_Descuadre.SortOrder == System.Windows.Forms.SortOrder.Ascending)
+                            Funciones.Cambiar_Imagen_Boton_Orden(1, ex_btn_P_Diario_Cabeceras_Descuadre_OrdenListado);
                         else
-                            Funciones.Cambiar_Imagen_Boton_Orden(0, ex_btn_P_Diario_Cabeceras_DelDia_OrdenListado);
+                            Funciones.Cambiar_Imagen_Boton_Orden(0, ex_btn_P_Diario_Cabeceras_Descuadre_OrdenListado);
                     }
 
-                    // Rellenar el DataGridView Principal del Listado de Cabeceras Del Dia.
-                    g_obj_Controladora.Rellenar_DataGrid_Cabeceras_DelDia(this.ex_txt_P_Diario_Busqueda_NumeroAsiento.Text);
+                    // Rellenar el DataGridView Principal del Listado de Cabeceras Descuadre.
+                    g_obj_Controladora.Rellenar_DataGrid_Cabeceras_Descuadre(this.ex_txt_P_Diario_Busqueda_NumeroAsiento.Text);
                 }
 
-                g_bol_Modificando_Orden_Cabeceras_DelDia = false;
+                g_bol_Modificando_Orden_Cabeceras_Descuadre = false;
             }
             catch
             {
                 // Any error is swallowed without logging. Only the flag is restored, so the next
                 // header click still works.
-                g_bol_Modificando_Orden_Cabeceras_DelDia = false;
+                g_bol_Modificando_Orden_Cabeceras_Descuadre = false;
             }
         }
 
