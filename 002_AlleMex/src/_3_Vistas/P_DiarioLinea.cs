@@ -174,7 +174,7 @@ namespace AlleMex._3_Vistas
                 ex_btn_P_DiarioLinea_Borrar.Selsaro_Button_Bloqueable = false;
                 ex_btn_P_DiarioLinea_Grabar.Selsaro_Button_Bloqueable = false;
                 //BLOQUEO PANTALLA POR PERMISOS EN CASO DE NO PODER MODIFICAR
-                if (P_Base_TipoAperturaPantalla == 0 || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.MODIFICAR, false) == false)
+                if (P_Base_TipoAperturaPantalla != 0 && Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, (int)Enumerados.G_ENUM_OPCIONESROLUSUARIO.MODIFICAR, false) == false)
                 {
                     SoloLectura.Empezar(this, true);
                 }
