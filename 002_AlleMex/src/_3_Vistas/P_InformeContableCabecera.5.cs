@@ -62,16 +62,21 @@ namespace AlleMex._3_Vistas
                 return Task.Run(() => Recuperar_Datos_Lineas());
             }).Unwrap().ContinueWith(tarea_previa =>
             {
-                Modelo_Objeto.L_ReportesContablesLineas = ((Task<List<CAP_InformeContableCabeceraLinea>>)tarea_previa).Result;
+                if (Modelo_Objeto != null)
+                    Modelo_Objeto.L_ReportesContablesLineas = ((Task<List<CAP_InformeContableCabeceraLinea>>)tarea_previa).Result;
                 return Task.Run(() => Recuperar_Datos_Desglose());
             }).Unwrap().ContinueWith(tarea_previa =>
             {
-                Modelo_Objeto.L_ReportesContablesDesglose = ((Task<List<CAP_InformeContableCabeceraDesglose>>)tarea_previa).Result;
+                if (Modelo_Objeto != null)
+                    Modelo_Objeto.L_ReportesContablesDesglose = ((Task<List<CAP_InformeContableCabeceraDesglose>>)tarea_previa).Result;
                 return Task.Run(() => Recuperar_Datos_Acumulado());
             }).Unwrap().ContinueWith(tarea_previa =>
             {
-                Modelo_Objeto.L_ReportesContablesAcumulado = ((Task<List<CAP_InformeContableCabeceraAcumulado>>)tarea_previa).Result;
+                if (Modelo_Objeto != null)
+                    Modelo_Objeto.L_ReportesContablesAcumulado = ((Task<List<CAP_InformeContableCabeceraAcumulado>>)tarea_previa).Result;
 
+                this.Invoke(new Action(() =>
+                {
                 if (Modelo_Objeto != null)
                 {
                     ex_txt_P_InformeContableCabecera_Codigo.Text = Modelo_Objeto.IdInformeContableCabecera;
@@ -139,7 +144,20 @@ namespace AlleMex._3_Vistas
                     ex_dgv_P_InformeContableCabecera_Acumulado.DataSource = null;
                     ex_dgv_P_InformeContableCabecera_Acumulado.Rows.Clear();
                 }
-            });
+                }));
+            }).ContinueWith(tarea_fallida =>
+            {
+                this.Invoke(new Action(() =>
+                {
+                    ex_pgb_InformeContableCabecera_BarraProgreso_Lineas.Visible = false;
+                    ex_pgb_InformeContableCabecera_BarraProgreso_Desglose.Visible = false;
+                    ex_pgb_InformeContableCabecera_BarraProgreso_Acumulado.Visible = false;
+                    ex_dgv_P_InformeContableCabecera_Lineas.Visible = true;
+                    ex_dgv_P_InformeContableCabecera_Desglose.Visible = true;
+                    ex_dgv_P_InformeContableCabecera_Acumulado.Visible = true;
+                    MessageBox.Show(tarea_fallida.Exception.GetBaseException().Message);
+                }));
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         #region"LINEAS"
