@@ -228,10 +228,10 @@ namespace AlleMex._3_Vistas
                 ex_btn_P_InformeContableLinea_Borrar.Selsaro_Button_Bloqueable = false;
                 ex_btn_P_InformeContableLinea_Grabar.Selsaro_Button_Bloqueable = false;
 
-                // The screen becomes read-only when it opens in add mode (opening type 0) or when
-                // the user lacks permission level 2 for this option. The permissions loaded just
-                // above must already be in place when this check runs.
-                if (P_Base_TipoAperturaPantalla == 0 || Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, false) == false)
+                // The screen becomes read-only when the user lacks permission level 2 for this
+                // option. The permissions loaded just above must already be in place when this
+                // check runs.
+                if (Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, 2, false) == false)
                 {
                     SoloLectura.Empezar(this, true);
                 }
