@@ -91,12 +91,12 @@ namespace AlleMex._3_Vistas
             ex_btn_P_PredefinidoLinea_Grabar.Selsaro_Button_Bloqueable = false;
 
             //* Aplicamos los permisos
-            if ((base.P_Base_TipoAperturaPantalla == _3_Vistas.Controladoras.P_PredefinidoLinea_Controladora.G_INT_CREAR) ||
+            if ((base.P_Base_TipoAperturaPantalla != _3_Vistas.Controladoras.P_PredefinidoLinea_Controladora.G_INT_CREAR) &&
                 !Datos_Generales.Permisos_Comprobar(g_mdl_PRV_OpcionesDetalle.opcion, g_lst_INTERNO_Permisos_Modelo, Selsaro_General.Datos_Generales.G_INT_MODOS_PERMISOS_MANTENIMIENTO, false)
                 )
             {
-                // The screen is made read-only in create mode, or when the option lacks
-                // maintenance permission. The change must come after the Bloqueable flags above,
+                // The screen is made read-only when an existing line is opened and the option
+                // lacks maintenance permission. The change must come after the Bloqueable flags above,
                 // or the save and delete buttons would be locked too.
                 Selsaro_Aplicacion.Visualizacion.SoloLectura.Empezar(this, true);
             }
