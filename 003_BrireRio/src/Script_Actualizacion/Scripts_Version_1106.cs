@@ -25,15 +25,6 @@ namespace BrireRio.Script_Actualizacion {
         /// to parse.
         /// </summary>
         public static string G_STR_SCRIPT =
-            "IF exists ( " +
-            "    SELECT * " +
-            "    FROM INFORMATION_SCHEMA.COLUMNS " +
-            "    WHERE COLUMN_NAME='idNomenclaturaPrecio_PorDefecto' AND TABLE_NAME = 'MAE_Articulos' " +
-            ") BEGIN " +
-            " ALTER TABLE MAE_Articulos DROP CONSTRAINT[FK_MAE_Articulos_MAE_NomenclaturasPrecios] " +
-            " ALTER TABLE MAE_Articulos DROP COLUMN [idNomenclaturaPrecio_PorDefecto] " +
-            "END" +
-
             " IF not exists ( " +
             "    SELECT * " +
             "    FROM INFORMATION_SCHEMA.COLUMNS " +
@@ -54,6 +45,16 @@ namespace BrireRio.Script_Actualizacion {
             " ALTER TABLE[MAE_Articulos] CHECK CONSTRAINT[FK_MAE_Articulos_MAE_NomenclaturasPrecios_C] " +
             "END" +
 
+            " IF exists ( " +
+            "    SELECT * " +
+            "    FROM INFORMATION_SCHEMA.COLUMNS " +
+            "    WHERE COLUMN_NAME='idNomenclaturaPrecio_PorDefecto' AND TABLE_NAME = 'MAE_Articulos' " +
+            ") BEGIN " +
+            " EXEC('UPDATE MAE_Articulos SET idNomenclaturaPrecio_Venta_PorDefecto = idNomenclaturaPrecio_PorDefecto, idNomenclaturaPrecio_Compra_PorDefecto = idNomenclaturaPrecio_PorDefecto') " +
+            " ALTER TABLE MAE_Articulos DROP CONSTRAINT[FK_MAE_Articulos_MAE_NomenclaturasPrecios] " +
+            " ALTER TABLE MAE_Articulos DROP COLUMN [idNomenclaturaPrecio_PorDefecto] " +
+            "END" +
+
             " IF not exists ( " +
             "    SELECT * " +
             "    FROM INFORMATION_SCHEMA.COLUMNS " +
@@ -63,22 +64,6 @@ namespace BrireRio.Script_Actualizacion {
             " ALTER TABLE[GEN_EjerciciosActivos_Empresa] WITH CHECK ADD  CONSTRAINT[FK_GEN_EjerciciosActivos_Empresa_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES[GEN_Monedas] ([id]) " +
             " ALTER TABLE[GEN_EjerciciosActivos_Empresa] CHECK CONSTRAINT[FK_GEN_EjerciciosActivos_Empresa_GEN_Monedas] " +
             "END" +
-
-            " IF exists ( " +
-            "    SELECT * " +
-            "    FROM INFORMATION_SCHEMA.COLUMNS " +
-            "    WHERE COLUMN_NAME='cambio' AND TABLE_NAME = 'GEN_Monedas' " +
-            ") BEGIN " +
-            " ALTER TABLE [GEN_Monedas] DROP COLUMN [cambio] " +
-            "END" +
-
-            " IF exists ( " +
-            "    SELECT * " +
-            "    FROM INFORMATION_SCHEMA.COLUMNS " +
-            "    WHERE COLUMN_NAME='operacion' AND TABLE_NAME = 'GEN_Monedas' " +
-            ") BEGIN " +
-            " ALTER TABLE [GEN_Monedas] DROP COLUMN [operacion] " +
-            "END " +
 
         " IF not exists " +
         " ( " +
@@ -102,7 +87,25 @@ namespace BrireRio.Script_Actualizacion {
         " ) ON[PRIMARY] " +
         " ALTER TABLE GEN_MonedasHistoricos WITH CHECK ADD CONSTRAINT [FK_GEN_MonedasHistoricos_GEN_Monedas] FOREIGN KEY([idMoneda]) REFERENCES GEN_Monedas ([id]) " +
         " ALTER TABLE GEN_MonedasHistoricos CHECK CONSTRAINT [FK_GEN_MonedasHistoricos_GEN_Monedas] " +
-        " END ";
+        " END " +
+
+            " IF exists ( " +
+            "    SELECT * " +
+            "    FROM INFORMATION_SCHEMA.COLUMNS " +
+            "    WHERE COLUMN_NAME='cambio' AND TABLE_NAME = 'GEN_Monedas' " +
+            ") BEGIN " +
+            " IF exists (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME='operacion' AND TABLE_NAME = 'GEN_Monedas') " +
+            " EXEC('INSERT INTO GEN_MonedasHistoricos (idMoneda, cambio, operacion, fecha) SELECT id, cambio, operacion, GETDATE() FROM GEN_Monedas WHERE cambio IS NOT NULL AND operacion IS NOT NULL') " +
+            " ALTER TABLE [GEN_Monedas] DROP COLUMN [cambio] " +
+            "END" +
+
+            " IF exists ( " +
+            "    SELECT * " +
+            "    FROM INFORMATION_SCHEMA.COLUMNS " +
+            "    WHERE COLUMN_NAME='operacion' AND TABLE_NAME = 'GEN_Monedas' " +
+            ") BEGIN " +
+            " ALTER TABLE [GEN_Monedas] DROP COLUMN [operacion] " +
+            "END ";
 
     }
 }
