@@ -25,7 +25,7 @@ namespace BrireRio.Script_Actualizacion
         /// MAE_Articulos_ArticulosGrupos is dropped before MAE_ArticulosGrupos for the same reason.
         /// MAE_Documentacion has five nullable owner keys, each with ON DELETE CASCADE, so deleting
         /// any one owner removes its documents. Nothing here makes a row name exactly one owner.
-        /// The documento column is VARBINARY(50), so stored content can be at most 50 bytes, and
+        /// The documento column is VARBINARY(MAX), so stored content can hold whole document files, and
         /// extension is limited to 5 characters. The option removals delete per-user and tree rows
         /// before PRV_Opciones and PRV_OpcionesDetalle.
         /// </summary>
@@ -127,7 +127,7 @@ IF not exists
                      [idProveedor] [bigint] NULL,
                      [idVendedor] [bigint] NULL,
                      [idEmpleado] [bigint] NULL,
-                     [documento] [VARBINARY] (50) NOT NULL,
+                     [documento] [VARBINARY] (MAX) NOT NULL,
                      [tipo] [int] NOT NULL,
                      [extension] [varchar] (5) NOT NULL,
                      CONSTRAINT[PK_MAE_Documentacion] PRIMARY KEY CLUSTERED 
