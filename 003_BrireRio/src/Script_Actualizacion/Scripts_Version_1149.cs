@@ -27,7 +27,7 @@ namespace BrireRio.Script_Actualizacion
                 WHERE COLUMN_NAME='idTipoCompraVenta' AND TABLE_NAME = 'VTA_PresupuestosLineas'
             )
             BEGIN
-                 ALTER TABLE [VTA_PresupuestosLineas]ADD[idTipoCompraVenta] bigint NOT NULL
+                 ALTER TABLE [VTA_PresupuestosLineas]ADD[idTipoCompraVenta] bigint NULL
 
                     
                      ALTER TABLE[VTA_PresupuestosLineas]  WITH CHECK ADD  CONSTRAINT[FK_VTA_PresupuestosLineas_GEN_TiposCompraVenta] FOREIGN KEY([idTipoCompraVenta])
