@@ -79,7 +79,7 @@ namespace BrireRio.Script_Actualizacion
         "     WHERE COLUMN_NAME='idSeccionMenu' AND TABLE_NAME = 'HPV_Escandallos'" +
         " )" +
         " BEGIN" +
-        "     ALTER TABLE [HPV_Escandallos]ADD[idSeccionMenu] bigint NOT NULL" +
+        "     ALTER TABLE [HPV_Escandallos]ADD[idSeccionMenu] bigint NULL" +
         "     ALTER TABLE [HPV_Escandallos] WITH CHECK ADD CONSTRAINT[FK_HPV_Escandallos_HPV_SeccionesMenu] FOREIGN KEY([idSeccionMenu])REFERENCES [HPV_SeccionesMenu] ([id])" +
         "     ALTER TABLE [HPV_Escandallos] CHECK CONSTRAINT[FK_HPV_Escandallos_HPV_SeccionesMenu]" +
         " END" +
@@ -101,7 +101,7 @@ namespace BrireRio.Script_Actualizacion
         "     WHERE COLUMN_NAME='orden' AND TABLE_NAME = 'HPV_Tarifas'" +
         " )" +
         " BEGIN" +
-        "     ALTER TABLE [HPV_Tarifas]ADD[orden] int NOT NULL" +
+        "     ALTER TABLE [HPV_Tarifas]ADD[orden] int NOT NULL DEFAULT 0" +
         " END" +
 
         " IF exists" +
