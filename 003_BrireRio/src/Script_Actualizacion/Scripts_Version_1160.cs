@@ -29,7 +29,7 @@ namespace BrireRio.Script_Actualizacion
                                             ") " +
                                             "BEGIN " +
                                             " ALTER TABLE [HPV_Terminales_Salas] " +
-                                            "ADD [porDefecto] bit NOT NULL " +
+                                            "ADD [porDefecto] bit NOT NULL DEFAULT 0 " +
                                             "END "+
 
                                             "IF not exists ( " +
