@@ -13,7 +13,7 @@ namespace BrireRio.Script_Actualizacion
         public static Int64 G_LNG_VERSION = 1163;
         public static int G_INT_TIPO = 0;
         /// <summary>
-        /// agrupado is added as int NOT NULL with no default, so the ALTER fails while
+        /// agrupado is added as int NOT NULL with a default of 0, so the ALTER also succeeds while
         /// HPV_Ingredientes_Caracteristicas holds rows. The other added columns are nullable.
         /// </summary>
         public static string G_STR_SCRIPT =
@@ -41,7 +41,7 @@ IF not exists (
     WHERE COLUMN_NAME='agrupado' AND TABLE_NAME = 'HPV_Ingredientes_Caracteristicas'
 )
  BEGIN
-ALTER TABLE [HPV_Ingredientes_Caracteristicas]ADD[agrupado] int NOT NULL
+ALTER TABLE [HPV_Ingredientes_Caracteristicas]ADD[agrupado] int NOT NULL DEFAULT 0
 END
 
 IF exists (
