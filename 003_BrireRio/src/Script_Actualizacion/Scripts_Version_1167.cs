@@ -17,9 +17,9 @@ namespace BrireRio.Script_Actualizacion
         /// The order of steps matters. HPV_Impresoras is created before the three printer link
         /// tables are repointed to it, because each new foreign key references HPV_Impresoras.
         /// HPV_Clientes drops nombre and adds razonSocial before the option titles are rewritten to
-        /// 'codigo,razonSocial'. nombreComercial and razonSocial are added as NOT NULL with no
-        /// default, so SQL Server rejects that ALTER while HPV_Clientes holds rows. The nombre
-        /// column and its data are dropped with nothing copied to the new columns. The printer
+        /// 'codigo,razonSocial'. nombreComercial and razonSocial are added as NOT NULL with an empty
+        /// default, so existing rows are accepted. The nombre column is copied into both new columns
+        /// and then dropped. The printer
         /// repoints drop a constraint only when the INF_Impresoras one exists, and the new foreign
         /// key check fails if an idImpresora has no matching HPV_Impresoras row. The menu option
         /// block tests PRV_Opciones but inserts into PRV_OpcionesDetalle first, so a row left there
@@ -70,22 +70,13 @@ ALTER TABLE [GEN_Direcciones] WITH CHECK ADD CONSTRAINT[FK_GEN_Direcciones_HPV_C
 ALTER TABLE [GEN_Direcciones] CHECK CONSTRAINT[FK_GEN_Direcciones_HPV_Clientes]
 END
 
-IF exists ( 
-    SELECT *
-    FROM INFORMATION_SCHEMA.COLUMNS
-    WHERE COLUMN_NAME='nombre' AND TABLE_NAME = 'HPV_Clientes'
-)
-BEGIN
-ALTER TABLE [HPV_Clientes] DROP COLUMN [nombre]
-END
-
 IF not exists ( 
     SELECT *
     FROM INFORMATION_SCHEMA.COLUMNS
     WHERE COLUMN_NAME='nombreComercial' AND TABLE_NAME = 'HPV_Clientes'
 )
 BEGIN
-ALTER TABLE [HPV_Clientes]ADD[nombreComercial] varchar(50) not NULL
+ALTER TABLE [HPV_Clientes]ADD[nombreComercial] varchar(50) not NULL DEFAULT ''
 END
 
 IF not exists ( 
@@ -94,7 +85,17 @@ IF not exists (
     WHERE COLUMN_NAME='razonSocial' AND TABLE_NAME = 'HPV_Clientes'
 )
 BEGIN
-ALTER TABLE [HPV_Clientes]ADD[razonSocial] varchar(50) not NULL
+ALTER TABLE [HPV_Clientes]ADD[razonSocial] varchar(50) not NULL DEFAULT ''
+END
+
+IF exists ( 
+    SELECT *
+    FROM INFORMATION_SCHEMA.COLUMNS
+    WHERE COLUMN_NAME='nombre' AND TABLE_NAME = 'HPV_Clientes'
+)
+BEGIN
+EXEC('UPDATE [HPV_Clientes] SET [nombreComercial] = ISNULL(LEFT([nombre],50),''''), [razonSocial] = ISNULL(LEFT([nombre],50),'''')')
+ALTER TABLE [HPV_Clientes] DROP COLUMN [nombre]
 END
 
 IF not exists ( 
