@@ -17,8 +17,8 @@ namespace BrireRio.Script_Actualizacion
         /// The PRV_Opciones check guards all three inserts, so a partial earlier run that wrote
         /// only the detail row would insert that row again. Permission rows for the button are
         /// added only when the button object already exists and has none yet. The added line-number
-        /// columns are NOT NULL with no default, which SQL Server accepts only while
-        /// VTA_AlbaranesFacturasLineas is empty.
+        /// columns are NOT NULL with a default of 0, so rows already in VTA_AlbaranesFacturasLineas
+        /// are accepted.
         /// </summary>
         public static string G_STR_SCRIPT =
        @"IF not exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'VTA_ALBARANESCABECERA_PROCESOS_CONVERTIRAVTA_FACTURACABECERA' )
@@ -68,7 +68,7 @@ namespace BrireRio.Script_Actualizacion
             FROM INFORMATION_SCHEMA.COLUMNS 
             WHERE COLUMN_NAME='numeroLineaFactura' AND TABLE_NAME = 'VTA_AlbaranesFacturasLineas' ) 
          BEGIN 
-            ALTER TABLE [VTA_AlbaranesFacturasLineas]ADD[numeroLineaFactura] int NOT NULL
+            ALTER TABLE [VTA_AlbaranesFacturasLineas]ADD[numeroLineaFactura] int NOT NULL DEFAULT 0
          END 
 
          IF not exists (   
@@ -76,7 +76,7 @@ namespace BrireRio.Script_Actualizacion
             FROM INFORMATION_SCHEMA.COLUMNS 
             WHERE COLUMN_NAME='numeroLineaAlbaran' AND TABLE_NAME = 'VTA_AlbaranesFacturasLineas' ) 
          BEGIN 
-            ALTER TABLE [VTA_AlbaranesFacturasLineas]ADD[numeroLineaAlbaran] int NOT NULL
+            ALTER TABLE [VTA_AlbaranesFacturasLineas]ADD[numeroLineaAlbaran] int NOT NULL DEFAULT 0
          END 
             ";
     }
