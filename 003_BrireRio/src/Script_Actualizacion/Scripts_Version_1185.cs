@@ -9,8 +9,8 @@ namespace BrireRio.Script_Actualizacion
         public static long G_LNG_VERSION = 1185;
         public static int G_INT_TIPO = 0;
         /// <summary>
-        /// The datetime and guid columns are added NOT NULL with no default. SQL Server accepts
-        /// that only when the table has no rows, so these ADDs fail on tables that hold data. The
+        /// The datetime and guid columns are added NOT NULL with a default, so that SQL Server
+        /// can fill them in on tables that already hold rows. The
         /// tipoAccion drop on HPVSTMP_Tickets_Cabecera is guarded by exists, the other way round
         /// from the adds, so that it also does nothing when run a second time.
         /// </summary>
@@ -49,7 +49,7 @@ IF not exists (
  WHERE COLUMN_NAME='tipoAccion_FechaHoraActualizacion' AND TABLE_NAME = 'HPVS_Gastos'
 ) BEGIN
  ALTER TABLE [HPVS_Gastos]
-ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL
+ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL DEFAULT GETDATE()
 END
 
 IF not exists (
@@ -58,7 +58,7 @@ IF not exists (
  WHERE COLUMN_NAME='tipoAccion_FechaHoraActualizacion' AND TABLE_NAME = 'HPVS_Liquidaciones'
 ) BEGIN
  ALTER TABLE [HPVS_Liquidaciones]
-ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL
+ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL DEFAULT GETDATE()
 END
 
 IF not exists (
@@ -67,7 +67,7 @@ IF not exists (
  WHERE COLUMN_NAME='tipoAccion_FechaHoraActualizacion' AND TABLE_NAME = 'HPVS_Tickets_Cabecera'
 ) BEGIN
  ALTER TABLE [HPVS_Tickets_Cabecera]
-ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL
+ADD[tipoAccion_FechaHoraActualizacion] datetime NOT NULL DEFAULT GETDATE()
 END
 
 IF exists (
@@ -85,7 +85,7 @@ IF not exists (
  WHERE COLUMN_NAME='guid_LiquidacionDelCobro' AND TABLE_NAME = 'HPVH_Tickets_Cobros'
 ) BEGIN
  ALTER TABLE [HPVH_Tickets_Cobros]
-ADD[guid_LiquidacionDelCobro] varchar(100) NOT NULL
+ADD[guid_LiquidacionDelCobro] varchar(100) NOT NULL DEFAULT ''
 END
 
 IF not exists (
@@ -94,7 +94,7 @@ IF not exists (
  WHERE COLUMN_NAME='guid_LiquidacionDelCobro' AND TABLE_NAME = 'HPVS_Tickets_Cobros'
 ) BEGIN
  ALTER TABLE [HPVS_Tickets_Cobros]
-ADD[guid_LiquidacionDelCobro] varchar(100) NOT NULL
+ADD[guid_LiquidacionDelCobro] varchar(100) NOT NULL DEFAULT ''
 END
 
 ";
