@@ -103,7 +103,7 @@ namespace BrireRio.Script_Actualizacion
                                             "WHERE COLUMN_NAME='idDocumentoTipo' AND TABLE_NAME = 'GTD_PlantillasDocumentosCabecera' " +
                                             ") " +
                                             "BEGIN" +
-                                            " ALTER TABLE [GTD_PlantillasDocumentosCabecera]ADD[idDocumentoTipo] bigint NOT NULL " +
+                                            " ALTER TABLE [GTD_PlantillasDocumentosCabecera]ADD[idDocumentoTipo] bigint NULL " +
                                             " ALTER TABLE[dbo].[GTD_PlantillasDocumentosCabecera] WITH CHECK ADD CONSTRAINT[FK_GTD_PlantillasDocumentosCabecera_GTD_DocumentosTipos] FOREIGN KEY([idDocumentoTipo]) REFERENCES[dbo].[GTD_DocumentosTipos] ([id]) " +
                                             " ALTER TABLE[dbo].[GTD_PlantillasDocumentosCabecera] CHECK CONSTRAINT[FK_GTD_PlantillasDocumentosCabecera_GTD_DocumentosTipos] " +
                                             "END " +
