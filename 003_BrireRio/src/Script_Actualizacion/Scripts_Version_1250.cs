@@ -16,9 +16,9 @@ namespace BrireRio.Script_Actualizacion
         public static Int32 G_INT_TIPO = 0; 
         /// <summary>
         /// Both ALTERs are skipped when the column already exists.
-        /// posicionDocumento_CabeceraPieOtra is declared NOT NULL with no default.
+        /// posicionDocumento_CabeceraPieOtra is declared NOT NULL with a default of 0.
         /// </summary>
-        public static string G_STR_SCRIPT = " IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='posicionDocumento_CabeceraPieOtra' AND TABLE_NAME = 'GTD_Documentos_BusquedaEtiquetas' )  BEGIN  ALTER TABLE [GTD_Documentos_BusquedaEtiquetas]ADD[posicionDocumento_CabeceraPieOtra] int NOT NULL   END  IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='nombreFicheroPorDefecto' AND TABLE_NAME = 'GTD_PlantillasDocumentosCabecera' )  BEGIN  ALTER TABLE [GTD_PlantillasDocumentosCabecera]ADD[nombreFicheroPorDefecto] varchar(500) NULL   END ";
+        public static string G_STR_SCRIPT = " IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='posicionDocumento_CabeceraPieOtra' AND TABLE_NAME = 'GTD_Documentos_BusquedaEtiquetas' )  BEGIN  ALTER TABLE [GTD_Documentos_BusquedaEtiquetas]ADD[posicionDocumento_CabeceraPieOtra] int NOT NULL DEFAULT 0   END  IF not exists (     SELECT *     FROM INFORMATION_SCHEMA.COLUMNS     WHERE COLUMN_NAME='nombreFicheroPorDefecto' AND TABLE_NAME = 'GTD_PlantillasDocumentosCabecera' )  BEGIN  ALTER TABLE [GTD_PlantillasDocumentosCabecera]ADD[nombreFicheroPorDefecto] varchar(500) NULL   END ";
 
     }
 }
