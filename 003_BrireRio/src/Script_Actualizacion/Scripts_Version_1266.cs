@@ -29,7 +29,7 @@ namespace BrireRio.Script_Actualizacion
         ") BEGIN " +
         " ALTER TABLE [MYT_InstalacionesLineas]" +
         "ADD" +
-        "[codigo] varchar(10) NOT NULL " +
+        "[codigo] varchar(10) NOT NULL DEFAULT '' " +
         " END " +
 
         //Modificaciones tablas
@@ -40,7 +40,7 @@ namespace BrireRio.Script_Actualizacion
         ") BEGIN " +
         " ALTER TABLE [MYT_InstalacionesLineas]" +
         "ADD" +
-        "[descripcion] varchar(50) NOT NULL " +
+        "[descripcion] varchar(50) NOT NULL DEFAULT '' " +
         " END " +
 
         " IF not exists ( SELECT * FROM PRV_Opciones WHERE opcion = 'MYT_PLANMANTENIMIENTO' ) BEGIN " +
