@@ -290,7 +290,7 @@ namespace BrireRio.Script_Actualizacion
                                                + "[accionIndividual] [varchar](200) NULL, "
                                                + "[accionOtros] [varchar](200) NULL, "
                                                + "[documentacionAdicional] [bit] NULL, "
-                                               + "[anticipo] [decimal] NULL, "
+                                               + "[anticipo] [decimal](18,4) NULL, "
                                                + "[equiposInformaticos] [bit] NULL, " 
                                                + "[fechaBorrado] datetime NULL," 
                                                + "CONSTRAINT[PK_CTG_OrdenComisionServiciosCabecera] PRIMARY KEY CLUSTERED "
