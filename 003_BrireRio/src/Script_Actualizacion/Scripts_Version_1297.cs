@@ -188,7 +188,7 @@ IF not  exists
     FROM INFORMATION_SCHEMA.COLUMNS
     WHERE COLUMN_NAME='transferencia_MismoDia' AND TABLE_NAME = 'COM_RemesasLinea'
 ) BEGIN
-     ALTER TABLE [COM_RemesasLinea] ADD [transferencia_MismoDia] bit not NULL
+     ALTER TABLE [COM_RemesasLinea] ADD [transferencia_MismoDia] bit not NULL DEFAULT 0
 END 
  
 IF not  exists 
@@ -286,7 +286,7 @@ IF not  exists
     FROM INFORMATION_SCHEMA.COLUMNS
     WHERE COLUMN_NAME='transferencia_MismoDia' AND TABLE_NAME = 'COM_RemesasAcumulados'
 ) BEGIN
-     ALTER TABLE [COM_RemesasAcumulados] ADD [transferencia_MismoDia] bit not NULL
+     ALTER TABLE [COM_RemesasAcumulados] ADD [transferencia_MismoDia] bit not NULL DEFAULT 0
 END 
  
 IF not  exists 
