@@ -240,7 +240,16 @@ namespace BrireRio.Script_Actualizacion
             "    FROM INFORMATION_SCHEMA.COLUMNS " +
             "    WHERE COLUMN_NAME='numero' AND TABLE_NAME = 'MYTS_PartesLineas_Resumen' " +
             ") BEGIN " +
-            " ALTER TABLE [MYTS_PartesLineas_Resumen]ADD[numero] bigint NOT NULL " +
+            " ALTER TABLE [MYTS_PartesLineas_Resumen]ADD[numero] bigint NOT NULL DEFAULT 0 " +
+            " END " +
+            //LA CLAVE DE 1.3.1.6 (idParte, fechaHora) IMPIDE CREAR PK_MYTS_PartesLineas_Resumen_3
+            "IF exists (" +
+            "SELECT * " +
+            "FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS " +
+            " WHERE " +
+            " CONSTRAINT_NAME='PK_MYTS_PartesLineas_Resumen' and TABLE_NAME = 'MYTS_PartesLineas_Resumen') " +
+            " BEGIN " +
+            " ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [PK_MYTS_PartesLineas_Resumen] " +
             " END " +
             "IF NOT exists (" +
             "SELECT * " +
