@@ -19,8 +19,8 @@ namespace BrireRio.Script_Actualizacion
         /// a nullable bigint. In that branch the campaign foreign key is dropped too, so the
         /// campaign check below then finds no key and drops idCampanya as well, and both are
         /// rebuilt. idCliente and idCampanya are dropped whenever their foreign key is missing,
-        /// losing their values. Each add block is keyed on its foreign key's absence, not on the
-        /// column's. For client and campaign this cannot collide, because a column without its key
+        /// losing their values. Each add block is keyed on its foreign key's absence; the empresa block
+        /// adds its column only when missing. For client and campaign this cannot collide, because a column without its key
         /// was dropped just before. Once all three keys exist, a rerun changes nothing.
         /// </summary>
         public static String G_STR_SCRIPT = @"
@@ -116,7 +116,8 @@ namespace BrireRio.Script_Actualizacion
                     )
 	            )
 	        BEGIN
-                ALTER TABLE [CRM_AccionesCabecera] ADD [idEmpresa] [bigint] NULL
+                IF not exists(SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME='idEmpresa' AND TABLE_NAME = 'CRM_AccionesCabecera')
+                    ALTER TABLE [CRM_AccionesCabecera] ADD [idEmpresa] [bigint] NULL
                 ALTER TABLE [CRM_AccionesCabecera] WITH CHECK ADD CONSTRAINT [FK_CRM_AccionesCabecera_GEN_Empresas] FOREIGN KEY([idEmpresa]) REFERENCES GEN_Empresas ([id])                   
             END
 
