@@ -475,7 +475,7 @@ CREATE TABLE[dbo].[CTA_InformesContablesLineaAcumulados]
  [idInformeContableLinea] [bigint] NOT NULL,  
  [idInformeContableLinea_Operacion] [bigint] NOT NULL,  
  [linea] [int] NOT NULL,  
- [calculo_valor] [decimal] NULL,  
+ [calculo_valor] [decimal](18,4) NULL,  
  [calculo_operacion] [int]  NULL,  
  [operacion] [int] NOT NULL,  
  [fechaActualizacionInterna] [datetime] NULL,  
