@@ -161,7 +161,7 @@ IF not  exists
     FROM INFORMATION_SCHEMA.COLUMNS
     WHERE COLUMN_NAME='tipoPago' AND TABLE_NAME = 'COM_RemesasLinea'
 ) BEGIN
-     ALTER TABLE [COM_RemesasLinea] ADD [tipoPago] int NOT NULL
+     ALTER TABLE [COM_RemesasLinea] ADD [tipoPago] int NOT NULL DEFAULT 1
 END 
  
 IF not  exists 
@@ -259,7 +259,7 @@ IF not  exists
     FROM INFORMATION_SCHEMA.COLUMNS
     WHERE COLUMN_NAME='tipoPago' AND TABLE_NAME = 'COM_RemesasAcumulados'
 ) BEGIN
-     ALTER TABLE [COM_RemesasAcumulados] ADD [tipoPago] int NOT NULL
+     ALTER TABLE [COM_RemesasAcumulados] ADD [tipoPago] int NOT NULL DEFAULT 1
 END 
  
 IF not  exists 
