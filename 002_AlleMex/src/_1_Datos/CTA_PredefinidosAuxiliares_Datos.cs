@@ -198,7 +198,7 @@ namespace AlleMex._1_Datos
                                                 " LEFT JOIN CTA_PredefinidosFicheros ON CTA_PredefinidosAuxiliares.idPredefinidoFichero=CTA_PredefinidosFicheros.id" : "") +
 
                                      //CONDICIONES WHERE
-                                     " WHERE CTA_PredefinidosAuxiliares.fechaBorrado IS null AND " + (_lng_id > -1 ? "CTA_PredefinidosAuxiliares.id=@id" : "1 = 1") + " AND " +
+                                     " WHERE CTA_PredefinidosAuxiliares.fechaBorrado IS null AND " + (_lng_id > -1 ? "CTA_PredefinidosAuxiliares.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosAuxiliares.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) + " AND " +
                                      //COMPROBACIONES CUANDO OPCIONES PADRE
                                      (!_str_OpcionPadre.Equals("") ? 
                                         (_str_OpcionPadre.Equals(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_CTA_PREDEFINIDOFICHERO) ? "CTA_PredefinidosAuxiliares.idPredefinidoFichero=@id_Padre" : "1 = 1") : "1 = 1");

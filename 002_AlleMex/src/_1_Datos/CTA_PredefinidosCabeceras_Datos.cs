@@ -168,7 +168,7 @@ namespace AlleMex._1_Datos
 
                                   + " WHERE " 
                                   + "CTA_PredefinidosCabeceras.fechaBorrado IS null AND "
-                                  + (_lng_id > -1 ? "CTA_PredefinidosCabeceras.id=@id" : "1 = 1") + " AND "
+                                  + (_lng_id > -1 ? "CTA_PredefinidosCabeceras.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosCabeceras.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) + " AND "
                                   + (str_NombreCampoPredefinidoFichero.Equals("") || lng_idPredefinidoFichero <= -1 ? "1 = 1" : "CTA_PredefinidosCabeceras.idPredefinidoFichero=@idPredefinidoFichero");
 
                         arr_Parametros = new object[] { new SqlParameter("@id", _lng_id), new SqlParameter("@idPredefinidoFichero", lng_idPredefinidoFichero) };

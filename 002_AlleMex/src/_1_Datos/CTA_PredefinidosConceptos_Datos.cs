@@ -106,7 +106,7 @@ namespace AlleMex._1_Datos
                                 $" FROM CTA_PredefinidosConceptos " +
                                 (_lst_CamposConRelacionABuscar.Contains("PredefinidosFicheros") ? $" LEFT JOIN CTA_PredefinidosFicheros ON CTA_PredefinidosConceptos.idPredefinidoFichero=CTA_PredefinidosFicheros.id" : "") +
                                 $" WHERE CTA_PredefinidosConceptos.fechaBorrado IS null AND " +
-                                (_lng_id > -1 ? $"CTA_PredefinidosConceptos.id=@id" : "1 = 1" ) + 
+                                (_lng_id > -1 ? $"CTA_PredefinidosConceptos.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosConceptos.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) + 
                                 " AND " + (!str_Nombre_Padre.Equals("") ? (str_Nombre_Padre.Equals(Variables.G_STR_OPCION_CTA_PREDEFINIDOFICHERO) ? $"CTA_PredefinidosConceptos.idPredefinidoFichero=@id_Padre" : "1 = 1") : $"1 = 1");
                 // Both parameters are always sent, even when the WHERE clause does not reference
                 // them.

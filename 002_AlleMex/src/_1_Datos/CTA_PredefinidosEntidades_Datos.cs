@@ -144,7 +144,7 @@ namespace AlleMex._1_Datos
                                   "   FROM CTA_PredefinidosEntidades " +
 
                                   "  WHERE CTA_PredefinidosEntidades.fechaBorrado IS null " +
-                                  "    AND " + (_lng_id > -1 ? "CTA_PredefinidosEntidades.id=@id" : "1 = 1");
+                                  "    AND " + (_lng_id > -1 ? "CTA_PredefinidosEntidades.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosEntidades.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1"));
                 // @id is always passed, also when the condition is 1 = 1; the query then simply
                 // does not use it.
                 arr_parametros = new object[] { new SqlParameter("@id", _lng_id) };

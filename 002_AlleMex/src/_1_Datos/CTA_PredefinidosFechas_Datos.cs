@@ -155,7 +155,7 @@ namespace AlleMex._1_Datos
                     " WHERE CTA_PredefinidosFechas.fechaBorrado IS null AND " +
 
 
-                    (_lng_id > -1 ? "CTA_PredefinidosFechas.id=@id" : "1 = 1") +
+                    (_lng_id > -1 ? "CTA_PredefinidosFechas.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosFechas.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) +
                     " AND " +
                     (!_str_NombreOpcionPadre.Equals("") ? ( _str_NombreOpcionPadre.Equals(Variables.G_STR_OPCION_CTA_PREDEFINIDOFICHERO) ? "CTA_PredefinidosFechas.idPredefinidoFichero=@id_Padre" : "1 = 1" ) : "1 = 1");
 

@@ -85,7 +85,7 @@ namespace AlleMex._1_Datos
                 aSQL += ",tipo = CTA_PredefinidosFicheros.tipo";
                 aSQL += " FROM CTA_PredefinidosFicheros";
                 aSQL += " WHERE CTA_PredefinidosFicheros.fechaBorrado IS null";
-                aSQL += " AND " + (_lng_id > -1 ? "CTA_PredefinidosFicheros.id=@id" : "1 = 1");
+                aSQL += " AND " + (_lng_id > -1 ? "CTA_PredefinidosFicheros.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosFicheros.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1"));
                 object[] aParameters = { new System.Data.SqlClient.SqlParameter("@id", _lng_id) };
                 g_lst_INTERNO_CTA_PredefinidosFicheros_Listado_Modelo = _obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_PredefinidosFicheros_Listado_Modelo>(aSQL, aParameters).ToList();
             }

@@ -157,7 +157,7 @@ namespace AlleMex._1_Datos
                     " WHERE CTA_PredefinidosImportes.fechaBorrado IS null AND " +
 
 
-                    (_lng_id > -1 ? "CTA_PredefinidosImportes.id=@id" : "1 = 1") +
+                    (_lng_id > -1 ? "CTA_PredefinidosImportes.id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "CTA_PredefinidosImportes.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1")) +
                     " AND " +
                     (!_str_NombreOpcionPadre.Equals("") ? ( _str_NombreOpcionPadre.Equals(Variables.G_STR_OPCION_CTA_PREDEFINIDOFICHERO) ? "CTA_PredefinidosImportes.idPredefinidoFichero=@id_Padre" : "1 = 1" ) : "1 = 1");
 
