@@ -843,7 +843,7 @@ namespace CalraVo._3_Vistas
         {
             try
             {
-                if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA, this.g_lst_INTERNO_Permisos_Modelo, Selsaro_Aplicacion.General.Enumerados.G_ENUM_PERMISOSACCIONES.PERMISOACCION_BORRAR, true))
+                if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA_BOLSA, this.g_lst_INTERNO_Permisos_Modelo, Selsaro_Aplicacion.General.Enumerados.G_ENUM_PERMISOSACCIONES.PERMISOACCION_BORRAR, true))
                 {
                     Dictionary<String, Object> dct_Filtro = new Dictionary<String, Object>();
                     PE_Listados_Filtros frmListadoFiltros = new Selsaro_Formularios.PE_Listados_Filtros(g_obj_Controladora.g_obj_ABS_Listado_COM_PedidosComprasCabecera_Bolsa, ex_dgv_P_PedidoCompraCabecera_Bolsa_Listado.Columns, dct_Filtro);
