@@ -993,5 +993,22 @@ namespace Tests.CalraVo
             Assert.Equal("(U) Unidad", mdl_Linea.EmbalajePrincipal);
             Assert.Equal("(U) Unidad", mdl_Linea.EmbalajeRelacional);
         }
+        // C2: a price typed with a stray letter ("3,2x5") in an order line, left with Tab: the line screen keeps the amount it
+        // showed and stays open (the text went to decimal.Parse in the focus-loss handler, with no catch, and ended the program).
+        [Fact]
+        public void PedidosCompras_Linea_PrecioNoNumerico_ConservaImporte()
+        {
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl_Cabecera = Pedido_EnPantalla(9395, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            global::CalraVo._3_Vistas.P_PedidoCompraLinea frm = new global::CalraVo._3_Vistas.P_PedidoCompraLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_PEDIDOCOMPRALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1);
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text = "100,00";
+            ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_Precio")).Text = "3,2x5";
+
+            Invocar(frm, "ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_KeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.X));
+            Invocar(frm, "ex_txt_P_PedidoCompraLinea_Precio_Selsaro_TextBox_Evento_LostFocus", null, EventArgs.Empty);
+
+            Assert.Equal("100,00", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text);
+        }
     }
 }
