@@ -122,7 +122,7 @@ namespace AlleMex._1_Datos
                                         " WHERE CTA_MayorAuxiliar.fechaBorrado IS null AND " +
                                         " ( CTA_MayorAuxiliar.idEmpresa=@idEmpresa " +
                                         ((_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count() > 0) ? " OR CTA_MayorAuxiliar.idEmpresa in (" + l_str_idEmpresasRelacionadas + ") " : " ")
-                                        + " ) AND " + (_lng_id > -1 ? "CTA_MayorAuxiliar.id = " + _lng_id : " 1 = 1  ") + " AND " +
+                                        + " ) AND " + (_lng_id > -1 ? "CTA_MayorAuxiliar.id = " + _lng_id : ((_lst_ids != null && _lst_ids.Count > 0) ? " ( " + Funciones.Formar_ContenidoIN_ParaConsultaWhere("CTA_MayorAuxiliar", "id", 0, _lst_ids) + " ) " : " 1 = 1  ")) + " AND " +
                                         (!l_str_NombreFiltroFijo.Equals("") ? (l_str_NombreFiltroFijo.Equals(Variables.G_STR_OPCION_GEN_EMPRESA) ? "CTA_MayorAuxiliar.idEmpresa=@id_Padre" : "1 = 1") : "1 = 1"); ;
 
                 l_lst_SqlParameter.Add(new System.Data.SqlClient.SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
@@ -615,7 +615,7 @@ namespace AlleMex._1_Datos
                     }
 
                     //Actualizar obj de devolver
-                    l_obj_DevuelveLoGrabado.Id = l_obj_CTA_MayorAuxiliar.id;
+                    l_obj_DevuelveLoGrabado.Id = _lng_id;
 
                     scope.Complete();
                 }
