@@ -97,7 +97,7 @@ namespace AlleMex._1_Datos
                       " FROM CTA_ClavesAnaliticas" + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? " LEFT JOIN GEN_Empresas ON CTA_ClavesAnaliticas.idEmpresa=GEN_Empresas.id" : "") +
                       " WHERE CTA_ClavesAnaliticas.fechaBorrado IS null AND " +
                       " ( CTA_ClavesAnaliticas.idEmpresa=@idEmpresa " + ((_lst_idEmpresasRelacionas != null && _lst_idEmpresasRelacionas.Count > 0) ? " OR CTA_ClavesAnaliticas.idEmpresa in (" + str_IdNodosHijosCuentasEnCadena + ") " : " ") + " ) AND "
-                      + (_lng_id > -1 ? ("CTA_ClavesAnaliticas.id = " + _lng_id) : " 1 = 1  ") +
+                      + (_lng_id > -1 ? ("CTA_ClavesAnaliticas.id = " + _lng_id) : ((_lst_ids != null && _lst_ids.Count > 0) ? ("CTA_ClavesAnaliticas.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") ") : " 1 = 1  ")) +
                       " AND " + (!str_FiltroOpcionPadre_NombreCampo.Equals("") ? (str_FiltroOpcionPadre_NombreCampo.Equals(Variables.G_STR_OPCION_GEN_EMPRESA) ? "CTA_ClavesAnaliticas.idEmpresa=@id_Padre" : "1 = 1") : "1 = 1");
 
                 lst_Parametros.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
