@@ -156,9 +156,8 @@ namespace AlleMex._1_Datos
                 DateTime? _dtt_TemporadaFechaInicio = null;
                 DateTime? _dtt_TemporadaFechaFin = null;
 
-                // Of the filter lists, only the parent-option list affects this query.
-                // _lst_INTERNO_Filtro_Modelo, _lst_ids and _lng_idEjercicioActual are not read
-                // here.
+                // Of the filter lists, only the parent-option list and the id list affect this
+                // query. _lst_INTERNO_Filtro_Modelo and _lng_idEjercicioActual are not read here.
                 if (_lst_INTERNO_Filtro_OpcionPadre_Modelo != null && _lst_INTERNO_Filtro_OpcionPadre_Modelo.Count > 0)
                 {
                     foreach (INTERNO_Filtro_OpcionPadre_Modelo item in _lst_INTERNO_Filtro_OpcionPadre_Modelo)
@@ -205,7 +204,7 @@ namespace AlleMex._1_Datos
 " AND " +
 " ( " + (_bol_TemporadaIncluida ? "CTA_AmortizacionesCabecera.fecha <=@TemporadaFin AND CTA_AmortizacionesCabecera.fecha >=@TemporadaInicio " : " 1 = 1 ") + " ) " +
 " AND " +
-" ( " + (_lng_id > -1 ? "CTA_AmortizacionesCabecera.id = " + _lng_id : " 1 = 1  ") + " ) " +
+" ( " + (_lng_id > -1 ? "CTA_AmortizacionesCabecera.id = " + _lng_id : ((_lst_ids != null && _lst_ids.Count > 0) ? "CTA_AmortizacionesCabecera.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") " : " 1 = 1  ")) + " ) " +
 " ";
 
                 // @idEmpresa is always added because the company condition is always present in

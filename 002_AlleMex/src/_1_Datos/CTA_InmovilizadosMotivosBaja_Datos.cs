@@ -110,9 +110,9 @@ namespace AlleMex._1_Datos
             try
             {
                 // Active rows only: rows with a fechaBorrado are excluded. With _lng_id at -1
-                // every active row is returned. The id list, the related companies and both filter
-                // lists are not applied here.
-                string _str_SQL = " SELECT id = CTA_InmovilizadosMotivosBaja.id,codigo = CTA_InmovilizadosMotivosBaja.codigo,descripcion = CTA_InmovilizadosMotivosBaja.descripcion FROM CTA_InmovilizadosMotivosBaja WHERE CTA_InmovilizadosMotivosBaja.fechaBorrado IS NULL AND " + (_lng_id > -1 ? "id = " + _lng_id : " 1 = 1  ");
+                // the active rows of the id list are returned, or every active row when no ids are
+                // given. The related companies and both filter lists are not applied here.
+                string _str_SQL = " SELECT id = CTA_InmovilizadosMotivosBaja.id,codigo = CTA_InmovilizadosMotivosBaja.codigo,descripcion = CTA_InmovilizadosMotivosBaja.descripcion FROM CTA_InmovilizadosMotivosBaja WHERE CTA_InmovilizadosMotivosBaja.fechaBorrado IS NULL AND " + (_lng_id > -1 ? "id = " + _lng_id : ((_lst_ids != null && _lst_ids.Count > 0) ? "id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") " : " 1 = 1  "));
 
                 this.g_lst_INTERNO_CTA_InmovilizadosMotivosBaja_Listado_Modelo = _obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_InmovilizadosMotivosBaja_Listado_Modelo>(_str_SQL).ToList();
             }

@@ -209,7 +209,7 @@ namespace AlleMex._1_Datos
                                  + ((_lst_CamposConRelacionABuscar.Contains("Empresa")) ? " LEFT JOIN GEN_Empresas ON CTA_Inmovilizados.idEmpresa=GEN_Empresas.id" : "")
                                  + " WHERE CTA_Inmovilizados.fechaBorrado IS null AND " +
                                  " ( CTA_Inmovilizados.idEmpresa=@idEmpresa " + ((_lst_idEmpresasRelacionadas != null && _lst_idEmpresasRelacionadas.Count > 0) ? " OR CTA_Inmovilizados.idEmpresa in (" + str_idEmpresasRelacionada + ") " : " ") + " ) AND " +
-                                 (_lng_id > -1 ? ("CTA_Inmovilizados.id = " + _lng_id) : " 1 = 1  ") + " AND " +
+                                 (_lng_id > -1 ? ("CTA_Inmovilizados.id = " + _lng_id) : ((_lst_ids != null && _lst_ids.Count > 0) ? ("CTA_Inmovilizados.id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") ") : " 1 = 1  ")) + " AND " +
                                  (G_NOMBRE_naturaleza.Equals(nameof(CTA_Inmovilizados.naturaleza)) ? "CTA_Inmovilizados.naturaleza=@naturaleza" : " 1 = 1 ") + " AND " +
                                  (G_NOMBRE_noAmortizar.Equals(nameof(CTA_Inmovilizados.noAmortizar))
                                     ? (G_ENUM_noAmortizar ? "CTA_Inmovilizados.noAmortizar=@noAmortizar" : "( CTA_Inmovilizados.noAmortizar is null OR  CTA_Inmovilizados.noAmortizar=@noAmortizar)")
