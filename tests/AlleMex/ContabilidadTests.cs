@@ -400,5 +400,28 @@ namespace Tests.AlleMex
             Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
             Assert.Equal(2, mdl.Objeto_Auxiliar_1);
         }
+
+        // A3: the analytic keys' listing reads a key back by its id with the company shown (the listing's refresh
+        // of one row); the id filter names its table, as GEN_Empresas also has an id.
+        [Fact]
+        public void ClavesAnaliticas_RegistroListado_ConEmpresa()
+        {
+            long lng_id = Insertar("INSERT INTO CTA_ClavesAnaliticas (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('CA7', 'Clave con empresa', 1)");
+            List<object> lst = (List<object>)new CTA_ClavesAnaliticas_Datos().Obtener_RegistroListado(1, 1, new List<string>() { "Empresa" }, null, null, lng_id, null);
+            Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
+        }
+
+        // A4: a depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
+        // is no longer depreciated.
+        [Fact]
+        public void Amortizacion_InmovilizadoBorrado_NoSeAmortiza()
+        {
+            string str_SQL = "INSERT INTO CTA_Inmovilizados (numeroOrden, concepto, idDelegacion, naturaleza, fechaInicioAmortizacion, importeAmortizable, importeAmortizadoEnAlta, rangoAmortizar, tipoAmortizacion, tipoAmortizacionMaxima, idEmpresa, amortizadoTerminado, fechaBorrado) OUTPUT INSERTED.id VALUES ";
+            long lng_idVivo = Insertar(str_SQL + "('IB1', 'Activo en uso', 1, 7, '2026-01-01', 1000, 0, 1, 10, 10, 1, 0, NULL)");
+            long lng_idBorrado = Insertar(str_SQL + "('IB2', 'Activo borrado', 1, 7, '2026-01-01', 1000, 0, 1, 10, 10, 1, 0, '2026-02-01')");
+            List<CTA_Inmovilizados> lst = new CTA_Inmovilizados_Datos().Obtener_ModeloListado_Por_Filtros(7, new DateTime(2026, 12, 31), null, null);
+            Assert.Contains(lst, m => m.id == lng_idVivo);
+            Assert.DoesNotContain(lst, m => m.id == lng_idBorrado);
+        }
     }
 }
