@@ -109,7 +109,7 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 // The same query as the full listing, narrowed to one row when the id is greater
-                // than -1. _lst_ids is accepted but not used by the query.
+                // than -1, or to the rows of _lst_ids when it holds any.
                 ConsultaRellenar_Listado(_obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(CTA_Conceptos).Name), _lst_CamposConRelacionABuscar, _lng_id, _lst_ids, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
 
                 if (g_lst_INTERNO_CTA_Conceptos_Listado_Modelo != null && g_lst_INTERNO_CTA_Conceptos_Listado_Modelo.Count() > 0)
@@ -151,8 +151,8 @@ namespace AlleMex._1_Datos
             try
             {
                 // Rows with fechaBorrado set are concepts kept only because they are still in use,
-                // so they are hidden. Any id of -1 or below lists everything.
-                string _str_SQL_Select = " SELECT id = id,codigo = codigo,descripcion = descripcion FROM CTA_Conceptos WHERE fechaBorrado IS null AND " + ((_lng_id > -1) ? "id=@id" : "1 = 1");
+                // so they are hidden. Any id of -1 or below lists everything, or the rows of _lst_ids.
+                string _str_SQL_Select = " SELECT id = id,codigo = codigo,descripcion = descripcion FROM CTA_Conceptos WHERE fechaBorrado IS null AND " + ((_lng_id > -1) ? "id=@id" : (_lst_ids != null && _lst_ids.Count > 0 ? "id in (" + Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ")" : "1 = 1"));
 
                 #region Parametros
                 // The @id parameter is always sent, even when the text holds no @id; SQL Server
