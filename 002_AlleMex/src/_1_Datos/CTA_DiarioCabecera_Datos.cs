@@ -188,7 +188,7 @@ namespace AlleMex._1_Datos
             return _lst_Ids;
         }
 
-        public bool Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(long _lng_idPredefinidoFichero, DateTime _dtt_FechaDesde, DateTime _dtt_FechaHasta)
+        public bool Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(long _lng_idPredefinidoFichero, DateTime _dtt_FechaDesde, DateTime _dtt_FechaHasta, long _lng_idEmpresa)
         {
             //Variables necesarias
             Selsaro_Entities _obj_Selsaro_Entities = null;
@@ -201,14 +201,14 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 //SQL de la consulta
-                String _str_SQL1 = " SELECT CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta AND CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial AND CTA_DiarioCabecera.fechaBorrado is null ";
+                String _str_SQL1 = " SELECT CTA_DiarioCabecera.id FROM CTA_DiarioCabecera WHERE CTA_DiarioCabecera.fecha>=@fechaDesde AND CTA_DiarioCabecera.fecha<=@fechaHasta AND CTA_DiarioCabecera.idPredefinidoFichero_Especial=@idPredefinidoFichero_Especial AND CTA_DiarioCabecera.idEmpresa=@idEmpresa AND CTA_DiarioCabecera.fechaBorrado is null ";
                 //Parámetros de la consulta
-                 Object[] _arr_Parametros = new object[] { new SqlParameter("@idPredefinidoFichero_Especial", _lng_idPredefinidoFichero), new SqlParameter("@fechaDesde", _dtt_FechaDesde), new SqlParameter("@fechaHasta", _dtt_FechaHasta) };
+                 Object[] _arr_Parametros = new object[] { new SqlParameter("@idPredefinidoFichero_Especial", _lng_idPredefinidoFichero), new SqlParameter("@fechaDesde", _dtt_FechaDesde), new SqlParameter("@fechaHasta", _dtt_FechaHasta), new SqlParameter("@idEmpresa", _lng_idEmpresa) };
                 //Mediante la consulta obtiene el id
                 long? _lngdcId = _obj_Selsaro_Entities.Database.SqlQuery<long>(_str_SQL1, _arr_Parametros).FirstOrDefault();
                 // SqlQuery<long> yields 0 when no row exists, so only a positive id counts as
                 // found. The null check never fires, because the value comes from a non-nullable
-                // long. This test ignores idEmpresa.
+                // long.
                 if(_lngdcId!=null && _lngdcId.Value>0)
                 {
                     _bol_Existe = true;

@@ -786,7 +786,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
                                 if (g_obj_CTA_DiarioCabecera_Datos.Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id,
                                                                                                                             obj_Ejercicio_Final.temporadaFechaInicio,
-                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin))
+                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin, g_frm_P_UtilidadesContables.Selsaro_F3_SoloSeleccion_AperturaCierre_Empresa.Selsaro_F3_SoloSeleccion_Id))
                                 {
                                     obj_ValorDevuelto.Mensaje += Mensajes.G_STR_UTILIDADESCONTABLES_VALIDACIONES_EXISTEPREDEFINIDOFICHERO_FEMENINO(Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Descripcion) + Environment.NewLine;
                                 }
@@ -822,7 +822,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
                                 if (g_obj_CTA_DiarioCabecera_Datos.Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(Variables.G_PREDEFINIDOFICHERO_GENERAL_REGULARIZACION.Id,
                                                                                                                             obj_Ejercicio_Final.temporadaFechaInicio,
-                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin))
+                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin, g_frm_P_UtilidadesContables.Selsaro_F3_SoloSeleccion_AperturaCierre_Empresa.Selsaro_F3_SoloSeleccion_Id))
                                 {
                                     obj_ValorDevuelto.Mensaje += Mensajes.G_STR_UTILIDADESCONTABLES_VALIDACIONES_EXISTEPREDEFINIDOFICHERO_FEMENINO(Variables.G_PREDEFINIDOFICHERO_GENERAL_REGULARIZACION.Descripcion) + Environment.NewLine;
                                 }
@@ -834,7 +834,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                 {
                                     if (g_obj_CTA_DiarioCabecera_Datos.Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Id,
                                                                                                                                     obj_Ejercicio_Final.temporadaFechaInicio,
-                                                                                                                                    obj_Ejercicio_Final.temporadaFechaFin))
+                                                                                                                                    obj_Ejercicio_Final.temporadaFechaFin, g_frm_P_UtilidadesContables.Selsaro_F3_SoloSeleccion_AperturaCierre_Empresa.Selsaro_F3_SoloSeleccion_Id))
                                     {
                                         obj_ValorDevuelto.Mensaje += Mensajes.G_STR_UTILIDADESCONTABLES_VALIDACIONES_EXISTECIERRE(Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Descripcion) + Environment.NewLine;
                                     }
@@ -869,7 +869,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                 //Existe Cierre
                                 if (g_obj_CTA_DiarioCabecera_Datos.Existe_DiarioCabecera_Por_PredefinidoFicheroEspecial_Fechas(Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Id,
                                                                                                                             obj_Ejercicio_Final.temporadaFechaInicio,
-                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin))
+                                                                                                                            obj_Ejercicio_Final.temporadaFechaFin, g_frm_P_UtilidadesContables.Selsaro_F3_SoloSeleccion_AperturaCierre_Empresa.Selsaro_F3_SoloSeleccion_Id))
                                 {
                                     obj_ValorDevuelto.Mensaje += Mensajes.G_STR_UTILIDADESCONTABLES_VALIDACIONES_EXISTEPREDEFINIDOFICHERO_MASCULINO(Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Descripcion) + Environment.NewLine;
                                 }
