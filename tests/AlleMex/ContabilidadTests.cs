@@ -423,5 +423,36 @@ namespace Tests.AlleMex
             Assert.Contains(lst, m => m.id == lng_idVivo);
             Assert.DoesNotContain(lst, m => m.id == lng_idBorrado);
         }
+
+        // A2: an entry's reconciliation status counts only its live lines: with its one unreconciled line deleted,
+        // an entry whose other line is reconciled is reconciled (the deleted line made it partly reconciled).
+        [Fact]
+        public void Diario_Punteo_SegunLineas_SinLineasBorradas()
+        {
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200930', 'Banco punteo', 1)");
+            long lng_idCabecera = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (930, '2026-06-10', 1)");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, punteado) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 1, 100, 'D', '" + Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo + "')");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, punteado, fechaBorrado) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 2, 100, 'H', '" + Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo + "', '2026-06-11')");
+            Invocar(Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_DiarioCabecera_Datos", true)), "Actualizar_Punteo_SegunLineas", lng_idCabecera);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo, ctx.Database.SqlQuery<string>("SELECT punteado FROM CTA_DiarioCabecera WHERE id = " + lng_idCabecera).Single());
+        }
+
+        // A8: the official journal of a company shows its opening entry when another company's opening entry lies
+        // earlier in the same dates (the earliest opening entry of any company was chosen, and then filtered out).
+        [Fact]
+        public void InformesOficiales_LibroDiario_AperturaDeLaEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('931', 'Otra empresa', 0)");
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('10000931', 'Capital', 1)");
+            long lng_idOtra = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, idPredefinidoFichero_Especial) OUTPUT INSERTED.id VALUES (1, '2031-01-01', " + lng_idOtraEmpresa + ", " + Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id + ")");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, concepto) OUTPUT INSERTED.id VALUES (" + lng_idOtra + ", " + lng_idMayor + ", 1, 500, 'H', 'Apertura otra empresa')");
+            long lng_idPropia = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, idPredefinidoFichero_Especial) OUTPUT INSERTED.id VALUES (1, '2031-01-02', 1, " + Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id + ")");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, concepto) OUTPUT INSERTED.id VALUES (" + lng_idPropia + ", " + lng_idMayor + ", 1, 700, 'H', 'Apertura 931')");
+            Type typ = typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_DiarioLinea_Datos", true);
+            System.Collections.IEnumerable lst = (System.Collections.IEnumerable)typ.GetMethod("Obtener_ParaInformeOficialLibroDiario").Invoke(Activator.CreateInstance(typ),
+                new object[] { 1L, new DateTime(2031, 1, 1), new DateTime(2031, 12, 31), null, null, "", "" });
+            Assert.Equal(new[] { 700m }, lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Where(m => m.concepto == "Apertura 931").Select(m => m.importeHaber));
+        }
     }
 }
