@@ -168,6 +168,10 @@ namespace AlleMex._1_Datos
             try
             {
                 str_Sql = this.Obtener_Consulta_Para_Listado();
+                if (_lng_id > -1)
+                    str_Sql += string.Format(" WHERE {0}.{1} = @id", nameof(CTA_Modelo347Lineas), Tablas_Campos.id);
+                else if (_lst_ids != null && _lst_ids.Count > 0)
+                    str_Sql += string.Format(" WHERE {0}.{1} IN ({2})", nameof(CTA_Modelo347Lineas), Tablas_Campos.id, Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids));
 
                 object[] arr_Parametros = new object[]{
                     new SqlParameter("@id",_lng_id),    
@@ -347,7 +351,7 @@ namespace AlleMex._1_Datos
         {
             try
             {
-                string str_Sql = " SELECT distinct id = id,codigo = codigo, FROM CTA_Conceptos WHERE fechaBorrado IS null AND " + (_lng_id > -1 ? "id=" + _lng_id : _str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro");
+                string str_Sql = " SELECT distinct id = id,codigo = codigo FROM CTA_Modelo347Lineas WHERE " + (_lng_id > -1 ? "id=" + _lng_id : _str_CampoBusqueda.Equals("codigo") ? "codigo=@Filtro" : "descripcion=@Filtro");
                 object[] arr_Parametros = new object[]{
                    new SqlParameter("@Filtro",_str_Filtro),
                 };
@@ -658,7 +662,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Clientes = (MAE_Clientes)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
-            catch (TargetInvocationException) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Modelo[0] = true; }
         }
 
@@ -679,7 +683,7 @@ namespace AlleMex._1_Datos
                 this.g_mdl_CTA_Modelo347Lineas.MAE_Proveedores = (MAE_Proveedores)MI.Invoke(obj_Instancia, arr_Parametros);
             }
             catch (Control_Errores) { }
-            catch (TargetInvocationException) { }
+            catch (Exception) { }
             finally { g_bol_Hilos_Terminados_Modelo[1] = true; }
         }
 
@@ -1296,7 +1300,7 @@ namespace AlleMex._1_Datos
 
                             dbSelsaroEntities.Database.ExecuteSqlCommand(str_SQLDelete, arr_Parametros);
 
-                            Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Conceptos), null, mdl_BBDD, Enumerados.G_ENUM_TIPOACCION.Borrar, dbSelsaroEntities);
+                            Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Modelo347Lineas), null, mdl_BBDD, Enumerados.G_ENUM_TIPOACCION.Borrar, dbSelsaroEntities);
                         }
                         catch (Exception ex)
                         {
@@ -1339,7 +1343,7 @@ namespace AlleMex._1_Datos
                         // a deletion the same way.
                         if (bol_FechaBorradoActualizadaPorId)
                         {
-                            string str_SQLActualizar = " UPDATE CTA_Conceptos SET fechaBorrado=@fechaBorrado  WHERE id=@id";
+                            string str_SQLActualizar = " UPDATE CTA_Modelo347Lineas SET fechaBorrado=@fechaBorrado  WHERE id=@id";
 
                             object[] arr_Parametros = new object[]
                             {
@@ -1349,7 +1353,7 @@ namespace AlleMex._1_Datos
 
                             dbSelsaroEntities.Database.ExecuteSqlCommand(str_SQLActualizar, arr_Parametros);
 
-                            Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Conceptos), null, mdl_BBDD, Enumerados.G_ENUM_TIPOACCION.Borrar, dbSelsaroEntities);
+                            Datos_Generales.USR_Trazabilidad_Grabar(typeof(CTA_Modelo347Lineas), null, mdl_BBDD, Enumerados.G_ENUM_TIPOACCION.Borrar, dbSelsaroEntities);
                         }
                         #endregion
                     }
