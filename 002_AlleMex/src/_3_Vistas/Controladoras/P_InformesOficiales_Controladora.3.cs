@@ -421,6 +421,11 @@ namespace AlleMex._3_Vistas.Controladoras
                     // through Objeto_Auxiliar_1. From here on the Completed handler owns it and
                     // disposes it.
                     mdl_INTERNO_ValorDevuelto.Objeto_Auxiliar_1 = ExportarExcel_LibroMayor_Final(g_frm_P_InformesOficiales.Selsaro_TextBox_LibroMayor_TituloCabecera.Text, strCuenta_Desde, strCuenta_Hasta);
+                    if (mdl_INTERNO_ValorDevuelto.Objeto_Auxiliar_1 == null)
+                    {
+                        mdl_INTERNO_ValorDevuelto.TodoCorrecto = false;
+                        mdl_INTERNO_ValorDevuelto.Mensaje = "";
+                    }
                 }
             }
             catch (ThreadAbortException ex)

@@ -352,10 +352,11 @@ namespace AlleMex._3_Vistas.Controladoras
 
                 Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_EXPORTAREXCEL());
 
-                // The disposed workbook is still what the method returns on this path.
+                // The workbook is disposed and null is returned on this path.
                 if (XLW_Workbook != null)
                 {
                     XLW_Workbook.Dispose();
+                    XLW_Workbook = null;
                 }
 
             }

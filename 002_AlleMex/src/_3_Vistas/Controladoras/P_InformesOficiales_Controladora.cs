@@ -382,6 +382,11 @@ namespace AlleMex._3_Vistas.Controladoras
                     // completed handler disposes it. Unlike printing, no page start is passed
                     // here.
                     mdl_ValorDevuelto.Objeto_Auxiliar_1 = ExportarExcel_LibroDiario_Final(g_frm_P_InformesOficiales.Selsaro_TextBox_LibroDiario_TituloCabecera.Text, g_frm_P_InformesOficiales.Selsaro_CheckBox_LibroDiario_NumeracionAsientoAutomatica.Checked, lng_ValorInicial_Asiento, int_Digitos, lng_AsientoDesde, lng_AsientoHasta, str_CuentaDesde, str_CuentaHasta, dec_Saldo_Inicial_Debe, dec_Saldo_Inicial_Haber);
+                    if (mdl_ValorDevuelto.Objeto_Auxiliar_1 == null)
+                    {
+                        mdl_ValorDevuelto.TodoCorrecto = false;
+                        mdl_ValorDevuelto.Mensaje = "";
+                    }
                 }
             }
             //Mensajes
