@@ -472,6 +472,7 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (Exception _ex)
             {
                 Selsaro_Aplicacion.General.Control_Errores.Errores_Log("", _ex, "P_InformesOficiales_Controladora/TareaAsincrona_ExportarExcel_LibroDiario_Completed");
+                Selsaro_Aplicacion.General.Mensajes.MostrarMensaje(Selsaro_Aplicacion.General.Mensajes.G_STR_MENSAJES_GENERAL_ERROR_EXPORTAREXCEL());
             }
             finally
             {
