@@ -150,9 +150,9 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 // Defaults come from the working date and the active fiscal year's start and end,
                 // all written in the same "dd/MM/yyyy" form that DoWork parses.
-                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_FechaTrabajo.ToString("dd/MM/yyyy");
-                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_FechaDesde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy");
-                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_FechaHasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy");
+                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_Fecha.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_FechaTrabajo.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_FechaDesde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformeContableImpresion.Selsaro_FechaSeleccion_FechaHasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformeContableImpresion.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Selsaro_Aplicacion.General.Control_Errores) { }
             catch (Exception ex)

@@ -59,12 +59,12 @@ namespace AlleMex._3_Vistas.Controladoras
                 g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_FechaListado.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_FechaTrabajo.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 // Each book's date range defaults to the start and end of the active fiscal year.
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroDiario_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy");
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroDiario_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy");
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroMayor_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy");
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroMayor_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy");
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_BalanceSumaSaldo_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy");
-                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_BalanceSumaSaldo_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy");
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroDiario_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroDiario_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroMayor_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_LibroMayor_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_BalanceSumaSaldo_PorFechas_Desde.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaInicio.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                g_frm_P_InformesOficiales.Selsaro_FechaSeleccion_BalanceSumaSaldo_PorFechas_Hasta.Selsaro_FechaSeleccion_Fecha = g_frm_P_InformesOficiales.P_Base_ValoresGenerales.EjercicioActivo.temporadaFechaFin.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             //Mensajes
             catch (Selsaro_Aplicacion.General.Control_Errores) { }
