@@ -351,6 +351,7 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (Exception ex)
             {
                 Control_Errores.Errores_Log("", ex, "P_InformesOficiales_Controladora/TareaAsincrona_Impresion_LibroMayor_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GENERARDATOS());
             }
         }
 

@@ -432,7 +432,8 @@ namespace AlleMex._3_Vistas.Controladoras
                     int informeBalanceSumasYSaldos_DatosIniciales_Pagina_SCR = 0;
                     // The user's starting page is 1-based and the report's is 0-based. Page 5
                     // becomes 4. An unchecked box, an empty box, or 0 or less all give 0.
-                    // Non-numeric text makes int.Parse throw, which is logged by the last catch.
+                    // Non-numeric text makes int.Parse throw, which the last catch logs and shows
+                    // as a general error.
                     if (g_frm_P_InformesOficiales.Selsaro_CheckBox_BalanceSumaSaldo_DatosIniciales.Checked)
                     {
                         if (g_frm_P_InformesOficiales.Selsaro_TextBox_BalanceSumaSaldo_DatosIniciales_Pagina.Text.Trim().Length > 0)
@@ -491,8 +492,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                                         g_lst_CTA_PlanGeneralContable
                                                     };
                     // The report runs here on the UI thread, after the wait dialog is already
-                    // closed. Any exception it throws reaches the catch blocks below and is logged
-                    // rather than shown.
+                    // closed. Any exception it throws reaches the catch blocks below.
                     doit2.Invoke(c2, p_BalanceSumaSaldos2);
                     //Llamada a Informes
                 }
@@ -504,6 +504,7 @@ namespace AlleMex._3_Vistas.Controladoras
             catch (Exception ex)
             {
                 Control_Errores.Errores_Log("", ex, "P_InformesOficiales_Controladora/TareaAsincrona_Impresion_BalanceSumaSaldo_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GENERARDATOS());
             }
         }
 
