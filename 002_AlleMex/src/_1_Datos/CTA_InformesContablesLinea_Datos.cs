@@ -144,7 +144,7 @@ namespace AlleMex._1_Datos
 + " AND (" + ((str_lineaEspecial_OperadoIgual.Equals("lineaEspecial"))? "CTA_InformesContablesLinea.lineaEspecial=@lineaEspecial" : " 1 = 1 ") + ") "
 + " AND (" + ((str_id.Equals("id"))? "CTA_InformesContablesLinea.id<>@id" : " 1 = 1 ") + ") "
 + " AND (" + ((str_idInformeContableCabecera.Equals("idInformeContableCabecera"))? "CTA_InformesContablesLinea.idInformeContableCabecera=@idInformeContableCabecera" : " 1 = 1 ") + ") "
-+ " AND ( " + ((_lng_id > -1)? "CTA_InformesContablesLinea.id = " + _lng_id : " 1 = 1 ") + " ) "
++ " AND ( " + ((_lng_id > -1)? "CTA_InformesContablesLinea.id = " + _lng_id : ((_lst_ids != null && _lst_ids.Count > 0) ? "CTA_InformesContablesLinea.id in (" + Selsaro_Aplicacion.General.Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids) + ") " : " 1 = 1 ")) + " ) "
 ;
 
                 // Parameters are added only for the filters that appear in the SQL.
