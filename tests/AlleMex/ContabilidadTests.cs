@@ -454,5 +454,53 @@ namespace Tests.AlleMex
                 new object[] { 1L, new DateTime(2031, 1, 1), new DateTime(2031, 12, 31), null, null, "", "" });
             Assert.Equal(new[] { 700m }, lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Where(m => m.concepto == "Apertura 931").Select(m => m.importeHaber));
         }
+
+        // A8: a model 347 header deleted by its id is gone (the deletion named the concepts' table: the header stayed).
+        [Fact]
+        public void Modelo347_Cabecera_Borrar_QuitaLaCabecera()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idCabecera = Insertar("INSERT INTO CTA_Modelo347Cabecera (idEjercicio, idEmpresa, fecha, fechaDesde, fechaHasta, numeroOperaciones, importeOperaciones, numeroInmuebles, importeInmuebles) " +
+                "OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id + ", 1, '2026-12-31', '2026-01-01', '2026-12-31', 0, 0, 0, 0)");
+            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_Modelo347Cabecera_Datos", true));
+            INTERNO_ValorDevuelto_Modelo mdl = obj_Datos.Borrar(lng_idCabecera);
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_Modelo347Cabecera WHERE id = " + lng_idCabecera).ToList());
+        }
+
+        // A7: a report's title line that adds a line with a value and then a line without one (a blank line) prints the
+        // first line's value once (the second link reused the first one's value).
+        [Fact]
+        public void InformeContable_Impresion_AcumuladoDeLineaSinValor()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            long lng_idVentas = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('70000932', 'Ventas', 1)");
+            long lng_idAsiento = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (932, '" + DateTime.Today.Year + "-03-10', 1)");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_idAsiento + ", " + lng_idVentas + ", 1, 1500, 'H')");
+            long lng_idInforme = Insertar("INSERT INTO CTA_InformesContablesCabecera (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('R932', 'Resultado', 1)");
+            Func<int, string, string, long> Linea = (int_Linea, str_Descripcion, str_Especial) => Insertar("INSERT INTO CTA_InformesContablesLinea (idInformeContableCabecera, linea, descripcion, espacios, signo, lineaEspecial, nivelTitulo) OUTPUT INSERTED.id VALUES (" + lng_idInforme + ", " + int_Linea + ", '" + str_Descripcion + "', 0, '', '" + str_Especial + "', 0)");
+            long lng_idIngresos = Linea(1, "Ingresos", "T"), lng_idBlanco = Linea(2, "", "B"), lng_idResultado = Linea(3, "Resultado", "T");
+            Insertar("INSERT INTO CTA_InformesContablesLineaDesglose (idInformeContableLinea, idMayor, linea, control_DebeHaber) OUTPUT INSERTED.id VALUES (" + lng_idIngresos + ", " + lng_idVentas + ", 1, '')");
+            Insertar("INSERT INTO CTA_InformesContablesLineaAcumulados (idInformeContableLinea, idInformeContableLinea_Operacion, linea, operacion) OUTPUT INSERTED.id VALUES (" + lng_idResultado + ", " + lng_idIngresos + ", 1, 1)");
+            Insertar("INSERT INTO CTA_InformesContablesLineaAcumulados (idInformeContableLinea, idInformeContableLinea_Operacion, linea, operacion) OUTPUT INSERTED.id VALUES (" + lng_idResultado + ", " + lng_idBlanco + ", 2, 1)");
+
+            System.Windows.Forms.DataGridView dgv = new System.Windows.Forms.DataGridView();
+            foreach (string str_Columna in new[] { "id", "codigo", "descripcion" }) dgv.Columns.Add(str_Columna, str_Columna);
+            dgv.Rows.Add(lng_idInforme, "R932", "Resultado");
+            object obj_Opciones = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex.Opciones", true), true);
+            Invocar(obj_Opciones, "INFORMECONTABLE_IMPRESION", Variables.G_STR_OPCION_CTA_INFORMESCONTABLESCABECERA, new Selsaro_Formularios.P_Base() { Tag = "Origen" },
+                Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, new List<object>() { dgv.Rows[0] });
+            System.Windows.Forms.Form frm = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "P_InformeContableImpresion");
+            object ctl = Miembro(frm, "g_obj_Controladora");
+            Invocar(ctl, "Cargar_DatosPorDefecto");
+            System.ComponentModel.DoWorkEventArgs obj_Tarea = new System.ComponentModel.DoWorkEventArgs(null);
+            Invocar(ctl, "TareaAsincrona_ExportarExcel_LibroDiario_DoWork", null, obj_Tarea);
+            frm.Dispose();
+            INTERNO_ValorDevuelto_Modelo mdl = (INTERNO_ValorDevuelto_Modelo)obj_Tarea.Result;
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            using (ClosedXML.Excel.XLWorkbook obj_Libro = (ClosedXML.Excel.XLWorkbook)mdl.Objeto_Auxiliar_1)
+                Assert.Equal("-1.500,00", obj_Libro.Worksheet(1).Cell(15, 9).GetString());
+        }
     }
 }
