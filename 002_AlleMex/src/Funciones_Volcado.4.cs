@@ -188,9 +188,10 @@ namespace AlleMex
             }
 
             //Vendedor Rep
-            if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.idVendedor_Repartidor != null)
+            if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.idVendedor_Repartidor != null
+                && _mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores2.idEmpleado != null)
             {
-                // The employee's supplier is read before idEmpleado is checked.
+                // As with van-sale, this is reached only when idEmpleado is set.
                 if (_mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores2.MAE_Empleados.idProveedor != null
                     && _mdl_INTERNO_VTA_FacturasCabecera_Volcado_Modelo.MAE_Vendedores2.idEmpleado != null)
                 {
