@@ -313,7 +313,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
         /// <summary>
         /// Builds one line from the visible cells, each followed by " || ". A visible cell with a
-        /// null Value throws here, and the exception escapes to the outer catch of the worker.
+        /// null Value is written as an empty text.
         /// </summary>
         private string Componer_Datos_Linea(System.Windows.Forms.DataGridViewRow _dgvr_Fila)
         {
@@ -322,7 +322,7 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 if (dgvc.Visible)
                 {
-                    str_Devuelve += dgvc.Value.ToString() + " || ";
+                    str_Devuelve += Convert.ToString(dgvc.Value) + " || ";
                 }
             }
 
