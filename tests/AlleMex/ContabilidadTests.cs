@@ -502,5 +502,52 @@ namespace Tests.AlleMex
             using (ClosedXML.Excel.XLWorkbook obj_Libro = (ClosedXML.Excel.XLWorkbook)mdl.Objeto_Auxiliar_1)
                 Assert.Equal("-1.500,00", obj_Libro.Worksheet(1).Cell(15, 9).GetString());
         }
+
+        // A6: closing a purchase remittance with a template line that repeats per remittance line and accumulates
+        // (repetir and acumulado) writes one posting line per account with the sum of its remittance lines (the
+        // purchase remittance wrote no line at all for such a template line).
+        [Fact]
+        public void Volcado_RemesaCompra_LineaRepetidaAcumulada_UnaLineaPorCuenta()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE GEN_Control SET tipoContabilidad = '1' WHERE tipoContabilidad IS NULL");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            INTERNO_ValoresGenerales_Modelo mdl_Sesion = (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
+            long lng_idEmpresa = mdl_Sesion.lng_idEmpresa, lng_idFichero = Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSCOMPRA.Id;
+            string str_Fecha = new DateTime(DateTime.Today.Year, 3, 10).ToString("yyyy-MM-dd");
+            long lng_idCuentaProveedor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40000930', 'Proveedor remesa', " + lng_idEmpresa + ")");
+            long lng_idCuentaBanco = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200930', 'Banco remesa', " + lng_idEmpresa + ")");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, idMayor_Tesoreria) OUTPUT INSERTED.id VALUES ('T930', 'Banco remesa', " + lng_idEmpresa + ", 0, " + lng_idCuentaBanco + ")");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda, idMayor_CuentaContable) OUTPUT INSERTED.id VALUES ('P930', 'Proveedor remesa', " + lng_idEmpresa + ", 1, 1, 1, " + lng_idCuentaProveedor + ")");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('FC-930', " + lng_idEmpresa + ", " + mdl_Sesion.Delegacion.id + ", " + lng_idProveedor + ", 1, 1, 1, '" + str_Fecha + "', '" + str_Fecha + "', 'C', 250, 250)");
+            long lng_idRemesa = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado, observaciones) " +
+                "OUTPUT INSERTED.id VALUES (930, " + lng_idEmpresa + ", " + mdl_Sesion.Delegacion.id + ", " + lng_idTesoreria + ", '" + str_Fecha + "', 250, 0, 0, 0, 0, 'A', 'Remesa 930')");
+            foreach (int int_Importe in new[] { 100, 150 })
+            {
+                long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (" + (int_Importe / 50) + ", " + lng_idFactura + ", " + int_Importe + ", '" + str_Fecha + "', 'C')");
+                Insertar("INSERT INTO COM_RemesasLinea (idRemesaCabecera, idVencimiento, importe, bloqueado, tipoPago, transferencia_MismoDia, fechaVencimiento) OUTPUT INSERTED.id VALUES (" + lng_idRemesa + ", " + lng_idVencimiento + ", " + int_Importe + ", 0, 1, 0, '" + str_Fecha + "')");
+            }
+            // La plantilla: por cada línea de la remesa la cuenta de su proveedor (1) con su importe (31), acumulada, al
+            // debe; el total de la remesa (31) a la cuenta de la tesorería (32) al haber.
+            long lng_idFecha = Insertar("INSERT INTO CTA_PredefinidosFechas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('F930', 'Fecha remesa', '3', " + lng_idFichero + ")");
+            long lng_idPlantilla = Insertar("INSERT INTO CTA_PredefinidosCabeceras (codigo, descripcion, idPredefinidoFichero, idPredefinidoFechas, activarHistorico) OUTPUT INSERTED.id VALUES ('P930', 'Remesa de pagos', " + lng_idFichero + ", " + lng_idFecha + ", 0)");
+            long lng_idImporte = Insertar("INSERT INTO CTA_PredefinidosImportes (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('I930', 'Importe', '31', " + lng_idFichero + ")");
+            foreach (string str_Linea in new[] { "1, 'D', '1', 1", "2, 'H', '32', 0" })
+            {
+                string[] arr = str_Linea.Split(',');
+                long lng_idCuenta = Insertar("INSERT INTO CTA_PredefinidosCuentas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('C930" + arr[0] + "', 'Cuenta', " + arr[2] + ", " + lng_idFichero + ")");
+                Insertar("INSERT INTO CTA_PredefinidosLineas (idPredefinidoCabecera, idPredefinidoImporte, idPredefinidoCuenta, debeHaber, linea, conceptoFijo, signoPositivo, repetir, acumulado) OUTPUT INSERTED.id VALUES (" +
+                    lng_idPlantilla + ", " + lng_idImporte + ", " + lng_idCuenta + "," + arr[1] + ", " + arr[0] + ", 'Remesa', '0'," + arr[3] + "," + arr[3] + ")");
+            }
+            object obj_Datos = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD, true));
+            INTERNO_ValorDevuelto_Modelo mdl_Cerrar = (INTERNO_ValorDevuelto_Modelo)obj_Datos.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_CERRAR, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(obj_Datos, new object[] { new List<long>() { lng_idPlantilla }, lng_idRemesa, Variables.G_STR_OPCION_COM_REMESASCABECERA, null });
+            Assert.True(mdl_Cerrar.TodoCorrecto, mdl_Cerrar.Mensaje);
+            long lng_idVolcado = Assert.Single(mdl_Cerrar.Listado_Id);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new[] { lng_idCuentaProveedor + " D 250", lng_idCuentaBanco + " H 250" }, ctx.Database.SqlQuery<string>("SELECT CAST(idMayor AS varchar(20)) + ' ' + debeHaber + ' ' + CAST(CAST(importe AS int) AS varchar(20)) FROM CTA_VolcadoLineas " +
+                    "WHERE fechaBorrado IS NULL AND idVolcadoCabecera = " + lng_idVolcado + " ORDER BY debeHaber").ToList());
+        }
     }
 }
