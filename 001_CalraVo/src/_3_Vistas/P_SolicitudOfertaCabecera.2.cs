@@ -48,8 +48,8 @@ namespace CalraVo._3_Vistas
                         else if (l_obj_DatosColumna.TipoDato.Equals(G_ENUM_TIPOSDATOS.DECIMAL))
                         {
                             // A comma is turned into a point before parsing so that "12,5" reads
-                            // as 12.5 when the current culture uses a point as decimal separator.
-                            l_obj_Valor_Origen = Decimal.Parse(l_obj_Valor.ToString().Replace(",", "."));
+                            // as 12.5 whatever the current culture's decimal separator is.
+                            l_obj_Valor_Origen = Decimal.Parse(l_obj_Valor.ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                         }
                         else if (l_obj_DatosColumna.TipoDato.Equals(G_ENUM_TIPOSDATOS.INT))
                         {
@@ -87,7 +87,7 @@ namespace CalraVo._3_Vistas
                             {
                                 // For BOOL columns equality tests the fixed text "X" and ignores
                                 // the rule's comparison value.
-                                if (l_obj_Valor_Origen.Equals("X"))
+                                if (l_obj_Valor_Origen != null && l_obj_Valor_Origen.Equals("X"))
                                 {
                                     l_bol_Encontrado = true;
                                     break;
@@ -98,7 +98,7 @@ namespace CalraVo._3_Vistas
                                 // Equals on the dynamic value compares type as well as value, so
                                 // an int cell does not equal a long or string comparison value
                                 // holding the same number.
-                                if (l_obj_Valor_Origen.Equals(item.VALOR_DECOMPRACION))
+                                if (l_obj_Valor_Origen != null && l_obj_Valor_Origen.Equals(item.VALOR_DECOMPRACION))
                                 {
                                     l_bol_Encontrado = true;
                                     break;
