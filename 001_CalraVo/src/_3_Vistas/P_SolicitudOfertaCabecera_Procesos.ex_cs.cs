@@ -69,8 +69,8 @@ namespace CalraVo._3_Vistas
         /// <summary>
         /// Sorts on the column whose name is the chosen item's Identificador, then sorts again
         /// through the shared routine. The button's Tag holds "1" for descending; any other value
-        /// gives ascending. A null Tag or SelectedItem throws here, unlike the guarded routine
-        /// below.
+        /// gives ascending. With no item chosen, or a blank Identificador, only the guarded routine
+        /// below sorts, by the list's default column.
         /// </summary>
         private void ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado_SelectedIndexChanged(Object sender, System.EventArgs e)
         {
@@ -80,7 +80,10 @@ namespace CalraVo._3_Vistas
                 v_orden = System.ComponentModel.ListSortDirection.Descending;
             }
 
-            ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Sort(ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador], v_orden);
+            if (ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem != null && ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador.Trim().Length > 0)
+            {
+                ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Sort(ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns[((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Identificador], v_orden);
+            }
             Listado_ProveedoresASeleccionar_Ordenar_DataGridView();
         }
 
@@ -200,7 +203,7 @@ namespace CalraVo._3_Vistas
                 if (v_frm_FiltrosListado.g_bol_RecargarListado)
                 {
                     //Recargar el listado con los nuevos filtros
-                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (v_frm_FiltrosListado.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
 
                     g_obj_Controladora.Procesos_Copiar_Rellenar_DataGridView_ProveedoresASeleccionar(ex_txt_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Busqueda.Text, true);
                 }
@@ -218,9 +221,9 @@ namespace CalraVo._3_Vistas
                     }
                     
                     // The dictionary is copied so later changes in the dialog's own dictionary do
-                    // not reach the controller's copy. A null dictionary from the dialog throws
-                    // here.
-                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                    // not reach the controller's copy. A null dictionary from the dialog leaves
+                    // it empty.
+                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (v_frm_FiltrosListado.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
 
                     if (v_bol_RelaodListado)
                     {
