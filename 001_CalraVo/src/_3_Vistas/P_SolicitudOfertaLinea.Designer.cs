@@ -82,7 +82,7 @@ namespace CalraVo._3_Vistas
                 this.Buscar_TarifaPromocion();
                 return true;
             }
-            else if (keyData == global::System.Windows.Forms.Keys.Up) //Mover la fila arriba
+            else if (keyData == global::System.Windows.Forms.Keys.Up && !this.EsControlConNavegacionPropia(msg.HWnd)) //Mover la fila arriba
             {
                 if (this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.Rows.Count > 0 && this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.SelectedRows.Count > 0 && this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.SelectedRows[0].Index > 0)
                 {
@@ -96,7 +96,7 @@ namespace CalraVo._3_Vistas
                 }
                 return true;
             }
-            else if (keyData == global::System.Windows.Forms.Keys.Down) //Mover la fila abajo
+            else if (keyData == global::System.Windows.Forms.Keys.Down && !this.EsControlConNavegacionPropia(msg.HWnd)) //Mover la fila abajo
             {
                 if (this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.Rows.Count > 0 && this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.SelectedRows.Count > 0 && this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.SelectedRows[0].Index < (this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones.Rows.Count - 1))
                 {
@@ -119,6 +119,17 @@ namespace CalraVo._3_Vistas
                 return base.ProcessCmdKey(ref msg, keyData);
         }
 
+
+        /// <summary>
+        /// Indica si el control que recibe la tecla gestiona sus propias flechas
+        /// </summary>
+        private bool EsControlConNavegacionPropia(global::System.IntPtr _ptr_Handle)
+        {
+            global::System.Windows.Forms.Control ctl_Control = global::System.Windows.Forms.Control.FromChildHandle(_ptr_Handle);
+            return (ctl_Control is global::System.Windows.Forms.ComboBox
+                || ctl_Control is global::System.Windows.Forms.TreeView
+                || (ctl_Control is global::System.Windows.Forms.DataGridView && ctl_Control != this.ex_dgv_P_SolicitudOfertaLinea_TarifasPromociones));
+        }
 
         private void btn_ParaFuncionamientoTabulacion_TarifasPromociones_GotFocus(object sender, System.EventArgs e)
         {
