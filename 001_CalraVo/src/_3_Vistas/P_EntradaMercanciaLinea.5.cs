@@ -100,8 +100,8 @@ namespace CalraVo._3_Vistas
                     Color l_obj_ColorLetra = Color.Black;
                     Color l_obj_ColorFondo = Color.White;
                     string l_str_NombreCampoAPintar = "";
-                    // This stays null when the cell is empty. If a condition then reaches Equals
-                    // on it, the call throws instead of simply not matching.
+                    // This stays null when the cell is empty; an equality condition then does
+                    // not match.
                     dynamic l_obj_ValorACompatar = null;
                     object l_obj_Valor = ex_dgv_P_EntradaMercanciaLinea_Lineas.Rows[e.RowIndex].Cells[l_obj_COM_VentasRemisionesHistorico.Descripcion_Interna].Value;
                     if (l_obj_Valor != null)
@@ -156,7 +156,7 @@ namespace CalraVo._3_Vistas
                             {
                                 // Boolean columns only match on the text "X", whatever value the
                                 // condition holds.
-                                if (l_obj_ValorACompatar.Equals("X"))
+                                if (l_obj_ValorACompatar != null && l_obj_ValorACompatar.Equals("X"))
                                 {
                                     l_bol_CumpleCondicion = true;
                                     break;
@@ -164,7 +164,7 @@ namespace CalraVo._3_Vistas
                             }
                             else
                             {
-                                if (l_obj_ValorACompatar.Equals(l_obj_CondicionColor.VALOR_DECOMPRACION))
+                                if (l_obj_ValorACompatar != null && l_obj_ValorACompatar.Equals(l_obj_CondicionColor.VALOR_DECOMPRACION))
                                 {
                                     l_bol_CumpleCondicion = true;
                                     break;
