@@ -32,7 +32,7 @@ namespace CalraVo._3_Vistas
                     string nombreColGridView = "";
                     // The compared value comes from the column named in Descripcion_Interna, which
                     // may differ from the cell being painted. When it is null, valor stays null
-                    // and any rule evaluated below compares against null.
+                    // and no equality rule matches.
                     if (this.ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Rows[e.RowIndex].Cells[listadoColumna.Descripcion_Interna].Value != null)
                     {
                         if (listadoColumna.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Fechas))
@@ -43,9 +43,9 @@ namespace CalraVo._3_Vistas
                         }
                         else if (listadoColumna.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimales))
                         {
-                            // Commas are turned into dots before parsing, so "12,50" becomes 12.50
-                            // only where the current culture uses a dot as decimal separator.
-                            valor = decimal.Parse(this.ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Rows[e.RowIndex].Cells[listadoColumna.Descripcion_Interna].Value.ToString().Replace(",", "."));
+                            // Commas are turned into dots before parsing with the invariant
+                            // culture, so "12,50" becomes 12.50 whatever the machine's culture.
+                            valor = decimal.Parse(this.ex_dgv_P_FacturaCabecera_Auxiliar_EntradasMercancia.Rows[e.RowIndex].Cells[listadoColumna.Descripcion_Interna].Value.ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if (listadoColumna.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero))
                         {
@@ -80,7 +80,7 @@ namespace CalraVo._3_Vistas
                             // is "X"; the rule's own comparison value is ignored.
                             if (listadoColumna.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Condicion))
                             {
-                                if (valor.Equals("X"))
+                                if (valor != null && valor.Equals("X"))
                                 {
                                     encontrado = true;
                                     break;
@@ -90,7 +90,7 @@ namespace CalraVo._3_Vistas
                             // Equality uses Equals on the parsed value, so the rule's comparison
                             // value has to be of the same runtime type; 5 as int does not equal 5
                             // as long.
-                            if (valor.Equals(intgeneral_txt_tb_condicionescolores.VALOR_DECOMPRACION))
+                            if (valor != null && valor.Equals(intgeneral_txt_tb_condicionescolores.VALOR_DECOMPRACION))
                             {
                                 encontrado = true;
                                 break;
