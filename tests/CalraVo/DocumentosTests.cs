@@ -1010,5 +1010,21 @@ namespace Tests.CalraVo
 
             Assert.Equal("100,00", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text);
         }
+
+        // C1: on the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
+        // the form took Up and Down from every control to move the tariffs and promotions grid's selection.
+        [Fact]
+        public void SolicitudesOferta_Linea_FlechaAbajo_EnGridLineas()
+        {
+            long lng_idCabecera = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, situacion) " +
+                "OUTPUT INSERTED.id VALUES (9451, 'Solicitud 9451', 1, 1, '2026-06-09', 1, 1, 1, 0)");
+            global::CalraVo._3_Vistas.P_SolicitudOfertaLinea frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA }, new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idCabecera),
+                new List<INTERNO_ImportesImpuestos_Modelo>(), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre, Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, 0);
+            System.Windows.Forms.DataGridView dgv_Lineas = (System.Windows.Forms.DataGridView)frm.GetType().GetField("ex_dgv_P_SolicitudOfertaLinea_Lineas", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            object[] arr_Argumentos = new object[] { System.Windows.Forms.Message.Create(dgv_Lineas.Handle, 0x0100, (IntPtr)(int)System.Windows.Forms.Keys.Down, IntPtr.Zero), System.Windows.Forms.Keys.Down };
+
+            Assert.False((bool)frm.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, arr_Argumentos));
+        }
     }
 }
