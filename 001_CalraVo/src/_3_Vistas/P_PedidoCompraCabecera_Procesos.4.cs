@@ -130,7 +130,7 @@ namespace CalraVo._3_Vistas
                 {
                     // Store a separate copy of the dialog's filters before reloading, so the
                     // reload reads the filters that were just accepted.
-                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = F.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                    g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = F.g_dct_ListadoFiltros == null ? new Dictionary<string, object>() : F.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
 
                     // The second argument is true only on this path, where the dialog reports the
                     // filters as modified; the other reload passes false.
