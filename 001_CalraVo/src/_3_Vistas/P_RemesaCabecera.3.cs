@@ -85,6 +85,8 @@ namespace CalraVo._3_Vistas
 
                         ex_txt_P_RemesaCabecera_Talon_NumeroTalonPagare.Enabled = false;
                         ex_txt_P_RemesaCabecera_Talon_NumeroTalonPagare.Text = "";
+
+                        Controlar_Modificaciones();
                     }
         }
 
@@ -104,6 +106,8 @@ namespace CalraVo._3_Vistas
 
                         ex_txt_P_RemesaCabecera_Talon_NumeroTalonPagare.Enabled = false;
                         ex_txt_P_RemesaCabecera_Talon_NumeroTalonPagare.Text = "";
+
+                        Controlar_Modificaciones();
                     }
         }
 
@@ -124,6 +128,8 @@ namespace CalraVo._3_Vistas
                         // typed is kept.
                         ex_usc_P_RemesaCabecera_Talon_FechaEmision.Enabled = true;
                         ex_txt_P_RemesaCabecera_Talon_NumeroTalonPagare.Enabled = true;
+
+                        Controlar_Modificaciones();
                     }
         }
 

@@ -68,6 +68,9 @@ namespace CalraVo._3_Vistas
                         // Cargar datos con el ID enviado
                         g_obj_Controladora.RecargarDatos();
                     }
+
+                    // Desde aquí los cambios del usuario marcan la pantalla como modificada
+                    g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial = true;
                 }
                 else
                 {
@@ -309,6 +312,8 @@ namespace CalraVo._3_Vistas
                         pnl_P_RemesaLinea_Cheque.Enabled = false;
                         pnl_P_RemesaLinea_Transferencias.Enabled = false;
                     }
+
+                    Controlar_Modificaciones();
 
                     // The flag is reset only on this path. If anything above throws, it stays true
                     // and the panels stop following the payment type until the form is reopened.
