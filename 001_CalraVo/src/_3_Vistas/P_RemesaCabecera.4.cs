@@ -95,10 +95,10 @@ namespace CalraVo._3_Vistas
                         }
                     }
                     
-                    // Only one rule is ever evaluated. Each branch ends with a break, so the first
-                    // rule whose search type is equal, less, less-or-equal, greater or
-                    // greater-or-equal ends the loop whether or not it matched. Rules of any other
-                    // type are skipped, but their colours are still copied into the locals.
+                    // Rules are evaluated in order, and the first rule whose search type is equal,
+                    // less, less-or-equal, greater or greater-or-equal and that matches ends the
+                    // loop. Rules of any other type are skipped, but their colours are still copied
+                    // into the locals.
                     foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo obj_Condiciones in obj_ColumnasFormateo.CondicionesColores)
                     {
                         if ((object)obj_ValorCelda == null) break;
@@ -123,13 +123,15 @@ namespace CalraVo._3_Vistas
                                     bool_Condicion = true;
                                 }
                             }
-                            break;
+                            if (bool_Condicion)
+                            {
+                                break;
+                            }
                         }
                         else if (obj_Condiciones.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MENORA.Codigo))
                         {
                             // Ordering comparisons only apply to numeric and date columns. For
-                            // other types the rule is still consumed by the break without
-                            // colouring.
+                            // other types the rule does not colour.
                             if (obj_ColumnasFormateo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.INT) || obj_ColumnasFormateo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.LONG) || obj_ColumnasFormateo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL)
                                 || obj_ColumnasFormateo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DATETIME))
                             {
@@ -138,7 +140,10 @@ namespace CalraVo._3_Vistas
                                     bool_Condicion = true;
                                 }
                             }
-                            break;
+                            if (bool_Condicion)
+                            {
+                                break;
+                            }
                         }
                         else if (obj_Condiciones.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MENORIGUALA.Codigo))
                         {
@@ -150,7 +155,10 @@ namespace CalraVo._3_Vistas
                                     bool_Condicion = true;
                                 }
                             }
-                            break;
+                            if (bool_Condicion)
+                            {
+                                break;
+                            }
                         }
                         else if (obj_Condiciones.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MAYORA.Codigo))
                         {
@@ -162,7 +170,10 @@ namespace CalraVo._3_Vistas
                                     bool_Condicion = true;
                                 }
                             }
-                            break;
+                            if (bool_Condicion)
+                            {
+                                break;
+                            }
                         }
                         else if (obj_Condiciones.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MAYORIGUALA.Codigo))
                         {
@@ -174,7 +185,10 @@ namespace CalraVo._3_Vistas
                                     bool_Condicion = true;
                                 }
                             }
-                            break;
+                            if (bool_Condicion)
+                            {
+                                break;
+                            }
                         }
                     }
 

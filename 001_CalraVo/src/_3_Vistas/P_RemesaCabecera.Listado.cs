@@ -72,9 +72,8 @@ namespace CalraVo._3_Vistas
                         }
                     }
 
-                    // Only the first condition with a recognised search type is ever evaluated,
-                    // because every recognised branch breaks whether or not it matched. Later
-                    // conditions are read only while earlier ones have an unrecognised type.
+                    // Conditions are evaluated in order and the loop stops at the first one that
+                    // matches.
                     foreach (INTERNO_ABS_Listado_CondicionesColores_Modelo o_CondicionColor in o_ColumnaDatos.CondicionesColores)
                     {
                         if ((object)o_ValorComprobar == null) break;
@@ -103,12 +102,12 @@ namespace CalraVo._3_Vistas
                                     b_Modificar = true;
                                 }
                             }
-                            break;
+                            if (b_Modificar) break;
                         }
                         else if (o_CondicionColor.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MENORA.Codigo))
                         {
                             // Ordering conditions apply only to numeric and date columns. For any
-                            // other data type the branch still breaks without painting.
+                            // other data type the branch does not paint.
                             if (o_ColumnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.INTEGER) || o_ColumnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.LONG) ||
                                 o_ColumnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.DECIMAL) || o_ColumnaDatos.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.FECHA))
                             {
@@ -120,7 +119,7 @@ namespace CalraVo._3_Vistas
                                     b_Modificar = true;
                                 }
                             }
-                            break;
+                            if (b_Modificar) break;
                         }
                         else if (o_CondicionColor.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MENORIGUALA.Codigo))
                         {
@@ -132,7 +131,7 @@ namespace CalraVo._3_Vistas
                                     b_Modificar = true;
                                 }
                             }
-                            break;
+                            if (b_Modificar) break;
                         }
                         else if (o_CondicionColor.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MAYORA.Codigo))
                         {
@@ -144,7 +143,7 @@ namespace CalraVo._3_Vistas
                                     b_Modificar = true;
                                 }
                             }
-                            break;
+                            if (b_Modificar) break;
                         }
                         else if (o_CondicionColor.MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA.Codigo.Equals(Variables.G_MDL_INTERNO_CODIGODESCRIPCION_TIPOBUSQUEDA_GENERAL_MAYORIGUALA.Codigo))
                         {
@@ -156,7 +155,7 @@ namespace CalraVo._3_Vistas
                                     b_Modificar = true;
                                 }
                             }
-                            break;
+                            if (b_Modificar) break;
                         }
                     }
 
