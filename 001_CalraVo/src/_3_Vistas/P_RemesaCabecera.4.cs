@@ -195,13 +195,13 @@ namespace CalraVo._3_Vistas
                     //Le ponemos color
                     if (bool_Condicion && str_Columna.Trim().Length > 0)
                     {
-                        // The rule's COLOR_LETRA goes to the background and COLOR_FONDO to the
+                        // The rule's COLOR_FONDO goes to the background and COLOR_LETRA to the
                         // text. The selection colours get the same values, so a highlighted row
                         // keeps the rule colours.
-                        e.CellStyle.BackColor = obj_ColorLetra;
-                        e.CellStyle.SelectionBackColor = obj_ColorLetra;
-                        e.CellStyle.ForeColor = obj_ColorFondo;
-                        e.CellStyle.SelectionForeColor = obj_ColorFondo;
+                        e.CellStyle.BackColor = obj_ColorFondo;
+                        e.CellStyle.SelectionBackColor = obj_ColorFondo;
+                        e.CellStyle.ForeColor = obj_ColorLetra;
+                        e.CellStyle.SelectionForeColor = obj_ColorLetra;
                     }
                 }
             }

@@ -164,12 +164,12 @@ namespace CalraVo._3_Vistas
                     // Otherwise the cell keeps its current colours.
                     if (b_Modificar == true && str_Nombre_Columna_Pintar.Trim().Length > 0)
                     {
-                        e.CellStyle.BackColor = o_Color_Letra;
+                        e.CellStyle.BackColor = o_Color_Celda;
                         // The selection colours are set to the same values as the normal ones, so
                         // a coloured cell keeps its look when it is selected.
-                        e.CellStyle.SelectionBackColor = o_Color_Letra;
-                        e.CellStyle.ForeColor = o_Color_Celda;
-                        e.CellStyle.SelectionForeColor = o_Color_Celda;
+                        e.CellStyle.SelectionBackColor = o_Color_Celda;
+                        e.CellStyle.ForeColor = o_Color_Letra;
+                        e.CellStyle.SelectionForeColor = o_Color_Letra;
                     }
                 }
             }
