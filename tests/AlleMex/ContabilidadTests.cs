@@ -400,5 +400,154 @@ namespace Tests.AlleMex
             Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
             Assert.Equal(2, mdl.Objeto_Auxiliar_1);
         }
+
+        // A3: the analytic keys' listing reads a key back by its id with the company shown (the listing's refresh
+        // of one row); the id filter names its table, as GEN_Empresas also has an id.
+        [Fact]
+        public void ClavesAnaliticas_RegistroListado_ConEmpresa()
+        {
+            long lng_id = Insertar("INSERT INTO CTA_ClavesAnaliticas (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('CA7', 'Clave con empresa', 1)");
+            List<object> lst = (List<object>)new CTA_ClavesAnaliticas_Datos().Obtener_RegistroListado(1, 1, new List<string>() { "Empresa" }, null, null, lng_id, null);
+            Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
+        }
+
+        // A4: a depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
+        // is no longer depreciated.
+        [Fact]
+        public void Amortizacion_InmovilizadoBorrado_NoSeAmortiza()
+        {
+            string str_SQL = "INSERT INTO CTA_Inmovilizados (numeroOrden, concepto, idDelegacion, naturaleza, fechaInicioAmortizacion, importeAmortizable, importeAmortizadoEnAlta, rangoAmortizar, tipoAmortizacion, tipoAmortizacionMaxima, idEmpresa, amortizadoTerminado, fechaBorrado) OUTPUT INSERTED.id VALUES ";
+            long lng_idVivo = Insertar(str_SQL + "('IB1', 'Activo en uso', 1, 7, '2026-01-01', 1000, 0, 1, 10, 10, 1, 0, NULL)");
+            long lng_idBorrado = Insertar(str_SQL + "('IB2', 'Activo borrado', 1, 7, '2026-01-01', 1000, 0, 1, 10, 10, 1, 0, '2026-02-01')");
+            List<CTA_Inmovilizados> lst = new CTA_Inmovilizados_Datos().Obtener_ModeloListado_Por_Filtros(7, new DateTime(2026, 12, 31), null, null);
+            Assert.Contains(lst, m => m.id == lng_idVivo);
+            Assert.DoesNotContain(lst, m => m.id == lng_idBorrado);
+        }
+
+        // A2: an entry's reconciliation status counts only its live lines: with its one unreconciled line deleted,
+        // an entry whose other line is reconciled is reconciled (the deleted line made it partly reconciled).
+        [Fact]
+        public void Diario_Punteo_SegunLineas_SinLineasBorradas()
+        {
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200930', 'Banco punteo', 1)");
+            long lng_idCabecera = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (930, '2026-06-10', 1)");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, punteado) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 1, 100, 'D', '" + Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo + "')");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, punteado, fechaBorrado) OUTPUT INSERTED.id VALUES (" + lng_idCabecera + ", " + lng_idMayor + ", 2, 100, 'H', '" + Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo + "', '2026-06-11')");
+            Invocar(Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_DiarioCabecera_Datos", true)), "Actualizar_Punteo_SegunLineas", lng_idCabecera);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo, ctx.Database.SqlQuery<string>("SELECT punteado FROM CTA_DiarioCabecera WHERE id = " + lng_idCabecera).Single());
+        }
+
+        // A8: the official journal of a company shows its opening entry when another company's opening entry lies
+        // earlier in the same dates (the earliest opening entry of any company was chosen, and then filtered out).
+        [Fact]
+        public void InformesOficiales_LibroDiario_AperturaDeLaEmpresa()
+        {
+            long lng_idOtraEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) OUTPUT INSERTED.id VALUES ('931', 'Otra empresa', 0)");
+            long lng_idMayor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('10000931', 'Capital', 1)");
+            long lng_idOtra = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, idPredefinidoFichero_Especial) OUTPUT INSERTED.id VALUES (1, '2031-01-01', " + lng_idOtraEmpresa + ", " + Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id + ")");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, concepto) OUTPUT INSERTED.id VALUES (" + lng_idOtra + ", " + lng_idMayor + ", 1, 500, 'H', 'Apertura otra empresa')");
+            long lng_idPropia = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa, idPredefinidoFichero_Especial) OUTPUT INSERTED.id VALUES (1, '2031-01-02', 1, " + Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id + ")");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber, concepto) OUTPUT INSERTED.id VALUES (" + lng_idPropia + ", " + lng_idMayor + ", 1, 700, 'H', 'Apertura 931')");
+            Type typ = typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_DiarioLinea_Datos", true);
+            System.Collections.IEnumerable lst = (System.Collections.IEnumerable)typ.GetMethod("Obtener_ParaInformeOficialLibroDiario").Invoke(Activator.CreateInstance(typ),
+                new object[] { 1L, new DateTime(2031, 1, 1), new DateTime(2031, 12, 31), null, null, "", "" });
+            Assert.Equal(new[] { 700m }, lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Where(m => m.concepto == "Apertura 931").Select(m => m.importeHaber));
+        }
+
+        // A8: a model 347 header deleted by its id is gone (the deletion named the concepts' table: the header stayed).
+        [Fact]
+        public void Modelo347_Cabecera_Borrar_QuitaLaCabecera()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idCabecera = Insertar("INSERT INTO CTA_Modelo347Cabecera (idEjercicio, idEmpresa, fecha, fechaDesde, fechaHasta, numeroOperaciones, importeOperaciones, numeroInmuebles, importeInmuebles) " +
+                "OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id + ", 1, '2026-12-31', '2026-01-01', '2026-12-31', 0, 0, 0, 0)");
+            Selsaro_Aplicacion.Herencia.Capas.ABS_Datos obj_Datos = (Selsaro_Aplicacion.Herencia.Capas.ABS_Datos)Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex._1_Datos.CTA_Modelo347Cabecera_Datos", true));
+            INTERNO_ValorDevuelto_Modelo mdl = obj_Datos.Borrar(lng_idCabecera);
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_Modelo347Cabecera WHERE id = " + lng_idCabecera).ToList());
+        }
+
+        // A7: a report's title line that adds a line with a value and then a line without one (a blank line) prints the
+        // first line's value once (the second link reused the first one's value).
+        [Fact]
+        public void InformeContable_Impresion_AcumuladoDeLineaSinValor()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            long lng_idVentas = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('70000932', 'Ventas', 1)");
+            long lng_idAsiento = Insertar("INSERT INTO CTA_DiarioCabecera (numeroAsiento, fecha, idEmpresa) OUTPUT INSERTED.id VALUES (932, '" + DateTime.Today.Year + "-03-10', 1)");
+            Insertar("INSERT INTO CTA_DiarioLinea (idDiarioCabecera, idMayor, linea, importe, debeHaber) OUTPUT INSERTED.id VALUES (" + lng_idAsiento + ", " + lng_idVentas + ", 1, 1500, 'H')");
+            long lng_idInforme = Insertar("INSERT INTO CTA_InformesContablesCabecera (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('R932', 'Resultado', 1)");
+            Func<int, string, string, long> Linea = (int_Linea, str_Descripcion, str_Especial) => Insertar("INSERT INTO CTA_InformesContablesLinea (idInformeContableCabecera, linea, descripcion, espacios, signo, lineaEspecial, nivelTitulo) OUTPUT INSERTED.id VALUES (" + lng_idInforme + ", " + int_Linea + ", '" + str_Descripcion + "', 0, '', '" + str_Especial + "', 0)");
+            long lng_idIngresos = Linea(1, "Ingresos", "T"), lng_idBlanco = Linea(2, "", "B"), lng_idResultado = Linea(3, "Resultado", "T");
+            Insertar("INSERT INTO CTA_InformesContablesLineaDesglose (idInformeContableLinea, idMayor, linea, control_DebeHaber) OUTPUT INSERTED.id VALUES (" + lng_idIngresos + ", " + lng_idVentas + ", 1, '')");
+            Insertar("INSERT INTO CTA_InformesContablesLineaAcumulados (idInformeContableLinea, idInformeContableLinea_Operacion, linea, operacion) OUTPUT INSERTED.id VALUES (" + lng_idResultado + ", " + lng_idIngresos + ", 1, 1)");
+            Insertar("INSERT INTO CTA_InformesContablesLineaAcumulados (idInformeContableLinea, idInformeContableLinea_Operacion, linea, operacion) OUTPUT INSERTED.id VALUES (" + lng_idResultado + ", " + lng_idBlanco + ", 2, 1)");
+
+            System.Windows.Forms.DataGridView dgv = new System.Windows.Forms.DataGridView();
+            foreach (string str_Columna in new[] { "id", "codigo", "descripcion" }) dgv.Columns.Add(str_Columna, str_Columna);
+            dgv.Rows.Add(lng_idInforme, "R932", "Resultado");
+            object obj_Opciones = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex.Opciones", true), true);
+            Invocar(obj_Opciones, "INFORMECONTABLE_IMPRESION", Variables.G_STR_OPCION_CTA_INFORMESCONTABLESCABECERA, new Selsaro_Formularios.P_Base() { Tag = "Origen" },
+                Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, new List<object>() { dgv.Rows[0] });
+            System.Windows.Forms.Form frm = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "P_InformeContableImpresion");
+            object ctl = Miembro(frm, "g_obj_Controladora");
+            Invocar(ctl, "Cargar_DatosPorDefecto");
+            System.ComponentModel.DoWorkEventArgs obj_Tarea = new System.ComponentModel.DoWorkEventArgs(null);
+            Invocar(ctl, "TareaAsincrona_ExportarExcel_LibroDiario_DoWork", null, obj_Tarea);
+            frm.Dispose();
+            INTERNO_ValorDevuelto_Modelo mdl = (INTERNO_ValorDevuelto_Modelo)obj_Tarea.Result;
+            Assert.True(mdl.TodoCorrecto, mdl.Mensaje);
+            using (ClosedXML.Excel.XLWorkbook obj_Libro = (ClosedXML.Excel.XLWorkbook)mdl.Objeto_Auxiliar_1)
+                Assert.Equal("-1.500,00", obj_Libro.Worksheet(1).Cell(15, 9).GetString());
+        }
+
+        // A6: closing a purchase remittance with a template line that repeats per remittance line and accumulates
+        // (repetir and acumulado) writes one posting line per account with the sum of its remittance lines (the
+        // purchase remittance wrote no line at all for such a template line).
+        [Fact]
+        public void Volcado_RemesaCompra_LineaRepetidaAcumulada_UnaLineaPorCuenta()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            using (Selsaro_Entities ctx = new Selsaro_Entities()) ctx.Database.ExecuteSqlCommand("UPDATE GEN_Control SET tipoContabilidad = '1' WHERE tipoContabilidad IS NULL");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            INTERNO_ValoresGenerales_Modelo mdl_Sesion = (INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO;
+            long lng_idEmpresa = mdl_Sesion.lng_idEmpresa, lng_idFichero = Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSCOMPRA.Id;
+            string str_Fecha = new DateTime(DateTime.Today.Year, 3, 10).ToString("yyyy-MM-dd");
+            long lng_idCuentaProveedor = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('40000930', 'Proveedor remesa', " + lng_idEmpresa + ")");
+            long lng_idCuentaBanco = Insertar("INSERT INTO CTA_Mayor (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('57200930', 'Banco remesa', " + lng_idEmpresa + ")");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, idMayor_Tesoreria) OUTPUT INSERTED.id VALUES ('T930', 'Banco remesa', " + lng_idEmpresa + ", 0, " + lng_idCuentaBanco + ")");
+            long lng_idProveedor = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda, idMayor_CuentaContable) OUTPUT INSERTED.id VALUES ('P930', 'Proveedor remesa', " + lng_idEmpresa + ", 1, 1, 1, " + lng_idCuentaProveedor + ")");
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('FC-930', " + lng_idEmpresa + ", " + mdl_Sesion.Delegacion.id + ", " + lng_idProveedor + ", 1, 1, 1, '" + str_Fecha + "', '" + str_Fecha + "', 'C', 250, 250)");
+            long lng_idRemesa = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado, observaciones) " +
+                "OUTPUT INSERTED.id VALUES (930, " + lng_idEmpresa + ", " + mdl_Sesion.Delegacion.id + ", " + lng_idTesoreria + ", '" + str_Fecha + "', 250, 0, 0, 0, 0, 'A', 'Remesa 930')");
+            foreach (int int_Importe in new[] { 100, 150 })
+            {
+                long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (" + (int_Importe / 50) + ", " + lng_idFactura + ", " + int_Importe + ", '" + str_Fecha + "', 'C')");
+                Insertar("INSERT INTO COM_RemesasLinea (idRemesaCabecera, idVencimiento, importe, bloqueado, tipoPago, transferencia_MismoDia, fechaVencimiento) OUTPUT INSERTED.id VALUES (" + lng_idRemesa + ", " + lng_idVencimiento + ", " + int_Importe + ", 0, 1, 0, '" + str_Fecha + "')");
+            }
+            // La plantilla: por cada línea de la remesa la cuenta de su proveedor (1) con su importe (31), acumulada, al
+            // debe; el total de la remesa (31) a la cuenta de la tesorería (32) al haber.
+            long lng_idFecha = Insertar("INSERT INTO CTA_PredefinidosFechas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('F930', 'Fecha remesa', '3', " + lng_idFichero + ")");
+            long lng_idPlantilla = Insertar("INSERT INTO CTA_PredefinidosCabeceras (codigo, descripcion, idPredefinidoFichero, idPredefinidoFechas, activarHistorico) OUTPUT INSERTED.id VALUES ('P930', 'Remesa de pagos', " + lng_idFichero + ", " + lng_idFecha + ", 0)");
+            long lng_idImporte = Insertar("INSERT INTO CTA_PredefinidosImportes (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('I930', 'Importe', '31', " + lng_idFichero + ")");
+            foreach (string str_Linea in new[] { "1, 'D', '1', 1", "2, 'H', '32', 0" })
+            {
+                string[] arr = str_Linea.Split(',');
+                long lng_idCuenta = Insertar("INSERT INTO CTA_PredefinidosCuentas (codigo, descripcion, vector, idPredefinidoFichero) OUTPUT INSERTED.id VALUES ('C930" + arr[0] + "', 'Cuenta', " + arr[2] + ", " + lng_idFichero + ")");
+                Insertar("INSERT INTO CTA_PredefinidosLineas (idPredefinidoCabecera, idPredefinidoImporte, idPredefinidoCuenta, debeHaber, linea, conceptoFijo, signoPositivo, repetir, acumulado) OUTPUT INSERTED.id VALUES (" +
+                    lng_idPlantilla + ", " + lng_idImporte + ", " + lng_idCuenta + "," + arr[1] + ", " + arr[0] + ", 'Remesa', '0'," + arr[3] + "," + arr[3] + ")");
+            }
+            object obj_Datos = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD, true));
+            INTERNO_ValorDevuelto_Modelo mdl_Cerrar = (INTERNO_ValorDevuelto_Modelo)obj_Datos.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_ACCIONDOCUMENTO_CERRAR, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(obj_Datos, new object[] { new List<long>() { lng_idPlantilla }, lng_idRemesa, Variables.G_STR_OPCION_COM_REMESASCABECERA, null });
+            Assert.True(mdl_Cerrar.TodoCorrecto, mdl_Cerrar.Mensaje);
+            long lng_idVolcado = Assert.Single(mdl_Cerrar.Listado_Id);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new[] { lng_idCuentaProveedor + " D 250", lng_idCuentaBanco + " H 250" }, ctx.Database.SqlQuery<string>("SELECT CAST(idMayor AS varchar(20)) + ' ' + debeHaber + ' ' + CAST(CAST(importe AS int) AS varchar(20)) FROM CTA_VolcadoLineas " +
+                    "WHERE fechaBorrado IS NULL AND idVolcadoCabecera = " + lng_idVolcado + " ORDER BY debeHaber").ToList());
+        }
     }
 }

@@ -68,6 +68,9 @@ namespace CalraVo._3_Vistas
                         // Cargar datos con el ID enviado
                         g_obj_Controladora.RecargarDatos();
                     }
+
+                    // Desde aquí los cambios del usuario marcan la pantalla como modificada
+                    g_obj_Controladora.g_bol_Termino_CargaDatos_Inicial = true;
                 }
                 else
                 {
@@ -218,7 +221,7 @@ namespace CalraVo._3_Vistas
             if (ex_usc_F3_P_RemesaLinea_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_Id > -1L)
             {
                 if (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo == null ||
-                    (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null && !g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id.Equals(this.ex_usc_F3_P_RemesaLinea_Ejercicio.Selsaro_F3_SoloSeleccion_Id)))
+                    (g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo != null && !g_obj_Controladora.g_mdl_INTERNO_COM_FacturasCabecera_Modelo.id.Equals(this.ex_usc_F3_P_RemesaLinea_FacturaCabecera.Selsaro_F3_SoloSeleccion_Simple_Id)))
                 {
                     // Bloqueamos hijos si estan cargados
                     g_obj_Controladora.Bloquea_Desbloquea(P_RemesaLinea_Controladora.G_ENUM_NIVELES.Vencimento, P_RemesaLinea_Controladora.G_ENUM_ACCIONES_BLOQUEO.Desbloquear_SiActual);
@@ -309,6 +312,8 @@ namespace CalraVo._3_Vistas
                         pnl_P_RemesaLinea_Cheque.Enabled = false;
                         pnl_P_RemesaLinea_Transferencias.Enabled = false;
                     }
+
+                    Controlar_Modificaciones();
 
                     // The flag is reset only on this path. If anything above throws, it stays true
                     // and the panels stop following the payment type until the form is reopened.

@@ -193,8 +193,21 @@ namespace AlleMex._3_Vistas.Controladoras
                                         }
                                     }
                                 }
-                                catch (Control_Errores ce) { }
-                                catch (Exception ex) { }
+                                catch (Control_Errores ce)
+                                {
+                                    lst_Incorrecctos.Add(lng_id);
+                                    str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                    str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                    str_ResultadoFinal += "ERROR : " + ce.Message + Environment.NewLine;
+                                }
+                                catch (Exception ex)
+                                {
+                                    Control_Errores.Errores_Log(ex.Message, ex, "P_Procesos_AbrirDocumento_Controladora/TareaAsincrona_AbrirDocumentos_DoWork");
+                                    lst_Incorrecctos.Add(lng_id);
+                                    str_ResultadoFinal += "REGISTRO ---" + Environment.NewLine;
+                                    str_ResultadoFinal += Componer_Datos_Linea(dgr) + Environment.NewLine;
+                                    str_ResultadoFinal += "ERROR : " + ex.Message + Environment.NewLine;
+                                }
                             }
                             #endregion
                         }
@@ -300,7 +313,7 @@ namespace AlleMex._3_Vistas.Controladoras
 
         /// <summary>
         /// Builds one line from the visible cells, each followed by " || ". A visible cell with a
-        /// null Value throws here, and the exception escapes to the outer catch of the worker.
+        /// null Value is written as an empty text.
         /// </summary>
         private string Componer_Datos_Linea(System.Windows.Forms.DataGridViewRow _dgvr_Fila)
         {
@@ -309,7 +322,7 @@ namespace AlleMex._3_Vistas.Controladoras
             {
                 if (dgvc.Visible)
                 {
-                    str_Devuelve += dgvc.Value.ToString() + " || ";
+                    str_Devuelve += Convert.ToString(dgvc.Value) + " || ";
                 }
             }
 
