@@ -1,5 +1,3 @@
-// Handlers that P_FacturaCabecera_Auxiliar wires and no piece of the form defined, taken from the sibling screen named before each one
-// (same controls and controller members under this screen's names).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,7 +14,6 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_FacturaCabecera_Auxiliar
     {
-        // Como en P_EntradaMercanciaCabecera.
     private void Borrar()
     {
       if (g_obj_Controladora.g_obj_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Equals(Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.ENUM_VALIDACIONFECHAS_TIPOCIERRE_ADMINISTRATIVO))

@@ -1,6 +1,6 @@
-// P_FacturaCabecera_Auxiliar: the handlers its designers wire and the methods its pieces call that no piece defined (next number,
+// P_FacturaCabecera_Auxiliar: the handlers its designers wire and the methods its pieces call (next number,
 // supplier/tax/withholding/annex look-ups, dates, discounts, new summary line, posting and its view, goods-receipt grid columns and
-// sort combo), after the sibling screen named before each; the work is the controller's.
+// sort combo); the work is the controller's.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,7 +18,6 @@ namespace CalraVo._3_Vistas
     {
         #region BOTONES
 
-        // Como en P_FacturaCabecera_Auxiliar_2.
         private void ex_btn_P_FacturaCabecera_Auxiliar_BuscarCodigoSiguiente_Click(object sender, EventArgs e)
         {
             INTERNO_ValorDevuelto_Modelo mdl_INTERNO_ValorDevuelto_Modelo = g_obj_Controladora.Buscar_CodigoSiguiente();
@@ -52,7 +51,7 @@ namespace CalraVo._3_Vistas
             g_obj_Controladora.Calcular_Totales();
         }
 
-        // Como en P_Pago: Tag "1" (volcado) desvuelca; si no, graba y vuelca.
+        // Tag "1" (volcado) desvuelca; si no, graba y vuelca.
         private void ex_btn_P_FacturaCabecera_Auxiliar_Volcado_Click(object sender, EventArgs e)
         {
             if (!Variables.G_BOL_MODULO_CONTABILIDAD_ACTIVA)
@@ -85,7 +84,7 @@ namespace CalraVo._3_Vistas
             }
         }
 
-        // Como en P_Pago: abre en contabilidad el volcado de la factura (la lista del controlador solo tiene el fichero de la factura o del abono).
+        // Abre en contabilidad el volcado de la factura (la lista del controlador solo tiene el fichero de la factura o del abono).
         private void Ver_Volcado()
         {
             try
@@ -128,7 +127,6 @@ namespace CalraVo._3_Vistas
 
         #region BUSQUEDAS
 
-        // Como en P_FacturaCabecera_Auxiliar_2.
         private void ex_usc_F3_P_FacturaCabecera_Auxiliar_Proveedor_Selsaro_F3_Evento_TerminoBusqueda(object sender, EventArgs e)
         {
             if (ex_usc_F3_P_FacturaCabecera_Auxiliar_Proveedor.Selsaro_F3_Id > -1)
@@ -150,7 +148,7 @@ namespace CalraVo._3_Vistas
             g_obj_Controladora.Cambio_RetencionTipo(ex_usc_F3_P_FacturaCabecera_Auxiliar_TipoRetencion.Selsaro_F3_SoloSeleccion_Id);
         }
 
-        // Como en P_FacturaCabecera_Anexo: elegir país, provincia o municipio vacía los niveles de debajo y habilita el siguiente, filtrado por el elegido.
+        // Elegir país, provincia o municipio vacía los niveles de debajo y habilita el siguiente, filtrado por el elegido.
         private void ex_usc_F3_P_FacturaCabecera_Auxiliar_Anexo_Pais_Selsaro_F3_Evento_TerminoBusqueda(object sender, EventArgs e)
         {
             Anexo_Actualizar_Niveles(ex_usc_F3_P_FacturaCabecera_Auxiliar_Anexo_Pais, Variables.G_STR_OPCION_GEN_PAIS, ex_usc_F3_P_FacturaCabecera_Auxiliar_Anexo_Provincia, ex_usc_F3_P_FacturaCabecera_Auxiliar_Anexo_Municipio, ex_usc_F3_P_FacturaCabecera_Auxiliar_Anexo_Poblacion);
@@ -207,7 +205,7 @@ namespace CalraVo._3_Vistas
             g_bol_Cambio_FechaIntroduccion = true;
         }
 
-        // Como en P_EntradaMercanciaCabecera: la fecha de introducción da el ejercicio (así lo carga el controlador) y la retención.
+        // La fecha de introducción da el ejercicio (así lo carga el controlador) y la retención.
         private void ex_usc_P_FacturaCabecera_Auxiliar_FechaIntroduccion_Selsaro_FechaSeleccion_LostFocus(object sender, EventArgs e)
         {
             try
@@ -251,7 +249,7 @@ namespace CalraVo._3_Vistas
 
         #region DESCUENTOS
 
-        // Como en P_FacturaCabecera_Auxiliar_2: solo si el porcentaje cambió desde que el campo tomó el foco se pasa a las líneas del resumen.
+        // Solo si el porcentaje cambió desde que el campo tomó el foco se pasa a las líneas del resumen.
         private void ex_txt_P_FacturaCabecera_Auxiliar_DescuentoProntoPago_Selsaro_TextBox_Evento_GotFocus(object sender, EventArgs e)
         {
             g_dcm_DescuentoProntoPago_Porcentaje_GotFocus = Leer_Porcentaje(ex_txt_P_FacturaCabecera_Auxiliar_DescuentoProntoPago.Text);
@@ -294,7 +292,7 @@ namespace CalraVo._3_Vistas
         #region ENTRADAS DE MERCANCÍA
 
         /// <summary>
-        /// Como en P_EntradaMercanciaCabecera: una columna de solo lectura por columna del listado; la configuración guardada manda
+        /// Una columna de solo lectura por columna del listado; la configuración guardada manda
         /// sobre visibilidad, ancho y orden. Las columnas visibles quedan en la lista del controlador.
         /// </summary>
         private void CrearColumnas_Listado_EntradasMercancias()

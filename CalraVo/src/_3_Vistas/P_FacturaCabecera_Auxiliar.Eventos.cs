@@ -1,6 +1,6 @@
-// Handlers that P_FacturaCabecera_Auxiliar's designer wires and no piece of the form defined: paging through the records of the
+// Handlers that P_FacturaCabecera_Auxiliar's designer wires: paging through the records of the
 // screen it was opened from, the information panel (show/hide, width kept between sessions) and the tree of
-// related records; the same handlers as P_Pago's.
+// related records.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,3 @@
-// Handlers that P_FacturaCabecera_Auxiliar's designer wires and no piece of the form defined, taken from the sibling document screen
-// that has them (same controls and controller members under this screen's names).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +13,6 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_FacturaCabecera_Auxiliar
     {
-        // Como en la pantalla hermana.
         private void ex_usc_P_FacturaCabecera_Auxiliar_Fecha_Selsaro_FechaSeleccion_TextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Any keypress marks the date as edited. Focus loss then validates only dates the user

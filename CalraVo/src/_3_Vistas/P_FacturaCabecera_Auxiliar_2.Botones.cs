@@ -1,6 +1,5 @@
-// P_FacturaCabecera_Auxiliar_2: the handlers its designer wires that no piece held yet (first show, save, delete, close/open,
-// next number, annexes, supplier/tax/withholding look-ups, discounts, date, new summary line), written after the first
-// invoice screen (P_FacturaCabecera_Auxiliar) and the request-for-offer screen; the work is the controller's.
+// P_FacturaCabecera_Auxiliar_2: the handlers its designer wires (first show, save, delete, close/open,
+// next number, annexes, supplier/tax/withholding look-ups, discounts, date, new summary line); the work is the controller's.
 using System;
 using System.Globalization;
 using System.Linq;

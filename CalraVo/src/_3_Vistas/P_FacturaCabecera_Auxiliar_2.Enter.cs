@@ -1,5 +1,3 @@
-// Handlers that P_FacturaCabecera_Auxiliar_2 wires and no piece of the form defined, taken from the sibling screen named before each one
-// (same controls and controller members under this screen's names).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,7 +14,6 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_FacturaCabecera_Auxiliar_2
     {
-        // Como en P_FacturaCabecera_Auxiliar.
         private void P_FacturaCabecera_Auxiliar_2_Enter(object sender, EventArgs e)
         {
             Activate();

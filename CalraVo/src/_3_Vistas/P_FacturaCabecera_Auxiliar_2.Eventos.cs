@@ -1,5 +1,5 @@
-// Handlers of P_FacturaCabecera_Auxiliar_2 that its code wires and no piece of the form defined: paging through the records of the screen
-// it was opened from and the tree of related records; the same handlers as P_Pago's.
+// Handlers of P_FacturaCabecera_Auxiliar_2 that its code wires: paging through the records of the screen
+// it was opened from and the tree of related records.
 using System;
 using System.Linq;
 using System.Windows.Forms;
