@@ -336,12 +336,12 @@ namespace CalraVo._3_Vistas.Controladoras
                     List<Int64> inlst_TipoDocumento_Predefinido = new List<Int64>();
                     inlst_TipoDocumento_Predefinido.Add(Variables.G_PREDEFINIDOFICHEROS_PAGOS.Id);
 
-                    Assembly inaLibrerias_Centros = System.Reflection.Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
-                    Type intLibrerias_DatosMaestros_Tipo = inaLibrerias_Centros.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD);
-                    Object inoLibrerias_DatosMaestros_Clase = System.Activator.CreateInstance(intLibrerias_DatosMaestros_Tipo);
-                    System.Reflection.MethodInfo imiLibrerias_DatosMaestros_Procedimiento = inoLibrerias_DatosMaestros_Clase.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTAVOLCADOCABECERA_OBTENERMODELOLISTADO_POR_DOCUMENTOPREDEFINIDOFICHERO, BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assembly inaLibrerias_Contabilidad = System.Reflection.Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
+                    Type intLibrerias_DatosContabilidad_Tipo = inaLibrerias_Contabilidad.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD);
+                    Object inoLibrerias_DatosContabilidad_Clase = System.Activator.CreateInstance(intLibrerias_DatosContabilidad_Tipo);
+                    System.Reflection.MethodInfo imiLibrerias_DatosContabilidad_Procedimiento = inoLibrerias_DatosContabilidad_Clase.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTAVOLCADOCABECERA_OBTENERMODELOLISTADO_POR_DOCUMENTOPREDEFINIDOFICHERO, BindingFlags.NonPublic | BindingFlags.Instance);
                     Object[] iobLibrerias_ValoresParametros = { g_mdl_COM_Pagos.id, inlst_TipoDocumento_Predefinido };
-                    g_lst_CTA_VolcadoCabecera = (List<CTA_VolcadoCabecera>)imiLibrerias_DatosMaestros_Procedimiento.Invoke(inoLibrerias_DatosMaestros_Clase, iobLibrerias_ValoresParametros);
+                    g_lst_CTA_VolcadoCabecera = (List<CTA_VolcadoCabecera>)imiLibrerias_DatosContabilidad_Procedimiento.Invoke(inoLibrerias_DatosContabilidad_Clase, iobLibrerias_ValoresParametros);
                 }
 
                 if (g_mdl_COM_Pagos != null)
