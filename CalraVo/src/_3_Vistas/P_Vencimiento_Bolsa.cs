@@ -661,9 +661,9 @@ namespace CalraVo._3_Vistas
                     // The purchasing library is loaded at run time from the configured folder. The
                     // remove routine is a non-public instance method, found by its configured
                     // name.
-                    Assembly _asm_CompensacionesLiquidaciones = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
-                    Type _typ_CompensacionesLiquidaciones = _asm_CompensacionesLiquidaciones.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
-                    object _obj_OperacionRecibida = Activator.CreateInstance(_typ_CompensacionesLiquidaciones);
+                    Assembly _asm_Compras = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
+                    Type _typ_Opciones = _asm_Compras.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
+                    object _obj_OperacionRecibida = Activator.CreateInstance(_typ_Opciones);
 
                     MethodInfo _mti_OperacionRecibida = _obj_OperacionRecibida.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_BORRAR_BOLSA, BindingFlags.NonPublic | BindingFlags.Instance);
                     // The parameter order must match the signature of the remove routine. The list
@@ -746,9 +746,9 @@ namespace CalraVo._3_Vistas
                         {
                             if (_dct_ListadoFiltros != null && _dct_ListadoFiltros.Count > 0)//filtro de las objetos
                             {
-                                Assembly _asm_CompensacionesLiquidaciones = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
-                                Type _typ_CompensacionesLiquidaciones = _asm_CompensacionesLiquidaciones.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
-                                object _obj_OperacionRecibida = Activator.CreateInstance(_typ_CompensacionesLiquidaciones);
+                                Assembly _asm_Compras = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
+                                Type _typ_Opciones = _asm_Compras.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
+                                object _obj_OperacionRecibida = Activator.CreateInstance(_typ_Opciones);
 
                                 MethodInfo _mti_OperacionRecibida = _obj_OperacionRecibida.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_FILTRAR_REGISTROS_PARA_BOLSA, BindingFlags.NonPublic | BindingFlags.Instance);
                                 // The filter routine runs against the due-payments option, scoped
@@ -766,7 +766,7 @@ namespace CalraVo._3_Vistas
 
                                     // A new instance of the library type is created for the second
                                     // call. The two routines do not share an instance.
-                                    object _obj_OperacionRecibida2 = Activator.CreateInstance(_typ_CompensacionesLiquidaciones);
+                                    object _obj_OperacionRecibida2 = Activator.CreateInstance(_typ_Opciones);
                                     MethodInfo _mti_OperacionRecibida2 = _obj_OperacionRecibida2.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_AGREGAR_BOLSA, BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] _obj_Parametros2 = new object[] { g_mdl_INTERNO_OpcionesDetalle_Modelo.opcion, this, Selsaro_Aplicacion.General.Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, P_Base_FechaTrabajo, _lcl_lst_IdsParaBolsa };
                                     _mti_OperacionRecibida2.Invoke(_obj_OperacionRecibida2, _obj_Parametros2);
@@ -854,9 +854,9 @@ namespace CalraVo._3_Vistas
                         {
                             if (_dct_ListadoFiltros != null && _dct_ListadoFiltros.Count > 0)//filtro de las objetos
                             {
-                                Assembly _asm_CompensacionesLiquidaciones = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
-                                Type _typ_CompensacionesLiquidaciones = _asm_CompensacionesLiquidaciones.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
-                                object _obj_OperacionRecibida = Activator.CreateInstance(_typ_CompensacionesLiquidaciones);
+                                Assembly _asm_Compras = Assembly.LoadFrom(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + ".dll");
+                                Type _typ_Opciones = _asm_Compras.GetType(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_COMPRAS + "." + Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES);
+                                object _obj_OperacionRecibida = Activator.CreateInstance(_typ_Opciones);
 
                                 MethodInfo _mti_OperacionRecibida = _obj_OperacionRecibida.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_FILTRAR_REGISTROS_PARA_BOLSA, BindingFlags.NonPublic | BindingFlags.Instance);
                                 object[] _obj_Parametros = new object[] { g_mdl_INTERNO_OpcionesDetalle_Modelo.opcion, Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_VENCIMIENTO, P_Base_ValoresGenerales.lng_idEmpresa, P_Base_ValoresGenerales.EjercicioActivo.id, g_obj_Controladora.g_lst_ColumnasAMostrar_BOLSA, _dct_ListadoFiltros };
@@ -865,7 +865,7 @@ namespace CalraVo._3_Vistas
                                 {
                                     List<object> _lcl_lst_IdsParaBolsa = _lst_IdsParaBolsa.Cast<object>().ToList();
 
-                                    object _obj_OperacionRecibida2 = Activator.CreateInstance(_typ_CompensacionesLiquidaciones);
+                                    object _obj_OperacionRecibida2 = Activator.CreateInstance(_typ_Opciones);
                                     // The same filter routine selects the records, and here they
                                     // are removed from the pool instead of added.
                                     MethodInfo _mti_OperacionRecibida2 = _obj_OperacionRecibida2.GetType().GetMethod(Selsaro_Aplicacion.General.Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_BORRAR_BOLSA, BindingFlags.NonPublic | BindingFlags.Instance);
