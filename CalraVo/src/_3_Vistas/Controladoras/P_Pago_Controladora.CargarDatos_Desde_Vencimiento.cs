@@ -60,10 +60,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_frm_P_Pago.Selsaro_F3_SoloSeleccion_Tesoreria.Selsaro_F3_SoloSeleccion_FechaBorrado = null;
                 }
                 //Mostrar clavepredefinida
-                Assembly LareensambladoDll = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
+                Assembly asm_Contabilidad = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
                 // The type name is built as the library name plus a dot plus the class name, so
                 // the class must sit in a namespace with the same name as the library.
-                Type Tipo = LareensambladoDll.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD);
+                Type Tipo = asm_Contabilidad.GetType(Variables.G_STR_LIBRERIA_CONTABILIDAD + "." + Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD);
                 Object instance = Activator.CreateInstance(Tipo);
                 // Only an instance method that is not public is looked up; a public method or a
                 // changed name makes MetodoClas null, and the call to Invoke throws into the
