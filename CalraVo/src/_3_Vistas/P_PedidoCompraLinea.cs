@@ -18,12 +18,12 @@ namespace CalraVo._3_Vistas
         /// internal getters below exist so that it can reach the private designer controls without
         /// making those controls public.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         private CalraVo._3_Vistas.Controladoras.P_PedidoCompraLinea_Controladora g_obj_Controladora;
 #endif
 
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         private int g_int_CentroInformacion_Ancho;
 #endif
@@ -32,7 +32,7 @@ namespace CalraVo._3_Vistas
         /// This flag only records whether construction finished. Anything that reads it should
         /// treat false as "screen not usable", because the controls may not be fully set up yet.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         private bool g_bol_ConstructorPantalla_Terminado_Correctamente;
 #endif
@@ -43,7 +43,7 @@ namespace CalraVo._3_Vistas
         /// This Entity Framework model is held as a public field rather than a property. Code that
         /// reads it must check whether it has been loaded first.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         public PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle;
 #endif
@@ -55,7 +55,7 @@ namespace CalraVo._3_Vistas
         /// a null list may mean different things to the code that checks them, so keep whichever
         /// one it expects.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
 #endif
@@ -66,14 +66,14 @@ namespace CalraVo._3_Vistas
         /// There are two separate screen configurations, one per grid: this one for the rates and
         /// promotions grid. Mixing them up would apply one grid's column setup to the other.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES;
 #endif
         /// <summary>
         /// This configuration belongs to the order lines grid.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS;
 #endif
@@ -85,19 +85,19 @@ namespace CalraVo._3_Vistas
         /// another, so the flags let the screen tell a user edit apart from a value it filled in
         /// itself.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Cambio_Cantidad;
 #endif
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Cambio_CantidadSecundaria;
 #endif
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Cambio_Precio;
 #endif
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Cambio_Descuento;
 #endif
@@ -105,7 +105,7 @@ namespace CalraVo._3_Vistas
         /// This flag is kept apart from the main secondary quantity flag. The promoted article has
         /// its own secondary quantity box and its own relation panel.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria;
 #endif
@@ -116,7 +116,7 @@ namespace CalraVo._3_Vistas
         /// This flag is set while the line order is being changed. Handlers that react to grid
         /// changes can then tell a reorder apart from a user edit.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         bool g_bol_Modificando_Orden_Lineas;
 #endif
@@ -127,7 +127,7 @@ namespace CalraVo._3_Vistas
         /// This paginator helper is public, so code outside this form can also reach it. Paging
         /// state lives here, not in the grid.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         public Funciones_Paginador g_obj_Funciones_Paginador;
 #endif
@@ -136,7 +136,7 @@ namespace CalraVo._3_Vistas
         /// This is a Windows Forms timer, so its Tick runs on the UI thread and can update controls
         /// directly. It must be stopped or disposed with the form, or it keeps firing after close.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         System.Windows.Forms.Timer g_timer_Paginar;
 #endif
@@ -148,11 +148,11 @@ namespace CalraVo._3_Vistas
         /// tbc_TarifasPromociones_Principal and tbc_TarifasPromociones_ArticuloEnPromocion. Check
         /// which pair a caller uses before removing or showing a page.
         /// </summary>
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         internal TabPage TabPage_TarifasPromociones_Principal;
 #endif
-        // Declarado también en P_PedidoCompraLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_PedidoCompraLinea.Constructor_Grabar.cs, que es la copia que se compila.
 #if false
         internal TabPage TabPage_TarifasPromociones_ArticuloEnPromocion;
 #endif
