@@ -157,47 +157,47 @@ namespace CalraVo._3_Vistas.Controladoras
                 // keeps the tax type it was saved with is not checked again.
                 if (oDatosDevueltos.TodoCorrecto)
                 {
-                    bool add = false;
-                    bool and = false;
+                    bool l_bol_Validar_ImpuestoTipo = false;
+                    bool l_bol_VolverCargarImpuestos = false;
                     // The saved line's tax type is compared with the calculator's current one
                     // using Equals, so a change of item or of tax setup since loading forces the
                     // check again.
                     if (g_mdl_INTERNO_COM_PedidosCompraLineas_Modelo != null &&
                         !g_mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idImpuestoTipo.Equals(g_obj_VentasCompras_Calculos.PROPIEDAD_ImpuestoTipo_Id))
                     {
-                        add = true;
+                        l_bol_Validar_ImpuestoTipo = true;
                     }
                     else if (g_mdl_INTERNO_COM_PedidosCompraLineas_Modelo == null)
                     {
-                        add = true;
+                        l_bol_Validar_ImpuestoTipo = true;
                     }
 
-                    if (add)
+                    if (l_bol_Validar_ImpuestoTipo)
                     {
                         if (g_lst_INTERNO_ImportesImpuestos_Modelo != null && g_lst_INTERNO_ImportesImpuestos_Modelo.Count > 0)
                         {
                             // A tax type that already appears in the order's tax totals is taken
                             // as active, so the database lookup is skipped for it. If the totals
                             // list is null or empty, the lookup always runs.
-                            var pppp = g_lst_INTERNO_ImportesImpuestos_Modelo.Where(m => m.IdImpuestoTipo.Equals(g_obj_VentasCompras_Calculos.PROPIEDAD_ImpuestoTipo_Id)).FirstOrDefault();
-                            if (pppp == null)
+                            var l_mdl_INTERNO_ImportesImpuestos_Modelo = g_lst_INTERNO_ImportesImpuestos_Modelo.Where(m => m.IdImpuestoTipo.Equals(g_obj_VentasCompras_Calculos.PROPIEDAD_ImpuestoTipo_Id)).FirstOrDefault();
+                            if (l_mdl_INTERNO_ImportesImpuestos_Modelo == null)
                             {
-                                and = true;
+                                l_bol_VolverCargarImpuestos = true;
                             }
                         }
                         else
                         {
-                            and = true;
+                            l_bol_VolverCargarImpuestos = true;
                         }
 
-                        if (and)
+                        if (l_bol_VolverCargarImpuestos)
                         {
                             // The line is checked against the header's tax set and the header's
                             // order date, not today's date. A null result counts as not active,
                             // the same as false.
-                            bool? pipipi = Datos_Generales.GEN_ImpuestosLineas_Existe(g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idImpuestoCabecera,
+                            bool? l_bol_Existe = Datos_Generales.GEN_ImpuestosLineas_Existe(g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idImpuestoCabecera,
                                 g_obj_VentasCompras_Calculos.PROPIEDAD_ImpuestoTipo_Id, g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.fecha);
-                            if (pipipi == null || pipipi == false)
+                            if (l_bol_Existe == null || l_bol_Existe == false)
                             {
                                 oDatosDevueltos.TodoCorrecto = false;
                                 // The item is shown as "(code) description" so the message names
@@ -261,25 +261,25 @@ namespace CalraVo._3_Vistas.Controladoras
                     // skipped only when the tax totals list already contains this type.
                     if (oDatosDevueltos.TodoCorrecto)
                     {
-                        bool and = false;
+                        bool l_bol_VolverCargarImpuestos = false;
                         if (g_lst_INTERNO_ImportesImpuestos_Modelo != null && g_lst_INTERNO_ImportesImpuestos_Modelo.Count > 0)
                         {
-                            var pppp = g_lst_INTERNO_ImportesImpuestos_Modelo.Where(m => m.IdImpuestoTipo.Equals(g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_ImpuestoTipo_Id)).FirstOrDefault();
-                            if (pppp == null)
+                            var l_mdl_INTERNO_ImportesImpuestos_Modelo = g_lst_INTERNO_ImportesImpuestos_Modelo.Where(m => m.IdImpuestoTipo.Equals(g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_ImpuestoTipo_Id)).FirstOrDefault();
+                            if (l_mdl_INTERNO_ImportesImpuestos_Modelo == null)
                             {
-                                and = true;
+                                l_bol_VolverCargarImpuestos = true;
                             }
                         }
                         else
                         {
-                            and = true;
+                            l_bol_VolverCargarImpuestos = true;
                         }
 
-                        if (and)
+                        if (l_bol_VolverCargarImpuestos)
                         {
-                            bool? pipipi = Datos_Generales.GEN_ImpuestosLineas_Existe(g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idImpuestoCabecera,
+                            bool? l_bol_Existe = Datos_Generales.GEN_ImpuestosLineas_Existe(g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.idImpuestoCabecera,
                                 g_obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_ImpuestoTipo_Id, g_mdl_INTERNO_COM_PedidosCompraCabecera_Modelo.fecha);
-                            if (pipipi == null || pipipi == false)
+                            if (l_bol_Existe == null || l_bol_Existe == false)
                             {
                                 oDatosDevueltos.TodoCorrecto = false;
                                 // This text is put into the same message as the main line, so it
