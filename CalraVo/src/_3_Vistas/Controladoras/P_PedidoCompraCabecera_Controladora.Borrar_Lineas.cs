@@ -43,10 +43,10 @@ namespace CalraVo._3_Vistas.Controladoras
                         // The grid rows are matched by parsing the "id" cell. A row whose id cell
                         // is null or non-numeric throws here, and the general catch then logs the
                         // error.
-                        List<DataGridViewRow> lst_Filas_ABorrar = ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Cast<DataGridViewRow>().Where(r => _lst_idPedidoCompraLinea.Contains(Int64.Parse(r.Cells["id"].Value.ToString()))).ToList();
+                        List<DataGridViewRow> lst_Filas_ABorrar = g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Cast<DataGridViewRow>().Where(r => _lst_idPedidoCompraLinea.Contains(Int64.Parse(r.Cells["id"].Value.ToString()))).ToList();
                         if (lst_Filas_ABorrar != null && lst_Filas_ABorrar.Count > 0) {
                             foreach (DataGridViewRow Fila_ABorrar in lst_Filas_ABorrar) {
-                                ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Remove(Fila_ABorrar);
+                                g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Remove(Fila_ABorrar);
                             }
                         }
 
@@ -79,11 +79,11 @@ namespace CalraVo._3_Vistas.Controladoras
 
                         // Rows with a null parent cell are skipped before parsing, so ordinary
                         // lines are never matched here.
-                        List<DataGridViewRow> lst_Filas_ABorrar = ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Cast<DataGridViewRow>().Where(r => r.Cells["idPedidoCompraLinea_Padre"].Value != null &&
+                        List<DataGridViewRow> lst_Filas_ABorrar = g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["idPedidoCompraLinea_Padre"].Value != null &&
                                                                                                                         _lst_idPedidoCompraLinea.Contains(Int64.Parse(r.Cells["idPedidoCompraLinea_Padre"].Value.ToString()))).ToList();
                         if (lst_Filas_ABorrar != null && lst_Filas_ABorrar.Count > 0) {
                             foreach (DataGridViewRow Fila_ABorrar in lst_Filas_ABorrar) {
-                                ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Remove(Fila_ABorrar);
+                                g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Remove(Fila_ABorrar);
                             }
                         }
 

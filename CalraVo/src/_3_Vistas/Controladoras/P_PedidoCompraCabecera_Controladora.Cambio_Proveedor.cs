@@ -63,7 +63,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 if (_enum_CambioProveedor.Equals(Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS))
                 {
-                    ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Clear();
+                    g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Clear();
                     g_int_TotalRegistrosInsertados_PedidoCompraLinea = 0;
                     g_int_TotalRegistros_PedidoCompraLinea = 0;
                     g_frm_P_PedidoCompraCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_PedidoCompraLinea;

@@ -42,7 +42,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo.numeroLinea = int_NuevoNumeroLinea;
 
                         // Actualizar Grid.
-                        DataGridViewRow DataGridViewRow_Linea = ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Cast<DataGridViewRow>().Where(m => m.Cells["id"].Value.Equals(mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo.id)).FirstOrDefault();
+                        DataGridViewRow DataGridViewRow_Linea = g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Cast<DataGridViewRow>().Where(m => m.Cells["id"].Value.Equals(mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo.id)).FirstOrDefault();
 
                         if (DataGridViewRow_Linea != null)
                         {
@@ -65,7 +65,7 @@ namespace CalraVo._3_Vistas.Controladoras
                             mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo_ASOCIADA.numeroLinea = int_NuevoNumeroLinea;
 
                             // Actualizar Grid.
-                            DataGridViewRow DataGridViewRow_Linea_ASOCIADA = ((DataGridView)g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas).Rows.Cast<DataGridViewRow>().Where(m => m.Cells["id"].Value.Equals(mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo_ASOCIADA.id)).FirstOrDefault();
+                            DataGridViewRow DataGridViewRow_Linea_ASOCIADA = g_frm_P_PedidoCompraCabecera.Selsaro_DataGridView_Lineas.Rows.Cast<DataGridViewRow>().Where(m => m.Cells["id"].Value.Equals(mdl_INTERNO_COM_PedidosCompraLineas_Listado_Modelo_ASOCIADA.id)).FirstOrDefault();
 
                             if (DataGridViewRow_Linea_ASOCIADA != null)
                             {

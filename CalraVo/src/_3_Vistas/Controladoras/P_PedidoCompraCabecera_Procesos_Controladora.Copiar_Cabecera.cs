@@ -41,7 +41,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 else
                 {
                     mdlPedido_NC.idEmpresa = _mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idEmpresa;
-                    delegacion2 = ((P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales.str_Empresa_Codigo;
+                    delegacion2 = g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales.str_Empresa_Codigo;
                 }
 
                 DateTime dt_Copiar_Fecha = DateTime.ParseExact(g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_FechaSeleccion_Copiar_Fecha.Selsaro_FechaSeleccion_Fecha,

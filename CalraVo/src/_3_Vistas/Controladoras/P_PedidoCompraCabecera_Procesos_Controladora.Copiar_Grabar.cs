@@ -117,7 +117,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // the fiscal-year date range, so numbering restarts per branch and per year; 16 is
                 // passed as the length limit.
                 string strCodigo = Datos_Generales.Buscar_CodigoSiguiente_Numerico("COM_PedidosComprasCabecera", "numeroDocumento"
-                    , "idEmpresa", ((P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales.lng_idEmpresa
+                    , "idEmpresa", g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales.lng_idEmpresa
                     , "idDelegacion", _lng_idDelegacion, true, 16
                     , "fecha", _mdl_GEN_EjerciciosActivos_Empresa.temporadaFechaInicio, _mdl_GEN_EjerciciosActivos_Empresa.temporadaFechaFin);
                 // "-1" is the sentinel for no free number within that limit; it becomes a "limit

@@ -50,7 +50,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     System.Reflection.MethodInfo method = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENER_LISTADO, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     // When there are no general values or no active fiscal year, -1 is passed as
                     // the year id.
-                    g_lst_ListadoRegistros_Proveedores_COPIAR = (List<object>)method.Invoke(obj, new object[] { Variables.G_STR_OPCION_MAE_PROVEEDOR, ((Selsaro_Formularios.P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales.lng_idEmpresa, (((Selsaro_Formularios.P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales != null && ((Selsaro_Formularios.P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales.EjercicioActivo != null ? ((Selsaro_Formularios.P_Base)g_frm_P_PedidoCompraCabecera_Procesos).P_Base_ValoresGenerales.EjercicioActivo.id : -1), g_lst_ColumnasAMostrar_ProveedoresASeleccionar_COPIAR, null, null });
+                    g_lst_ListadoRegistros_Proveedores_COPIAR = (List<object>)method.Invoke(obj, new object[] { Variables.G_STR_OPCION_MAE_PROVEEDOR, g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales.lng_idEmpresa, (g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales != null && g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales.EjercicioActivo != null ? g_frm_P_PedidoCompraCabecera_Procesos.P_Base_ValoresGenerales.EjercicioActivo.id : -1), g_lst_ColumnasAMostrar_ProveedoresASeleccionar_COPIAR, null, null });
                 }
 
                 // With blank search text and no column filters, the full list is shown unchanged.

@@ -30,7 +30,7 @@ namespace CalraVo._3_Vistas.Controladoras
             try
             {
                 //Mostrar registro insertado
-                ((DataGridView)g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado).Rows.Add((object[])e.UserState);
+                g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado.Rows.Add((object[])e.UserState);
 
                 //Actualizar la BarraProgreso de acuerdo a los valores que recibe del hilo secundario
                 g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_BarraProgreso_Copiar_ProveedoresSeleccionados_BarraProgreso.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_ProveedoresSeleccionados_COPIAR;
@@ -175,8 +175,8 @@ namespace CalraVo._3_Vistas.Controladoras
                     }
 
                     //Eliminar las filas (Proveedores Deseleccionados) del "g_obj_ABS_Listado_MAE_Proveedores_P_PedidoCompraCabecera_Procesos_Seleccionados_COPIAR", teniendo en cuenta solo la columna Clave
-                    List<DataGridViewRow> lst_RowsEncontradas = ((DataGridView)g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado).Rows.Cast<DataGridViewRow>().ToList().Where(r => g_lst_ProveedoresSeleccionados_AVaciar_COPIAR.Contains(long.Parse(r.Cells[str_NombreCampoClave].Value.ToString()))).ToList();
-                    lst_RowsEncontradas.ForEach(m => ((DataGridView)g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado).Rows.Remove(m));
+                    List<DataGridViewRow> lst_RowsEncontradas = g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado.Rows.Cast<DataGridViewRow>().ToList().Where(r => g_lst_ProveedoresSeleccionados_AVaciar_COPIAR.Contains(long.Parse(r.Cells[str_NombreCampoClave].Value.ToString()))).ToList();
+                    lst_RowsEncontradas.ForEach(m => g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_DataGridView_Copiar_ProveedoresSeleccionados_Listado.Rows.Remove(m));
 
                     //Rellenar el grid "Selsaro_DataGridView_Copiar_ProveedoresASeleccionar_Listado" que contiene los proveedores a seleccionar (No existen en el "ABM") y se actualiza (Si es necesario)
                     Procesos_Copiar_Rellenar_DataGridView_ProveedoresASeleccionar(g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_TextBox_Copiar_ProveedoresASeleccionar_Busqueda.Text, false);
