@@ -164,7 +164,7 @@ namespace CalraVo._3_Vistas
             // for the controller.
             if (ex_usc_F3_P_PedidoCompraLinea_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id > -1)
             {
-                g_obj_Controladora.Seleccionar_Articulo_SegunCodigoArticuloProveedor((long)ex_usc_F3_P_PedidoCompraLinea_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id);
+                g_obj_Controladora.Seleccionar_Articulo_SegunCodigoArticuloProveedor(ex_usc_F3_P_PedidoCompraLinea_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id);
             }
         }
 

@@ -89,7 +89,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // treats such text as no date, and stores null instead of failing to parse.
                     obj_COM_PedidosComprasCabecera.fechaPrevista =
                         g_frm_P_PedidoCompraCabecera.Selsaro_FechaSeleccion_FechaPrevista.Selsaro_FechaSeleccion_Fecha.Trim('/', ' ') != ""
-                        ? (DateTime?)DateTime.ParseExact(g_frm_P_PedidoCompraCabecera.Selsaro_FechaSeleccion_FechaPrevista.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture)
+                        ? DateTime.ParseExact(g_frm_P_PedidoCompraCabecera.Selsaro_FechaSeleccion_FechaPrevista.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture)
                         : dtm_FechaTemp;
                     obj_COM_PedidosComprasCabecera.idDelegacion = g_frm_P_PedidoCompraCabecera.Selsaro_F3_Delegacion.Selsaro_F3_Id;
                     obj_COM_PedidosComprasCabecera.idProveedor = g_frm_P_PedidoCompraCabecera.Selsaro_F3_Proveedor.Selsaro_F3_Id;

@@ -168,7 +168,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                 {
                                     #region INSERTAR REGISTRO NUEVOS
                                     _obj_BackgroundWorker.ReportProgress(3, Mensajes.G_STR_ESPERANDO_AGREGANDODATOS());
-                                    INTERNO_ValorDevuelto_Modelo l_mdl_INTERNO_ValorDevuelto_Modelo_Insertar = (INTERNO_ValorDevuelto_Modelo)g_obj_COM_PedidosComprasLineas_Datos.Insertar(l_lst_COM_PedidosComprasLineas_Nuevas);
+                                    INTERNO_ValorDevuelto_Modelo l_mdl_INTERNO_ValorDevuelto_Modelo_Insertar = g_obj_COM_PedidosComprasLineas_Datos.Insertar(l_lst_COM_PedidosComprasLineas_Nuevas);
                                     if (l_mdl_INTERNO_ValorDevuelto_Modelo_Insertar.TodoCorrecto == true)
                                     {
                                         #region RECARGO EN CABECERA

@@ -53,14 +53,14 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (_bol_Valor)
                 {
                     // Existe
-                    List<Int64> lst_NoEncontrados = _lst_id.Where(m => g_lst_ListadoRegistros_ProveedoresSeleccionados_COPIAR.Contains((Int64)m) == false).ToList();
+                    List<Int64> lst_NoEncontrados = _lst_id.Where(m => g_lst_ListadoRegistros_ProveedoresSeleccionados_COPIAR.Contains(m) == false).ToList();
                     // Agregarlos
                     if (lst_NoEncontrados != null && lst_NoEncontrados.Count > 0) { g_lst_ListadoRegistros_ProveedoresSeleccionados_COPIAR.AddRange(lst_NoEncontrados); }
                 }
                 else
                 {
                     // Eliminamos los registros indicados
-                    g_lst_ListadoRegistros_ProveedoresSeleccionados_COPIAR.RemoveAll(m => _lst_id.Contains((Int64)m) == true);
+                    g_lst_ListadoRegistros_ProveedoresSeleccionados_COPIAR.RemoveAll(m => _lst_id.Contains(m) == true);
                 }
 
                 // FIN - Error

@@ -107,7 +107,7 @@ namespace CalraVo._3_Vistas.Controladoras
             {
                 List<INTERNO_AUX_Procesos_Modelo> vlr_lst_INTERNO_AUX_Procesos_Modelo = null;
                 // The radio button decides whether the bag list or the selected list is processed.
-                if ((bool)g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_RadioButton_Registros_Bolsa.Checked) { vlr_lst_INTERNO_AUX_Procesos_Modelo = g_lst_INTERNO_AUX_Procesos_Modelo_BOLSA; }
+                if (g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_RadioButton_Registros_Bolsa.Checked) { vlr_lst_INTERNO_AUX_Procesos_Modelo = g_lst_INTERNO_AUX_Procesos_Modelo_BOLSA; }
                 else { vlr_lst_INTERNO_AUX_Procesos_Modelo = g_lst_INTERNO_AUX_Procesos_Modelo_SELECCIONADOS; }
 
                 if (vlr_lst_INTERNO_AUX_Procesos_Modelo != null && vlr_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)
@@ -317,7 +317,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     }
                 }
 
-                Mostrar_Registros_Totales((bool)g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_RadioButton_Registros_Bolsa.Checked);
+                Mostrar_Registros_Totales(g_frm_P_PedidoCompraCabecera_Procesos.Selsaro_RadioButton_Registros_Bolsa.Checked);
 
                 g_frm_P_PedidoCompraCabecera_Procesos.P_Base_SeModificoDatosPantalla = false;
             }

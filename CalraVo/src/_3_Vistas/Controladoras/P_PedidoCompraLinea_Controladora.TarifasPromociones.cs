@@ -272,7 +272,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // UI thread, so by the time it runs the counter may already be ahead of the
                     // row it is adding.
                     g_int_TotalRegistrosInsertados_TarifasPromociones++;
-                    ((BackgroundWorker)sender).ReportProgress(2, (object)this.Transformar_Modelo_A_Row_TarifaPromocion(obj_TarifaPromocion_VentasCompras, null));
+                    ((BackgroundWorker)sender).ReportProgress(2, this.Transformar_Modelo_A_Row_TarifaPromocion(obj_TarifaPromocion_VentasCompras, null));
                     // The one-millisecond pause gives the UI thread time to handle the queued
                     // progress events between rows.
                     System.Threading.Thread.Sleep(1);
