@@ -27,7 +27,7 @@ namespace Tests.AlleMex
             using (Selsaro_Entities ctx = new Selsaro_Entities()) return ctx.Database.SqlQuery<long>(_str_SQL).First();
         }
 
-        // A1 (auxiliary ledger accounts), A3 (concepts), A4 (reasons for retirement): a record saved through the
+        // Auxiliary ledger accounts, concepts and reasons for retirement: a record saved through the
         // option's data class is listed, and is gone once deleted. The data classes are internal to AlleMex: the
         // host reaches them, as here, through ABS_Datos.
         [Theory]
@@ -49,7 +49,7 @@ namespace Tests.AlleMex
             Assert.DoesNotContain(lst_Despues, m => (long)Propiedad(m, "id") == lng_id);
         }
 
-        // A5: a template's date rule is read back by id (the posting templates load it this way).
+        // A template's date rule is read back by id (the posting templates load it this way).
         [Fact]
         public void PredefinidosFechas_Obtener_Modelo_Por_Id()
         {
@@ -65,7 +65,7 @@ namespace Tests.AlleMex
             Assert.Null(new CTA_PredefinidosFechas_Datos().Obtener_Modelo_Por_Id(lng_id + 1000));
         }
 
-        // A9: other modules reach AlleMex.Datos_Contabilidad by reflection with the procedure names of Variables.
+        // Other modules reach AlleMex.Datos_Contabilidad by reflection with the procedure names of Variables.
         [Fact]
         public void Datos_Contabilidad_PorReflexion_ClaveAnalitica()
         {
@@ -80,7 +80,7 @@ namespace Tests.AlleMex
             CTA_ClavesAnaliticas mdl = (CTA_ClavesAnaliticas)met.Invoke(Activator.CreateInstance(typ), new object[] { lng_id });
             Assert.Equal("Clave de prueba", mdl.descripcion);
         }
-        // A2: a journal entry's lines show in the account's monthly balance panel (CTU_Contabilidad_Saldo, which reads
+        // A journal entry's lines show in the account's monthly balance panel (CTU_Contabilidad_Saldo, which reads
         // through AlleMex.Datos_Contabilidad by reflection, as the host's panel does).
         [Fact]
         public void Diario_SaldoDeLaCuenta_EnElPanel()
@@ -102,7 +102,7 @@ namespace Tests.AlleMex
             Assert.Equal(100m, mdl_Marzo.Debe);
             Assert.Equal(40m, mdl_Marzo.Haber);
         }
-            // A7: a report definition saved through CTA_InformesContablesCabecera_Datos is read back by id.
+            // A report definition saved through CTA_InformesContablesCabecera_Datos is read back by id.
         [Fact]
         public void InformesContables_Grabar_Obtener()
         {
@@ -113,7 +113,7 @@ namespace Tests.AlleMex
             Assert.NotNull(obj);
             Assert.Equal("Balance de prueba", (string)Propiedad(obj, "descripcion"));
         }
-            // A8: the official journal book lists an entry's lines with their account (CTA_DiarioLinea_Datos, internal to
+            // The official journal book lists an entry's lines with their account (CTA_DiarioLinea_Datos, internal to
         // AlleMex, reached through reflection as its screen's controller reaches it directly).
         [Fact]
         public void InformesOficiales_LibroDiario()
@@ -131,7 +131,7 @@ namespace Tests.AlleMex
             Assert.Equal(250m, mdl.importeDebe);
             Assert.Equal("57200001", mdl.cuentaCodigo);
         }
-        // A8: model 347's lines saved as a list through AlleMex.Datos_Contabilidad answer TodoCorrecto, with both stored
+        // Model 347's lines saved as a list through AlleMex.Datos_Contabilidad answer TodoCorrecto, with both stored
         // (the list's traceability, of a text, read string's indexer: the call answered null).
         [Fact]
         public void Modelo347_Lineas_GrabarListado()
@@ -146,7 +146,7 @@ namespace Tests.AlleMex
             using (Selsaro_Entities ctx = new Selsaro_Entities())
                 Assert.Equal(new[] { "L1", "L2" }, ctx.Database.SqlQuery<string>("SELECT codigo FROM CTA_Modelo347Lineas WHERE idModelo347Cabecera = " + lng_idCabecera + " ORDER BY codigo").ToArray());
         }
-        // A6: a purchase payment closed, posted, unposted and reopened as CalraVo's payment processes do it, through
+        // A purchase payment closed, posted, unposted and reopened as CalraVo's payment processes do it, through
         // AlleMex.Datos_Contabilidad by reflection: closing writes the template's posting lines (supplier debit, bank
         // credit), posting makes the journal entry, unposting removes it, reopening removes the posting; the payment's
         // state follows (C, V, C, A).
@@ -223,7 +223,7 @@ namespace Tests.AlleMex
                 Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, DateTime.Today, Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_Opcion));
         }
 
-        // A4: a depreciation document saved from a new screen (Borrar disabled in new mode) can be deleted at once.
+        // A depreciation document saved from a new screen (Borrar disabled in new mode) can be deleted at once.
         [Fact]
         public void Amortizacion_Grabada_SePuedeBorrar()
         {
@@ -233,7 +233,7 @@ namespace Tests.AlleMex
             Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_P_AmortizacionCabecera_Borrar")).Enabled);
         }
 
-        // A5, A7: a template and a report header saved from a new screen (Borrar disabled in new mode) can be deleted at once.
+        // A template and a report header saved from a new screen (Borrar disabled in new mode) can be deleted at once.
         [Theory]
         [InlineData("P_Predefinido", "CTA_PREDEFINIDOCABECERA")]
         [InlineData("P_InformeContableCabecera", "CTA_INFORMESCONTABLESCABECERA")]
@@ -245,7 +245,7 @@ namespace Tests.AlleMex
             Assert.True(((System.Windows.Forms.Control)Miembro(frm, "ex_btn_" + _str_Clase + "_Borrar")).Enabled);
         }
 
-        // A2: an entry older than the newest one the journal's list holds, saved with a new number and date, is read
+        // An entry older than the newest one the journal's list holds, saved with a new number and date, is read
         // back into the list (the grid shows the stored values).
         [Fact]
         public void Diario_AsientoModificado_SeReleeEnElListado()
@@ -266,7 +266,7 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { 920L, new DateTime(int_Anyo, 3, 12) }, new[] { Propiedad(mdl, "numeroAsiento"), Propiedad(mdl, "fecha") });
         }
 
-        // A2: a line changed in an entry older than the one the journal's list changed last is read back with its
+        // A line changed in an entry older than the one the journal's list changed last is read back with its
         // entry's totals (the grid shows the stored debit and credit).
         [Fact]
         public void Diario_LineaModificada_AsientoAnterior_SeReleeEnElListado()
@@ -289,7 +289,7 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { 100m, 90m }, new[] { Propiedad(mdl, "Total_Debe"), Propiedad(mdl, "Total_Haber") });
         }
 
-        // A5: a template line deleted from its screen (the line data class answers DELETE) leaves the header's grid.
+        // A template line deleted from its screen (the line data class answers DELETE) leaves the header's grid.
         [Fact]
         public void Predefinido_LineaBorrada_SaleDeLaMatriz()
         {
@@ -301,7 +301,7 @@ namespace Tests.AlleMex
             Assert.DoesNotContain(dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => !r.IsNewRow);
         }
 
-        // A7: Imprimir on a report (the listing's row) opens its print screen, whose workbook lists the report's lines in
+        // Imprimir on a report (the listing's row) opens its print screen, whose workbook lists the report's lines in
         // line order with the journal's figures (debit minus credit; line 3 adds lines 1 and 2).
         [Fact]
         public void InformeContable_Impresion_Libro()
@@ -342,7 +342,7 @@ namespace Tests.AlleMex
             }
         }
 
-        // A7: Ver on a report's line opens the line screen on that line (an existing record), not as a new one.
+        // Ver on a report's line opens the line screen on that line (an existing record), not as a new one.
         [Fact]
         public void InformeContable_VerLinea_AbreLaLinea()
         {
@@ -359,7 +359,7 @@ namespace Tests.AlleMex
             Assert.Equal(new[] { 1L, 921L }, new[] { (long)frm_Linea.P_Base_TipoAperturaPantalla, frm_Linea.P_Base_id });
         }
 
-        // A6: the postings listing shows a payment posting's branch, supplier and payment number (the row model takes
+        // The postings listing shows a payment posting's branch, supplier and payment number (the row model takes
         // the document group its query gives).
         [Fact]
         public void Volcados_Listado_DatosDelPago()
@@ -377,7 +377,7 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
         }
 
-        // A6: the Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
+        // The Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
         [Fact]
         public void Volcado_ExportarContaplus_CuentaElAsientoUno()
         {
@@ -401,7 +401,7 @@ namespace Tests.AlleMex
             Assert.Equal(2, mdl.Objeto_Auxiliar_1);
         }
 
-        // A3: the analytic keys' listing reads a key back by its id with the company shown (the listing's refresh
+        // The analytic keys' listing reads a key back by its id with the company shown (the listing's refresh
         // of one row); the id filter names its table, as GEN_Empresas also has an id.
         [Fact]
         public void ClavesAnaliticas_RegistroListado_ConEmpresa()
@@ -411,7 +411,7 @@ namespace Tests.AlleMex
             Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
         }
 
-        // A4: a depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
+        // A depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
         // is no longer depreciated.
         [Fact]
         public void Amortizacion_InmovilizadoBorrado_NoSeAmortiza()
@@ -424,7 +424,7 @@ namespace Tests.AlleMex
             Assert.DoesNotContain(lst, m => m.id == lng_idBorrado);
         }
 
-        // A2: an entry's reconciliation status counts only its live lines: with its one unreconciled line deleted,
+        // An entry's reconciliation status counts only its live lines: with its one unreconciled line deleted,
         // an entry whose other line is reconciled is reconciled (the deleted line made it partly reconciled).
         [Fact]
         public void Diario_Punteo_SegunLineas_SinLineasBorradas()
@@ -438,7 +438,7 @@ namespace Tests.AlleMex
                 Assert.Equal(Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo, ctx.Database.SqlQuery<string>("SELECT punteado FROM CTA_DiarioCabecera WHERE id = " + lng_idCabecera).Single());
         }
 
-        // A8: the official journal of a company shows its opening entry when another company's opening entry lies
+        // The official journal of a company shows its opening entry when another company's opening entry lies
         // earlier in the same dates (the earliest opening entry of any company was chosen, and then filtered out).
         [Fact]
         public void InformesOficiales_LibroDiario_AperturaDeLaEmpresa()
@@ -455,7 +455,7 @@ namespace Tests.AlleMex
             Assert.Equal(new[] { 700m }, lst.Cast<Selsaro_Aplicacion.Modelos_Informes.INTERNO_InformeOficial_LibroDiario_Modelo>().Where(m => m.concepto == "Apertura 931").Select(m => m.importeHaber));
         }
 
-        // A8: a model 347 header deleted by its id is gone (the deletion named the concepts' table: the header stayed).
+        // A model 347 header deleted by its id is gone (the deletion named the concepts' table: the header stayed).
         [Fact]
         public void Modelo347_Cabecera_Borrar_QuitaLaCabecera()
         {
@@ -469,7 +469,7 @@ namespace Tests.AlleMex
                 Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_Modelo347Cabecera WHERE id = " + lng_idCabecera).ToList());
         }
 
-        // A7: a report's title line that adds a line with a value and then a line without one (a blank line) prints the
+        // A report's title line that adds a line with a value and then a line without one (a blank line) prints the
         // first line's value once (the second link reused the first one's value).
         [Fact]
         public void InformeContable_Impresion_AcumuladoDeLineaSinValor()
@@ -503,7 +503,7 @@ namespace Tests.AlleMex
                 Assert.Equal("-1.500,00", obj_Libro.Worksheet(1).Cell(15, 9).GetString());
         }
 
-        // A6: closing a purchase remittance with a template line that repeats per remittance line and accumulates
+        // Closing a purchase remittance with a template line that repeats per remittance line and accumulates
         // (repetir and acumulado) writes one posting line per account with the sum of its remittance lines (the
         // purchase remittance wrote no line at all for such a template line).
         [Fact]

@@ -43,7 +43,7 @@ namespace Tests.CalraVo
                 "OUTPUT INSERTED.id VALUES ('" + _str_Numero + "', 1, 1, " + lng_idProveedor + ", " + lng_idFormaPago + ", 1, 1, '2026-03-01', '2026-03-01', 'A', " + _int_Total + ", " + _int_Total + ")");
         }
 
-        // C5: a due date saved through its data class is read back (the invoice screen's auxiliary read) with the sum of its payments.
+        // A due date saved through its data class is read back (the invoice screen's auxiliary read) with the sum of its payments.
         [Fact]
         public void Vencimientos_Grabar_Y_Obtener_Auxiliar()
         {
@@ -62,7 +62,7 @@ namespace Tests.CalraVo
             Assert.Equal(1, mdl_Leido.COM_Pagos.Single().codigo); // a new payment's code follows its payments' (it was always 1)
         }
 
-        // C8: the due-date look-up of a remittance line (and of the payment screens) finds the code among its invoice's due dates.
+        // The due-date look-up of a remittance line (and of the payment screens) finds the code among its invoice's due dates.
         [Fact]
         public void Vencimientos_F3_PorCodigo_DeSuFactura()
         {
@@ -74,7 +74,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_id, mdl.id);
         }
 
-        // C6: a payment of a due date is saved and read back by id.
+        // A payment of a due date is saved and read back by id.
         [Fact]
         public void Pagos_Grabar_Y_Obtener()
         {
@@ -90,7 +90,7 @@ namespace Tests.CalraVo
             Assert.Equal("Pago parcial", mdl_Leido.observaciones);
         }
 
-        // C6: the payments listing shows each payment's treasury and due date (its Tesorería and Vencimiento columns).
+        // The payments listing shows each payment's treasury and due date (its Tesorería and Vencimiento columns).
         [Fact]
         public void Pagos_Listado_Tesoreria_Vencimiento()
         {
@@ -102,7 +102,7 @@ namespace Tests.CalraVo
             Assert.Equal("(4) Plazo 4", mdl.Vencimiento);
         }
 
-        // C7: a return of a payment is saved and listed under its payment.
+        // A return of a payment is saved and listed under its payment.
         [Fact]
         public void DevolucionesPagos_Grabar_Y_Obtener_Por_Pago()
         {
@@ -117,7 +117,7 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 2, 10), lst[0].fecha);
         }
 
-        // C11: the supplier node's due dates (the information centre's secondary listing) are that supplier's due dates.
+        // The supplier node's due dates (the information centre's secondary listing) are that supplier's due dates.
         [Fact]
         public void Vencimientos_ListadoSecundario_DelProveedor()
         {
@@ -129,7 +129,7 @@ namespace Tests.CalraVo
             Assert.DoesNotContain(lng_idDelOtro, lst_Ids);
         }
 
-        // C7: the returns listing's rows carry the fiscal year of their invoice, which the option's year filter compares.
+        // The returns listing's rows carry the fiscal year of their invoice, which the option's year filter compares.
         [Fact]
         public void DevolucionesPagos_Listado_Ejercicio()
         {
@@ -140,7 +140,7 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO.EjercicioActivo.id, mdl.idEjercicio);
         }
 
-        // C7: Cerrar on a return's screen (no accounting) closes that return, not the return whose id is its payment's.
+        // Cerrar on a return's screen (no accounting) closes that return, not the return whose id is its payment's.
         [Fact]
         public void DevolucionesPagos_Cerrar_DesdeSuPantalla()
         {
@@ -159,7 +159,7 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO, ((COM_DevolucionesPagos)new COM_DevolucionesPagos_Datos().Obtener(lng_id)).estado);
         }
 
-        // C5: the due dates' listing and bag show each due date's payments and returns once, however many returns a payment
+        // The due dates' listing and bag show each due date's payments and returns once, however many returns a payment
         // has; the joined rows were summed, so payments of 60 and 40 with two returns of the first showed 160 paid.
         [Fact]
         public void Vencimientos_Bolsa_ImportesPagosYDevoluciones()
@@ -178,7 +178,7 @@ namespace Tests.CalraVo
             Assert.Equal(30m, mdl_Listado.Importe_Devoluciones);
         }
 
-        // C5: the invoice read for its due dates (Obtener_Auxiliar, whose totals the due date screen suggests and checks) counts
+        // The invoice read for its due dates (Obtener_Auxiliar, whose totals the due date screen suggests and checks) counts
         // each due date and payment once; the joined rows were summed, so a due date of 100 paid 60 + 40 with two returns of
         // the first gave 300 in due dates and 160 paid.
         [Fact]
@@ -196,7 +196,7 @@ namespace Tests.CalraVo
             Assert.Equal(30m, mdl.Importe_Devoluciones);
         }
 
-        // C8: a remittance header is saved and read back by id.
+        // A remittance header is saved and read back by id.
         [Fact]
         public void Remesas_Grabar_Y_Obtener()
         {
@@ -211,7 +211,7 @@ namespace Tests.CalraVo
             Assert.Equal("Remesa abril", mdl_Leido.observaciones);
         }
 
-        // C8: a company's remittances listing holds its own remittances, not another company's (every company's were listed).
+        // A company's remittances listing holds its own remittances, not another company's (every company's were listed).
         [Fact]
         public void Remesas_Listado_SoloDeSuEmpresa()
         {
@@ -224,7 +224,7 @@ namespace Tests.CalraVo
             Assert.DoesNotContain(lng_idAjena, lst_Ids);
         }
 
-        // C8: the remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
+        // The remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
         // the direct debits' pain.008, which no bank's schema accepts for a CstmrCdtTrfInitn).
         [Fact]
         public void Remesas_FicheroSEPA_EsquemaDeTransferencia()
@@ -249,7 +249,7 @@ namespace Tests.CalraVo
             Assert.Equal("urn:iso:std:iso:20022:tech:xsd:pain.001.001.03", xml.DocumentElement.NamespaceURI);
         }
 
-        // C8: the remittance's capture by due dates and by documents counts each return against its own payment's due date
+        // The remittance's capture by due dates and by documents counts each return against its own payment's due date
         // (pending = due date - payments + returns).
         [Fact]
         public void Remesas_Captura_Devolucion_De_Su_Pago()
@@ -273,7 +273,7 @@ namespace Tests.CalraVo
             }
         }
 
-        // C10: AlleMex reaches CalraVo.Datos_Compras by reflection with Variables' names: the payment's model for posting.
+        // AlleMex reaches CalraVo.Datos_Compras by reflection with Variables' names: the payment's model for posting.
         [Fact]
         public void Datos_Compras_PorReflexion_Volcado_Pago()
         {
@@ -291,7 +291,7 @@ namespace Tests.CalraVo
             Assert.Equal(42m, mdl.importe);
             Assert.Equal("Proveedor del pago", mdl.Proveedor.razonSocial);
         }
-        // C3: a goods receipt saved as its screens save it (header, line, the line's lot) is read back by its header
+        // A goods receipt saved as its screens save it (header, line, the line's lot) is read back by its header
         // with the line and the line's traceability attached (the receipt screen's lines and traceability grids).
         [Fact]
         public void EntradasMercancia_Cabecera_Linea_Trazabilidad()
@@ -316,7 +316,7 @@ namespace Tests.CalraVo
             Assert.Equal("L-9201", mdl_Lote.Articulos_Trazabilidad_Modelo.lote);
         }
 
-        // C3: the main document's receipt, looked up from a receipt line (its F3 filtered by the supplier and the chosen delegation),
+        // The main document's receipt, looked up from a receipt line (its F3 filtered by the supplier and the chosen delegation),
         // is found among that delegation's receipts (the filter left that delegation out and listed the others').
         [Fact]
         public void EntradasMercancia_Listado_DeLaDelegacion()
@@ -331,7 +331,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idEntrada, ((INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo)Assert.Single(lst)).id);
         }
 
-        // C3: a receipt's tax summary stored again keeps the stored one when one of its new lines cannot be stored (here one with
+        // A receipt's tax summary stored again keeps the stored one when one of its new lines cannot be stored (here one with
         // no tax type): the old lines were deleted first and the lines before the failing one stayed.
         [Fact]
         public void EntradasMercancia_Resumen_FalloConservaElAnterior()
@@ -346,7 +346,7 @@ namespace Tests.CalraVo
             Assert.Equal(121m, mdl.total);
         }
 
-        // C4: an invoice saved as its screen saves it (header, tax summary) and tied to a goods receipt, with a due date:
+        // An invoice saved as its screen saves it (header, tax summary) and tied to a goods receipt, with a due date:
         // the receipt shows its invoice, the invoice's receipts' totals (its posting reads them), its tax lines and due dates.
         [Fact]
         public void Facturas_DesdeEntradaMercancia_Impuestos_Vencimientos()
@@ -369,7 +369,7 @@ namespace Tests.CalraVo
             Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
         }
 
-        // C10: the suppliers' declaration (Datos_Compras) gives each invoice of the period once, with its supplier's address
+        // The suppliers' declaration (Datos_Compras) gives each invoice of the period once, with its supplier's address
         // of type 2 when there is one (an invoice whose supplier had none was left out; one with two such addresses came twice).
         [Fact]
         public void Facturas_DeclaracionProveedores_UnaFilaPorFactura()
@@ -387,7 +387,7 @@ namespace Tests.CalraVo
             Assert.Equal("ES", Assert.Single(lst, m => m.idProveedor == lng_idDosDirecciones).codigoPais);
         }
 
-        // C9: the supplier's purchases portfolio (P_Cartera_Compras; its panel reads CalraVo.Datos_Compras by reflection):
+        // The supplier's purchases portfolio (P_Cartera_Compras; its panel reads CalraVo.Datos_Compras by reflection):
         // the invoice row carries its due dates, payments and returns and its balance (total - payments + returns).
         [Fact]
         public void CarteraCompras_Proveedor_Saldo()
@@ -410,7 +410,7 @@ namespace Tests.CalraVo
             Assert.Equal(4, lst.Count);
         }
 
-        // C8: on the remittance's accumulated view, choosing another payment type marks the screen as modified, so paging
+        // On the remittance's accumulated view, choosing another payment type marks the screen as modified, so paging
         // to another record or closing asks to save it (no change on that screen was ever flagged, and the new type was lost).
         [Fact]
         public void Remesas_Acumulado_CambioTipoPago_Modifica()

@@ -49,7 +49,7 @@ namespace Tests.CalraVo
             return _obj.GetType().GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(_obj, _arr_Argumentos);
         }
 
-        // C1: the process "copy to the selected suppliers" (P_SolicitudOfertaCabecera_Procesos, opened from the listing with a
+        // The process "copy to the selected suppliers" (P_SolicitudOfertaCabecera_Procesos, opened from the listing with a
         // request selected): the suppliers' listing is loaded, one is ticked and selected, and the copy's worker gives a new
         // request for that supplier, numbered, closed, with the line repriced from the supplier's purchase price list.
         [Fact]
@@ -109,7 +109,7 @@ namespace Tests.CalraVo
             Assert.Equal(48.4m, mdl_Copia.total);
         }
 
-        // C1: a request's supplier changed on its screen with the lines recalculated (Cambio de proveedor, "recalcular
+        // A request's supplier changed on its screen with the lines recalculated (Cambio de proveedor, "recalcular
         // líneas") stores each line with the new supplier's code for its article; the lines were built while the request
         // still held the old supplier, so they were stored with the old supplier's code.
         [Fact]
@@ -147,7 +147,7 @@ namespace Tests.CalraVo
                 Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
         }
 
-        // C11: a request line with a second unit in another packaging, as the information centre lists it
+        // A request line with a second unit in another packaging, as the information centre lists it
         // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
         [Fact]
         public void SolicitudesOferta_ListadoSecundario_EmbalajeRelacional()
@@ -166,7 +166,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idEmbalajeRelacional, mdl_Linea.EmbalajeRelacional_Modelo.id);
         }
 
-        // C2: a purchase order saved as its screens save it (header; a line; the tax summary and totals the header
+        // A purchase order saved as its screens save it (header; a line; the tax summary and totals the header
         // screen computes from its lines and saves) is read back by the header screen with its line, summary and totals.
         [Fact]
         public void PedidosCompras_Cabecera_Linea_Impuestos_Totales()
@@ -238,7 +238,7 @@ namespace Tests.CalraVo
                 new DoWorkEventArgs(new List<object>() { 0m, _dcm_DescuentoFinal, new DateTime(2026, 6, 9), _lng_idImpuestoCabecera, false, false, false }));
         }
 
-        // C2: Imprimir on the order screen prints the stored order, with the lines, summary and totals saved after the
+        // Imprimir on the order screen prints the stored order, with the lines, summary and totals saved after the
         // screen read it (as a new order's first save reads it, before its lines) and its supplier; it printed
         // "Proveedor: ()", no lines and total 0 until the order was closed and opened again.
         [Fact]
@@ -259,7 +259,7 @@ namespace Tests.CalraVo
             Assert.Equal(121m, dtb.Rows[dtb.Rows.Count - 1]["Importe"]);
         }
 
-        // C2: a final discount typed on a saved order (its focus loss recalculates the totals) is stored with the totals
+        // A final discount typed on a saved order (its focus loss recalculates the totals) is stored with the totals
         // and summary computed from it, and the order on the screen keeps it as stored; only the totals and summary were
         // stored, so closing without Grabar left the old percentage beside them.
         [Fact]
@@ -276,7 +276,7 @@ namespace Tests.CalraVo
             Assert.Equal(5m, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.descuentoFinalFactura);
         }
 
-        // C2: a tax header chosen on a saved order is stored with the totals and summary its recalculation stores, and the order
+        // A tax header chosen on a saved order is stored with the totals and summary its recalculation stores, and the order
         // on the screen keeps it as stored (it kept the loaded one, so changing back to that one recalculated nothing).
         [Fact]
         public void PedidosCompras_ImpuestoCabecera_GuardadaEnPantalla()
@@ -290,7 +290,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idOtra, ctl.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.idImpuestoCabecera);
         }
 
-        // C2: another supplier chosen on a saved order, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // Another supplier chosen on a saved order, with its lines recalculated (the screen's Cambio_Proveedor), stores
         // the line with the new supplier's code for its article; the header still named the old supplier while the lines
         // were rebuilt, so the old supplier's code was stored.
         [Fact]
@@ -314,7 +314,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_PedidosComprasLineas WHERE idPedidoCompraCabecera = " + lng_idCabecera).ToList()));
         }
 
-        // C2: an order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
+        // An order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
         // shows the number and description (PRV_OpcionesDetalle of COM_PEDIDOCOMPRACABECERA); the load failed on the null
         // description and the screen closed.
         [Fact]
@@ -331,7 +331,7 @@ namespace Tests.CalraVo
             Assert.EndsWith("[ 9387] -Modificar", frm.P_Base_TituloPantalla);
         }
 
-        // C2 processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
+        // The orders' processes (P_PedidoCompraCabecera_Procesos, "close" on the orders selected in the listing): an open order
         // with lines is closed; one without lines fails its validation, is counted as an error and stays open.
         [Fact]
         public void PedidosCompras_Cerrar_SoloConLineas()
@@ -365,7 +365,7 @@ namespace Tests.CalraVo
             return _obj.GetType().GetProperty(_str_Nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_obj);
         }
 
-        // C2: the side tree follows the order line selected in the header's grid; while that selection changes the grid
+        // The side tree follows the order line selected in the header's grid; while that selection changes the grid
         // has rows and none selected, and the tree's article is then cleared (it read SelectedRows[0] and failed).
         [Fact]
         public void PedidosCompras_ArbolSecundario_SinLineaSeleccionada()
@@ -383,7 +383,7 @@ namespace Tests.CalraVo
             Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
         }
 
-        // C11: the side panel, opened with Centro, stays open while its tree only selects a node (the first, as a tree does on
+        // The side panel, opened with Centro, stays open while its tree only selects a node (the first, as a tree does on
         // getting focus), so the supplier node can be unfolded; it closed at once and the supplier's documents were out of reach.
         [Fact]
         public void PedidosCompras_ArbolSecundario_SeleccionarNoCierra()
@@ -399,7 +399,7 @@ namespace Tests.CalraVo
             tv.SelectedNode = tv.Nodes[0];
             Assert.False(spl.Panel2Collapsed);
         }
-        // C2: a line saved with a number other lines hold (here a new line numbered 2 among 1 and 2) keeps it, and the
+        // A line saved with a number other lines hold (here a new line numbered 2 among 1 and 2) keeps it, and the
         // header renumbers only the others from that number on, skipping it: 1, 2, 2 are stored as 1, 3, 2.
         [Fact]
         public void PedidosCompras_Reordenar_NumeroLineas()
@@ -442,7 +442,7 @@ namespace Tests.CalraVo
             return new Selsaro_Entities().Database.SqlQuery<int>("SELECT count(*) FROM COM_PedidosComprasLineas WHERE fechaBorrado IS NOT NULL AND id IN (" + _lng_idPadre + ", " + _lng_idHija + ")").Single();
         }
 
-        // C2: a received line deleted from the order's grid (with its child line, as the grid deletes a parent) stays stored
+        // A received line deleted from the order's grid (with its child line, as the grid deletes a parent) stays stored
         // as deleted with its child; the child was erased for good while the received line stayed.
         [Fact]
         public void PedidosCompras_BorrarLineaRecibida_ConservaSuHija()
@@ -461,7 +461,7 @@ namespace Tests.CalraVo
             Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
         }
 
-        // C2: the same from the line's own screen (its delete, by the line's id): the received line and its child stay stored
+        // The same from the line's own screen (its delete, by the line's id): the received line and its child stay stored
         // as deleted; the child was erased for good.
         [Fact]
         public void PedidosCompras_BorrarLineaRecibidaDesdeSuPantalla_ConservaSuHija()
@@ -473,7 +473,7 @@ namespace Tests.CalraVo
             Assert.Equal(2, Lineas_BorradasConservadas(lng_idPadre, lng_idHija));
         }
 
-        // C2: the orders listing (as the listing window reads it) holds the signed-in company's orders only; another company's
+        // The orders listing (as the listing window reads it) holds the signed-in company's orders only; another company's
         // order was listed beside them.
         [Fact]
         public void PedidosCompras_Listado_SoloDeSuEmpresa()
@@ -488,7 +488,7 @@ namespace Tests.CalraVo
             Assert.Contains(lng_idPropio, lst_ids);
             Assert.DoesNotContain(lng_idAjeno, lst_ids);
         }
-        // C3: a receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
+        // A receipt line's lot grid is filled from its listing's columns (lot, expiry date, quantity) read by name on
         // the lines the data class loads with their lot (the lot's columns had no property: the grid stayed empty).
         [Fact]
         public void EntradasMercancia_Trazabilidad_ColumnasDelListado()
@@ -507,7 +507,7 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2027, 12, 31), dct_Celdas["fechaCaducidad"]);
             Assert.Equal(4m, dct_Celdas["cantidad"]);
         }
-        // C4 processes: an invoice's total, as the processes' query reads it, passes the posting's zero-amount check (the
+        // An invoice's total, as the processes' query reads it, passes the posting's zero-amount check (the
         // query's total column never reached the total the checks read: every invoice was refused as 'valor cero').
         [Fact]
         public void Facturas_Volcar_PasaLaComprobacionDeImporteCero()
@@ -525,7 +525,7 @@ namespace Tests.CalraVo
             INTERNO_ValorDevuelto_Modelo mdl_Validacion = ctl.ProcesoVolcar_ValidarDatos(mdl_Factura);
             Assert.True(mdl_Validacion.TodoCorrecto, mdl_Validacion.Mensaje);
         }
-        // C4: an invoice saved twice in one session with an annex keeps one annex, the second save updating it (the screen
+        // An invoice saved twice in one session with an annex keeps one annex, the second save updating it (the screen
         // kept no annex id after a save, so each save added one).
         [Fact]
         public void Facturas_Anexo_DosGrabaciones_UnAnexo()
@@ -545,7 +545,7 @@ namespace Tests.CalraVo
 
             Assert.Equal("Calle 9361", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE empresa = 'Anexo 9361'").ToList()));
         }
-        // C11: the information centre's Copiar of orders, called by name as the host calls its buttons with the listing's
+        // The information centre's Copiar of orders, called by name as the host calls its buttons with the listing's
         // selected rows, opens the order's process screen on its copy tab with those rows (Opciones had no such procedure).
         [Fact]
         public void CentroInformacion_PedidosCompras_Copiar()
@@ -562,7 +562,7 @@ namespace Tests.CalraVo
             Assert.Equal("1", lbl_Total.Text);
             Assert.Equal(new[] { "tbp_Copiar" }, lst_Pestanas);
         }
-        // C3, C4, C6: each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
+        // Each of these bags' Exportar_Excel reads a column by its internal name from its listing and from the bag's
         // rows (the receipt rows lacked the relation texts; the invoice bag keyed columns by other names, and named a C.I.F.;
         // the payment rows lacked the state, supplier, company and remarks, and its predefined entry was keyed by its id).
         [Fact]
@@ -580,7 +580,7 @@ namespace Tests.CalraVo
                         Assert.True(obj.Item2.GetProperty(mdl.Descripcion_Interna).PropertyType == typeof(string), mdl.Descripcion_Interna);
                 }
         }
-        // C2–C7 processes: each process screen opened from its listing with a record selected shows it in its counts once
+        // The purchase documents' processes: each process screen opened from its listing with a record selected shows it in its counts once
         // loaded ('selected records' was checked from the start, or by focus, so the load's check raised nothing).
         [Fact]
         public void Procesos_Abren_ConTotales()
@@ -609,7 +609,7 @@ namespace Tests.CalraVo
                 Assert.True(lbl_Total.Text == "1", frm.GetType().Name);
             }
         }
-        // C6 processes: Volcar a contabilidad posts an open payment by its predefined entry (the template's lines: supplier
+        // The payments' processes: Volcar a contabilidad posts an open payment by its predefined entry (the template's lines: supplier
         // debit, bank credit) and the payment is posted. It read the session's export setting (Control.idVolcadoExportacion
         // .HasValue) through the host's variable, declared dynamic, which failed: 'error al Volcar', nothing stored.
         [Fact]
@@ -649,7 +649,7 @@ namespace Tests.CalraVo
                     "INNER JOIN CTA_VolcadoCabecera v ON v.id = c.idVolcadoCabecera WHERE l.importe = 150 AND v.idDocumentoRelacionado = " + lng_idPago + " AND v.idPredefinidoFichero = " + lng_idFichero + " ORDER BY l.debeHaber").ToArray());
             }
         }
-        // C3: the receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
+        // The receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
         // them under the selected line, and the side tree then failed looking them up in that line).
         [Fact]
         public void EntradasMercancia_LotesDeOtraLinea_NoRecargan()
@@ -671,7 +671,7 @@ namespace Tests.CalraVo
             ctl.Actualizar_Registro_EntradaMercanciaLinea(lng_idOtra, Enumerados.G_ENUM_TIPOACCION.MODIFICAR, true, false);
             Assert.Null(fi_Carga.GetValue(ctl));
         }
-        // C3: a receipt with an article's line (10 at 10) and its header screen, as the screen holds them once loaded.
+        // A receipt with an article's line (10 at 10) and its header screen, as the screen holds them once loaded.
         private static global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora EntradaMercancia_Pantalla(int _int_Numero, string _str_Columnas, string _str_Valores)
         {
             long lng_idCabecera = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera" + _str_Columnas + ") OUTPUT INSERTED.id VALUES (" + _int_Numero + ", 1, 1, '2026-06-09', 1, 1, 1" + _str_Valores + ")");
@@ -689,7 +689,7 @@ namespace Tests.CalraVo
             ((Selsaro_Controles.Selsaro_F3_SoloSeleccion)Propiedad(frm, "Selsaro_F3_SoloSeleccion_ImpuestoCabecera")).Selsaro_F3_SoloSeleccion_Id = 1L;
             return ctl;
         }
-        // C3: the receipt's prompt-payment discount typed on its screen is stored with the totals and summary its recalculation
+        // The receipt's prompt-payment discount typed on its screen is stored with the totals and summary its recalculation
         // stores at once (only Grabar stored it: closed unsaved, the receipt kept 2 % with the 5 % totals).
         [Fact]
         public void EntradasMercancia_DescuentoProntoPago_ConSusTotales()
@@ -704,7 +704,7 @@ namespace Tests.CalraVo
             Assert.Equal(114.95m, mdl_Leido.total);
             Assert.Equal(114.95m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
-        // C3: a tax header and surcharge chosen on the receipt are stored with the totals and summary their recalculation stores
+        // A tax header and surcharge chosen on the receipt are stored with the totals and summary their recalculation stores
         // at once, and the receipt on the screen keeps that header as stored (the stored header and surcharge were kept: closed
         // unsaved, the old header stood beside the new totals).
         [Fact]
@@ -723,7 +723,7 @@ namespace Tests.CalraVo
             Assert.Equal(126.2m, Assert.Single(new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT total FROM COM_EntradasMercanciaCabecera_Resumen WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
             Assert.Equal(lng_idImpuestoCabecera, ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera);
         }
-        // C3: a receipt whose only line was deleted, given a new date with its lines recalculated, holds that date on its screen
+        // A receipt whose only line was deleted, given a new date with its lines recalculated, holds that date on its screen
         // as stored (the header was stored with it while the screen kept the old date, which the next line's stock took).
         [Fact]
         public void EntradasMercancia_CambioFecha_SinLineas_EnPantalla()
@@ -740,7 +740,7 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
             Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
         }
-        // C3: another supplier chosen on a saved receipt, with its lines recalculated (the screen's Cambio_Proveedor), stores
+        // Another supplier chosen on a saved receipt, with its lines recalculated (the screen's Cambio_Proveedor), stores
         // the line with the new supplier's code for its article; the header still named the old supplier while the lines
         // were rebuilt, so the old supplier's code was stored.
         [Fact]
@@ -762,7 +762,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
-        // C3: a new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
+        // A new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]
         public void EntradasMercancia_LineaGrabadaDesdeLotes_ConservaNumero()
@@ -799,7 +799,7 @@ namespace Tests.CalraVo
             Assert.Equal(2, ctl.g_int_TotalLineas);
             Assert.Equal("", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_TextBox_NumeroLinea")).Text);
         }
-        // C3: the next line in the same line window counts only its own lots: the blank line kept the saved line's, so a line
+        // The next line in the same line window counts only its own lots: the blank line kept the saved line's, so a line
         // of 10 with its lot of 10 was traced 14 and could be neither saved nor closed ('no trazado correctamente').
         [Fact]
         public void EntradasMercancia_LineaSiguiente_SoloSusLotes()
@@ -826,7 +826,7 @@ namespace Tests.CalraVo
             INTERNO_ValorDevuelto_Modelo vlr = ctl.Validar_TrazabilidadObligatoria();
             Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
         }
-        // C3: a receipt line of 10 with its lots of 4 and 6, and its lots window opened from the receipt on an existing lot.
+        // A receipt line of 10 with its lots of 4 and 6, and its lots window opened from the receipt on an existing lot.
         private static global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad EntradaMercancia_Lotes(int _int_Numero, out long[] _arr_idLotes)
         {
             global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl_Cabecera = EntradaMercancia_Pantalla(_int_Numero, "", "");
@@ -839,7 +839,7 @@ namespace Tests.CalraVo
                 new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(mdl_Linea.id), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", false)
                 { Tag = "1", P_Base_TipoAperturaPantalla = 1, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
         }
-        // C3: moving in a line's lots window from one lot to the next shows the line's traced total less the lot shown (each
+        // Moving in a line's lots window from one lot to the next shows the line's traced total less the lot shown (each
         // lot shown was taken off again: on the lot of 6 of a line of 10 with lots of 4 and 6 it showed 0 traced, 10 pending).
         [Fact]
         public void EntradasMercancia_Lotes_Siguiente_TrazadoDeLaLinea()
@@ -853,7 +853,7 @@ namespace Tests.CalraVo
             Assert.Equal(4m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_TrazadoPrincipal_Valor")).Text));
             Assert.Equal(6m, decimal.Parse(((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_DiferenciaPrincipal_Valor")).Text));
         }
-        // C3: a lot changed and saved twice in its window (Grabar keeps an existing lot on screen) moves the lot's stock
+        // A lot changed and saved twice in its window (Grabar keeps an existing lot on screen) moves the lot's stock
         // journal from its old quantity to the last one saved (the second save took off the loaded 4 again: 4, 6, 8 left 6).
         [Fact]
         public void EntradasMercancia_Lote_DosGrabaciones_DiarioDelLote()
@@ -878,7 +878,7 @@ namespace Tests.CalraVo
                     "ON t.idArticulo_Trazabilidad = d.idArticulo_Trazabilidad WHERE t.id = " + arr_idLotes[0]).First());
             }
         }
-        // C3: Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
+        // Agregar on a receipt adds the lines of the bagged orders of its supplier after its own lines and stores the new
         // totals (the bag's query got no column list and failed; added lines took the last number; the totals were only shown).
         [Fact]
         public void EntradasMercancia_Agregar_PedidosDeLaBolsa()
@@ -897,7 +897,7 @@ namespace Tests.CalraVo
             for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
             Assert.Equal(181.5m, Total());
         }
-        // C3 processes: the receipts' process screen opened on the bag counts the user's own bagged receipts only (every user's
+        // The receipts' process screen opened on the bag counts the user's own bagged receipts only (every user's
         // bag rows were taken: a receipt bagged by two users came twice, and the other user's receipts came too).
         [Fact]
         public void EntradasMercancia_Procesos_SoloSuBolsa()
@@ -918,7 +918,7 @@ namespace Tests.CalraVo
             Assert.Equal("1", lbl_Total.Text);
             Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
         }
-        // C4: the separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
+        // The separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()
         {
@@ -934,7 +934,7 @@ namespace Tests.CalraVo
 
             Assert.Equal("Calle 9374", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
-        // C2: a receipt bringing 10 of an order line's 100 units of an article with a 5 % tolerance leaves the order partly
+        // A receipt bringing 10 of an order line's 100 units of an article with a 5 % tolerance leaves the order partly
         // pending when the receipt's line is saved (its situation is recalculated from the receipt); the tolerance check was
         // inverted, so 90 units outstanding counted as served and the order was closed.
         [Fact]
@@ -953,7 +953,7 @@ namespace Tests.CalraVo
             Assert.True(vlr.TodoCorrecto, vlr.Mensaje);
             Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_PARTEPENDIENTE.Codigo), new Selsaro_Entities().Database.SqlQuery<int>("SELECT situacion FROM COM_PedidosComprasCabecera WHERE id = " + lng_idPedido).Single());
         }
-        // C4: the invoice's summary row derives the gross from a typed base with both discounts as the base is derived from
+        // The invoice's summary row derives the gross from a typed base with both discounts as the base is derived from
         // the gross: base 90.25 with 5 % prompt payment and 5 % final discount is gross 100.00, final discount 5.00 and prompt
         // payment 4.75 (the final discount held both, 9.75, so gross - discounts was not the base).
         [Fact]
@@ -962,7 +962,7 @@ namespace Tests.CalraVo
             Assert.Equal(new[] { 100m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Bruto(90.25m, 5m, 5m));
             Assert.Equal(new[] { 90.25m, 5m, 4.75m }, global::CalraVo.General.Funciones_Compras.FacturasCompraAUX_Calcular_Base(100m, 5m, 5m));
         }
-        // C4: a stored annex opened on the separate annex screen and saved after another field changed keeps its remarks
+        // A stored annex opened on the separate annex screen and saved after another field changed keeps its remarks
         // (they were loaded into a label, and the save stored the empty remarks box).
         [Fact]
         public void Facturas_AnexoAparte_Grabar_ConservaObservaciones()
@@ -978,7 +978,7 @@ namespace Tests.CalraVo
 
             Assert.Equal("Entregar por la tarde", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT observaciones FROM COM_FacturasCabecera_Anexos WHERE idFacturaCabecera = " + lng_idFactura).ToList()));
         }
-        // C5: the one line the request header reloads after the line screen saves it carries the packaging labels its grid
+        // The one line the request header reloads after the line screen saves it carries the packaging labels its grid
         // shows, as the request's opening load does (they came back empty until the request was reopened).
         [Fact]
         public void SolicitudesOferta_LineaRecargada_ConEmbalajes()
@@ -993,7 +993,7 @@ namespace Tests.CalraVo
             Assert.Equal("(U) Unidad", mdl_Linea.EmbalajePrincipal);
             Assert.Equal("(U) Unidad", mdl_Linea.EmbalajeRelacional);
         }
-        // C2: a price typed with a stray letter ("3,2x5") in an order line, left with Tab: the line screen keeps the amount it
+        // A price typed with a stray letter ("3,2x5") in an order line, left with Tab: the line screen keeps the amount it
         // showed and stays open (the text went to decimal.Parse in the focus-loss handler, with no catch, and ended the program).
         [Fact]
         public void PedidosCompras_Linea_PrecioNoNumerico_ConservaImporte()
@@ -1011,7 +1011,7 @@ namespace Tests.CalraVo
             Assert.Equal("100,00", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text);
         }
 
-        // C1: on the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
+        // On the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
         // the form took Up and Down from every control to move the tariffs and promotions grid's selection.
         [Fact]
         public void SolicitudesOferta_Linea_FlechaAbajo_EnGridLineas()

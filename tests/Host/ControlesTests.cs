@@ -25,7 +25,7 @@ namespace Tests.Host
 
         private static G_ENUM_TIPOSDATOS Tipo(ABS_Listado _obj_Listado, string _str_Columna) { return _obj_Listado.LISTADO_COLUMNAS()[_str_Columna].TipoDato; }
 
-        // C1, C2, C5, C6, C8: each export (the bags' Exportar_Excel, the remittance lines' one) reads a column by the type
+        // Each export (the bags' Exportar_Excel, the remittance lines' one) reads a column by the type
         // name it compares, under which its listing declares the column's date, decimal and whole number; a receipt's or
         // due date's export reads ENTERO as int, so it is not the long of LONG.
         [Fact]
@@ -46,7 +46,7 @@ namespace Tests.Host
             Assert.NotEqual(G_ENUM_TIPOSDATOS.ENTERO, G_ENUM_TIPOSDATOS.LONG);
         }
 
-        // C2: "Añadir a la línea" in the tariff dialog tells the order line screen that opened it, which takes the notice
+        // "Añadir a la línea" in the tariff dialog tells the order line screen that opened it, which takes the notice
         // (a list naming the dialog's option) and shows the line's price from the pricing engine.
         [Fact]
         public void PedidoCompraLinea_TarifaAnadida()

@@ -61,7 +61,7 @@ namespace Tests.Host
             return frm;
         }
 
-        // A6: Procesos -> Volcar of the postings listing opens the posting screen with the selected row (AlleMex's procedures read grid rows).
+        // Procesos -> Volcar of the postings listing opens the posting screen with the selected row (AlleMex's procedures read grid rows).
         [Fact]
         public void AlleMex_Volcados_Procesos_Volcar_RecibeLaFila()
         {
@@ -75,7 +75,7 @@ namespace Tests.Host
             frm.Close();
         }
 
-        // C11: in the side tree, the supplier node's orders list that supplier's orders only (CalraVo's MOSTRAR_LISTADO_SECUNDARIO with the supplier as parent filter).
+        // In the side tree, the supplier node's orders list that supplier's orders only (CalraVo's MOSTRAR_LISTADO_SECUNDARIO with the supplier as parent filter).
         [Fact]
         public void CalraVo_ArbolSecundario_Proveedor_Pedidos()
         {
@@ -93,7 +93,7 @@ namespace Tests.Host
             Assert.DoesNotContain(lng_idDelOtro, lst_Ids);
         }
 
-        // A3: the concepts listing of AlleMex shows the concepts in the table.
+        // The concepts listing of AlleMex shows the concepts in the table.
         [Fact]
         public void AlleMex_Listado_Conceptos()
         {
@@ -104,7 +104,7 @@ namespace Tests.Host
             Assert.Contains(arr, f => (long)Leer(f, "id") == lng_id2 && (string)Leer(f, "codigo") == "L2");
         }
 
-        // C2: the purchase orders listing of CalraVo shows an order of a supplier.
+        // The purchase orders listing of CalraVo shows an order of a supplier.
         [Fact]
         public void CalraVo_Listado_PedidosCompras()
         {
@@ -114,7 +114,7 @@ namespace Tests.Host
             Assert.Contains(Listado(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA), f => (long)Leer(f, "id") == lng_id);
         }
 
-        // C2: the supplier look-up of a purchase order finds the supplier by its code (Selsaro_F3_Base.Buscar_PorCodigo's calls).
+        // The supplier look-up of a purchase order finds the supplier by its code (Selsaro_F3_Base.Buscar_PorCodigo's calls).
         [Fact]
         public void Maestros_F3_Proveedor_PorCodigo()
         {
@@ -127,7 +127,7 @@ namespace Tests.Host
             Assert.Null(Opciones(str_Opcion, "OBTENER_REGISTRO_F3", str_Opcion, "NOEXISTE", obj_ABS_F3.NOMBRE_CAMPO_CODIGO(), 1L, 1L, null, null, null));
         }
 
-        // A2: the host's search box of the journal finds the company's entry of the fiscal year by its number (P_Principal.Buscar's calls).
+        // The host's search box of the journal finds the company's entry of the fiscal year by its number (P_Principal.Buscar's calls).
         [Fact]
         public void AlleMex_TextBoxBusqueda_Asiento_PorNumero()
         {
