@@ -1,5 +1,5 @@
 // Stand-in for the host's Selsaro_Aplicacion.General.Funciones_FicherosXML: the part AlleMex needs (shared with
-// CalraVo's callers; the coordinator resolves overlaps). CargarDatosXML_ConexionBD loads the database connection
+// CalraVo's callers). CargarDatosXML_ConexionBD loads the database connection
 // from the running program's XML configuration (appSettings Servidor, BaseDatos, UsuarioSQL, ClaveSQL, as the host
 // program reads them) when it has not been set yet: AlleMex.Datos_Contabilidad calls it before posting a document
 // that another module hands over.
