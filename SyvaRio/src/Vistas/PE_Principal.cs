@@ -110,9 +110,9 @@ namespace SyvaRio.Vistas
                     DateTime dtt_Fecha = new DateTime(1900, 1, 1);
                     if (File.Exists(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt")))
                     {
-                        StreamReader str_sr = new StreamReader(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt"));
-                        dtt_Fecha = DateTime.ParseExact(str_sr.ReadLine(), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
-                        str_sr.Close();
+                        StreamReader obj_Lector = new StreamReader(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt"));
+                        dtt_Fecha = DateTime.ParseExact(obj_Lector.ReadLine(), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+                        obj_Lector.Close();
                     }
 
                     if (File.Exists(g_str_Ruta_Principal + "\\" + _arr_Argumentos[i]))
