@@ -99,7 +99,7 @@ namespace SyvaRio.General
             catch (Exception ex)
             {
                 Obj_Actualizaciones = null;
-                Control_Errores.Errores_Log(ex.Message.ToString(), ex, "Funciones/Parsear_XML_Actualizaciones");
+                Control_Errores.Errores_Log(ex.Message, ex, "Funciones/Parsear_XML_Actualizaciones");
             }
             return Obj_Actualizaciones;
         }
@@ -144,7 +144,7 @@ namespace SyvaRio.General
             catch (Exception ex)
             {
                 lst_Historico = null;
-                Control_Errores.Errores_Log(ex.Message.ToString(), ex, "Funciones/Parsear_XML_Historico");
+                Control_Errores.Errores_Log(ex.Message, ex, "Funciones/Parsear_XML_Historico");
             }
             return lst_Historico;
         }

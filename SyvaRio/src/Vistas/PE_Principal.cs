@@ -491,7 +491,7 @@ namespace SyvaRio.Vistas
             {
                 g_str_Nombre_FicherosDescargado = "";
                 g_dtt_Fecha_FicherosDescargado = null;
-                General.Control_Errores.Errores_Log(ext_Exception.Message.ToString(), ext_Exception, "PE_Proceso_Actualizacion/Descargar_Fichero");
+                General.Control_Errores.Errores_Log(ext_Exception.Message, ext_Exception, "PE_Proceso_Actualizacion/Descargar_Fichero");
                 if (General.MensajesEstaticos.Mostrar_Mensaje(General.MensajesEstaticos.G_MENSAJE_ERROR_ALDESCARGAR(), General.Variables.G_IMG_ERROR))
                 {
                     General.Funciones.Actualizador_Trabajando(1);
@@ -529,7 +529,7 @@ namespace SyvaRio.Vistas
                 }
                 else
                 {
-                    General.Control_Errores.Errores_Log(e.Error.Message.ToString(), e.Error, "PE_Proceso_Actualizacion/WebClient_DescargarActualizacion_Completed");
+                    General.Control_Errores.Errores_Log(e.Error.Message, e.Error, "PE_Proceso_Actualizacion/WebClient_DescargarActualizacion_Completed");
                     if (General.MensajesEstaticos.Mostrar_Mensaje(General.MensajesEstaticos.G_MENSAJE_ERROR_ALDESCARGAR(), General.Variables.G_IMG_ERROR))
                     {
                         General.Funciones.Actualizador_Trabajando(1);
