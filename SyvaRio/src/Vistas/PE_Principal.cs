@@ -544,7 +544,7 @@ namespace SyvaRio.Vistas
                 {
                     if (General.Funciones.Sustituir_Fichero(Path.GetTempPath() + g_str_Nombre_FicherosDescargado, g_str_Ruta_Principal + "\\" + g_str_Nombre_FicherosDescargado, g_dtt_Fecha_FicherosDescargado.Value))
                     {
-                        //9.- Borrar el fichero actual para poder continuar con la descarga del siguiente fichero si existe
+                        //Borrar el fichero actual para poder continuar con la descarga del siguiente fichero si existe
                         g_mdl_Actualizaciones_Modelo.Listado_Ficheros.Remove(g_mdl_Actualizaciones_Modelo.Listado_Ficheros.Where(m => m.nombreFichero.Equals(g_str_Nombre_FicherosDescargado)).FirstOrDefault());
 
 
