@@ -208,7 +208,7 @@ namespace Tests.AlleMex
         private static object Miembro(object _obj, string _str_Nombre)
         {
             System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
-            return (object)_obj.GetType().GetField(_str_Nombre, bf)?.GetValue(_obj) ?? _obj.GetType().GetProperty(_str_Nombre, bf).GetValue(_obj, null);
+            return _obj.GetType().GetField(_str_Nombre, bf)?.GetValue(_obj) ?? _obj.GetType().GetProperty(_str_Nombre, bf).GetValue(_obj, null);
         }
 
         private static object Invocar(object _obj, string _str_Metodo, params object[] _arr)
