@@ -142,7 +142,7 @@ namespace Selsaro_Formularios
         {
             try
             {
-                if (P_Base_TipoAperturaPantalla != 0)
+                if (P_Base_TipoAperturaPantalla != G_ENUM_TIPOAPERTURAPANTALLAS.PorPrimeraVez)
                 {
                     g_mdl_INTERNO_MantenimientoSimple_Modelo = (INTERNO_MantenimientoSimple_Modelo)Llamar_Opciones("OBTENER_REGISTRO", g_obj_ABS_MantenimientoSimple.OPCION(), P_Base_id, P_Base_ValoresGenerales.lng_idEmpresa, P_Base_ValoresGenerales.EjercicioActivo.id);
                     if (g_mdl_INTERNO_MantenimientoSimple_Modelo != null)

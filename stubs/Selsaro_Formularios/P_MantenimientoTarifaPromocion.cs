@@ -55,7 +55,7 @@ namespace Selsaro_Formularios
             Load += (s, e) => Cargar();
         }
 
-        private bool Modo_Alta { get { return P_Base_TipoAperturaPantalla == 0; } }
+        private bool Modo_Alta { get { return P_Base_TipoAperturaPantalla == G_ENUM_TIPOAPERTURAPANTALLAS.PorPrimeraVez; } }
 
         private void Cargar()
         {
