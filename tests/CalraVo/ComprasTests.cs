@@ -421,7 +421,7 @@ namespace Tests.CalraVo
                 global::CalraVo.General.Variables_Compras.G_MDL_TIPOPAGO_TRANSFERENCIA_SEPA.Codigo + ", 0)");
             global::CalraVo._3_Vistas.P_RemesaAcumulado frm = new global::CalraVo._3_Vistas.P_RemesaAcumulado((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 4),
                 (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASACUMULADO), new COM_RemesasCabecera_Datos().Obtener(lng_idCabecera),
-                Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre) { P_Base_TipoAperturaPantalla = 1, P_Base_id = lng_idAcumulado, Tag = "P_RemesaAcumulado_96" };
+                Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre) { P_Base_TipoAperturaPantalla = Enumerados.G_ACCIONESMANTENIMIENTOS.VerDetalle, P_Base_id = lng_idAcumulado, Tag = "P_RemesaAcumulado_96" };
             Func<string, System.Windows.Forms.RadioButton> fn_Tipo = str => (System.Windows.Forms.RadioButton)frm.GetType().GetProperty("Selsaro_RadioButton_" + str, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             frm.Show();
             System.Windows.Forms.Application.DoEvents();

@@ -774,7 +774,7 @@ namespace Tests.CalraVo
                 Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
             global::CalraVo._3_Vistas.P_EntradaMercanciaLinea frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
                 new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1)
-                { Tag = "1", P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+                { Tag = "1", P_Base_TipoAperturaPantalla = Enumerados.G_ACCIONESMANTENIMIENTOS.Agregar, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
             global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             ctl.VaciarDatos();
@@ -810,7 +810,7 @@ namespace Tests.CalraVo
             Insertar("UPDATE MAE_Articulos SET tipoTrazabilidad_Entradas = '" + Variables.G_MDL_TIPOSTRAZABILIDAD_OBLIGATORIA.Codigo + "' OUTPUT INSERTED.id WHERE id = " + lng_idArticulo);
             global::CalraVo._3_Vistas.P_EntradaMercanciaLinea frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
                 new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, null, Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", 1)
-                { Tag = "1", P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+                { Tag = "1", P_Base_TipoAperturaPantalla = Enumerados.G_ACCIONESMANTENIMIENTOS.Agregar, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
             global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaLinea_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             // The previous line's lot (4), as its lots window left it; Grabar then empties the screen for the next line.
@@ -837,7 +837,7 @@ namespace Tests.CalraVo
             return new global::CalraVo._3_Vistas.P_EntradaMercanciaLinea_Trazabilidad(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 9),
                 new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA_TRAZABILIDAD }, ctl_Cabecera.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo, new COM_EntradasMercanciaLineas_Datos().Obtener(mdl_Linea.id),
                 new COM_EntradasMercanciaLineas_Trazabilidad_Datos().Obtener_EntradaMercanciaLinea_Trazabilidad_PorLinea(mdl_Linea.id), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.SINMENSAJE_SINBLOQUEO, "A", false)
-                { Tag = "1", P_Base_TipoAperturaPantalla = 1, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
+                { Tag = "1", P_Base_TipoAperturaPantalla = Enumerados.G_ACCIONESMANTENIMIENTOS.VerDetalle, P_Base_PantallaOrigen = (Selsaro_Formularios.P_Base)ctl_Cabecera.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl_Cabecera) };
         }
         // Moving in a line's lots window from one lot to the next shows the line's traced total less the lot shown (each
         // lot shown was taken off again: on the lot of 6 of a line of 10 with lots of 4 and 6 it showed 0 traced, 10 pending).

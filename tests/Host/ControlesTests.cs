@@ -67,7 +67,7 @@ namespace Tests.Host
             Selsaro_Formularios.P_MantenimientoTarifaPromocion dlg = new Selsaro_Formularios.P_MantenimientoTarifaPromocion(mdl_Valores, new DateTime(2026, 7, 1),
                 (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_PEDIDOCOMPRALINEA_TARIFASPROMOCIONES), ref obj_Calculos, null,
                 new DateTime(2026, 7, 1), Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO, Variables.G_STR_OPCION_MAE_ARTICULO, Variables.G_STR_OPCION_MAE_NOMENCLATURAPRECIO,
-                G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre, Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, "C") { P_Base_TipoAperturaPantalla = 0, P_Base_PantallaOrigen = frm };
+                G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre, Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, "C") { P_Base_TipoAperturaPantalla = G_ACCIONESMANTENIMIENTOS.Agregar, P_Base_PantallaOrigen = frm };
             dlg.Show();
             DataGridView dgv = dlg.Controls.OfType<DataGridView>().Single();
             dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["id"].Value) == lng_idTarifa).Cells[0];
