@@ -110,9 +110,9 @@ namespace SyvaRio.Vistas
                     DateTime dtt_Fecha = new DateTime(1900, 1, 1);
                     if (File.Exists(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt")))
                     {
-                        StreamReader str_sr = new StreamReader(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt"));
-                        dtt_Fecha = DateTime.ParseExact(str_sr.ReadLine(), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
-                        str_sr.Close();
+                        StreamReader obj_Lector = new StreamReader(g_str_Ruta_Principal + "\\" + str_FicheroActual.Replace(".exe", ".txt").Replace(".dll", ".txt"));
+                        dtt_Fecha = DateTime.ParseExact(obj_Lector.ReadLine(), "dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+                        obj_Lector.Close();
                     }
 
                     if (File.Exists(g_str_Ruta_Principal + "\\" + _arr_Argumentos[i]))
@@ -491,7 +491,7 @@ namespace SyvaRio.Vistas
             {
                 g_str_Nombre_FicherosDescargado = "";
                 g_dtt_Fecha_FicherosDescargado = null;
-                General.Control_Errores.Errores_Log(ext_Exception.Message.ToString(), ext_Exception, "PE_Proceso_Actualizacion/Descargar_Fichero");
+                General.Control_Errores.Errores_Log(ext_Exception.Message, ext_Exception, "PE_Proceso_Actualizacion/Descargar_Fichero");
                 if (General.MensajesEstaticos.Mostrar_Mensaje(General.MensajesEstaticos.G_MENSAJE_ERROR_ALDESCARGAR(), General.Variables.G_IMG_ERROR))
                 {
                     General.Funciones.Actualizador_Trabajando(1);
@@ -529,7 +529,7 @@ namespace SyvaRio.Vistas
                 }
                 else
                 {
-                    General.Control_Errores.Errores_Log(e.Error.Message.ToString(), e.Error, "PE_Proceso_Actualizacion/WebClient_DescargarActualizacion_Completed");
+                    General.Control_Errores.Errores_Log(e.Error.Message, e.Error, "PE_Proceso_Actualizacion/WebClient_DescargarActualizacion_Completed");
                     if (General.MensajesEstaticos.Mostrar_Mensaje(General.MensajesEstaticos.G_MENSAJE_ERROR_ALDESCARGAR(), General.Variables.G_IMG_ERROR))
                     {
                         General.Funciones.Actualizador_Trabajando(1);
@@ -544,7 +544,7 @@ namespace SyvaRio.Vistas
                 {
                     if (General.Funciones.Sustituir_Fichero(Path.GetTempPath() + g_str_Nombre_FicherosDescargado, g_str_Ruta_Principal + "\\" + g_str_Nombre_FicherosDescargado, g_dtt_Fecha_FicherosDescargado.Value))
                     {
-                        //9.- Borrar el fichero actual para poder continuar con la descarga del siguiente fichero si existe
+                        //Borrar el fichero actual para poder continuar con la descarga del siguiente fichero si existe
                         g_mdl_Actualizaciones_Modelo.Listado_Ficheros.Remove(g_mdl_Actualizaciones_Modelo.Listado_Ficheros.Where(m => m.nombreFichero.Equals(g_str_Nombre_FicherosDescargado)).FirstOrDefault());
 
 
