@@ -23,11 +23,11 @@ namespace CalraVo._3_Vistas.Controladoras
         private COM_EntradasMercanciaLineas_Datos g_obj_COM_EntradasMercanciaLineas_Datos;
 #endif
 
-        // Declarado también en P_EntradaMercanciaCabecera_Controladora.5.cs, que es la copia que se compila.
+        // Declarado también en P_EntradaMercanciaCabecera_Controladora.cs, que es la copia que se compila.
 #if false
         public INTERNO_COM_EntradasMercanciaCabecera_Modelo g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo;
 #endif
-        // Declarado también en P_EntradaMercanciaCabecera_Controladora.10.cs, que es la copia que se compila.
+        // Declarado también en P_EntradaMercanciaCabecera_Controladora.cs, que es la copia que se compila.
 #if false
         public List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo;
 #endif
