@@ -11,16 +11,16 @@ namespace CalraVo._3_Vistas.Controladoras
     /// The wait form is shared between the starting method and the Completed handler. Whichever
     /// closes it sets it to null so that it is not closed twice.
     /// </summary>
-    // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+    // Declarado también en P_RemesaCabecera_Controladora.Desvolcar_Documento.cs, que es la copia que se compila.
 #if false
     private Selsaro_Formularios.PE_Esperando g_frm_PE_Esperando;
 #endif
 
-    // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
+    // Declarado también en P_RemesaCabecera_Controladora.Desvolcar_Documento.cs, que es la copia que se compila.
 #if false
     public _0_Modelos.INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo;
 #endif
-    // Declarado también en P_RemesaCabecera_Controladora.6.cs, que es la copia que se compila.
+    // Declarado también en P_RemesaCabecera_Controladora.cs, que es la copia que se compila.
 #if false
     public List<_0_Modelos.INTERNO_COM_RemesasLinea_Listado_Modelo> g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo;
 #endif

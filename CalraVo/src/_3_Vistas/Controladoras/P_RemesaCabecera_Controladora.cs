@@ -21,7 +21,7 @@ namespace CalraVo._3_Vistas.Controladoras
     public partial class P_RemesaCabecera_Controladora
     {
         P_RemesaCabecera g_frm_P_RemesaCabecera = null;
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera_Controladora.Desvolcar_Documento.cs, que es la copia que se compila.
 #if false
         PE_Esperando g_frm_PE_Esperando;
 #endif
@@ -37,11 +37,11 @@ namespace CalraVo._3_Vistas.Controladoras
         COM_RemesasCabecera_TipoCapturaDocumento_Datos g_obj_COM_RemesasCabecera_TipoCapturaDocumento_Datos = new COM_RemesasCabecera_TipoCapturaDocumento_Datos();
         COM_FacturasCabecera_Datos g_obj_COM_FacturasCabecera_Datos = new COM_FacturasCabecera_Datos();
         public GEN_EjerciciosActivos_Empresa g_mdl_GEN_EjerciciosActivos_Empresa = null;
-        // Declarado también en P_RemesaCabecera_Controladora.5.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera_Controladora.Desvolcar_Documento.cs, que es la copia que se compila.
 #if false
         public INTERNO_COM_RemesasCabecera_Modelo g_mdl_INTERNO_COM_RemesasCabecera_Modelo = null;
 #endif
-        // Declarado también en P_RemesaCabecera_Controladora.11.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera_Controladora.Desvolcar_Documento.cs, que es la copia que se compila.
 #if false
         public List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera = null;
 #endif
