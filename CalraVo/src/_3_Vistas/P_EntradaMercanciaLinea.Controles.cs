@@ -1,4 +1,4 @@
-// The controls of P_EntradaMercanciaLinea: the designer (P_EntradaMercanciaLinea.Designe.cs and its parts) creates
+// The controls of P_EntradaMercanciaLinea: the designer (P_EntradaMercanciaLinea.Crear_Controles.Designer.cs and its parts) creates
 // them and the form's code reads them, but no piece of the form declared them; the controller reads them through
 // the accessors below under the names it uses (type name + the control's name after "P_EntradaMercanciaLinea_").
 namespace CalraVo._3_Vistas
