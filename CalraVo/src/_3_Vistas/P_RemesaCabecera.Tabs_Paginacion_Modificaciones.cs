@@ -12,7 +12,7 @@ namespace CalraVo._3_Vistas
 {
     public partial class P_RemesaCabecera : Selsaro_Formularios.P_Base_Mantenimientos
     {
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         internal P_RemesaCabecera_Controladora g_obj_Controladora;
 #endif
@@ -21,7 +21,7 @@ namespace CalraVo._3_Vistas
 #if false
         public Funciones_Paginador g_obj_Funciones_Paginador;
 #endif
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         private Timer g_timer_Paginar;
 #endif

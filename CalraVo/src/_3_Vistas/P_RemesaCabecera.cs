@@ -15,7 +15,7 @@ namespace CalraVo._3_Vistas
         //Campos de Instancia
         #region Campos de Instancia
 
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         internal P_RemesaCabecera_Controladora g_obj_Controladora;
 #endif
@@ -23,7 +23,7 @@ namespace CalraVo._3_Vistas
         /// Starts false, so any code that reads it before the constructor finishes sees the screen
         /// as not yet built. Nothing in this file sets it to true.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         private bool g_bol_ConstructorPantalla_Terminado_Correctamente = false;
 #endif
@@ -31,14 +31,14 @@ namespace CalraVo._3_Vistas
         /// <summary>
         /// Public and unassigned here, so it holds null until a value is set from outside.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         public PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle;
 #endif
         /// <summary>
         /// Permission list used by this screen. It is unassigned here and null until filled.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
 #endif
@@ -52,7 +52,7 @@ namespace CalraVo._3_Vistas
         /// touch the grids and the paginator directly, without invoking. It stays null until it is
         /// created and assigned.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         private Timer g_timer_Paginar;
 #endif
@@ -62,7 +62,7 @@ namespace CalraVo._3_Vistas
         /// accumulated-totals one so each grid keeps its own layout. It is null until loaded, so
         /// anything that applies it must allow for null.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_RemesaLinea = null;
 #endif
@@ -70,7 +70,7 @@ namespace CalraVo._3_Vistas
         /// Grid configuration for the accumulated totals, held separately from the lines
         /// configuration. It starts null in the same way.
         /// </summary>
-        // Declarado también en P_RemesaCabecera.2.cs, que es la copia que se compila.
+        // Declarado también en P_RemesaCabecera.Pantalla.cs, que es la copia que se compila.
 #if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_RemesaAcumulados = null;
 #endif
