@@ -26,21 +26,21 @@ namespace CalraVo._3_Vistas.Controladoras {
 
             //******************************************
 
-            VentasCompras_Calculos oINTERNO_COMTAS_CALC_ENTRA = new VentasCompras_Calculos(Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO,
+            VentasCompras_Calculos obj_VentasCompras_Calculos = new VentasCompras_Calculos(Variables.G_INT_TIPOCLIENTEPROVEEDOR_PROVEEDOR_CODIGO,
                                                                                            g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor,
                                                                                            g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha,
                                                                                            g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idEmpresa,
                                                                                            _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.descuentoGeneral ?? 0);
 
-            INTERNO_VentasCompras_Calculos_Modelo INTT_FNVTACOM_CLAR = new INTERNO_VentasCompras_Calculos_Modelo();
+            INTERNO_VentasCompras_Calculos_Modelo mdl_INTERNO_VentasCompras_Calculos_Modelo = new INTERNO_VentasCompras_Calculos_Modelo();
 
-            INTT_FNVTACOM_CLAR.PROPIEDAD_TipoCompraVenta_Opcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_TiposCompraVenta.opcion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_TipoCompraVenta_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idTipoCompraVenta;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_TipoCompraVenta_Opcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_TiposCompraVenta.opcion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_TipoCompraVenta_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idTipoCompraVenta;
 
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Articulo_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.id;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Articulo_Codigo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.codigo;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Articulo_Descripcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.descripcion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Articulo_TipoTrazabilidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.tipoTrazabilidad_Entradas;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Articulo_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.id;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Articulo_Codigo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.codigo;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Articulo_Descripcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.descripcion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Articulo_TipoTrazabilidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Articulos.tipoTrazabilidad_Entradas;
 
             // The master-data library is loaded by name from the executable's folder, and its
             // non-public instance method is found through reflection. If the configured type or
@@ -53,17 +53,17 @@ namespace CalraVo._3_Vistas.Controladoras {
             object[] parameters_Maestro = { _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idArticulo, g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor };
             // Gets the supplier's own codes for this article, which the calculator uses to match
             // the line to the supplier's catalogue.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_CodigosArticuloProveedor = (List<MAE_Proveedores_CodigosArticuloProveedor>)method_Maestro.Invoke(obj_Maestro, parameters_Maestro);
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_CodigosArticuloProveedor = (List<MAE_Proveedores_CodigosArticuloProveedor>)method_Maestro.Invoke(obj_Maestro, parameters_Maestro);
 
-            INTT_FNVTACOM_CLAR.PROPIEDAD_ImpuestoTipo_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.id;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_ImpuestoTipo_Codigo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.codigo;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_ImpuestoTipo_Descripcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.descripcion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_ImpuestoTipo_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.id;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_ImpuestoTipo_Codigo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.codigo;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_ImpuestoTipo_Descripcion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.GEN_ImpuestosTipos.descripcion;
 
             //PARA LA TARIFA
-            INTT_FNVTACOM_CLAR.PROPIEDAD_NomenclaturaPrecio = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_NomenclaturasPrecios;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_NomenclaturaPrecio = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_NomenclaturasPrecios;
 
             //PARA EL EMBALAJE Y PRECIO 
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajesPorArticulo = new List<INTERNO_ComboBox_Modelo>();
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajesPorArticulo = new List<INTERNO_ComboBox_Modelo>();
             // Same library and type as above, called again to list the article's packagings.
             Assembly assembly_Embalajes = Assembly.LoadFrom(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + Variables.G_STR_LIBRERIA_MAESTROS + ".dll");
             Type type_Embalajes = assembly_Embalajes.GetType(Variables.G_STR_LIBRERIA_MAESTROS + "." + Variables.G_STR_LIBRERIA_DATOSMAESTROS);
@@ -77,52 +77,52 @@ namespace CalraVo._3_Vistas.Controladoras {
                     foreach (var item in result_Embalajes) {
                         // The packaging id is stored as a string because the combo-box model takes
                         // string keys.
-                        INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajesPorArticulo.Add(new INTERNO_ComboBox_Modelo(item.MAE_Embalajes.id.ToString(), item.MAE_Embalajes.descripcion));
+                        mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajesPorArticulo.Add(new INTERNO_ComboBox_Modelo(item.MAE_Embalajes.id.ToString(), item.MAE_Embalajes.descripcion));
                     }
                 }
             }
 
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Embalaje_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idEmbalaje;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Embalaje_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes.descripcion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Cantidad_Principal = _dcm_Cantidad;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Embalaje_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.relacion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Embalaje_Operacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.operacion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Embalaje_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idEmbalaje;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Embalaje_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes.descripcion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Cantidad_Principal = _dcm_Cantidad;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Embalaje_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.relacion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Embalaje_Operacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.operacion;
             // A missing price per second-unit quantity is passed as 0.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajeSegundaUnidad_PrecioCantidadSegundaUnidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_Precio_Cantidad_SegundaUnidad ?? 0;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajeSegundaUnidad_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_idEmbalaje;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajeSegundaUnidad_PrecioCantidadSegundaUnidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_Precio_Cantidad_SegundaUnidad ?? 0;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajeSegundaUnidad_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_idEmbalaje;
             // The second-unit description is only set when that packaging is loaded. Otherwise the
             // property keeps its default.
             if (_mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes1 != null) {
-                INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajeSegundaUnidad_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes1.descripcion;
+                mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajeSegundaUnidad_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes1.descripcion;
             }   
             // A missing second-unit relation counts as 1, meaning one second unit per main unit,
             // so the calculation never divides or multiplies by zero.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajeSegundaUnidad_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_relacion ?? 1;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Cantidad_Secundaria = _dcm_Cantidad_SegundaUnidad;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajeSegundaUnidad_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.segundaUnidad_relacion ?? 1;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Cantidad_Secundaria = _dcm_Cantidad_SegundaUnidad;
 
             //PARA EL IMPORTE, PRECIO Y DESCUENTO GENERAL
-            INTT_FNVTACOM_CLAR.PROPIEDAD_Precio_Final = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.precio;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_Precio_Final = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.precio;
             // Must be the same discount given to the constructor, so the line and the calculator
             // apply the same value.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_DescuentoGeneral = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.descuentoGeneral ?? 0;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_DescuentoGeneral = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.descuentoGeneral ?? 0;
             // Rounding falls back to 3 decimals when the order line has none.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_NumeroRedondeo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.numeroRedondeo ?? 3;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_idEmbalaje;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_relacion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Operacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_operacion;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes2.descripcion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_NumeroRedondeo = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.numeroRedondeo ?? 3;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_idEmbalaje;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_relacion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Operacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_operacion;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes2.descripcion;
             // The principal packaging's price list is left null, so the calculator relies on the
             // single price stored on the order line.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipal_Precios = null;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_precio = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_precio;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipal_Precios = null;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_precio = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_precio;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Id = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje;
             // The principal packaging's second-unit relation also defaults to 1, and its price per
             // second-unit quantity to 0.
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_relacion ?? 1;
-            INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_PrecioCantidadSegundaUnidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad ?? 0;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Relacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_relacion ?? 1;
+            mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_PrecioCantidadSegundaUnidad = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad ?? 0;
             // Same rule as above for the principal packaging's second unit.
             if (_mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes3 != null) {
-                INTT_FNVTACOM_CLAR.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes3.descripcion;
+                mdl_INTERNO_VentasCompras_Calculos_Modelo.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeSegundaUnidad_Texto = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.MAE_Embalajes3.descripcion;
             }            
 
             //PARA LOS PRECIOS DE LA LINEA SI HUBIERA
@@ -137,7 +137,7 @@ namespace CalraVo._3_Vistas.Controladoras {
             // copied onto the new line from here on is read back from the calculator rather than
             // from the order line. The promotion's second-unit quantity and the order line's rate
             // and promotion list go in as separate arguments.
-            oINTERNO_COMTAS_CALC_ENTRA.CargaInicial(INTT_FNVTACOM_CLAR, dcm_CantidadSegundaUnidadEnPromo, _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.TarifasPromociones);
+            obj_VentasCompras_Calculos.CargaInicial(mdl_INTERNO_VentasCompras_Calculos_Modelo, dcm_CantidadSegundaUnidadEnPromo, _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.TarifasPromociones);
 
             //******************************************
 
@@ -145,7 +145,7 @@ namespace CalraVo._3_Vistas.Controladoras {
             // The line is new, so its own id is not taken from the order.
             EntradaMercanciaLinea.id = -1;
             EntradaMercanciaLinea.idEntradaMercanciaCabecera = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
-            EntradaMercanciaLinea.idTipoCompraVenta = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_TipoCompraVenta_Id;
+            EntradaMercanciaLinea.idTipoCompraVenta = obj_VentasCompras_Calculos.PROPIEDAD_TipoCompraVenta_Id;
             // Loads the full type record so the line's navigation property is filled, and not only
             // its id.
             EntradaMercanciaLinea.GEN_TiposCompraVenta = Datos_Generales.GEN_TiposCompraVenta_Obtener_Modelo_Por_Id(EntradaMercanciaLinea.idTipoCompraVenta);
@@ -153,50 +153,50 @@ namespace CalraVo._3_Vistas.Controladoras {
             EntradaMercanciaLinea.idEntradaMercanciaLinea_PromocionesTarifasAsociadas = null;
             EntradaMercanciaLinea.idPedidoCompraLinea = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.id;
             EntradaMercanciaLinea.idProveedorCodigoArticuloProveedor = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idProveedorCodigoArticuloProveedor;
-            EntradaMercanciaLinea.idArticulo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Articulo_Id;
+            EntradaMercanciaLinea.idArticulo = obj_VentasCompras_Calculos.PROPIEDAD_Articulo_Id;
             EntradaMercanciaLinea.numeroLinea = _int_NumeroLinea;
             EntradaMercanciaLinea.idAlmacen = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idAlmacen;
             EntradaMercanciaLinea.idUbicacion = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.idUbicacion;
-            EntradaMercanciaLinea.cantidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Cantidad_Principal;
-            EntradaMercanciaLinea.idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Embalaje_Id;
+            EntradaMercanciaLinea.cantidad = obj_VentasCompras_Calculos.PROPIEDAD_Cantidad_Principal;
+            EntradaMercanciaLinea.idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_Embalaje_Id;
             // The calculator's relation is stored here and not the order line's relacion, because
             // it is recomputed from the packaging and the received quantity.
-            EntradaMercanciaLinea.relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Cantidad_Principal_Relacion;
-            EntradaMercanciaLinea.operacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Embalaje_Operacion;
-            EntradaMercanciaLinea.segundaUnidad_Precio_Cantidad_SegundaUnidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PrecioPor_SegundaUnidad_Entero;
-            EntradaMercanciaLinea.segundaUnidad_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajeRelacionado_Relacion;
-            EntradaMercanciaLinea.segundaUnidad_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajeRelacionado_Id;
+            EntradaMercanciaLinea.relacion = obj_VentasCompras_Calculos.PROPIEDAD_Cantidad_Principal_Relacion;
+            EntradaMercanciaLinea.operacion = obj_VentasCompras_Calculos.PROPIEDAD_Embalaje_Operacion;
+            EntradaMercanciaLinea.segundaUnidad_Precio_Cantidad_SegundaUnidad = obj_VentasCompras_Calculos.PROPIEDAD_PrecioPor_SegundaUnidad_Entero;
+            EntradaMercanciaLinea.segundaUnidad_relacion = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajeRelacionado_Relacion;
+            EntradaMercanciaLinea.segundaUnidad_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajeRelacionado_Id;
             // Only relational packaging stores a second-unit quantity. For any other packaging it
             // stays null, so a stale value from the order is never kept.
-            if (oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Embalaje_EsRelacional) {
-                EntradaMercanciaLinea.segundaUnidad_cantidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Cantidad_Relacional;
+            if (obj_VentasCompras_Calculos.PROPIEDAD_Embalaje_EsRelacional) {
+                EntradaMercanciaLinea.segundaUnidad_cantidad = obj_VentasCompras_Calculos.PROPIEDAD_Cantidad_Relacional;
             } else {
                 EntradaMercanciaLinea.segundaUnidad_cantidad = null;
             }            
-            EntradaMercanciaLinea.idNomenclaturaPrecio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_NomenclaturaPrecio_Id;
-            EntradaMercanciaLinea.precio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Precio;
-            EntradaMercanciaLinea.numeroRedondeo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_NumeroRedondeo;
-            EntradaMercanciaLinea.descuentoGeneral = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_DescuentoGeneral;
-            EntradaMercanciaLinea.importe = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_Importe;            
-            EntradaMercanciaLinea.idImpuestoTipo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_ImpuestoTipo_Id;            
+            EntradaMercanciaLinea.idNomenclaturaPrecio = obj_VentasCompras_Calculos.PROPIEDAD_NomenclaturaPrecio_Id;
+            EntradaMercanciaLinea.precio = obj_VentasCompras_Calculos.PROPIEDAD_Precio;
+            EntradaMercanciaLinea.numeroRedondeo = obj_VentasCompras_Calculos.PROPIEDAD_NumeroRedondeo;
+            EntradaMercanciaLinea.descuentoGeneral = obj_VentasCompras_Calculos.PROPIEDAD_DescuentoGeneral;
+            EntradaMercanciaLinea.importe = obj_VentasCompras_Calculos.PROPIEDAD_Importe;            
+            EntradaMercanciaLinea.idImpuestoTipo = obj_VentasCompras_Calculos.PROPIEDAD_ImpuestoTipo_Id;            
             // This is the main line and has no parent line.
             EntradaMercanciaLinea.idEntradaMercanciaLinea_Padre = null;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_IdEmbalaje;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_Cantidad_Principal_Relacion;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_operacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Operacion;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_precio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_Precio;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_PrecioPor_SegundaUnidad_Entero;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Relacion;
-            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Id;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_IdEmbalaje;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_relacion = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_Cantidad_Principal_Relacion;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_operacion = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_Embalaje_Operacion;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_precio = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_Precio;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_PrecioPor_SegundaUnidad_Entero;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_relacion = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Relacion;
+            EntradaMercanciaLinea.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Id;
             // Advanced only after the main line has taken its number, so the promotion line gets
             // the next one.
             _int_NumeroLinea = _int_NumeroLinea + 1;
 
             // A null list and an empty list both give a null collection, so no rate or promotion
             // rows are saved.
-            if (oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_TarifaPromocion_Listado_AGRABAR != null && oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_TarifaPromocion_Listado_AGRABAR.Count > 0) {
+            if (obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado_AGRABAR != null && obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado_AGRABAR.Count > 0) {
                 EntradaMercanciaLinea.COM_EntradasMercanciaLineas_TarifasPromociones = new List<COM_EntradasMercanciaLineas_TarifasPromociones>();
-                foreach (var itemTarifaPromocion in oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_TarifaPromocion_Listado_AGRABAR) {
+                foreach (var itemTarifaPromocion in obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado_AGRABAR) {
                     COM_EntradasMercanciaLineas_TarifasPromociones oEntradaMercanciaTratifaPromocion = new COM_EntradasMercanciaLineas_TarifasPromociones();
 
                     // The row and its line link are filled in when the parent line is saved
@@ -273,7 +273,7 @@ namespace CalraVo._3_Vistas.Controladoras {
             // order line to carry its own promotion line. The child's type, order line, supplier
             // code and warehouse come from that promotion line, and the rest comes from the
             // calculator.
-            if (oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Existe && _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.Linea_EnPromocion != null) {
+            if (obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Existe && _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.Linea_EnPromocion != null) {
                 COM_EntradasMercanciaLineas EntradaMercanciaLinea_PromocionesPorUnidad = new COM_EntradasMercanciaLineas();
                 EntradaMercanciaLinea_PromocionesPorUnidad.id = -1;
                 EntradaMercanciaLinea_PromocionesPorUnidad.idEntradaMercanciaCabecera = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
@@ -282,36 +282,36 @@ namespace CalraVo._3_Vistas.Controladoras {
                 EntradaMercanciaLinea_PromocionesPorUnidad.idEntradaMercanciaLinea_PromocionesTarifasAsociadas = null;
                 EntradaMercanciaLinea_PromocionesPorUnidad.idPedidoCompraLinea = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.Linea_EnPromocion.id;
                 EntradaMercanciaLinea_PromocionesPorUnidad.idProveedorCodigoArticuloProveedor = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.Linea_EnPromocion.idProveedorCodigoArticuloProveedor;
-                EntradaMercanciaLinea_PromocionesPorUnidad.idArticulo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Articulo_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.idArticulo = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Articulo_Id;
                 EntradaMercanciaLinea_PromocionesPorUnidad.numeroLinea = _int_NumeroLinea;
                 EntradaMercanciaLinea_PromocionesPorUnidad.idAlmacen = _mdl_INTERNO_COM_PedidosCompraLineas_Modelo.Linea_EnPromocion.idAlmacen;
                 // The promotion line is given no location, even though the main line keeps the
                 // order's location.
                 EntradaMercanciaLinea_PromocionesPorUnidad.idUbicacion = null;
-                EntradaMercanciaLinea_PromocionesPorUnidad.cantidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Cantidad_Principal;
-                EntradaMercanciaLinea_PromocionesPorUnidad.idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Embalaje_Id;
-                EntradaMercanciaLinea_PromocionesPorUnidad.relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Cantidad_Principal_Relacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.operacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Embalaje_Operacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_Precio_Cantidad_SegundaUnidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_PrecioPor_SegundaUnidad_Entero;
-                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajeRelacionado_Relacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajeRelacionado_Id;
-                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_cantidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Cantidad_Relacional;
-                EntradaMercanciaLinea_PromocionesPorUnidad.idNomenclaturaPrecio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_NomenclaturaPrecio_Id;
-                EntradaMercanciaLinea_PromocionesPorUnidad.precio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Precio;
-                EntradaMercanciaLinea_PromocionesPorUnidad.numeroRedondeo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_NumeroRedondeo;
-                EntradaMercanciaLinea_PromocionesPorUnidad.descuentoGeneral = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_DescuentoGeneral;
-                EntradaMercanciaLinea_PromocionesPorUnidad.importe = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_Importe;
-                EntradaMercanciaLinea_PromocionesPorUnidad.idImpuestoTipo = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_ImpuestoTipo_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.cantidad = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Cantidad_Principal;
+                EntradaMercanciaLinea_PromocionesPorUnidad.idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Embalaje_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.relacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Cantidad_Principal_Relacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.operacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Embalaje_Operacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_Precio_Cantidad_SegundaUnidad = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_PrecioPor_SegundaUnidad_Entero;
+                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_relacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajeRelacionado_Relacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajeRelacionado_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.segundaUnidad_cantidad = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Cantidad_Relacional;
+                EntradaMercanciaLinea_PromocionesPorUnidad.idNomenclaturaPrecio = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_NomenclaturaPrecio_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.precio = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Precio;
+                EntradaMercanciaLinea_PromocionesPorUnidad.numeroRedondeo = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_NumeroRedondeo;
+                EntradaMercanciaLinea_PromocionesPorUnidad.descuentoGeneral = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_DescuentoGeneral;
+                EntradaMercanciaLinea_PromocionesPorUnidad.importe = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_Importe;
+                EntradaMercanciaLinea_PromocionesPorUnidad.idImpuestoTipo = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_ImpuestoTipo_Id;
                 // The parent link is resolved through the collection above and not through this
                 // field.
                 EntradaMercanciaLinea_PromocionesPorUnidad.idEntradaMercanciaLinea_Padre = -1;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_IdEmbalaje;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Cantidad_Principal_Relacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_operacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Embalaje_Operacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_precio = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Precio;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_PrecioPor_SegundaUnidad_Entero;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_relacion = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Relacion;
-                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje = oINTERNO_COMTAS_CALC_ENTRA.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Id;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_IdEmbalaje;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_relacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Cantidad_Principal_Relacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_operacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Embalaje_Operacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_precio = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_Precio;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_Precio_Cantidad_SegundaUnidad = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_PrecioPor_SegundaUnidad_Entero;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_relacion = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Relacion;
+                EntradaMercanciaLinea_PromocionesPorUnidad.embalajePrincipalDelArticulo_segundaUnidad_idEmbalaje = obj_VentasCompras_Calculos.PROPIEDAD_PromocionPorUnidad_EmbalajePrincipalDelArticulo_EmbalajeRelacionado_Id;
                 // The promotion line is created as not deleted.
                 EntradaMercanciaLinea_PromocionesPorUnidad.fechaBorrado = null;
 
