@@ -15,7 +15,7 @@ namespace CalraVo._3_Vistas.Controladoras
         /// </summary>
         public bool CargarDatos(long _lng_id)
         {
-            bool g_blg_Funcion = true; string g_strMayNom_EMS = ""; int g_int_IdSegunClave;
+            bool bol_Resultado = true; string str_NombrePantalla = ""; int int_PosicionRegistro;
             try
             {
                 g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo = g_obj_COM_EntradasMercanciaCabecera_Datos.Obtener(_lng_id);
@@ -28,11 +28,11 @@ namespace CalraVo._3_Vistas.Controladoras
                         // so the pager shows it. If no item has this id, FirstOrDefault gives null
                         // and IndexOf then returns -1, which is what gets passed to
                         // SetPaginaActual.
-                        g_int_IdSegunClave = g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Where(n => n.ID.Equals(lng_id_ParaPaginacion)).FirstOrDefault());
+                        int_PosicionRegistro = g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(g_frm_P_EntradaMercanciaCabecera.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Where(n => n.ID.Equals(lng_id_ParaPaginacion)).FirstOrDefault());
                         // The pager control is set from GetPaginaActual rather than from the
                         // index, so whatever the helper keeps as the current page is what the
                         // control shows.
-                        g_frm_P_EntradaMercanciaCabecera.g_obj_Funciones_Paginador.SetPaginaActual(g_int_IdSegunClave);
+                        g_frm_P_EntradaMercanciaCabecera.g_obj_Funciones_Paginador.SetPaginaActual(int_PosicionRegistro);
                         g_frm_P_EntradaMercanciaCabecera.Selsaro_Paginador_EntradaMercanciaCabecera.PaginaActual = g_frm_P_EntradaMercanciaCabecera.g_obj_Funciones_Paginador.GetPaginaActual();
                     }
                     g_frm_P_EntradaMercanciaCabecera.Selsaro_ArbolSecundarioSeleccion_EntradaMercanciaCabecera.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor;
@@ -145,11 +145,11 @@ namespace CalraVo._3_Vistas.Controladoras
 
                     #endregion
 
-                    g_strMayNom_EMS = "";
+                    str_NombrePantalla = "";
                     if (g_frm_P_EntradaMercanciaCabecera.g_mdl_PRV_OpcionesDetalle != null && g_frm_P_EntradaMercanciaCabecera.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento != null && g_frm_P_EntradaMercanciaCabecera.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Trim().Length > 0)
                     {
-                        string[] g_arr_ControlCampos = g_frm_P_EntradaMercanciaCabecera.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(new char[] { ',' });
-                        string g_strTipoCoin = "";
+                        string[] arr_CamposTitulo = g_frm_P_EntradaMercanciaCabecera.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(new char[] { ',' });
+                        string str_TituloCampos = "";
 
                         // Cuts any earlier " [..." suffix off the title before a new one is added.
                         // Without this, reloading would stack suffixes. For example, "Entrada [
@@ -158,44 +158,44 @@ namespace CalraVo._3_Vistas.Controladoras
                         {
                             g_frm_P_EntradaMercanciaCabecera.P_Base_TituloPantalla = g_frm_P_EntradaMercanciaCabecera.P_Base_TituloPantalla.Split(new string[] { " [" }, StringSplitOptions.None)[0];
                         }
-                        dynamic g_obj_RegistroElemento = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo;
-                        foreach (var item in g_arr_ControlCampos)
+                        dynamic dyn_Registro = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo;
+                        foreach (var item in arr_CamposTitulo)
                         {
                             // Each configured name is looked up as a property by exact name, with
                             // no trimming, so "numeroDocumento, descripcion" fails on the second
                             // entry because of the space. An unknown name makes GetProperty return
                             // null. GetValue then throws, the error is logged and the method
                             // returns false.
-                            object g_obj_Registro = g_obj_RegistroElemento.GetType().GetProperty(item).GetValue(g_obj_RegistroElemento, null); ;
-                            if(g_obj_Registro != null)
+                            object obj_ValorCampo = dyn_Registro.GetType().GetProperty(item).GetValue(dyn_Registro, null); ;
+                            if(obj_ValorCampo != null)
                             {
                                 // Null values are skipped. Each value gets a leading space, so the
                                 // values 15 and "Pedido" make the bracket " 15 Pedido".
-                                g_strTipoCoin += " " + g_obj_Registro;
+                                str_TituloCampos += " " + obj_ValorCampo;
                             }
                             // The menu name comes from whichever of numeroDocumento or descripcion
                             // appears last in the configured list. If neither is listed, it stays
                             // empty.
                             if (item.Equals("numeroDocumento"))
                             {
-                                g_strMayNom_EMS = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.numeroDocumento.ToString();
+                                str_NombrePantalla = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.numeroDocumento.ToString();
                             }
                             else if (item.Equals("descripcion"))
                             {
                                 // A null descripcion gives an empty menu name.
-                                g_strMayNom_EMS = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descripcion ?? "";
+                                str_NombrePantalla = g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.descripcion ?? "";
                             }
                         }
                         // The title only gets a suffix if at least one configured property had a
                         // non-null value.
-                        if (g_strTipoCoin != "")
+                        if (str_TituloCampos != "")
                         {
-                            g_frm_P_EntradaMercanciaCabecera.P_Base_TituloPantalla += " [" + g_strTipoCoin + "] -" + "Modificar";
+                            g_frm_P_EntradaMercanciaCabecera.P_Base_TituloPantalla += " [" + str_TituloCampos + "] -" + "Modificar";
                         }
                     }
                     // Runs even when no title fields are configured, and then registers an empty
                     // name for this screen.
-                    Variables.G_EMS_CONTROL_MENUSUPERIOR.Add_Texto_NombrePantalla_Descripciones(g_frm_P_EntradaMercanciaCabecera.Tag.ToString(), g_strMayNom_EMS);
+                    Variables.G_EMS_CONTROL_MENUSUPERIOR.Add_Texto_NombrePantalla_Descripciones(g_frm_P_EntradaMercanciaCabecera.Tag.ToString(), str_NombrePantalla);
 
                     // Cleared last, after every control has been filled, so values written by this
                     // load are not left flagged as unsaved changes.
@@ -204,14 +204,14 @@ namespace CalraVo._3_Vistas.Controladoras
             }
             catch (Control_Errores)
             {
-                g_blg_Funcion = false;
+                bol_Resultado = false;
             }
             catch (Exception exc)
             {
                 Control_Errores.Errores_Log("", exc, "P_EntradaMercanciaCabecera_Controladora/CargarDatos");
-                g_blg_Funcion = false;
+                bol_Resultado = false;
             }
-            return g_blg_Funcion;
+            return bol_Resultado;
         }
 
         #endregion
