@@ -195,7 +195,7 @@ namespace CalraVo._3_Vistas
             // well as a grid with no selection.
             if (ex_dgv_P_RemesaCabecera_Lineas.Rows.Count > 0 && ex_dgv_P_RemesaCabecera_Lineas.SelectedRows.Count > 0)
             {
-                List<long> leFacturas = new List<long>();
+                List<long> lst_IdPagos = new List<long>();
                 foreach (DataGridViewRow o_Row in ex_dgv_P_RemesaCabecera_Lineas.SelectedRows)
                 {
                     // Rows with no idPago value are skipped, so lines without a linked payment
@@ -204,16 +204,16 @@ namespace CalraVo._3_Vistas
                     {
                         // The value is parsed through its string form, which allows it to be
                         // stored as any numeric type or as text.
-                        leFacturas.Add(long.Parse(o_Row.Cells["idPago"].Value.ToString()));
+                        lst_IdPagos.Add(long.Parse(o_Row.Cells["idPago"].Value.ToString()));
                     }
                 }
 
                 // The update runs only when at least one payment id was collected. If every
                 // selected line lacks a payment, the user is warned instead.
-                if (leFacturas.Count > 0)
+                if (lst_IdPagos.Count > 0)
                 {
                     //Poner a confirmados los pagos.
-                    g_obj_Controladora.Actualizar_FechaConfirmacion_Pagos(leFacturas, System.DateTime.Now);
+                    g_obj_Controladora.Actualizar_FechaConfirmacion_Pagos(lst_IdPagos, System.DateTime.Now);
                 }
                 else
                 {
@@ -245,21 +245,21 @@ namespace CalraVo._3_Vistas
         {
             if (ex_dgv_P_RemesaCabecera_Lineas.Rows.Count > 0 && ex_dgv_P_RemesaCabecera_Lineas.SelectedRows.Count > 0)
             {
-                List<long> leFacturas = new List<long>();
+                List<long> lst_IdPagos = new List<long>();
                 foreach (DataGridViewRow o_Row in ex_dgv_P_RemesaCabecera_Lineas.SelectedRows)
                 {
                     if (o_Row.Cells["idPago"].Value != null)
                     {
-                        leFacturas.Add(long.Parse(o_Row.Cells["idPago"].Value.ToString()));
+                        lst_IdPagos.Add(long.Parse(o_Row.Cells["idPago"].Value.ToString()));
                     }
                 }
 
                 // The same rule as in Confirmar_Pagos applies: the update runs only when at least
                 // one selected line has a payment.
-                if (leFacturas.Count > 0)
+                if (lst_IdPagos.Count > 0)
                 {
                     //Quitar la fecha de confirmacion de los pagos.
-                    g_obj_Controladora.Actualizar_FechaConfirmacion_Pagos(leFacturas, null);
+                    g_obj_Controladora.Actualizar_FechaConfirmacion_Pagos(lst_IdPagos, null);
                 }
                 else
                 {
