@@ -377,10 +377,10 @@ namespace CalraVo._3_Vistas.Controladoras
                             mdl_INTERNO_ValorDevuelto_PromocionPorUnidad.TodoCorrecto = true;
 
                             // A null result means the screen has no free promotional line to save.
-                            COM_EntradasMercanciaLineas ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar = this.Obtener_EntradasMercanciaLineas_PromocionPorUnidad_Grabar(lon_Id_EntradasMercanciaLinea_Principal_Despues, ent_COM_EntradasMercanciaLineas.numeroLinea, lon_Id_ArticuloEnPromocion_Nulable);
+                            COM_EntradasMercanciaLineas ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar = this.Obtener_EntradasMercanciaLineas_PromocionPorUnidad_Grabar(lon_Id_EntradasMercanciaLinea_Principal_Despues, ent_COM_EntradasMercanciaLineas.numeroLinea, lon_Id_ArticuloEnPromocion_Nulable);
 
                             // INICIO // Guardo movimiento de Articulo del Ariticulo que tenia en la promoción si es que tenia pues puede ser que cambie XQ hay que guardarlo con una cantidad = 0 para que compute para la estadística
-                            if (ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar == null && this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo != null && this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.Linea_EnPromocion != null)
+                            if (ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar == null && this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo != null && this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.Linea_EnPromocion != null)
                             {
                                 INTERNO_ArticuloDiarioActualizar_Documentos_Modelo mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux = new INTERNO_ArticuloDiarioActualizar_Documentos_Modelo();
                                 mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.TipoDocumento = Variables.G_MDL_TIPODOCUMENTOS_MOVIMIENTOSARTICULOS_ENTRADASMERCANCIA.Codigo;
@@ -434,24 +434,24 @@ namespace CalraVo._3_Vistas.Controladoras
                             // FIN // Guardo movimiento de Articulo del Ariticulo que tenia en la promoción si es que tenia pues puede ser que cambie XQ hay que guardarlo con una cantidad = 0 para que compute para la estadística
 
                             // INICIO // Guardo movimiento de Articulo del nuevo articulo que se va a tratar en la promoción
-                            if (ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar != null)
+                            if (ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar != null)
                             {
                                 // Kept so the line number to reselect can be chosen after commit.
-                                int_Numero_Linea_Relacionado_Despues = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.numeroLinea;
+                                int_Numero_Linea_Relacionado_Despues = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.numeroLinea;
 
                                 INTERNO_ArticuloDiarioActualizar_Documentos_Modelo mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux = new INTERNO_ArticuloDiarioActualizar_Documentos_Modelo();
 
                                 mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.TipoDocumento = Variables.G_MDL_TIPODOCUMENTOS_MOVIMIENTOSARTICULOS_ENTRADASMERCANCIA.Codigo;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdArticulo_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.idArticulo;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdArticulo_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.idArticulo;
                                 mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Fecha_Actual = this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha;
                                 mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdDelegacion_Actual = this.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idDelegacion;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdAlmacen_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.idAlmacen;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdUbicacion_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.idUbicacion;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Cantidad_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.cantidad;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Cantidad_SegundaUnidad_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.segundaUnidad_cantidad;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdAlmacen_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.idAlmacen;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.IdUbicacion_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.idUbicacion;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Cantidad_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.cantidad;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Cantidad_SegundaUnidad_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.segundaUnidad_cantidad;
                                 mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.TipoCompraVentaOpcion_Actual = this.g_obj_VentasCompras_Calculos.PROPIEDAD_TipoCompraVenta_Opcion;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Relacion_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.relacion;
-                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Operacion_Actual = ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.operacion;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Relacion_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.relacion;
+                                mdl_INTERNO_ArticuloDiarioActualizar_Documentos_Modelo_Aux.Operacion_Actual = ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.operacion;
 
                                 if (this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo != null && this.g_mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.Linea_EnPromocion != null)
                                 {
@@ -488,7 +488,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                                 if (mdl_INTERNO_ValorDevuelto.TodoCorrecto)
                                 {
-                                    mdl_INTERNO_ValorDevuelto_PromocionPorUnidad = this.g_obj_COM_EntradasMercanciaLineas_Datos.Grabar(ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar);
+                                    mdl_INTERNO_ValorDevuelto_PromocionPorUnidad = this.g_obj_COM_EntradasMercanciaLineas_Datos.Grabar(ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar);
 
                                     if (!mdl_INTERNO_ValorDevuelto_PromocionPorUnidad.TodoCorrecto)
                                     {
@@ -503,7 +503,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                                     // Borro los embalajes relacionados porque entramos en cualquiera de las 3 opciones posibles.
 
-                                    mdl_INTERNO_ValorDevuelto = this.g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(lon_Id_EntradasMercanciaLinea_Relacionado_Despues, ent_COM_EntradasMercanciaTarjetasLineas_PromocionPorUnidad_Grabar.idArticulo);
+                                    mdl_INTERNO_ValorDevuelto = this.g_obj_COM_EntradasMercanciaLineas_Trazabilidad_Datos.Borrar(lon_Id_EntradasMercanciaLinea_Relacionado_Despues, ent_COM_EntradasMercanciaLineas_PromocionPorUnidad_Grabar.idArticulo);
 
                                     if (!mdl_INTERNO_ValorDevuelto.TodoCorrecto)
                                     {
