@@ -181,10 +181,10 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (bol_RecargarDesdeBD) g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo = g_obj_COM_EntradasMercanciaLineas_Datos.Obtener_EntradaMercanciaLinea_PorCabecera(g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id);
                 if (g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo != null)
                 {
-                    List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> lquEntradasMercanciaFiltral = Filtrar_Lineas();
-                    if (lquEntradasMercanciaFiltral != null)
+                    List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> lst_EntradasMercanciaLineas_Filtradas = Filtrar_Lineas();
+                    if (lst_EntradasMercanciaLineas_Filtradas != null)
                     {
-                        if (lquEntradasMercanciaFiltral.Count > 0)
+                        if (lst_EntradasMercanciaLineas_Filtradas.Count > 0)
                         {
                             //ORDER BY
                             string str_Campo = g_obj_ABS_Listado_COM_EntradasMercanciaLineas_P_EntradaMercanciaLinea.ORDENACION_NOMBRECOLUMNA_PORDEFECTO();
@@ -198,16 +198,16 @@ namespace CalraVo._3_Vistas.Controladoras
                                 // selected column identifier, or the default when none is chosen;
                                 // a name that is not a property of the model throws and ends the
                                 // pass.
-                                lquEntradasMercanciaFiltral = lquEntradasMercanciaFiltral.OrderByDescending(m => m.GetType().GetProperty(str_Campo).GetValue(m, null)).ToList();
+                                lst_EntradasMercanciaLineas_Filtradas = lst_EntradasMercanciaLineas_Filtradas.OrderByDescending(m => m.GetType().GetProperty(str_Campo).GetValue(m, null)).ToList();
                             }
                             else
                             {
-                                lquEntradasMercanciaFiltral = lquEntradasMercanciaFiltral.OrderBy(m => m.GetType().GetProperty(str_Campo).GetValue(m, null)).ToList();
+                                lst_EntradasMercanciaLineas_Filtradas = lst_EntradasMercanciaLineas_Filtradas.OrderBy(m => m.GetType().GetProperty(str_Campo).GetValue(m, null)).ToList();
                             }
 
-                            g_int_TotalRegistros_Lineas = lquEntradasMercanciaFiltral.Count;
+                            g_int_TotalRegistros_Lineas = lst_EntradasMercanciaLineas_Filtradas.Count;
                             //Rellenamos el datagrid manualmente row a row
-                            foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo _mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo in lquEntradasMercanciaFiltral)
+                            foreach (INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo _mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo in lst_EntradasMercanciaLineas_Filtradas)
                             {
                                 // Checked once per row, so a cancel request takes effect before
                                 // the next row is built, not in the middle of one.
