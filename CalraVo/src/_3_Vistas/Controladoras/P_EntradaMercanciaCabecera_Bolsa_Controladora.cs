@@ -151,13 +151,13 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         if (g_bol_TareaAsincrona_Rellenar_Listado_Cancelar || g_frm_P_EntradaMercanciaCabecera_Bolsa.IsDisposed) return;
 
-                        object[] Z_Campos_Fila = Funciones_Listado.Transformar_Dynamic_A_Row(item, g_obj_ABS_Listado_COM_EntradasMercanciaCabecera_Bolsa);
+                        object[] obj_Fila = Funciones_Listado.Transformar_Dynamic_A_Row(item, g_obj_ABS_Listado_COM_EntradasMercanciaCabecera_Bolsa);
 
                         // The counter is incremented here but read on the UI thread. Reports are
                         // queued, so the progress bar can run ahead of the rows shown. For
                         // example, it can read 50 while only 48 rows have been added.
                         g_int_TotalRegistrosInsertados_BOLSA++;
-                        ((BackgroundWorker)sender).ReportProgress(1, Z_Campos_Fila);
+                        ((BackgroundWorker)sender).ReportProgress(1, obj_Fila);
 
                         // Tiempo de espera.
                         Thread.Sleep(1);
