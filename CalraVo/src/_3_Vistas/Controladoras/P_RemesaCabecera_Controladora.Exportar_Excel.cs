@@ -63,7 +63,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                             // The date is stored as dd/MM/yyyy text. The date
                                             // format applied to the cell only matters if the
                                             // spreadsheet later reads that text as a date.
-                                            worksheet.Cell(fila + 2, colIndex + 1).SetValue(((DateTime?)valorMostrar).Value.ToString("dd/MM/yyyy")).Style.DateFormat.SetFormat("dd/mm/yyyy");
+                                            worksheet.Cell(fila + 2, colIndex + 1).SetValue(valorMostrar.Value.ToString("dd/MM/yyyy")).Style.DateFormat.SetFormat("dd/mm/yyyy");
                                         }
                                         else
                                         {

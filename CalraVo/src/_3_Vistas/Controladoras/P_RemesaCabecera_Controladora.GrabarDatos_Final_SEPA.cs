@@ -269,7 +269,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 if (_mdl.TodoCorrecto)
                 {
                     //Rellenamos el modelo con los datos de pantalla que necesitemos macenar para actualizar pantalla
-                    g_mdl_INTERNO_COM_RemesasCabecera_Modelo = g_obj_COM_RemesasCabecera_Datos.Obtener((long)_mdl.Id);
+                    g_mdl_INTERNO_COM_RemesasCabecera_Modelo = g_obj_COM_RemesasCabecera_Datos.Obtener(_mdl.Id);
                     // A new header's id is only known here. P_Base_id is updated so the next save
                     // edits this record instead of creating another one.
                     g_frm_P_RemesaCabecera.P_Base_id = g_mdl_INTERNO_COM_RemesasCabecera_Modelo.id;

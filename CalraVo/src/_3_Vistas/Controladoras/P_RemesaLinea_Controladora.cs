@@ -840,7 +840,7 @@ namespace CalraVo._3_Vistas.Controladoras
                             g_bol_GrabarDatos_TerminoCorrectamente = false;
                             if (obj_TodoCorrecto.Objeto != null)
                             {
-                                Funciones.Poner_Foco_Objeto(g_frm_P_RemesaLinea, (Object)obj_TodoCorrecto.Objeto);
+                                Funciones.Poner_Foco_Objeto(g_frm_P_RemesaLinea, obj_TodoCorrecto.Objeto);
                             }
                             return;
                         }
@@ -939,7 +939,7 @@ namespace CalraVo._3_Vistas.Controladoras
                         Mensajes.MostrarMensaje(obj_ValorDevuelto.Mensaje);
                         if (obj_ValorDevuelto.Objeto != null)
                         {
-                            Funciones.Poner_Foco_Objeto(g_frm_P_RemesaLinea, (Object)obj_ValorDevuelto.Objeto);
+                            Funciones.Poner_Foco_Objeto(g_frm_P_RemesaLinea, obj_ValorDevuelto.Objeto);
                         }
                     }
                 }
