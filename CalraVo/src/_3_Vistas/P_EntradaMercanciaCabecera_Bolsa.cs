@@ -703,10 +703,9 @@ namespace CalraVo._3_Vistas
                                             DateTime? ddt_Fecha = (DateTime?)row.GetType().GetProperty(mdlColumna.Descripcion_Interna).GetValue(row, null);
                                             if (ddt_Fecha != null)
                                             {
-                                                DateTime ddttemp = ((DateTime?)ddt_Fecha).Value;
                                                 // The date is written as dd/MM/yyyy text. The date
                                                 // format style is also applied to the cell.
-                                                ws.Cell(rw + 2, col2 + 1).SetValue(ddttemp.ToString("dd/MM/yyyy")).Style.DateFormat.SetFormat("dd/mm/yyyy");
+                                                ws.Cell(rw + 2, col2 + 1).SetValue(ddt_Fecha.Value.ToString("dd/MM/yyyy")).Style.DateFormat.SetFormat("dd/mm/yyyy");
                                             }
                                             else
                                             {

@@ -38,7 +38,7 @@ namespace CalraVo._3_Vistas
 
             // Looks up the column model whose paint target is the column being formatted; columns
             // with no model, or with no colour rules, keep the default style.
-            INTERNO_ABS_Listado_ColumnasDatos_Modelo obj_Encaso_ColumnasDatos_Modelo = (INTERNO_ABS_Listado_ColumnasDatos_Modelo)
+            INTERNO_ABS_Listado_ColumnasDatos_Modelo obj_Encaso_ColumnasDatos_Modelo =
                 g_obj_Controladora.g_obj_ABS_Listado_COM_EntradasMercanciaLineas_TarifasPromociones.LISTADO_COLUMNAS().Values.Where(m => m.DescripcionInterna_CampoAPintar.Equals(str_NombreColumna)).FirstOrDefault();
 
             if (obj_Encaso_ColumnasDatos_Modelo != null)

@@ -233,7 +233,7 @@ namespace CalraVo._3_Vistas
                 // must already name a grid column. A saved key that matches no column is skipped.
                 foreach (KeyValuePair<string, int> _kvp in g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS.LISTADO_COLUMNAS_ORDEN)
                     if (this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns.Contains(_kvp.Key))
-                        this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns[_kvp.Key].DisplayIndex = (int)_kvp.Value;
+                        this.ex_dgv_P_EntradaMercanciaLinea_Lineas.Columns[_kvp.Key].DisplayIndex = _kvp.Value;
             }
             ////////////////////////////////////////////////////////////////////////////////
             //##############################################################################
