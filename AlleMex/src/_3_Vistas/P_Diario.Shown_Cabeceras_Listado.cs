@@ -1,4 +1,3 @@
-// Calls mended to the host methods' signatures: positional arguments where this file named parameters the host does not have.
 using System;
 using System.Collections.Generic;
 using System.Linq;

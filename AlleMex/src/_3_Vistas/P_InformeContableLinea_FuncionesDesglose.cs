@@ -1,4 +1,3 @@
-// Calls mended to the host methods' signatures: positional arguments where this file named parameters the host does not have.
 // P_Base_TipoAperturaPantalla is an int (0 = new record, 1 = existing record): the names this file used for those values exist nowhere.
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Listado_Filtros;
