@@ -22,7 +22,7 @@ namespace AlleMex._3_Vistas.Controladoras
 {
   internal class P_DiarioLinea_Controladora
   {
-    private P_DiarioLinea g_frm_P_DiarioLinea = (P_DiarioLinea) null;
+    private P_DiarioLinea g_frm_P_DiarioLinea = null;
     public bool g_bol_Asiento_ConCierreContable = false;
     private PE_Esperando g_frm_PE_Esperando;
     private BackgroundWorker g_obj_TareaAsincrona_CargarDatos;
@@ -33,16 +33,16 @@ namespace AlleMex._3_Vistas.Controladoras
     public long g_lng_idDiarioCabecera = -1;
     public long g_lng_idVolcadoCabecera = -1;
     public bool g_bol_Termino_CargaDatos_Inicial = false;
-    public GEN_EjerciciosActivos_Empresa g_mdl_GEN_EjerciciosActivos_Empresa = (GEN_EjerciciosActivos_Empresa) null;
-    public CTA_DiarioLinea g_mdl_CTA_DiarioLinea = (CTA_DiarioLinea) null;
-    public INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo_MAYOR = (INTERNO_OpcionesDetalle_Modelo) null;
+    public GEN_EjerciciosActivos_Empresa g_mdl_GEN_EjerciciosActivos_Empresa = null;
+    public CTA_DiarioLinea g_mdl_CTA_DiarioLinea = null;
+    public INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo_MAYOR = null;
     public bool g_bol_GrabarDatos_TerminoCorrectamente = true;
     public bool g_bol_GrabarDatos_VaciarDatos = false;
     public bool g_bol_GrabarDatos_Salir = false;
     public List<string> g_lst_ColumnasAMostrar_APUNTES = new List<string>();
     public ABS_Listado_CTA_DiarioLinea_Resumen g_obj_ABS_Listado_APUNTES = new ABS_Listado_CTA_DiarioLinea_Resumen();
     public Dictionary<string, object> g_dct_ListadoFiltros_APUNTES = new Dictionary<string, object>();
-    public List<INTERNO_CTA_DiarioLinea_Listado_Modelo> g_lst_INTERNO_CTA_DiarioLinea_Listado_Modelo = (List<INTERNO_CTA_DiarioLinea_Listado_Modelo>) null;
+    public List<INTERNO_CTA_DiarioLinea_Listado_Modelo> g_lst_INTERNO_CTA_DiarioLinea_Listado_Modelo = null;
     private BackgroundWorker g_TareaAsincrona_Rellenar_DataGrid_APUNTES;
     private bool g_bol_Rellenar_DataGrid_APUNTES_CANCELAR = false;
     private int g_int_TotalRegistrosInsertados_Apuntes = 0;
@@ -57,7 +57,7 @@ namespace AlleMex._3_Vistas.Controladoras
       this.g_frm_P_DiarioLinea = _frm_P_DiarioLinea;
       this.g_bol_Asiento_ConCierreContable = _bol_Asiento_ConCierreContable;
       this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Text = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Descripcion;
-      this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = (object) Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
+      this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
       this.Datos_Inciales();
       this.g_bol_Termino_CargaDatos_Inicial = true;
     }
@@ -80,9 +80,9 @@ namespace AlleMex._3_Vistas.Controladoras
     /// </summary>
     public void VaciarDatos(bool _bol_BorrarConcepto)
     {
-      this.g_mdl_CTA_DiarioLinea = (CTA_DiarioLinea) null;
+      this.g_mdl_CTA_DiarioLinea = null;
       this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Text = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Descripcion;
-      this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = (object) Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
+      this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
       this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Id = -1L;
       this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Codigo = "";
       this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Descripcion = "";
@@ -160,7 +160,7 @@ namespace AlleMex._3_Vistas.Controladoras
         if (this.g_frm_PE_Esperando != null)
         {
           this.g_frm_PE_Esperando.Close();
-          this.g_frm_PE_Esperando = (PE_Esperando) null;
+          this.g_frm_PE_Esperando = null;
         }
         throw new Control_Errores(Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA(), ex, "P_DiarioLinea_Controladora/RecargarDatos", true);
       }
@@ -183,7 +183,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       catch (ThreadAbortException ex)
       {
-        Control_Errores.Errores_Log(ex.Message, (Exception) ex, "P_DiarioLinea_Controladora/TareaAsincrona_CargarDatos_DoWork");
+        Control_Errores.Errores_Log(ex.Message, ex, "P_DiarioLinea_Controladora/TareaAsincrona_CargarDatos_DoWork");
         valorDevuelto_Modelo.TodoCorrecto = false;
         valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_CARGARDATOSPANTALLA();
       }
@@ -200,7 +200,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       finally
       {
-        e.Result = (object) valorDevuelto_Modelo;
+        e.Result = valorDevuelto_Modelo;
       }
     }
 
@@ -209,7 +209,7 @@ namespace AlleMex._3_Vistas.Controladoras
       if (this.g_frm_PE_Esperando != null)
       {
         this.g_frm_PE_Esperando.Close();
-        this.g_frm_PE_Esperando = (PE_Esperando) null;
+        this.g_frm_PE_Esperando = null;
       }
       this.g_frm_P_DiarioLinea.Enabled = true;
       try
@@ -246,9 +246,9 @@ namespace AlleMex._3_Vistas.Controladoras
         if (this.g_lng_idVolcadoCabecera == -1L)
         {
           if (Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_CTA_DIARIOLINEA, this.g_frm_P_DiarioLinea.g_lst_INTERNO_Permisos_Modelo, 2, false))
-            SoloLectura.Empezar((Control) this.g_frm_P_DiarioLinea, false);
+            SoloLectura.Empezar(this.g_frm_P_DiarioLinea, false);
           else
-            SoloLectura.Empezar((Control) this.g_frm_P_DiarioLinea, true);
+            SoloLectura.Empezar(this.g_frm_P_DiarioLinea, true);
         }
       }
     }
@@ -270,11 +270,11 @@ namespace AlleMex._3_Vistas.Controladoras
           if (this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen != null && this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados != null && this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Count > 0)
           {
             long lng_id_ParaPaginacion = this.g_mdl_CTA_DiarioLinea.id;
-            int num = this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(Enumerable.FirstOrDefault<INTERNO_Listado_CamposClave_Modelo>(Enumerable.Where<INTERNO_Listado_CamposClave_Modelo>((IEnumerable<INTERNO_Listado_CamposClave_Modelo>) this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados, (Func<INTERNO_Listado_CamposClave_Modelo, bool>) (n => n.ID.Equals(lng_id_ParaPaginacion)))));
+            int num = this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(Enumerable.FirstOrDefault<INTERNO_Listado_CamposClave_Modelo>(Enumerable.Where<INTERNO_Listado_CamposClave_Modelo>(this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados, (n => n.ID.Equals(lng_id_ParaPaginacion)))));
             this.g_frm_P_DiarioLinea.g_obj_Funciones_Paginador.SetPaginaActual(num);
             this.g_frm_P_DiarioLinea.Selsaro_Paginador_DiarioLinea.PaginaActual = this.g_frm_P_DiarioLinea.g_obj_Funciones_Paginador.GetPaginaActual();
           }
-          this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", (object) this.g_mdl_CTA_DiarioLinea.importe);
+          this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", this.g_mdl_CTA_DiarioLinea.importe);
           this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text = this.g_mdl_CTA_DiarioLinea.debeHaber;
           this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Id = this.g_mdl_CTA_DiarioLinea.CTA_Mayor.id;
           this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Codigo = this.g_mdl_CTA_DiarioLinea.CTA_Mayor.codigo;
@@ -312,12 +312,12 @@ namespace AlleMex._3_Vistas.Controladoras
           if (this.g_mdl_CTA_DiarioLinea.punteado != null && this.g_mdl_CTA_DiarioLinea.punteado.Equals(Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo))
           {
             this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Text = Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Descripcion;
-            this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = (object) Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo;
+            this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = Variables.G_MDL_TIPOPUNTEO_PUNTEADO.Codigo;
           }
           else
           {
             this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Text = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Descripcion;
-            this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = (object) Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
+            this.g_frm_P_DiarioLinea.Selsaro_Button_ConBorde_Puntear.Tag = Variables.G_MDL_TIPOPUNTEO_NOPUNTEADO.Codigo;
           }
           // The title gets " [values] -Modificar", built from model properties whose names are
           // listed comma-separated in the options. Each name must match a property exactly, or
@@ -331,7 +331,7 @@ namespace AlleMex._3_Vistas.Controladoras
               this.g_frm_P_DiarioLinea.P_Base_TituloPantalla = this.g_frm_P_DiarioLinea.P_Base_TituloPantalla.Split(separator, StringSplitOptions.None)[0];
             foreach (string name in strArray)
             {
-              object obj1 = this.g_mdl_CTA_DiarioLinea.GetType().GetProperty(name).GetValue((object) this.g_mdl_CTA_DiarioLinea, (object[]) null);
+              object obj1 = this.g_mdl_CTA_DiarioLinea.GetType().GetProperty(name).GetValue(this.g_mdl_CTA_DiarioLinea, null);
               if (obj1 != null)
                 str1 = str1 + " " + obj1;
             }
@@ -394,7 +394,7 @@ namespace AlleMex._3_Vistas.Controladoras
         if (this.g_frm_PE_Esperando != null)
         {
           this.g_frm_PE_Esperando.Close();
-          this.g_frm_PE_Esperando = (PE_Esperando) null;
+          this.g_frm_PE_Esperando = null;
         }
         this.g_frm_P_DiarioLinea.Enabled = true;
         Control_Errores.Errores_Log(ex.Message, ex, "P_DiarioLinea_Controladora/GrabarDatos");
@@ -416,7 +416,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       catch (ThreadAbortException ex)
       {
-        Control_Errores.Errores_Log(ex.Message, (Exception) ex, "P_DiarioLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
+        Control_Errores.Errores_Log(ex.Message, ex, "P_DiarioLinea_Controladora/TareaAsincrona_GrabarDatos_DoWork");
         grabarDatosFinal.TodoCorrecto = false;
         grabarDatosFinal.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_GRABARDATOSPANTALLA();
       }
@@ -433,7 +433,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       finally
       {
-        e.Result = (object) grabarDatosFinal;
+        e.Result = grabarDatosFinal;
       }
     }
 
@@ -446,7 +446,7 @@ namespace AlleMex._3_Vistas.Controladoras
       if (this.g_frm_PE_Esperando != null)
       {
         this.g_frm_PE_Esperando.Close();
-        this.g_frm_PE_Esperando = (PE_Esperando) null;
+        this.g_frm_PE_Esperando = null;
       }
       this.g_frm_P_DiarioLinea.Enabled = true;
       try
@@ -459,7 +459,7 @@ namespace AlleMex._3_Vistas.Controladoras
           {
             Mensajes.MostrarMensaje(result.Mensaje);
             if (result.Objeto != null)
-              Funciones.Poner_Foco_Objeto((object) this.g_frm_P_DiarioLinea, result.Objeto);
+              Funciones.Poner_Foco_Objeto(this.g_frm_P_DiarioLinea, result.Objeto);
           }
         }
         else
@@ -467,9 +467,9 @@ namespace AlleMex._3_Vistas.Controladoras
           // The opening list screen is refreshed with the option code and the saved id. The action
           // type comes back from the data layer.
           List<object> _lst_Actualizar = new List<object>();
-          _lst_Actualizar.Add((object) this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
-          _lst_Actualizar.Add((object) result.Id);
-          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto((object) _lst_Actualizar, result.TipoAccion);
+          _lst_Actualizar.Add(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
+          _lst_Actualizar.Add(result.Id);
+          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(_lst_Actualizar, result.TipoAccion);
           if (this.g_bol_GrabarDatos_Salir)
           {
             this.g_frm_P_DiarioLinea.Close();
@@ -480,7 +480,7 @@ namespace AlleMex._3_Vistas.Controladoras
             this.Rellenar_DataGrid_Apuntes(true);
             if (this.g_bol_GrabarDatos_VaciarDatos)
               this.VaciarDatos(false);
-            Funciones.Poner_Foco_Objeto((object) this.g_frm_P_DiarioLinea, (object) this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
+            Funciones.Poner_Foco_Objeto(this.g_frm_P_DiarioLinea, this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo);
             this.g_frm_P_DiarioLinea.P_Base_SeModificoDatosPantalla = false;
           }
         }
@@ -506,40 +506,40 @@ namespace AlleMex._3_Vistas.Controladoras
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Titulo);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
         }
         // Text is typed but no account was resolved, since Id -1 means none was selected.
         if (valorDevuelto_Modelo.TodoCorrecto && (this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Codigo.Trim().Length != 0 || this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Descripcion.Trim().Length != 0) && this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Id == -1L)
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_F3_INCORRECTO(this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_Titulo);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_F3_Mayor_Cuenta.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
         }
         // The concept is required as text. A free description with no catalogue entry is allowed.
         if (valorDevuelto_Modelo.TodoCorrecto && this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_Auxiliar_Descripcion.Trim().Length == 0)
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_Auxiliar_Titulo);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_PRINCIPAL_TextBox_Descripcion;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_PRINCIPAL_TextBox_Descripcion;
         }
         // A code was typed but did not resolve to a catalogue concept.
         if (valorDevuelto_Modelo.TodoCorrecto && this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_Auxiliar_Codigo.Trim().Length != 0 && this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_Auxiliar_Id == -1L)
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_F3_INCORRECTO(this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_Auxiliar_Titulo);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_F3_Auxiliar_Concepto.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
         }
         if (valorDevuelto_Modelo.TodoCorrecto && this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text.Trim().Length == 0)
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(this.g_frm_P_DiarioLinea.Selsaro_Label_Importe.Text);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe;
         }
         if (valorDevuelto_Modelo.TodoCorrecto && this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text.Trim().Length == 0)
         {
           valorDevuelto_Modelo.TodoCorrecto = false;
           valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(this.g_frm_P_DiarioLinea.Selsaro_Label_DH.Text);
-          valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH;
+          valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH;
         }
         if (valorDevuelto_Modelo.TodoCorrecto)
         {
@@ -551,7 +551,7 @@ namespace AlleMex._3_Vistas.Controladoras
             case 2:
               valorDevuelto_Modelo.TodoCorrecto = false;
               valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_GENERAL_VALIDACIONES_FECHA_INCORRECTA(this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Descripcion);
-              valorDevuelto_Modelo.Objeto = (object) this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon;
+              valorDevuelto_Modelo.Objeto = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon;
               break;
           }
         }
@@ -624,8 +624,8 @@ namespace AlleMex._3_Vistas.Controladoras
           // The date is checked with slashes and spaces trimmed, because an empty masked field
           // still holds separators. The untrimmed text is what gets parsed, with the exact
           // "dd/MM/yyyy" pattern.
-          _tbl_CTA_DiarioLinea.fechaFacturaDocumentoTalon = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha.Trim(' ', '/') != "" ? new DateTime?(DateTime.ParseExact(this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", (IFormatProvider) CultureInfo.InvariantCulture)) : nullable;
-          valorDevuelto_Modelo = this.g_obj_CTA_DiarioLinea_Datos.Grabar((object) _tbl_CTA_DiarioLinea);
+          _tbl_CTA_DiarioLinea.fechaFacturaDocumentoTalon = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha.Trim(' ', '/') != "" ? new DateTime?(DateTime.ParseExact(this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture)) : nullable;
+          valorDevuelto_Modelo = this.g_obj_CTA_DiarioLinea_Datos.Grabar(_tbl_CTA_DiarioLinea);
           // The scope commits only when Complete was called before Dispose. A failed Grabar result
           // therefore rolls back the header stamp as well.
           if (valorDevuelto_Modelo.TodoCorrecto)
@@ -674,9 +674,9 @@ namespace AlleMex._3_Vistas.Controladoras
           transactionScope.Dispose();
           // The list screen that opened this form is refreshed only after the commit.
           List<object> _lst_Actualizar = new List<object>();
-          _lst_Actualizar.Add((object) this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
-          _lst_Actualizar.Add((object) this.g_mdl_CTA_DiarioLinea.id);
-          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto((object) _lst_Actualizar, Enumerados.G_ENUM_TIPOACCION.Modificar);
+          _lst_Actualizar.Add(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
+          _lst_Actualizar.Add(this.g_mdl_CTA_DiarioLinea.id);
+          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(_lst_Actualizar, Enumerados.G_ENUM_TIPOACCION.Modificar);
         }
         catch (Control_Errores ex)
         {
@@ -751,12 +751,12 @@ namespace AlleMex._3_Vistas.Controladoras
             decimal num3 = num1 - num2;
             if (num3 >= Decimal.Zero)
             {
-              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", (object) num3);
+              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", num3);
               this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text = "H";
             }
             else
             {
-              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", (object) (num3 * -1M));
+              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", (num3 * -1M));
               this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text = "D";
             }
             // Saving requires the create permission (level 1) when the screen was opened as new,
@@ -808,7 +808,7 @@ namespace AlleMex._3_Vistas.Controladoras
         this.g_frm_P_DiarioLinea.Selsaro_BarraProgreso_Apuntes.Selsaro_BarraProgreso_Total = this.g_int_TotalRegistros_Apuntes;
         this.g_frm_P_DiarioLinea.Selsaro_BarraProgreso_Apuntes.Selsaro_BarraProgreso_Actualizar = this.g_int_TotalRegistrosInsertados_Apuntes;
         // With false, the fill only re-filters and re-sorts the list already in memory.
-        this.g_TareaAsincrona_Rellenar_DataGrid_APUNTES.RunWorkerAsync((object) _bol_RecargarDesdeBD);
+        this.g_TareaAsincrona_Rellenar_DataGrid_APUNTES.RunWorkerAsync(_bol_RecargarDesdeBD);
       }
       catch (Exception ex)
       {
@@ -835,9 +835,9 @@ namespace AlleMex._3_Vistas.Controladoras
             // Tag "1" means descending order. The order key is read by reflection, so the selected
             // identifier must be a property name of the list model.
             if (this.g_frm_P_DiarioLinea.Selsaro_Button_Apuntes_OrdenListado.Tag.ToString().Equals("1"))
-              lst = Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Enumerable.OrderByDescending<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>((IEnumerable<INTERNO_CTA_DiarioLinea_Listado_Modelo>) lst, (Func<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>) (m => m.GetType().GetProperty(str_Campo).GetValue((object) m, (object[]) null))));
+              lst = Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Enumerable.OrderByDescending<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>(lst, (m => m.GetType().GetProperty(str_Campo).GetValue(m, null))));
             else
-              lst = Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Enumerable.OrderBy<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>((IEnumerable<INTERNO_CTA_DiarioLinea_Listado_Modelo>) lst, (Func<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>) (m => m.GetType().GetProperty(str_Campo).GetValue((object) m, (object[]) null))));
+              lst = Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Enumerable.OrderBy<INTERNO_CTA_DiarioLinea_Listado_Modelo, object>(lst, (m => m.GetType().GetProperty(str_Campo).GetValue(m, null))));
             this.g_int_TotalRegistros_Apuntes = lst.Count;
             foreach (INTERNO_CTA_DiarioLinea_Listado_Modelo registro in lst)
             {
@@ -847,7 +847,7 @@ namespace AlleMex._3_Vistas.Controladoras
                 break;
               }
               ++this.g_int_TotalRegistrosInsertados_Apuntes;
-              ((BackgroundWorker) sender).ReportProgress(2, (object) this.Transformar_Modelo_A_Row_Apunte(registro, (DataGridViewRow) null));
+              ((BackgroundWorker) sender).ReportProgress(2, this.Transformar_Modelo_A_Row_Apunte(registro, null));
               // The short pause gives the UI thread time to add each reported row.
               Thread.Sleep(1);
             }
@@ -897,53 +897,53 @@ namespace AlleMex._3_Vistas.Controladoras
       if (dataGridViewRow == null)
       {
         dataGridViewRow = (DataGridViewRow) this.g_frm_P_DiarioLinea.Selsaro_DataGridView_Apuntes.RowTemplate.Clone();
-        dataGridViewRow.CreateCells((DataGridView) this.g_frm_P_DiarioLinea.Selsaro_DataGridView_Apuntes);
+        dataGridViewRow.CreateCells(this.g_frm_P_DiarioLinea.Selsaro_DataGridView_Apuntes);
       }
       int index = 0;
-      foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo listadoColumnasDatosModelo in Enumerable.ToList<INTERNO_ABS_Listado_ColumnasDatos_Modelo>((IEnumerable<INTERNO_ABS_Listado_ColumnasDatos_Modelo>) this.g_obj_ABS_Listado_APUNTES.LISTADO_COLUMNAS().Values))
+      foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo listadoColumnasDatosModelo in Enumerable.ToList<INTERNO_ABS_Listado_ColumnasDatos_Modelo>(this.g_obj_ABS_Listado_APUNTES.LISTADO_COLUMNAS().Values))
       {
         if (this.g_frm_P_DiarioLinea.IsDisposed)
           break;
-        if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.Fecha))
+        if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Fecha))
         {
-          DateTime? nullable = (DateTime?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          DateTime? nullable = (DateTime?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = (object) nullable.Value;
+            dataGridViewRow.Cells[index].Value = nullable.Value;
         }
-        else if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.Bool))
+        else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Bool))
         {
-          bool? nullable = (bool?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          bool? nullable = (bool?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           // A true value shows as "X". False and null both show as empty.
-          dataGridViewRow.Cells[index].Value = (object) (nullable.HasValue && nullable.Value ? "X" : "");
+          dataGridViewRow.Cells[index].Value = (nullable.HasValue && nullable.Value ? "X" : "");
         }
-        else if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.Decimal))
+        else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimal))
         {
-          decimal? nullable = (decimal?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          decimal? nullable = (decimal?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = (object) nullable;
+            dataGridViewRow.Cells[index].Value = nullable;
         }
-        else if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.Entero))
+        else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero))
         {
-          long? nullable = (long?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          long? nullable = (long?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = (object) nullable;
+            dataGridViewRow.Cells[index].Value = nullable;
         }
-        else if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.Entero_Pequeño))
+        else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero_Pequeño))
         {
-          int? nullable = (int?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          int? nullable = (int?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = (object) nullable;
+            dataGridViewRow.Cells[index].Value = nullable;
         }
-        else if (listadoColumnasDatosModelo.TipoDato.Equals((object) Enumerados.G_ENUM_TIPOSDATOS.EntradoSeleccion))
+        else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.EntradoSeleccion))
         {
           // The property is a string that is parsed as a number. A null or non-numeric value
           // throws.
-          long? nullable = new long?(long.Parse((string) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null)));
+          long? nullable = new long?(long.Parse((string) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null)));
           if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = (object) nullable;
+            dataGridViewRow.Cells[index].Value = nullable;
         }
         else
-          dataGridViewRow.Cells[index].Value = _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue((object) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, (object[]) null);
+          dataGridViewRow.Cells[index].Value = _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
         ++index;
       }
       return dataGridViewRow;
@@ -956,7 +956,7 @@ namespace AlleMex._3_Vistas.Controladoras
     {
       if (this.g_dct_ListadoFiltros_APUNTES == null || this.g_dct_ListadoFiltros_APUNTES.Count <= 0)
         return this.g_lst_INTERNO_CTA_DiarioLinea_Listado_Modelo;
-      return Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>((IEnumerable<INTERNO_CTA_DiarioLinea_Listado_Modelo>) Queryable.Where<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Queryable.AsQueryable<INTERNO_CTA_DiarioLinea_Listado_Modelo>((IEnumerable<INTERNO_CTA_DiarioLinea_Listado_Modelo>) this.g_lst_INTERNO_CTA_DiarioLinea_Listado_Modelo), Funciones_Lambda.Formar_EmpresionLambda_Filtrado<INTERNO_CTA_DiarioLinea_Listado_Modelo>(this.g_dct_ListadoFiltros_APUNTES, (ABS_Listado) this.g_obj_ABS_Listado_APUNTES)));
+      return Enumerable.ToList<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Queryable.Where<INTERNO_CTA_DiarioLinea_Listado_Modelo>(Queryable.AsQueryable<INTERNO_CTA_DiarioLinea_Listado_Modelo>(this.g_lst_INTERNO_CTA_DiarioLinea_Listado_Modelo), Funciones_Lambda.Formar_EmpresionLambda_Filtrado<INTERNO_CTA_DiarioLinea_Listado_Modelo>(this.g_dct_ListadoFiltros_APUNTES, this.g_obj_ABS_Listado_APUNTES)));
     }
 
     /// <summary>
@@ -988,7 +988,7 @@ namespace AlleMex._3_Vistas.Controladoras
         if (this.g_frm_PE_Esperando != null)
         {
           this.g_frm_PE_Esperando.Close();
-          this.g_frm_PE_Esperando = (PE_Esperando) null;
+          this.g_frm_PE_Esperando = null;
         }
         this.g_frm_P_DiarioLinea.Enabled = true;
         Control_Errores.Errores_Log(ex.Message, ex, "P_DiarioLinea_Controladora/BorrarDatos");
@@ -1006,7 +1006,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       catch (ThreadAbortException ex)
       {
-        Control_Errores.Errores_Log("", (Exception) ex, "P_DiarioLinea_Controladora/TareaAsincrona_BorrarDatos_DoWork");
+        Control_Errores.Errores_Log("", ex, "P_DiarioLinea_Controladora/TareaAsincrona_BorrarDatos_DoWork");
         valorDevuelto_Modelo.TodoCorrecto = false;
         valorDevuelto_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_ERROR_BORRARDATOSPANTALLA();
       }
@@ -1023,7 +1023,7 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       finally
       {
-        e.Result = (object) valorDevuelto_Modelo;
+        e.Result = valorDevuelto_Modelo;
       }
     }
 
@@ -1032,7 +1032,7 @@ namespace AlleMex._3_Vistas.Controladoras
       if (this.g_frm_PE_Esperando != null)
       {
         this.g_frm_PE_Esperando.Close();
-        this.g_frm_PE_Esperando = (PE_Esperando) null;
+        this.g_frm_PE_Esperando = null;
       }
       this.g_frm_P_DiarioLinea.Enabled = true;
       try
@@ -1048,9 +1048,9 @@ namespace AlleMex._3_Vistas.Controladoras
         else
         {
           List<object> _lst_Actualizar = new List<object>();
-          _lst_Actualizar.Add((object) this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
-          _lst_Actualizar.Add((object) result.Id);
-          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto((object) _lst_Actualizar, result.TipoAccion);
+          _lst_Actualizar.Add(this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.opcion);
+          _lst_Actualizar.Add(result.Id);
+          this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(_lst_Actualizar, result.TipoAccion);
           this.g_frm_P_DiarioLinea.P_Base_SeModificoDatosPantalla = false;
           // After a successful delete, the form closes without asking to save.
           this.g_frm_P_DiarioLinea.Salir_P_Base();
