@@ -259,7 +259,7 @@ namespace AlleMex._3_Vistas.Controladoras
     /// </summary>
     public bool CargarDatos(long _lng_id)
     {
-      bool flag = true;
+      bool bol_TodoCorrecto = true;
       try
       {
         this.g_mdl_CTA_DiarioLinea = this.g_obj_CTA_DiarioLinea_Datos.Obtener(_lng_id);
@@ -270,8 +270,8 @@ namespace AlleMex._3_Vistas.Controladoras
           if (this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen != null && this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados != null && this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.Count > 0)
           {
             long lng_id_ParaPaginacion = this.g_mdl_CTA_DiarioLinea.id;
-            int num = this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(Enumerable.FirstOrDefault<INTERNO_Listado_CamposClave_Modelo>(Enumerable.Where<INTERNO_Listado_CamposClave_Modelo>(this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados, (n => n.ID.Equals(lng_id_ParaPaginacion)))));
-            this.g_frm_P_DiarioLinea.g_obj_Funciones_Paginador.SetPaginaActual(num);
+            int int_Posicion = this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados.IndexOf(Enumerable.FirstOrDefault<INTERNO_Listado_CamposClave_Modelo>(Enumerable.Where<INTERNO_Listado_CamposClave_Modelo>(this.g_frm_P_DiarioLinea.P_Base_PantallaOrigen.P_Base_Objetos_Filtrados, (n => n.ID.Equals(lng_id_ParaPaginacion)))));
+            this.g_frm_P_DiarioLinea.g_obj_Funciones_Paginador.SetPaginaActual(int_Posicion);
             this.g_frm_P_DiarioLinea.Selsaro_Paginador_DiarioLinea.PaginaActual = this.g_frm_P_DiarioLinea.g_obj_Funciones_Paginador.GetPaginaActual();
           }
           this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", this.g_mdl_CTA_DiarioLinea.importe);
@@ -296,16 +296,16 @@ namespace AlleMex._3_Vistas.Controladoras
           }
           this.g_frm_P_DiarioLinea.Selsaro_TextBox_NumeroFacturaDocumentoTalon.Text = this.g_mdl_CTA_DiarioLinea.numeroFacturaDocumentoTalon;
           Selsaro_FechaSeleccion selectionFecha = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon;
-          DateTime? nullable = this.g_mdl_CTA_DiarioLinea.fechaFacturaDocumentoTalon;
+          DateTime? dtt_FechaFacturaDocumentoTalon = this.g_mdl_CTA_DiarioLinea.fechaFacturaDocumentoTalon;
           string str;
-          if (!nullable.HasValue)
+          if (!dtt_FechaFacturaDocumentoTalon.HasValue)
           {
             str = "";
           }
           else
           {
-            nullable = this.g_mdl_CTA_DiarioLinea.fechaFacturaDocumentoTalon;
-            str = nullable.Value.ToString("dd/MM/yyyy");
+            dtt_FechaFacturaDocumentoTalon = this.g_mdl_CTA_DiarioLinea.fechaFacturaDocumentoTalon;
+            str = dtt_FechaFacturaDocumentoTalon.Value.ToString("dd/MM/yyyy");
           }
           selectionFecha.Selsaro_FechaSeleccion_Fecha = str;
           // Any value other than the "reconciled" code, null included, shows as not reconciled.
@@ -324,21 +324,20 @@ namespace AlleMex._3_Vistas.Controladoras
           // GetProperty returns null and the load fails.
           if (this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle != null && this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento != null && this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Trim().Length > 0)
           {
-            string[] strArray = this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(',');
-            string str1 = "";
+            string[] arr_str_CamposTitulo = this.g_frm_P_DiarioLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(',');
+            string str_ValoresTitulo = "";
             string[] separator = new string[1]{ " [" };
             if (this.g_frm_P_DiarioLinea.P_Base_TituloPantalla.Split(separator, StringSplitOptions.None).Count<string>() > 1)
               this.g_frm_P_DiarioLinea.P_Base_TituloPantalla = this.g_frm_P_DiarioLinea.P_Base_TituloPantalla.Split(separator, StringSplitOptions.None)[0];
-            foreach (string name in strArray)
+            foreach (string name in arr_str_CamposTitulo)
             {
-              object obj1 = this.g_mdl_CTA_DiarioLinea.GetType().GetProperty(name).GetValue(this.g_mdl_CTA_DiarioLinea, null);
-              if (obj1 != null)
-                str1 = str1 + " " + obj1;
+              object obj_Valor = this.g_mdl_CTA_DiarioLinea.GetType().GetProperty(name).GetValue(this.g_mdl_CTA_DiarioLinea, null);
+              if (obj_Valor != null)
+                str_ValoresTitulo = str_ValoresTitulo + " " + obj_Valor;
             }
-            if (str1 != "")
+            if (str_ValoresTitulo != "")
             {
-              P_Base gFrmPDiarioLinea = (P_Base) this.g_frm_P_DiarioLinea;
-              gFrmPDiarioLinea.P_Base_TituloPantalla = gFrmPDiarioLinea.P_Base_TituloPantalla + " [" + str1 + "] -Modificar";
+              this.g_frm_P_DiarioLinea.P_Base_TituloPantalla = this.g_frm_P_DiarioLinea.P_Base_TituloPantalla + " [" + str_ValoresTitulo + "] -Modificar";
             }
           }
         }
@@ -349,14 +348,14 @@ namespace AlleMex._3_Vistas.Controladoras
       }
       catch (Control_Errores ex)
       {
-        flag = false;
+        bol_TodoCorrecto = false;
       }
       catch (Exception ex)
       {
         Control_Errores.Errores_Log(ex.Message, ex, "P_DiarioLinea_Controladora/CargarDatos");
-        flag = false;
+        bol_TodoCorrecto = false;
       }
-      return flag;
+      return bol_TodoCorrecto;
     }
 
     public void GrabarDatos(bool _bol_GrabarDatos_VaciarDatos, bool _bol_GrabarDatos_Salir)
@@ -604,8 +603,8 @@ namespace AlleMex._3_Vistas.Controladoras
             _tbl_CTA_DiarioLinea.idClaveAnalitica = new long?();
             _tbl_CTA_DiarioLinea.idVolcadoLinea = new long?();
             // A new line is numbered one past the highest existing line number of the entry.
-            int num = this.g_obj_CTA_DiarioLinea_Datos.Obtener_UltimoNumeroLinea(this.g_lng_idDiarioCabecera);
-            _tbl_CTA_DiarioLinea.linea = num + 1;
+            int int_UltimoNumeroLinea = this.g_obj_CTA_DiarioLinea_Datos.Obtener_UltimoNumeroLinea(this.g_lng_idDiarioCabecera);
+            _tbl_CTA_DiarioLinea.linea = int_UltimoNumeroLinea + 1;
           }
           // Uses the current culture's decimal parsing. ValidarDatos only checks that the field is
           // not empty, so text that fails to parse lands in the general catch and is reported as a
@@ -742,21 +741,21 @@ namespace AlleMex._3_Vistas.Controladoras
             // A missing total counts as zero, so an entry with only debit lines produces a credit
             // line for the full debit total.
             decimal? totalDebe2 = cuadrarAsiento_Modelo.Total_Debe;
-            decimal num1 = totalDebe2.HasValue ? totalDebe2.Value : Decimal.Zero;
+            decimal dec_TotalDebe = totalDebe2.HasValue ? totalDebe2.Value : Decimal.Zero;
             decimal? totalHaber2 = cuadrarAsiento_Modelo.Total_Haber;
-            decimal num2 = totalHaber2.HasValue ? totalHaber2.Value : Decimal.Zero;
+            decimal dec_TotalHaber = totalHaber2.HasValue ? totalHaber2.Value : Decimal.Zero;
             // Positive means debits exceed credits, so the balancing line must be a credit ("H")
             // for the difference. Example: debits 150.00 and credits 100.00 give 50.00 on "H".
             // Negative means credits exceed, so the sign is flipped and the line goes on "D".
-            decimal num3 = num1 - num2;
-            if (num3 >= Decimal.Zero)
+            decimal dec_Diferencia = dec_TotalDebe - dec_TotalHaber;
+            if (dec_Diferencia >= Decimal.Zero)
             {
-              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", num3);
+              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", dec_Diferencia);
               this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text = "H";
             }
             else
             {
-              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", (num3 * -1M));
+              this.g_frm_P_DiarioLinea.Selsaro_TextBox_Importe.Text = string.Format("{0:0.00}", dec_Diferencia * -1M);
               this.g_frm_P_DiarioLinea.Selsaro_TextBox_DH.Text = "D";
             }
             // Saving requires the create permission (level 1) when the screen was opened as new,
@@ -906,41 +905,41 @@ namespace AlleMex._3_Vistas.Controladoras
           break;
         if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Fecha))
         {
-          DateTime? nullable = (DateTime?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
-          if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = nullable.Value;
+          DateTime? valor = (DateTime?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
+          if (valor.HasValue)
+            dataGridViewRow.Cells[index].Value = valor.Value;
         }
         else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Bool))
         {
-          bool? nullable = (bool?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
+          bool? valor = (bool?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
           // A true value shows as "X". False and null both show as empty.
-          dataGridViewRow.Cells[index].Value = (nullable.HasValue && nullable.Value ? "X" : "");
+          dataGridViewRow.Cells[index].Value = valor.HasValue && valor.Value ? "X" : "";
         }
         else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Decimal))
         {
-          decimal? nullable = (decimal?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
-          if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = nullable;
+          decimal? valor = (decimal?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
+          if (valor.HasValue)
+            dataGridViewRow.Cells[index].Value = valor;
         }
         else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero))
         {
-          long? nullable = (long?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
-          if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = nullable;
+          long? valor = (long?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
+          if (valor.HasValue)
+            dataGridViewRow.Cells[index].Value = valor;
         }
         else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.Entero_Pequeño))
         {
-          int? nullable = (int?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
-          if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = nullable;
+          int? valor = (int?) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
+          if (valor.HasValue)
+            dataGridViewRow.Cells[index].Value = valor;
         }
         else if (listadoColumnasDatosModelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.EntradoSeleccion))
         {
           // The property is a string that is parsed as a number. A null or non-numeric value
           // throws.
-          long? nullable = new long?(long.Parse((string) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null)));
-          if (nullable.HasValue)
-            dataGridViewRow.Cells[index].Value = nullable;
+          long? valor = new long?(long.Parse((string) _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null)));
+          if (valor.HasValue)
+            dataGridViewRow.Cells[index].Value = valor;
         }
         else
           dataGridViewRow.Cells[index].Value = _mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo.GetType().GetProperty(listadoColumnasDatosModelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTA_DiarioLinea_Listado_Modelo, null);
