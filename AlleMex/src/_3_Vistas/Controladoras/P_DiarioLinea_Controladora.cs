@@ -619,11 +619,10 @@ namespace AlleMex._3_Vistas.Controladoras
           else
             _tbl_CTA_DiarioLinea.idConcepto = new long?();
           _tbl_CTA_DiarioLinea.numeroFacturaDocumentoTalon = this.g_frm_P_DiarioLinea.Selsaro_TextBox_NumeroFacturaDocumentoTalon.Text;
-          DateTime? nullable = new DateTime?();
           // The date is checked with slashes and spaces trimmed, because an empty masked field
           // still holds separators. The untrimmed text is what gets parsed, with the exact
           // "dd/MM/yyyy" pattern.
-          _tbl_CTA_DiarioLinea.fechaFacturaDocumentoTalon = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha.Trim(' ', '/') != "" ? new DateTime?(DateTime.ParseExact(this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture)) : nullable;
+          _tbl_CTA_DiarioLinea.fechaFacturaDocumentoTalon = this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha.Trim(' ', '/') != "" ? new DateTime?(DateTime.ParseExact(this.g_frm_P_DiarioLinea.Selsaro_FechaSeleccion_Fecha_NumeroFacturaDocumentoTalon.Selsaro_FechaSeleccion_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture)) : new DateTime?();
           valorDevuelto_Modelo = this.g_obj_CTA_DiarioLinea_Datos.Grabar(_tbl_CTA_DiarioLinea);
           // The scope commits only when Complete was called before Dispose. A failed Grabar result
           // therefore rolls back the header stamp as well.
@@ -721,8 +720,7 @@ namespace AlleMex._3_Vistas.Controladoras
                   INTERNO_CuadrarAsiento_Modelo cuadrarAsiento_Modelo1 = cuadrarAsiento_Modelo;
                   totalDebe1 = cuadrarAsiento_Modelo1.Total_Debe;
                   decimal importe = this.g_mdl_CTA_DiarioLinea.importe;
-                  decimal? nullable = totalDebe1.HasValue ? new decimal?(totalDebe1.GetValueOrDefault() - importe) : new decimal?();
-                  cuadrarAsiento_Modelo1.Total_Debe = nullable;
+                  cuadrarAsiento_Modelo1.Total_Debe = totalDebe1.HasValue ? new decimal?(totalDebe1.GetValueOrDefault() - importe) : new decimal?();
                 }
               }
               else
@@ -733,8 +731,7 @@ namespace AlleMex._3_Vistas.Controladoras
                   INTERNO_CuadrarAsiento_Modelo cuadrarAsiento_Modelo1 = cuadrarAsiento_Modelo;
                   totalHaber1 = cuadrarAsiento_Modelo1.Total_Haber;
                   decimal importe = this.g_mdl_CTA_DiarioLinea.importe;
-                  decimal? nullable = totalHaber1.HasValue ? new decimal?(totalHaber1.GetValueOrDefault() - importe) : new decimal?();
-                  cuadrarAsiento_Modelo1.Total_Haber = nullable;
+                  cuadrarAsiento_Modelo1.Total_Haber = totalHaber1.HasValue ? new decimal?(totalHaber1.GetValueOrDefault() - importe) : new decimal?();
                 }
               }
             }
