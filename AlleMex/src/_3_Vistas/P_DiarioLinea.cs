@@ -650,10 +650,10 @@ namespace AlleMex._3_Vistas
                 dc.Name = cd.Descripcion_Interna;
                 dc.HeaderText = cd.Descripcion_AMostrar;
                 //Tiene por defecto true la propiedad de ser visible, por lo que si no se encuentra en los defectos sólo es preguntar si es visible
-                bool bverificador = true;
+                bool bol_Visible = true;
                 if (cd.Oculto == true)
                 {
-                    bverificador = false;
+                    bol_Visible = false;
                 }
                 else
                 {
@@ -662,7 +662,7 @@ namespace AlleMex._3_Vistas
                     {
                         if (!g_mdl_INTERNO_ConfiguracionPantalla_Modelo_APUNTES.LISTADO_COLUMNASAMOSTRAR.Contains(cd.Descripcion_Interna))
                         {
-                            bverificador = false;
+                            bol_Visible = false;
                         }
                     }
                     else
@@ -670,12 +670,12 @@ namespace AlleMex._3_Vistas
                         //Y si no los hay miramos los que están marcados por defecto
                         if (cd.Mostrado_PorDefecto == false)
                         {
-                            bverificador = false;
+                            bol_Visible = false;
                         }
                     }
                 }
-                dc.Visible = bverificador;
-                if (bverificador == true)
+                dc.Visible = bol_Visible;
+                if (bol_Visible == true)
                 {
                     g_obj_Controladora.g_lst_ColumnasAMostrar_APUNTES.Add(cd.Descripcion_Interna);
                 }
@@ -805,12 +805,12 @@ namespace AlleMex._3_Vistas
         private void MostrarOcultar_Columnas_Y_Fitros_Apuntes(int _int_PosicionX, int _int_PosicionY)
         {
             //Pantalla que muestra las columnas (asiento) y los filtros (diario)
-            PE_Listados_Filtros pelf = new PE_Listados_Filtros((ABS_Listado)g_obj_Controladora.g_obj_ABS_Listado_APUNTES, ex_dgv_P_DiarioLinea_Apuntes.Columns, g_obj_Controladora.g_dct_ListadoFiltros_APUNTES);
-            pelf.ShowDialog();
+            PE_Listados_Filtros frm_Listados_Filtros = new PE_Listados_Filtros((ABS_Listado)g_obj_Controladora.g_obj_ABS_Listado_APUNTES, ex_dgv_P_DiarioLinea_Apuntes.Columns, g_obj_Controladora.g_dct_ListadoFiltros_APUNTES);
+            frm_Listados_Filtros.ShowDialog();
 
-            if (pelf.g_bol_BotonAceptar)
+            if (frm_Listados_Filtros.g_bol_BotonAceptar)
             {
-                g_obj_Controladora.g_lst_ColumnasAMostrar_APUNTES = pelf.g_lst_ColumnasAMostrar;
+                g_obj_Controladora.g_lst_ColumnasAMostrar_APUNTES = frm_Listados_Filtros.g_lst_ColumnasAMostrar;
                 //Hacer visible o invisible la columna en cuestión
                 foreach (DataGridViewColumn dgvc in ex_dgv_P_DiarioLinea_Apuntes.Columns)
                 {
@@ -824,7 +824,7 @@ namespace AlleMex._3_Vistas
                     }
                 }
                 //Filtros
-                g_obj_Controladora.g_dct_ListadoFiltros_APUNTES = pelf.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
+                g_obj_Controladora.g_dct_ListadoFiltros_APUNTES = frm_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
                 if (g_obj_Controladora.g_dct_ListadoFiltros_APUNTES != null && g_obj_Controladora.g_dct_ListadoFiltros_APUNTES.Count > 0)
                 {
                     ex_btn_P_DiarioLinea_Apuntes_Filtros.Selsaro_Button_Imagen = Imagenes.G_ENUM_IMAGENES.LUPAUP;

@@ -113,12 +113,12 @@ namespace AlleMex._3_Vistas
 
         private void MostrarOcultar_Columnas_Y_Fitros_Acumulado(int _int_PosicionX, int _int_PosicionY)
         {
-            PE_Listados_Filtros obj_VLC_FiltroEntorno = new PE_Listados_Filtros(g_obj_Controladora.g_obj_ABS_Listado_ACUMULADO, ex_dgv_P_InformeContableCabecera_Acumulado.Columns, g_obj_Controladora.g_dct_ListadoFiltros_ACUMULADO);
-            obj_VLC_FiltroEntorno.ShowDialog();
+            PE_Listados_Filtros frm_Listados_Filtros = new PE_Listados_Filtros(g_obj_Controladora.g_obj_ABS_Listado_ACUMULADO, ex_dgv_P_InformeContableCabecera_Acumulado.Columns, g_obj_Controladora.g_dct_ListadoFiltros_ACUMULADO);
+            frm_Listados_Filtros.ShowDialog();
             // On cancel, columns, filters and data are left unchanged and nothing reloads.
-            if (obj_VLC_FiltroEntorno.g_bol_BotonAceptar)
+            if (frm_Listados_Filtros.g_bol_BotonAceptar)
             {
-                g_obj_Controladora.g_lst_ColumnasAMostrar_ACUMULADO = obj_VLC_FiltroEntorno.g_lst_ColumnasAMostrar;
+                g_obj_Controladora.g_lst_ColumnasAMostrar_ACUMULADO = frm_Listados_Filtros.g_lst_ColumnasAMostrar;
                 // Visibility is rebuilt entirely from the dialog's list, so any column missing
                 // from it is hidden.
                 foreach (DataGridViewColumn col_dgv in ex_dgv_P_InformeContableCabecera_Acumulado.Columns)
@@ -134,7 +134,7 @@ namespace AlleMex._3_Vistas
                 }
                 // A new dictionary is built so the controller does not hold the dialog's own
                 // instance.
-                g_obj_Controladora.g_dct_ListadoFiltros_ACUMULADO = ((Dictionary<string, dynamic>)obj_VLC_FiltroEntorno.g_dct_ListadoFiltros).ToDictionary(
+                g_obj_Controladora.g_dct_ListadoFiltros_ACUMULADO = ((Dictionary<string, dynamic>)frm_Listados_Filtros.g_dct_ListadoFiltros).ToDictionary(
                     entry => entry.Key,
                     entry => entry.Value);
                 // An active filter shows G_FILTRO_OFF; no filter shows FILTROEMBUDO.

@@ -462,20 +462,20 @@ namespace AlleMex._3_Vistas.Controladoras
                                        
 
                     //Llamada a Informes
-                    var w2 = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_INFORMES + ".dll");
+                    var obj_Assembly = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_INFORMES + ".dll");
                     // The type name is built from the library name plus the class name, so both
                     // must match the namespace inside the loaded assembly. A type that is not
                     // found gives null here, and CreateInstance then throws.
-                    var clA2 = w2.GetType(Variables.G_STR_LIBRERIA_INFORMES + "." + Variables.G_STR_LIBRERIA_DATOSINFORMES);
-                    var c2 = Activator.CreateInstance(clA2);
+                    var clase = obj_Assembly.GetType(Variables.G_STR_LIBRERIA_INFORMES + "." + Variables.G_STR_LIBRERIA_DATOSINFORMES);
+                    var obj_Instancia = Activator.CreateInstance(clase);
                     // The entry point is looked up as a non-public instance method. A public
-                    // method with that name would not be found, doit2 would be null, and Invoke
+                    // method with that name would not be found, metodo would be null, and Invoke
                     // would throw.
-                    var doit2 = c2.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSINFORMES_PROCEDIMIENTO_ABRIRPANTALLA_PIINFORMEOFICIALBALANCESSUMASYSALDOS, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    var metodo = obj_Instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSINFORMES_PROCEDIMIENTO_ABRIRPANTALLA_PIINFORMEOFICIALBALANCESSUMASYSALDOS, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     // The order and types of these arguments must match the report method's
                     // parameters exactly. Reflection cannot check them when compiling, and a wrong
                     // count or type fails only when Invoke runs.
-                    object[] p_BalanceSumaSaldos2 = {
+                    object[] parametros = {
                                                         g_mdl_GEN_Empresas,  
                                                         g_mdl_GEN_EjerciciosActivos_Empresa,
 
@@ -493,7 +493,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                                     };
                     // The report runs here on the UI thread, after the wait dialog is already
                     // closed. Any exception it throws reaches the catch blocks below.
-                    doit2.Invoke(c2, p_BalanceSumaSaldos2);
+                    metodo.Invoke(obj_Instancia, parametros);
                     //Llamada a Informes
                 }
             }
