@@ -139,9 +139,9 @@ namespace AlleMex._3_Vistas.Controladoras
                     // found by name, so the type and method names in Variables must match that
                     // assembly exactly; a missing method gives a null MethodInfo and the Invoke
                     // throws.
-                    Assembly a = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                    Type types = a.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                    object obj = Activator.CreateInstance(types);
+                    Assembly asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                    Type typ_DatosVentas = asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                    object obj = Activator.CreateInstance(typ_DatosVentas);
                     MethodInfo method = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_CERRARABRIRVOLCARDESVOLCAR_DOCUMENTO, BindingFlags.NonPublic | BindingFlags.Instance);
 
                     Object[] parametersArray = new Object[] { lst_Id };
@@ -187,9 +187,9 @@ namespace AlleMex._3_Vistas.Controladoras
                                 {
                                     lng_idDocumentoPadre = obj_DatosCerrarAbrirVolcarDesvolcarDocumento.idDocumento_Relacionado;
 
-                                    Assembly a = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                                    Type types = a.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                                    object obj = Activator.CreateInstance(types);
+                                    Assembly asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                                    Type typ_DatosVentas = asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                                    object obj = Activator.CreateInstance(typ_DatosVentas);
                                     MethodInfo method = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA, BindingFlags.NonPublic | BindingFlags.Instance);
 
                                     Object[] parametersArray = new Object[] { lng_idDocumentoPadre };
@@ -211,9 +211,9 @@ namespace AlleMex._3_Vistas.Controladoras
                             {
                                 if (g_str_Opcion.Equals(Variables.G_STR_OPCION_VTA_VENCIMIENTO_AUX_1))
                                 {
-                                    Assembly a = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                                    Type types = a.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                                    object obj = Activator.CreateInstance(types);
+                                    Assembly asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                                    Type typ_DatosVentas = asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                                    object obj = Activator.CreateInstance(typ_DatosVentas);
                                     MethodInfo method = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA, BindingFlags.NonPublic | BindingFlags.Instance);
 
                                     Object[] parametersArray = new Object[] { obj_DatosCerrarAbrirVolcarDesvolcarDocumento.idDocumento };

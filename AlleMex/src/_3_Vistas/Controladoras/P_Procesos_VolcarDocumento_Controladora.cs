@@ -206,15 +206,15 @@ namespace AlleMex._3_Vistas.Controladoras
                     // The sales library is loaded by path and its method is called as a non-public
                     // instance method. Renaming the type or method in that library breaks this
                     // call at run time, not at compile time.
-                    Assembly _libaa = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                    Type _miT = _libaa.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                    object _clsImp = Activator.CreateInstance(_miT);
-                    Type TypeCliImp = _clsImp.GetType();
+                    Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                    Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                    object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
+                    Type TypeCliImp = _obj_DatosVentas.GetType();
                     MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_CERRARABRIRVOLCARDESVOLCAR_DOCUMENTO,
                            BindingFlags.NonPublic | BindingFlags.Instance);
                     object[] param = { g_lst_Id };
 
-                    g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = (List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo>)m.Invoke(_clsImp, param);
+                    g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = (List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo>)m.Invoke(_obj_DatosVentas, param);
                     #endregion
                 }
                 else if (g_str_Opcion.Equals(Variables.G_STR_OPCION_CTA_VOLCADOCABECERA) == true)
@@ -262,15 +262,15 @@ namespace AlleMex._3_Vistas.Controladoras
 
                                     #region - Recojo los datos de la libreria de ventas -
 
-                                    Assembly _libaa = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                                    Type _miT = _libaa.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                                    object _clsImp = Activator.CreateInstance(_miT);
-                                    Type TypeCliImp = _clsImp.GetType();
+                                    Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                                    Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                                    object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
+                                    Type TypeCliImp = _obj_DatosVentas.GetType();
                                     MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento_Relacionado };
 
-                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_clsImp, param);
+                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
                                     #endregion
 
                                     if (g_lst_ReferenciasCabecera != null && g_lst_ReferenciasCabecera.Count > 0)
@@ -300,15 +300,15 @@ namespace AlleMex._3_Vistas.Controladoras
                                     #region - Obtengo los id de los vencimientos -
                                     #region - Recojo los datos de la libreria de ventas -
 
-                                    Assembly _libaa = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
-                                    Type _miT = _libaa.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                                    object _clsImp = Activator.CreateInstance(_miT);
-                                    Type TypeCliImp = _clsImp.GetType();
+                                    Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
+                                    Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
+                                    object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
+                                    Type TypeCliImp = _obj_DatosVentas.GetType();
                                     MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento };
 
-                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_clsImp, param);
+                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
                                     #endregion
 
                                     if (g_lst_ReferenciasCabecera != null && g_lst_ReferenciasCabecera.Count > 0)
