@@ -209,8 +209,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                     Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
                     object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
-                    Type TypeCliImp = _obj_DatosVentas.GetType();
-                    MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_CERRARABRIRVOLCARDESVOLCAR_DOCUMENTO,
+                    MethodInfo m = _obj_DatosVentas.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_CERRARABRIRVOLCARDESVOLCAR_DOCUMENTO,
                            BindingFlags.NonPublic | BindingFlags.Instance);
                     object[] param = { g_lst_Id };
 
@@ -265,8 +264,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                     Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                                     Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
                                     object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
-                                    Type TypeCliImp = _obj_DatosVentas.GetType();
-                                    MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
+                                    MethodInfo m = _obj_DatosVentas.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento_Relacionado };
 
@@ -303,8 +301,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                     Assembly _asm_LibreriaVentas = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                                     Type _typ_DatosVentas = _asm_LibreriaVentas.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
                                     object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
-                                    Type TypeCliImp = _obj_DatosVentas.GetType();
-                                    MethodInfo m = TypeCliImp.GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
+                                    MethodInfo m = _obj_DatosVentas.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_OBTENER_POR_FACTURA,
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento };
 
