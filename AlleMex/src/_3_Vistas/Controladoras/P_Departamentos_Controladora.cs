@@ -327,7 +327,7 @@ namespace AlleMex._3_Vistas.Controladoras
                         // names of CTA_Departamentos. Each name is read by reflection, so a name
                         // that is not a property makes GetProperty return null and the load fails.
                         string[] arr_CamposTitulo = this.g_frm_P_Departamentos.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(',');
-                        string ee = "";
+                        string str_ValoresTitulo = "";
                         if (this.g_frm_P_Departamentos.P_Base_TituloPantalla.Split(new string[] { " [" }, StringSplitOptions.None).Count() > 1)
                         {
                             g_frm_P_Departamentos.P_Base_TituloPantalla = g_frm_P_Departamentos.P_Base_TituloPantalla.Split(new string[] { " [" }, StringSplitOptions.None)[0];
@@ -340,7 +340,7 @@ namespace AlleMex._3_Vistas.Controladoras
                             // descripcion "Sales" give " [ 12 Sales] -Modificar".
                             if (objValue != null)
                             {
-                                ee += " " + objValue;
+                                str_ValoresTitulo += " " + objValue;
                             }
                             // The code is passed to the top menu only when "codigo" is one of the
                             // title fields. Otherwise an empty string is sent.
@@ -349,9 +349,9 @@ namespace AlleMex._3_Vistas.Controladoras
                                 str_Codigo = g_mdl_CTA_Departamentos.codigo;
                             }
                         }
-                        if (ee != "")
+                        if (str_ValoresTitulo != "")
                         {
-                            this.g_frm_P_Departamentos.P_Base_TituloPantalla = this.g_frm_P_Departamentos.P_Base_TituloPantalla + " [" + ee + "] -Modificar";
+                            this.g_frm_P_Departamentos.P_Base_TituloPantalla = this.g_frm_P_Departamentos.P_Base_TituloPantalla + " [" + str_ValoresTitulo + "] -Modificar";
                         }
                     }
 
@@ -704,9 +704,9 @@ namespace AlleMex._3_Vistas.Controladoras
                             Assembly asm = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" +
                                 Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
 
-                            Type tipo_claseStealth = asm.GetType(
+                            Type tipo_Clase = asm.GetType(
                                 Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
-                            object instanciaClase = Activator.CreateInstance(tipo_claseStealth);
+                            object instanciaClase = Activator.CreateInstance(tipo_Clase);
 
                             // The method looked up is non-public. It must take the department and
                             // its e-mail list, in that order.
@@ -859,9 +859,9 @@ namespace AlleMex._3_Vistas.Controladoras
                         Assembly asm = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" +
                             Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
 
-                        Type tipo_claseStealth = asm.GetType(
+                        Type tipo_Clase = asm.GetType(
                             Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
-                        object instanciaClase = Activator.CreateInstance(tipo_claseStealth);
+                        object instanciaClase = Activator.CreateInstance(tipo_Clase);
 
                         MethodInfo metodoConParametros = instanciaClase.GetType().GetMethod(
                             Variables.G_STR_LIBRERIA_DATOSKAIROSPRO_PROCEDIMIENTO_KRSDEPARTAMENTOS_BORRAR, 
@@ -934,14 +934,14 @@ namespace AlleMex._3_Vistas.Controladoras
                 // DisplayRectangle.Y turns negative as the panel scrolls. Adding it places the new
                 // line at its true spot in the scrolled content. Example: next Y 75 with the panel
                 // scrolled by 40 gives 75 + (-40 + 5) = 40.
-                var Position1 = this.g_int_Emails_PosicionY + (this.g_frm_P_Departamentos.Selsaro_Panel_Emails.DisplayRectangle.Y + 5);
+                var int_PosicionY = this.g_int_Emails_PosicionY + (this.g_frm_P_Departamentos.Selsaro_Panel_Emails.DisplayRectangle.Y + 5);
 
                 CTU_P_Departamentos_Emails controlusuario = new CTU_P_Departamentos_Emails(this.g_frm_P_Departamentos, this.g_int_NumeroLineas_Emails, _mdl_CTA_DepartamentosEmails);
                 // The name carries the line number. Validation, reading and deletion all find the
                 // control again by this exact name.
                 controlusuario.Name = "controlusuario_CTU_P_Departamentos_Emails" + this.g_int_NumeroLineas_Emails;
                 controlusuario.Size = new Size(int_PanelWith, 30);
-                controlusuario.Location = new Point(5, Position1);
+                controlusuario.Location = new Point(5, int_PosicionY);
                 controlusuario.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
 
                 controlusuario.Boton_P_Departamentos_EmailsDelete_Click += new EventHandler<INTERNO_EventArgs>(this.Boton_P_Departamentos_EmailsDelete);
