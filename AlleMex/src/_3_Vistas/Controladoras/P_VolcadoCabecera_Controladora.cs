@@ -203,12 +203,12 @@ namespace AlleMex._3_Vistas.Controladoras
             obj_DataGridViewRow.Cells[0].Value = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.id;
             obj_DataGridViewRow.Cells[1].Value = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Mayor;
             obj_DataGridViewRow.Cells[2].Value = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.concepto;
-            decimal obj = 0.00m;
+            decimal objDebe = 0.00m;
             // Zero and non-zero amounts both end up as the amount rounded to 2 decimals. For
             // example, 12.345 shows as 12.35 or 12.34, depending on how RedondearDecimal rounds
             // midpoints.
-            if (_mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Debe != 0) obj = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Debe;
-            obj_DataGridViewRow.Cells[3].Value = Funciones.RedondearDecimal(obj, 2);
+            if (_mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Debe != 0) objDebe = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Debe;
+            obj_DataGridViewRow.Cells[3].Value = Funciones.RedondearDecimal(objDebe, 2);
 
             decimal objHaber = 0.00m;
             if (_mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Haber != 0) objHaber = _mdl_INTERNO_CTA_VolcadoLinea_Listado_Modelo.Haber;
