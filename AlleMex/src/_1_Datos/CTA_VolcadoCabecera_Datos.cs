@@ -781,8 +781,8 @@ AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS
         {
             try
             {
-                CTA_VolcadoLineas_Datos bXB_LDatos = new CTA_VolcadoLineas_Datos();
-                g_dnm_Modelo_Obtener.VolcadoLineas = bXB_LDatos.Obtener_Registros_Para_Listado_Por_IdVolcadoCabecera(g_dnm_Modelo_Obtener.id);
+                CTA_VolcadoLineas_Datos obj_CTA_VolcadoLineas_Datos = new CTA_VolcadoLineas_Datos();
+                g_dnm_Modelo_Obtener.VolcadoLineas = obj_CTA_VolcadoLineas_Datos.Obtener_Registros_Para_Listado_Por_IdVolcadoCabecera(g_dnm_Modelo_Obtener.id);
             }
             catch (Control_Errores CtrlEx_Errores)
             {
