@@ -221,16 +221,16 @@ namespace AlleMex._1_Datos
                     {
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_Departamento_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[0] = true; }
                     if (g_dnm_Modelo_Obtener.idMayor != null)
                     {                        
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_Mayor_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[1] = true; }
 
@@ -239,24 +239,24 @@ namespace AlleMex._1_Datos
                     {                        
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoAuxiliar_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[2] = true; }
                     if (g_dnm_Modelo_Obtener.idPredefinidoConcepto_1 != null)
                     {                        
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoConcepto1_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[3] = true; }
                     if (g_dnm_Modelo_Obtener.idPredefinidoConcepto_2 != null)
                     {                        
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoConcepto2_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[4] = true; }
 
@@ -264,16 +264,16 @@ namespace AlleMex._1_Datos
                     {
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoConcepto3_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[5] = true; }
                     if (g_dnm_Modelo_Obtener.idPredefinidoCuenta != null)
                     {                        
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoCuenta_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[6] = true; }
 
@@ -281,8 +281,8 @@ namespace AlleMex._1_Datos
                     {
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoEntidad_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[7] = true; }
 
@@ -290,8 +290,8 @@ namespace AlleMex._1_Datos
                     {
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoImporte_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[8] = true; }
 
@@ -299,8 +299,8 @@ namespace AlleMex._1_Datos
                     {
                         ThreadStart void_HiloTray;
                         void_HiloTray = new ThreadStart(Obtener_PredefinidoCabecera_Modelo_Obtener);
-                        Thread modal_confirmar = new Thread(void_HiloTray);
-                        modal_confirmar.Start();
+                        Thread thr_Hilo = new Thread(void_HiloTray);
+                        thr_Hilo.Start();
                     }
                     else { g_bol_Hilos_Terminados_Obtener[9] = true; }
 
@@ -527,28 +527,28 @@ namespace AlleMex._1_Datos
                     // above, so that list must be filled before any thread starts.
                     ThreadStart void_HiloTray;
                     void_HiloTray = new ThreadStart(Obtener_PredefinidosAuxiliares_Modelo_Listado);
-                    Thread modal_confirmar = new Thread(void_HiloTray);
-                    modal_confirmar.Start();
+                    Thread thr_PredefinidosAuxiliares = new Thread(void_HiloTray);
+                    thr_PredefinidosAuxiliares.Start();
 
                     void_HiloTray = new ThreadStart(Obtener_PredefinidosEntidades_Modelo_Listado);
-                    Thread modal_confirmar2 = new Thread(void_HiloTray);
-                    modal_confirmar2.Start();
+                    Thread thr_PredefinidosEntidades = new Thread(void_HiloTray);
+                    thr_PredefinidosEntidades.Start();
 
                     void_HiloTray = new ThreadStart(Obtener_PredefinidosImportes_Modelo_Listado);
-                    Thread modal_confirmar3 = new Thread(void_HiloTray);
-                    modal_confirmar3.Start();
+                    Thread thr_PredefinidosImportes = new Thread(void_HiloTray);
+                    thr_PredefinidosImportes.Start();
 
                     void_HiloTray = new ThreadStart(Obtener_PredefinidosCuentas_Modelo_Listado);
-                    Thread modal_confirmar4 = new Thread(void_HiloTray);
-                    modal_confirmar4.Start();
+                    Thread thr_PredefinidosCuentas = new Thread(void_HiloTray);
+                    thr_PredefinidosCuentas.Start();
 
                     void_HiloTray = new ThreadStart(Obtener_PredefinidosConceptos_Modelo_Listado);
-                    Thread modal_confirmar5 = new Thread(void_HiloTray);
-                    modal_confirmar5.Start();
+                    Thread thr_PredefinidosConceptos = new Thread(void_HiloTray);
+                    thr_PredefinidosConceptos.Start();
 
                     void_HiloTray = new ThreadStart(Obtener_Departamentos_Modelo_Listado);
-                    Thread modal_confirmar6 = new Thread(void_HiloTray);
-                    modal_confirmar6.Start();
+                    Thread thr_Departamentos = new Thread(void_HiloTray);
+                    thr_Departamentos.Start();
 
                     bool bol_terminar;
                     bol_terminar = false;
