@@ -411,20 +411,20 @@ namespace AlleMex._3_Vistas.Controladoras
                     && g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento != null
                     && g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Trim().Length > 0)
                     {
-                        char[] teSeparator1 = { ',' };
+                        char[] arr_SeparadorCampos = { ',' };
                         // Names are split on commas with no trimming. "linea, conceptoFijo" would
                         // look up a property named " conceptoFijo", GetProperty would return null,
                         // and the load would fail.
-                        String[] arrNombreVariableInicial = g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(teSeparator1);
+                        String[] arrNombreVariableInicial = g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.camposMostrar_TituloMantenimiento.Split(arr_SeparadorCampos);
 
                         String sFinalVariable = "";
                         //Si el nombre de la pantalla contiene ' [', recogemos sólo la parte del título.
-                        String[] teSeparator2 = { " [" };
+                        String[] arr_SeparadorTitulo = { " [" };
                         // Removes a suffix added by an earlier load, so titles do not stack.
                         // "Lineas [ 3 ABC] -Modificar" goes back to "Lineas".
-                        if (g_frm_P_PredefinidoLinea.P_Base_TituloPantalla.Split(teSeparator2, StringSplitOptions.None).Count() > 1)
+                        if (g_frm_P_PredefinidoLinea.P_Base_TituloPantalla.Split(arr_SeparadorTitulo, StringSplitOptions.None).Count() > 1)
                         {
-                            g_frm_P_PredefinidoLinea.P_Base_TituloPantalla = g_frm_P_PredefinidoLinea.P_Base_TituloPantalla.Split(teSeparator2, StringSplitOptions.None)[0];
+                            g_frm_P_PredefinidoLinea.P_Base_TituloPantalla = g_frm_P_PredefinidoLinea.P_Base_TituloPantalla.Split(arr_SeparadorTitulo, StringSplitOptions.None)[0];
                         }
 
                         dynamic obj_Modelo = this.g_mdl_CTA_PredefinidosLineas;
@@ -589,13 +589,13 @@ namespace AlleMex._3_Vistas.Controladoras
                 else
                 {
                     //Llamo a la función de la pantalla origen para que actualice el datagridview.
-                    List<object> Lstl_control = new List<object>();
+                    List<object> lst_Actualizar = new List<object>();
                     // The origin screen receives the option and the saved id, in that order, plus
                     // the action type from the data layer. It uses them to refresh its grid.
-                    Lstl_control.Add(g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.opcion);
-                    Lstl_control.Add(mdl.Id);
+                    lst_Actualizar.Add(g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.opcion);
+                    lst_Actualizar.Add(mdl.Id);
 
-                    g_frm_P_PredefinidoLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(Lstl_control, mdl.TipoAccion);
+                    g_frm_P_PredefinidoLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(lst_Actualizar, mdl.TipoAccion);
                     g_frm_P_PredefinidoLinea.P_Base_SeModificoDatosPantalla = false;
                     // The screen closes only after a successful save. On failure it stays open for
                     // correction.
@@ -934,11 +934,11 @@ namespace AlleMex._3_Vistas.Controladoras
                 else
                 {
                     //Llamo a la función de la pantalla origen para que actualice el datagridview.
-                    List<object> Lstl_control = new List<object>();
-                    Lstl_control.Add(g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.opcion);
-                    Lstl_control.Add(mdl.Id);
+                    List<object> lst_Actualizar = new List<object>();
+                    lst_Actualizar.Add(g_frm_P_PredefinidoLinea.g_mdl_PRV_OpcionesDetalle.opcion);
+                    lst_Actualizar.Add(mdl.Id);
 
-                    g_frm_P_PredefinidoLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(Lstl_control, mdl.TipoAccion);
+                    g_frm_P_PredefinidoLinea.P_Base_PantallaOrigen.P_Base_ActualizarRegistro_ConObjeto(lst_Actualizar, mdl.TipoAccion);
                     g_frm_P_PredefinidoLinea.P_Base_SeModificoDatosPantalla = false;
                     g_frm_P_PredefinidoLinea.Salir_P_Base();
                 }
