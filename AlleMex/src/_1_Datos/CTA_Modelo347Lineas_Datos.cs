@@ -1043,16 +1043,16 @@ namespace AlleMex._1_Datos
                 // ObtenerInsert runs again on every loop pass.
                 IEnumerable<string> sqlStatements = _lst.Select(e => ObtenerInsert(e));
 
-                string s = "";
+                string str_SQL = "";
                 for (var i = 0; i < sqlStatements.Count(); i += tamanioSubconjunto)
                 {
                     // Each statement ends with ";", and they are joined with newlines into one
                     // command text.
-                    s = sqlStatements.Skip(i).Take(tamanioSubconjunto).Aggregate("", (acc, curr) => acc += $"\n{curr}");
+                    str_SQL = sqlStatements.Skip(i).Take(tamanioSubconjunto).Aggregate("", (acc, curr) => acc += $"\n{curr}");
 
                     // Each batch is its own command, with no transaction opened in this method.
                     // Batches already sent remain when a later one fails.
-                    dbSelsaroEntities.Database.ExecuteSqlCommand(s);
+                    dbSelsaroEntities.Database.ExecuteSqlCommand(str_SQL);
                 }
 
                 // The bulk save writes a single audit entry with empty before and after values,
