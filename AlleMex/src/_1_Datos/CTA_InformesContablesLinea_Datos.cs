@@ -389,7 +389,7 @@ catch (Exception e)
                 object[] arr_Parametros = new object[] { new SqlParameter("@idInformeContableCabecera", _lng_idInformeContableCabecera) };
                 var lng_Linea_Encontrada = obj_Selsaro_Entities.Database.SqlQuery<int>(str_SQL, arr_Parametros).FirstOrDefault();
                 if(lng_Linea_Encontrada != null)
-                    lng_Linea = (int)lng_Linea_Encontrada;
+                    lng_Linea = lng_Linea_Encontrada;
 
                 }
             catch (Selsaro_Aplicacion.General.Control_Errores e)
@@ -435,7 +435,7 @@ catch (Exception e)
                     new SqlParameter("@idInformeContableCabecera", _lng_idInformeContableCabecera), 
                     new SqlParameter("@linea", _int_Linea)};
                 var lng_id_Encontrado = obj_Selsaro_Entities.Database.SqlQuery<long>(str_SQL, arr_Parametros).FirstOrDefault();
-                if ((lng_id_Encontrado != null) && ((long)lng_id_Encontrado > 0))
+                if ((lng_id_Encontrado != null) && (lng_id_Encontrado > 0))
                     bol_Existe = true;
                 }
             catch (Selsaro_Aplicacion.General.Control_Errores e)
@@ -856,7 +856,7 @@ catch (Exception e)
                 // line updates it rather than inserting a copy.
                 BrireRio.CTA_InformesContablesLinea INTERNO_mdl_CTA_InformesContablesLinea = Obtener_Modelo_Por_Id(mdl_CTA_InformesContablesLinea_Nueva.id);
 
-                if((object)INTERNO_mdl_CTA_InformesContablesLinea != null)
+                if(INTERNO_mdl_CTA_InformesContablesLinea != null)
                     {
                     INTERNO_valorDevuelto_modelo.TipoAccion = Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION.Modificar;
                     // Before the new values are copied over, the stored row is copied into a
@@ -1018,7 +1018,7 @@ catch (Exception e)
                 // The row is read first, so that an id that does not exist is skipped and the
                 // traceability record has the prior values.
                 BrireRio.CTA_InformesContablesLinea mdl_CTA_InformesContablesLinea = Obtener_Modelo_Por_Id(_lng_id);
-                if ((object)mdl_CTA_InformesContablesLinea != null)
+                if (mdl_CTA_InformesContablesLinea != null)
                     {
                     string str_SQL = " UPDATE CTA_InformesContablesLinea SET fechaBorrado=@fechaBorrado, fechaActualizacionInterna=getdate() "+
                     " WHERE id=@id";

@@ -719,7 +719,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoInicio = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Inicio.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
                     mdl_CTA_AmortizacionesLinea_Grabar.fechaCalculoFin = DateTime.ParseExact(g_frm_P_AmortizacionLinea.Selsaro_TextBox_FechaCalculoAmortizacion_Fin.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
 
-                    obj_INTERNO_ValorDevuelto_Modelo = g_obj_CTA_AmortizacionesLinea_Datos.Grabar((object)mdl_CTA_AmortizacionesLinea_Grabar);
+                    obj_INTERNO_ValorDevuelto_Modelo = g_obj_CTA_AmortizacionesLinea_Datos.Grabar(mdl_CTA_AmortizacionesLinea_Grabar);
 
                     if (obj_INTERNO_ValorDevuelto_Modelo.TodoCorrecto)
                     {

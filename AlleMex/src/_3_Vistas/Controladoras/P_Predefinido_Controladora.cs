@@ -1311,7 +1311,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     #region GRABAMOS EN BBDD
 
                     // The header is saved first, and the default mark below uses the returned id.
-                    mdl_ValorDevueltoFinal = g_obj_CTA_PredefinidosCabeceras_Datos.Grabar((object)mdl_ObjetoBD);
+                    mdl_ValorDevueltoFinal = g_obj_CTA_PredefinidosCabeceras_Datos.Grabar(mdl_ObjetoBD);
 
                     #endregion
                     #region ACTUALIZAR PREDEFINIDO DE FICHERO POR DEFECTO
