@@ -371,7 +371,7 @@ catch (Exception e)
         public int Obtener_UltimoNumeroLinea(long _lng_idInformeContableCabecera)
             {
             Selsaro_Entities obj_Selsaro_Entities = null;
-            int lng_Linea = 0;
+            int int_Linea = 0;
 
             try
                 {
@@ -387,9 +387,9 @@ catch (Exception e)
 
             //Esto lo hacemos asi para que la consulta se almacene en la cache
                 object[] arr_Parametros = new object[] { new SqlParameter("@idInformeContableCabecera", _lng_idInformeContableCabecera) };
-                var lng_Linea_Encontrada = obj_Selsaro_Entities.Database.SqlQuery<int>(str_SQL, arr_Parametros).FirstOrDefault();
-                if(lng_Linea_Encontrada != null)
-                    lng_Linea = lng_Linea_Encontrada;
+                var int_Linea_Encontrada = obj_Selsaro_Entities.Database.SqlQuery<int>(str_SQL, arr_Parametros).FirstOrDefault();
+                if(int_Linea_Encontrada != null)
+                    int_Linea = int_Linea_Encontrada;
 
                 }
             catch (Selsaro_Aplicacion.General.Control_Errores e)
@@ -406,7 +406,7 @@ catch (Exception e)
                 obj_Selsaro_Entities.Dispose();
                 }
 
-            return lng_Linea;
+            return int_Linea;
 
             }
 
