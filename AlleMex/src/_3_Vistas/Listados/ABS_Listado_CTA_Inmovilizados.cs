@@ -198,8 +198,7 @@ namespace AlleMex._3_Vistas.Listados
         public override Selsaro_Aplicacion.General.INTERNO_OpcionesDetalle_Modelo DATOS_OPCION()
         {
             // Looks up the screen permissions and details for this option from shared settings.
-            Selsaro_Aplicacion.General.INTERNO_OpcionesDetalle_Modelo iObj = Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_CTA_INMOVILIZADOS);
-            return iObj;
+            return Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_CTA_INMOVILIZADOS);
         }
 
         public override string NOMBRELISTADO_ALMACENARCONFIGURACION()

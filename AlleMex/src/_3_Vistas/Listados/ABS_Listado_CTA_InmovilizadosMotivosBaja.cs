@@ -58,8 +58,7 @@ namespace AlleMex._3_Vistas.Listados
         {
             // The permission lookup and the saved-layout key both use
             // G_STR_OPCION_CTA_INMOVILIZADOSMOTIVOSBAJA, so a change to it moves both.
-            Selsaro_Aplicacion.General.INTERNO_OpcionesDetalle_Modelo iObj = Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_CTA_INMOVILIZADOSMOTIVOSBAJA);
-            return iObj;
+            return Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_CTA_INMOVILIZADOSMOTIVOSBAJA);
         }
 
         public override string NOMBRELISTADO_ALMACENARCONFIGURACION()
