@@ -823,7 +823,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     // shown as amortised, entering 400.00 is rejected and 400.50 is accepted. Both
                     // values are parsed with the current culture, so they must use the same
                     // decimal separator the labels are written with.
-                    if (decimal.Parse(g_frm_P_Inmovilizado.Selsaro_TextBox_ImporteAmortizable.Text) < decimal.Parse(g_frm_P_Inmovilizado.Selsaro_Label_SinColor_ImporteAmortizado_Valor.Text.ToString()))
+                    if (decimal.Parse(g_frm_P_Inmovilizado.Selsaro_TextBox_ImporteAmortizable.Text) < decimal.Parse(g_frm_P_Inmovilizado.Selsaro_Label_SinColor_ImporteAmortizado_Valor.Text))
                     {
                         _valorDevueltoModelo.TodoCorrecto = false;
                         _valorDevueltoModelo.Mensaje = Mensajes.G_STR_INMOVILIZADO_VALIDACION_IMPORTEAMORTIZABLE_MENOR_IMPORTEAMORTIZADO(g_frm_P_Inmovilizado.Selsaro_Label_ImporteAmortizable.Text, g_frm_P_Inmovilizado.Selsaro_Label_ImporteAmortizado_Titulo.Text);
