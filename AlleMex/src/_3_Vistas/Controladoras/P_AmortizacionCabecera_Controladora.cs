@@ -1930,7 +1930,7 @@ namespace AlleMex._3_Vistas.Controladoras
                     Funciones_Volcado obj_Funciones_Volcado = new Funciones_Volcado();
                     // An empty list and a null id list are passed, so only this run's id is
                     // closed.
-                    obj_Devolucion = obj_Funciones_Volcado.Cerrar_Documento(lst_id_ok, g_mdl_CTA_AmortizacionesCabecera.id, g_frm_P_AmortizacionCabecera.g_mdl_PRV_OpcionesDetalle.opcion, (List<long>)null, Variables.G_PREDEFINIDOFICHEROS_AMORTIZACION.Id);
+                    obj_Devolucion = obj_Funciones_Volcado.Cerrar_Documento(lst_id_ok, g_mdl_CTA_AmortizacionesCabecera.id, g_frm_P_AmortizacionCabecera.g_mdl_PRV_OpcionesDetalle.opcion, null, Variables.G_PREDEFINIDOFICHEROS_AMORTIZACION.Id);
 
                     if (obj_Devolucion.TodoCorrecto)
                     {
