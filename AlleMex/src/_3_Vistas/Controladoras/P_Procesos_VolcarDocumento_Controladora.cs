@@ -152,10 +152,10 @@ namespace AlleMex._3_Vistas.Controladoras
         {
             #region - VARIABLES -
 
-            INTERNO_ValorDevuelto_Modelo g_obj_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
-            g_obj_ValorDevuelto.TodoCorrecto = true;
+            INTERNO_ValorDevuelto_Modelo obj_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
+            obj_ValorDevuelto.TodoCorrecto = true;
 
-            string g_str_MensajeCompleto = "";
+            string str_MensajeCompleto = "";
 
             #endregion
 
@@ -167,21 +167,21 @@ namespace AlleMex._3_Vistas.Controladoras
                 // The list is rebuilt on every run and read later by the completed handler. It
                 // must not be replaced between the two.
                 g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo = new List<INTERNO_ActualizarCampoListadoGeneral_Modelo>();
-                List<long> g_lst_IdEliminar = new List<long>();
+                List<long> lst_IdEliminar = new List<long>();
 
                 #endregion
 
-                List<CTA_VolcadoCabecera> g_lst_CTA_VolcadoCabecera = null;
+                List<CTA_VolcadoCabecera> lst_CTA_VolcadoCabecera = null;
 
 
-                List<long> g_lst_Bancos = new List<long>();
+                List<long> lst_Bancos = new List<long>();
 
                 #region - Variables para volcar facturas proveedor -
 
                 bool blnt_AgruparCentroCoste = true;
                 long lngt_idReferenciaPredefinido = -1;
-                List<long> g_lst_ReferenciasAgregar = null;
-                List<long> g_lst_ReferenciasCabecera = null;
+                List<long> lst_ReferenciasAgregar = null;
+                List<long> lst_ReferenciasCabecera = null;
                 string str_TipoVolcado = "";
                 long lngt_IdDocumento_Facturas = -1;
                 int int_Exportados = 0;
@@ -192,10 +192,10 @@ namespace AlleMex._3_Vistas.Controladoras
 
                 // Every selected row needs a non-null "id" cell that parses as a long. Otherwise
                 // the whole run fails with the generic error message.
-                List<long> g_lst_Id = g_lst_Filas.Select(m => m.Cells[str_NombreCampoClave].Value.ToString()).ToList().ConvertAll(x => long.Parse(x));
+                List<long> lst_Id = g_lst_Filas.Select(m => m.Cells[str_NombreCampoClave].Value.ToString()).ToList().ConvertAll(x => long.Parse(x));
 
                 // Obtengo los id para volcar.
-                List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo> g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = null;
+                List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo> lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = null;
 
                 // The selected option decides where the document data comes from. Any other option
                 // leaves the list null, and every id is then reported as failed.
@@ -211,23 +211,23 @@ namespace AlleMex._3_Vistas.Controladoras
                     object _obj_DatosVentas = Activator.CreateInstance(_typ_DatosVentas);
                     MethodInfo m = _obj_DatosVentas.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAVENCIMIENTOS_CERRARABRIRVOLCARDESVOLCAR_DOCUMENTO,
                            BindingFlags.NonPublic | BindingFlags.Instance);
-                    object[] param = { g_lst_Id };
+                    object[] param = { lst_Id };
 
-                    g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = (List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo>)m.Invoke(_obj_DatosVentas, param);
+                    lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = (List<INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo>)m.Invoke(_obj_DatosVentas, param);
                     #endregion
                 }
                 else if (g_str_Opcion.Equals(Variables.G_STR_OPCION_CTA_VOLCADOCABECERA) == true)
                 {
                     #region - Recojo los datos de la libreria de contabilidad -
                     CTA_VolcadoCabecera_Datos _Volcados_Datos = new CTA_VolcadoCabecera_Datos();
-                    g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = _Volcados_Datos.Obtener_VolcadoCabecera_CerrarAbrirVolcarDesvolcar_Documento(g_lst_Id);
+                    lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = _Volcados_Datos.Obtener_VolcadoCabecera_CerrarAbrirVolcarDesvolcar_Documento(lst_Id);
                     #endregion
                 }
 
 
                 // An empty or null result adds every selected id to the failed list with one
                 // shared message.
-                if (g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo != null && g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Count > 0)
+                if (lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo != null && lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Count > 0)
                 {
                     foreach (DataGridViewRow _dgvr_Fila in g_lst_Filas)
                     {
@@ -236,13 +236,13 @@ namespace AlleMex._3_Vistas.Controladoras
                         // do not carry over.
                         blnt_AgruparCentroCoste = true;
                         lngt_idReferenciaPredefinido = -1;
-                        g_lst_ReferenciasAgregar = new List<long>();
-                        g_lst_ReferenciasCabecera = null;
+                        lst_ReferenciasAgregar = new List<long>();
+                        lst_ReferenciasCabecera = null;
                         str_TipoVolcado = "";
                         lng_id = long.Parse(_dgvr_Fila.Cells[str_NombreCampoClave].Value.ToString());
                         // Rows are matched on idDocumento_Auxiliar. A row with no match is
                         // reported with the "no date" error and is not posted.
-                        INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = g_lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Where(m => m.idDocumento_Auxiliar.Equals(lng_id)).FirstOrDefault();
+                        INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo = lst_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Where(m => m.idDocumento_Auxiliar.Equals(lng_id)).FirstOrDefault();
                         #endregion
 
                         if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo != null)
@@ -268,10 +268,10 @@ namespace AlleMex._3_Vistas.Controladoras
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento_Relacionado };
 
-                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
+                                    lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
                                     #endregion
 
-                                    if (g_lst_ReferenciasCabecera != null && g_lst_ReferenciasCabecera.Count > 0)
+                                    if (lst_ReferenciasCabecera != null && lst_ReferenciasCabecera.Count > 0)
                                     {
                                         str_TipoVolcado = Variables.G_STR_OPCION_VTA_VENCIMIENTO_AUX_1;
                                     }
@@ -283,7 +283,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                 // cost-centre grouping and no extra references.
                                 lngt_idReferenciaPredefinido = lng_id;
                                 blnt_AgruparCentroCoste = false;
-                                g_lst_ReferenciasAgregar = null;
+                                lst_ReferenciasAgregar = null;
 
                               
 
@@ -305,10 +305,10 @@ namespace AlleMex._3_Vistas.Controladoras
                                            BindingFlags.NonPublic | BindingFlags.Instance);
                                     object[] param = { _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento };
 
-                                    g_lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
+                                    lst_ReferenciasCabecera = (List<long>)m.Invoke(_obj_DatosVentas, param);
                                     #endregion
 
-                                    if (g_lst_ReferenciasCabecera != null && g_lst_ReferenciasCabecera.Count > 0)
+                                    if (lst_ReferenciasCabecera != null && lst_ReferenciasCabecera.Count > 0)
                                     {
                                         str_TipoVolcado = g_str_Opcion;
                                     }
@@ -322,19 +322,19 @@ namespace AlleMex._3_Vistas.Controladoras
                                 // The header records found for the document supply the reference:
                                 // the first header's id. Their predefined-file ids become extra
                                 // references.
-                                g_lst_CTA_VolcadoCabecera = g_obj_CTA_VolcadoCabecera_Datos.Obtener_ModeloListado_Por_DocumentoPredefinidosFicheros(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Listado_idPredefinidosFicheros);
+                                lst_CTA_VolcadoCabecera = g_obj_CTA_VolcadoCabecera_Datos.Obtener_ModeloListado_Por_DocumentoPredefinidosFicheros(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idDocumento, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Listado_idPredefinidosFicheros);
                                 // Obtengo el id referencia predefinido.
-                                if (g_lst_CTA_VolcadoCabecera != null)
+                                if (lst_CTA_VolcadoCabecera != null)
                                 {
-                                    g_lst_ReferenciasAgregar.AddRange(g_lst_CTA_VolcadoCabecera.Select(m => m.idPredefinidoFichero).ToList());
+                                    lst_ReferenciasAgregar.AddRange(lst_CTA_VolcadoCabecera.Select(m => m.idPredefinidoFichero).ToList());
                                 }
 
-                                if (g_lst_CTA_VolcadoCabecera != null && g_lst_CTA_VolcadoCabecera.Count > 0)
+                                if (lst_CTA_VolcadoCabecera != null && lst_CTA_VolcadoCabecera.Count > 0)
                                 {
                                     blnt_AgruparCentroCoste = false;
                                    // FirstOrDefault cannot return null here because the count was
                                    // checked above.
-                                   lngt_idReferenciaPredefinido = g_lst_CTA_VolcadoCabecera.FirstOrDefault().id;
+                                   lngt_idReferenciaPredefinido = lst_CTA_VolcadoCabecera.FirstOrDefault().id;
 
                                     
                                 }
@@ -343,31 +343,31 @@ namespace AlleMex._3_Vistas.Controladoras
                                 // and greater than zero.
                                 if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_1.HasValue == true && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_1.Value > 0)
                                 {
-                                    g_lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_1.Value);
+                                    lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_1.Value);
                              
                                 }
 
                                 if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_2.HasValue == true && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_2.Value > 0)
                                 {
-                                    g_lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_2.Value);
+                                    lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_2.Value);
                                  
                                 }
 
                                 if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_3.HasValue == true && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_3.Value > 0)
                                 {
-                                    g_lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_3.Value);
+                                    lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_3.Value);
                                  
                                 }
 
                                 if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_4.HasValue == true && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_4.Value > 0)
                                 {
-                                    g_lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_4.Value);
+                                    lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_4.Value);
                                  
                                 }
 
                                 if (_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_5.HasValue == true && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_5.Value > 0)
                                 {
-                                    g_lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_5.Value);
+                                    lst_ReferenciasAgregar.Add(_INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidoCabecera_5.Value);
                                  
                                 }
                                 #endregion
@@ -384,30 +384,30 @@ namespace AlleMex._3_Vistas.Controladoras
                                 {
                                     #region - Volcar datos -
 
-                                    g_obj_ValorDevuelto = g_obj_Funciones_Volcado.Volcar_Documento(lngt_idReferenciaPredefinido,
+                                    obj_ValorDevuelto = g_obj_Funciones_Volcado.Volcar_Documento(lngt_idReferenciaPredefinido,
                                                                                                                                                                 g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.lng_idEmpresa,
                                                                                                                                                                 g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.EjercicioActivo.id,
                                                                                                                                                                 _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.Fecha,
                                                                                                                                                                 g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.Ejercicios_Listado.Select(m => m).ToList(),
                                                                                                                                                                 _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.idPredefinidosFicheros,
                                                                                                                                                                 blnt_AgruparCentroCoste,
-                                                                                                                                                                g_lst_ReferenciasAgregar,
+                                                                                                                                                                lst_ReferenciasAgregar,
                                                                                                                                                                 lngt_IdDocumento_Facturas,
                                                                                                                                                                 str_TipoVolcado,
-                                                                                                                                                                g_lst_ReferenciasCabecera);
+                                                                                                                                                                lst_ReferenciasCabecera);
 
                                     // Without Complete, disposing the scope rolls back whatever
                                     // this document wrote.
-                                    if (g_obj_ValorDevuelto.TodoCorrecto == false)
+                                    if (obj_ValorDevuelto.TodoCorrecto == false)
                                     {
 
                                         // Lo añado a la lista de imilinar.
-                                        g_lst_IdEliminar.Add(lng_id);
+                                        lst_IdEliminar.Add(lng_id);
 
                                         // Añado el texto.
-                                        g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
-                                        g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
-                                        g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + g_obj_ValorDevuelto.Mensaje + System.Environment.NewLine;
+                                        str_MensajeCompleto = str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                                        str_MensajeCompleto = str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                                        str_MensajeCompleto = str_MensajeCompleto + "ERROR : " + obj_ValorDevuelto.Mensaje + System.Environment.NewLine;
                                     }
                                     else
                                     {
@@ -420,18 +420,18 @@ namespace AlleMex._3_Vistas.Controladoras
                                         // Objeto_Auxiliar_3 is read only after the commit, so the
                                         // export list holds only committed postings. The value
                                         // must parse as a long.
-                                        if (g_obj_ValorDevuelto.Objeto_Auxiliar_3 != null && g_obj_ValorDevuelto.Objeto_Auxiliar_3.ToString().Trim().Length > 0)
+                                        if (obj_ValorDevuelto.Objeto_Auxiliar_3 != null && obj_ValorDevuelto.Objeto_Auxiliar_3.ToString().Trim().Length > 0)
                                         {
-                                            g_lst_Bancos.Add(long.Parse(g_obj_ValorDevuelto.Objeto_Auxiliar_3.ToString()));
+                                            lst_Bancos.Add(long.Parse(obj_ValorDevuelto.Objeto_Auxiliar_3.ToString()));
                                         }
                                         #endregion
 
                                         #region - Cerrar / Abrir -
                                         // The state field is refreshed only when both the returned
                                         // value and the field name are non-empty.
-                                        if (g_obj_ValorDevuelto.Objeto_Auxiliar_2 != null && g_obj_ValorDevuelto.Objeto_Auxiliar_2.ToString().Trim().Length > 0 && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado != null && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado.Trim().Length > 0)
+                                        if (obj_ValorDevuelto.Objeto_Auxiliar_2 != null && obj_ValorDevuelto.Objeto_Auxiliar_2.ToString().Trim().Length > 0 && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado != null && _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado.Trim().Length > 0)
                                         {
-                                            g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Add(new INTERNO_ActualizarCampoListadoGeneral_Modelo(lng_id, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado, g_obj_ValorDevuelto.Objeto_Auxiliar_2));
+                                            g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Add(new INTERNO_ActualizarCampoListadoGeneral_Modelo(lng_id, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoEstado, obj_ValorDevuelto.Objeto_Auxiliar_2));
                                         }
                                         #endregion
 
@@ -440,7 +440,7 @@ namespace AlleMex._3_Vistas.Controladoras
                                         {
                                             // Here only the field name is checked, so a null
                                             // Objeto_Auxiliar_1 is still queued as the new value.
-                                            g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Add(new INTERNO_ActualizarCampoListadoGeneral_Modelo(lng_id, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoVolcado, g_obj_ValorDevuelto.Objeto_Auxiliar_1));
+                                            g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Add(new INTERNO_ActualizarCampoListadoGeneral_Modelo(lng_id, _INTERNO_CerrarAbrirVolcarDesvolcar_Documento_Modelo.nombreCampoVolcado, obj_ValorDevuelto.Objeto_Auxiliar_1));
                                         }
                                         #endregion
                                         #endregion
@@ -449,22 +449,22 @@ namespace AlleMex._3_Vistas.Controladoras
                                 catch (Control_Errores)
                                 {
                                     // Lo añado a la lista de imilinar.
-                                    g_lst_IdEliminar.Add(lng_id);
+                                    lst_IdEliminar.Add(lng_id);
 
                                     // Añado el texto.
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
                                 }
                                 catch (Exception m)
                                 {
                                     // Lo añado a la lista de imilinar.
-                                    g_lst_IdEliminar.Add(lng_id);
+                                    lst_IdEliminar.Add(lng_id);
 
                                     // Añado el texto.
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
-                                    g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                                    str_MensajeCompleto = str_MensajeCompleto + "ERROR : " + Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO() + System.Environment.NewLine;
 
                                     // Control de errores.
                                     Control_Errores.Errores_Log(m.Message, m, "P_Procesos_VolcarDocumento_Controladora/TareaAsincrona_Volcar_Documentos_DoWork");
@@ -482,21 +482,21 @@ namespace AlleMex._3_Vistas.Controladoras
                         {
 
                             // Lo añado a la lista de imilinar.
-                            g_lst_IdEliminar.Add(lng_id);
+                            lst_IdEliminar.Add(lng_id);
 
                             // Añado el texto.
-                            g_str_MensajeCompleto = g_str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
-                            g_str_MensajeCompleto = g_str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
-                            g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : No encontro la Fecha del Volcado." + System.Environment.NewLine;
+                            str_MensajeCompleto = str_MensajeCompleto + "REGISTRO ---" + System.Environment.NewLine;
+                            str_MensajeCompleto = str_MensajeCompleto + Componer_Datos_Linea(_dgvr_Fila) + System.Environment.NewLine;
+                            str_MensajeCompleto = str_MensajeCompleto + "ERROR : No encontro la Fecha del Volcado." + System.Environment.NewLine;
 
                         }
                     }
                 }
                 else
                 {
-                    g_str_MensajeCompleto = "ERROR : No encontro ningun registro." + System.Environment.NewLine;
+                    str_MensajeCompleto = "ERROR : No encontro ningun registro." + System.Environment.NewLine;
 
-                    g_lst_IdEliminar.AddRange(g_lst_Id);
+                    lst_IdEliminar.AddRange(lst_Id);
                 }
                 #endregion
 
@@ -505,19 +505,19 @@ namespace AlleMex._3_Vistas.Controladoras
                 // case the bank list passed is empty.
                 if (g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.Control != null && g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.Control.idVolcadoExportacion.HasValue == true && g_frm_P_Procesos_VolcarDocumento.P_Base_ValoresGenerales.Control.idVolcadoExportacion.Equals(Variables.G_LNG_VOLCADOEXPORTACION_CONTAPLUS))
                 {
-                    g_obj_ValorDevuelto = g_obj_Funciones_Volcado.Exportar_Contaplus(g_lst_Bancos);
-                    if (g_obj_ValorDevuelto.TodoCorrecto == false)
+                    obj_ValorDevuelto = g_obj_Funciones_Volcado.Exportar_Contaplus(lst_Bancos);
+                    if (obj_ValorDevuelto.TodoCorrecto == false)
                     {
-                        g_str_MensajeCompleto = g_str_MensajeCompleto + "EXPORTACION " + System.Environment.NewLine;
-                        g_str_MensajeCompleto = g_str_MensajeCompleto + "ERROR : " + g_obj_ValorDevuelto.Mensaje + System.Environment.NewLine;
+                        str_MensajeCompleto = str_MensajeCompleto + "EXPORTACION " + System.Environment.NewLine;
+                        str_MensajeCompleto = str_MensajeCompleto + "ERROR : " + obj_ValorDevuelto.Mensaje + System.Environment.NewLine;
                     }
                     else
                     {
-                        if (g_obj_ValorDevuelto.Objeto_Auxiliar_1 != null)
+                        if (obj_ValorDevuelto.Objeto_Auxiliar_1 != null)
                         {
                             // The export returns in Objeto_Auxiliar_1 how many postings it wrote
                             // to the TXD; if that is missing, EXPORTADOS stays 0.
-                            int_Exportados = int.Parse(g_obj_ValorDevuelto.Objeto_Auxiliar_1.ToString());
+                            int_Exportados = int.Parse(obj_ValorDevuelto.Objeto_Auxiliar_1.ToString());
                         }
                     }
 
@@ -527,41 +527,41 @@ namespace AlleMex._3_Vistas.Controladoras
                 #region - Componendo respuesta -
                 // Each part is put in front of the text built so far. The final order is
                 // CORRECTOS, INCORRECTOS, EXPORTADOS, the dotted line, then the error details.
-                g_str_MensajeCompleto = "........................................................." + System.Environment.NewLine + System.Environment.NewLine + g_str_MensajeCompleto;
+                str_MensajeCompleto = "........................................................." + System.Environment.NewLine + System.Environment.NewLine + str_MensajeCompleto;
 
-                g_str_MensajeCompleto = "EXPORTADOS :" + int_Exportados.ToString() + System.Environment.NewLine + g_str_MensajeCompleto;
+                str_MensajeCompleto = "EXPORTADOS :" + int_Exportados.ToString() + System.Environment.NewLine + str_MensajeCompleto;
 
-                g_str_MensajeCompleto = "INCORRECTOS :" + g_lst_IdEliminar.Count.ToString() + System.Environment.NewLine + g_str_MensajeCompleto;
+                str_MensajeCompleto = "INCORRECTOS :" + lst_IdEliminar.Count.ToString() + System.Environment.NewLine + str_MensajeCompleto;
 
                 // This counts refresh entries, not rows. A successful row adds one entry for the
                 // state field and one for the posted field when both names are present, so 3
                 // successful rows with both fields show CORRECTOS :6.
-                g_str_MensajeCompleto = "CORRECTOS :" + g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Count.ToString() + System.Environment.NewLine + g_str_MensajeCompleto;
+                str_MensajeCompleto = "CORRECTOS :" + g_lst_INTERNO_ActualizarCampoListadoGeneral_Modelo.Count.ToString() + System.Environment.NewLine + str_MensajeCompleto;
 
                 // Set to true even when some rows failed, so the completed handler still refreshes
                 // the rows that were posted. Per-row errors travel only inside Mensaje.
-                g_obj_ValorDevuelto.TodoCorrecto = true;
-                g_obj_ValorDevuelto.Mensaje = g_str_MensajeCompleto;
+                obj_ValorDevuelto.TodoCorrecto = true;
+                obj_ValorDevuelto.Mensaje = str_MensajeCompleto;
 
                 #endregion
             }
             catch (System.Threading.ThreadAbortException m)
             {
-                g_obj_ValorDevuelto.TodoCorrecto = false;
-                g_obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
+                obj_ValorDevuelto.TodoCorrecto = false;
+                obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
 
                 // Control de errores.
                 Control_Errores.Errores_Log(m.Message, m, "P_Procesos_VolcarDocumento_Controladora/TareaAsincrona_Volcar_Documentos_DoWork");
             }
             catch (Control_Errores)
             {
-                g_obj_ValorDevuelto.TodoCorrecto = false;
-                g_obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
+                obj_ValorDevuelto.TodoCorrecto = false;
+                obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
             }
             catch (Exception m)
             {
-                g_obj_ValorDevuelto.TodoCorrecto = false;
-                g_obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
+                obj_ValorDevuelto.TodoCorrecto = false;
+                obj_ValorDevuelto.Mensaje = Mensajes.G_STR_MENSAJES_ERROR_VOLCAR_DOCUMENTO();
 
                 // Control de errores.
                 Control_Errores.Errores_Log(m.Message, m, "P_Procesos_VolcarDocumento_Controladora/TareaAsincrona_Volcar_Documentos_DoWork");
@@ -569,7 +569,7 @@ namespace AlleMex._3_Vistas.Controladoras
             finally
             {
                 // Devuelvo los valores.
-                e.Result = g_obj_ValorDevuelto;
+                e.Result = obj_ValorDevuelto;
             }
         }
 
@@ -581,7 +581,7 @@ namespace AlleMex._3_Vistas.Controladoras
         {
             #region - VARIABLES -
 
-            INTERNO_ValorDevuelto_Modelo g_obj_ValorDevuelto;
+            INTERNO_ValorDevuelto_Modelo obj_ValorDevuelto;
 
             #endregion
 
@@ -598,17 +598,17 @@ namespace AlleMex._3_Vistas.Controladoras
             try
             {
                 // Recojo los valores devueltos.
-                g_obj_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)e.Result;
+                obj_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)e.Result;
 
                 // Muestro el mensaje del resultado.
-                if (g_obj_ValorDevuelto != null && g_obj_ValorDevuelto.Mensaje != null && g_obj_ValorDevuelto.Mensaje.Trim().Length > 0)
+                if (obj_ValorDevuelto != null && obj_ValorDevuelto.Mensaje != null && obj_ValorDevuelto.Mensaje.Trim().Length > 0)
                 {
-                    g_frm_P_Procesos_VolcarDocumento.Selsaro_TextBox_Resultado.Text = g_obj_ValorDevuelto.Mensaje;
+                    g_frm_P_Procesos_VolcarDocumento.Selsaro_TextBox_Resultado.Text = obj_ValorDevuelto.Mensaje;
 
                 }
 
                 // Actualizo el listado.
-                if (g_obj_ValorDevuelto.TodoCorrecto == true)
+                if (obj_ValorDevuelto.TodoCorrecto == true)
                 {
                     try
                     {
@@ -639,19 +639,19 @@ namespace AlleMex._3_Vistas.Controladoras
         private string Componer_Datos_Linea(DataGridViewRow _dgvr_Fila)
         {
             #region - VARIABLES -
-            string g_str_Retorno = "";
+            string str_Retorno = "";
             #endregion
 
             foreach (DataGridViewCell _dgvc_Celda in _dgvr_Fila.Cells)
             {
                 if (_dgvc_Celda.Visible == true)
                 {
-                    g_str_Retorno = g_str_Retorno + (_dgvc_Celda.Value != null ? _dgvc_Celda.Value.ToString() : "") + " || ";
+                    str_Retorno = str_Retorno + (_dgvc_Celda.Value != null ? _dgvc_Celda.Value.ToString() : "") + " || ";
                 }
             }
 
             // Devuelvo los valores.
-            return g_str_Retorno;
+            return str_Retorno;
         }
 
         #endregion
