@@ -375,7 +375,7 @@ namespace AlleMex._1_Datos
         {
             Selsaro_Entities obj_Selsaro_Entities = null;
 
-            List<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo> g_lst_InformesContablesLineaAcumulados = null;
+            List<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo> lst_InformesContablesLineaAcumulados = null;
 
             try
             {
@@ -399,7 +399,7 @@ namespace AlleMex._1_Datos
 
                 object[] parameters = { new SqlParameter("@idInformeContableLinea", _lng_idInformeContableLinea) };
 
-                g_lst_InformesContablesLineaAcumulados = obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo>(str_sql, parameters).ToList();
+                lst_InformesContablesLineaAcumulados = obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo>(str_sql, parameters).ToList();
 
             }
             catch (Control_Errores cex)
@@ -416,7 +416,7 @@ namespace AlleMex._1_Datos
                 obj_Selsaro_Entities.Dispose();
             }
 
-            return g_lst_InformesContablesLineaAcumulados;
+            return lst_InformesContablesLineaAcumulados;
 
         }
 
@@ -427,7 +427,7 @@ namespace AlleMex._1_Datos
         {
             Selsaro_Entities obj_Selsaro_Entities = null;
 
-            List<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo> g_lst_InformesContablesLineaAcumulados = null;
+            List<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo> lst_InformesContablesLineaAcumulados = null;
 
             try
             {
@@ -475,7 +475,7 @@ namespace AlleMex._1_Datos
                 object[] parameters = lst_sqlParameters_paraNormasListado.ToArray();
 
 
-                g_lst_InformesContablesLineaAcumulados = obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo>(str_sql, parameters).ToList();
+                lst_InformesContablesLineaAcumulados = obj_Selsaro_Entities.Database.SqlQuery<INTERNO_CTA_InformesContablesLineaAcumulados_Listado_Modelo>(str_sql, parameters).ToList();
 
             }
             catch (Control_Errores cex)
@@ -492,7 +492,7 @@ namespace AlleMex._1_Datos
                 obj_Selsaro_Entities.Dispose();
             }
 
-            return g_lst_InformesContablesLineaAcumulados;
+            return lst_InformesContablesLineaAcumulados;
 
         }
 

@@ -29,7 +29,7 @@ namespace AlleMex._1_Datos
         public override List<object> Obtener_Listado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
-            List<Object> g_lst_Modelo_Listado = null;
+            List<Object> lst_Modelo_Listado = null;
             try
             {
                 _obj_Selsaro_Entities = new Selsaro_Entities();
@@ -39,7 +39,7 @@ namespace AlleMex._1_Datos
                 ConsultaRellenar_Listado(_obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(CTA_Conceptos).Name), _lst_CamposConRelacionABuscar, -1, null, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
                 // The null-conditional Cast only matters if the field was never set. A query with
                 // no rows gives an empty list, not null.
-                g_lst_Modelo_Listado = g_lst_INTERNO_CTA_Modelo347Cabecera_Modelo?.Cast<Object>().ToList();
+                lst_Modelo_Listado = g_lst_INTERNO_CTA_Modelo347Cabecera_Modelo?.Cast<Object>().ToList();
             }
             catch (Control_Errores ex)
             {
@@ -56,13 +56,13 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Database.Connection.Close();
                 _obj_Selsaro_Entities.Dispose();
             }
-            return g_lst_Modelo_Listado;
+            return lst_Modelo_Listado;
         }
 
         public override Object Obtener_RegistroListado(long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<string> _lst_CamposConRelacionABuscar, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo, long _lng_id, List<long> _lst_ids)
         {
             Selsaro_Entities _obj_Selsaro_Entities = null;
-            Object g_lst_Modelo_Listado = null;
+            Object lst_Modelo_Listado = null;
             try
             {
                 _obj_Selsaro_Entities = new Selsaro_Entities();
@@ -71,7 +71,7 @@ namespace AlleMex._1_Datos
                 // The query filters on _lng_id, and _lst_ids is passed through but ignored by the
                 // shown query. Callers get a list, possibly empty, rather than a single object.
                 ConsultaRellenar_Listado(_obj_Selsaro_Entities, _lng_idEmpresaSeleccionada, _lng_idEjercicioActual, Selsaro_General.Datos_Generales.GEN_Empresas_Devolver_EmpresasCompartidas_SegunFichero(_lng_idEmpresaSeleccionada, typeof(CTA_Conceptos).Name), _lst_CamposConRelacionABuscar, _lng_id, _lst_ids, _lst_INTERNO_Filtro_OpcionPadre_Modelo, _lst_INTERNO_Filtro_Modelo);
-                g_lst_Modelo_Listado = g_lst_INTERNO_CTA_Modelo347Cabecera_Modelo?.Cast<Object>().ToList();
+                lst_Modelo_Listado = g_lst_INTERNO_CTA_Modelo347Cabecera_Modelo?.Cast<Object>().ToList();
             }
             catch (Control_Errores ex)
             {
@@ -86,7 +86,7 @@ namespace AlleMex._1_Datos
                 _obj_Selsaro_Entities.Database.Connection.Close();
                 _obj_Selsaro_Entities.Dispose();
             }
-            return g_lst_Modelo_Listado;
+            return lst_Modelo_Listado;
         }
 
         protected override void ConsultaRellenar_Listado(Selsaro_Entities _obj_Selsaro_Entities, long _lng_idEmpresaSeleccionada, long _lng_idEjercicioActual, List<long> _lst_idEmpresasRelacionas, List<string> _lst_CamposConRelacionABuscar, long _lng_id, List<long> _lst_ids, List<INTERNO_Filtro_OpcionPadre_Modelo> _lst_INTERNO_Filtro_OpcionPadre_Modelo, List<INTERNO_Filtro_Modelo> _lst_INTERNO_Filtro_Modelo)
