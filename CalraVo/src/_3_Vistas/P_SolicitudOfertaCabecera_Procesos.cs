@@ -335,7 +335,7 @@ namespace CalraVo._3_Vistas
         }
 
         // Constructor de la versión anterior de la pantalla (la del Load de abajo); el que se compila es el de
-        // P_SolicitudOfertaCabecera_Procesos.2.cs, y los temporizadores se crean en su declaración.
+        // P_SolicitudOfertaCabecera_Procesos.Constructor_Carga.cs, y los temporizadores se crean en su declaración.
 #if false
         public P_SolicitudOfertaCabecera_Procesos()
         {
@@ -376,7 +376,7 @@ namespace CalraVo._3_Vistas
         }
 #endif
 
-        // Declarado también en P_SolicitudOfertaCabecera_Procesos.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaCabecera_Procesos.Constructor_Carga.cs, que es la copia que se compila.
 #if false
         private void P_SolicitudOfertaCabecera_Procesos_Load(object sender, EventArgs e)
         {

@@ -17,7 +17,7 @@ namespace CalraVo._3_Vistas
     public partial class P_SolicitudOfertaLinea : P_Base_Mantenimientos
     {
         //Controladora
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Designer.cs, que es la copia que se compila.
 #if false
         private P_SolicitudOfertaLinea_Controladora g_obj_Controladora;
 #endif

@@ -12,17 +12,17 @@ namespace CalraVo._3_Vistas
         /// Variable que controla el ancho del panel Platform_Aplicacion.ex_pnl_platform_Principal_P_Mantenimiento_Pie_Derecha
         /// Ex_Nombre_003
         /// </summary>
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private int g_int_CentroInformacion_Ancho;
 #endif
 
         #region "Importar en caso de que no estén creados estos tabpage"
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+            // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
             internal global::System.Windows.Forms.TabPage TabPage_TarifasPromociones_Principal;
 #endif
-            // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+            // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
             internal global::System.Windows.Forms.TabPage TabPage_TarifasPromociones_ArticuloEnPromocion;
 #endif

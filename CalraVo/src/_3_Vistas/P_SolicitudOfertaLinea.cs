@@ -14,40 +14,40 @@ namespace CalraVo._3_Vistas
         #region "PROPIEDADES"
 
         // CONTROLADORA
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Designer.cs, que es la copia que se compila.
 #if false
         private P_SolicitudOfertaLinea_Controladora g_obj_Controladora;
 #endif
 
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private int g_int_CentroInformacion_Ancho;
 #endif
 
         // TERMINADA LA PANTALLA CORRECTAMENTE
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_ConstructorPantalla_Terminado_Correctamente;
 #endif
 
         // DETALLE DE LA OPCION DEL MENU
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         public PRV_OpcionesDetalle g_mdl_PRV_OpcionesDetalle;
 #endif
 
         // PERMISOS
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         internal List<INTERNO_Permisos_Modelo> g_lst_INTERNO_Permisos_Modelo;
 #endif
 
         // CONFIGURACION DE LA PANTALLA
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_TARIFASPROMOCIONES;
 #endif
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private INTERNO_ConfiguracionPantalla_Modelo g_mdl_INTERNO_ConfiguracionPantalla_Modelo_LINEAS;
 #endif
@@ -57,19 +57,19 @@ namespace CalraVo._3_Vistas
         #region "VARIABLES"
 
         // CAMBIO DE DATOS POR TECLADO
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Cambio_Cantidad;
 #endif
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Cambio_CantidadSecundaria;
 #endif
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Cambio_Precio;
 #endif
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Cambio_Descuento;
 #endif
@@ -78,13 +78,13 @@ namespace CalraVo._3_Vistas
         /// This flag is kept apart from g_bol_Cambio_CantidadSecundaria, so a keyboard change on
         /// the promotion tab does not mark the line's own second unit as changed.
         /// </summary>
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Cambio_PromocionPorUnidad_CantidadSecundaria;
 #endif
 
         // CAMBIO DE ORDEN EN EL LISTADO DE LINEAS (BOTONERA)
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private bool g_bol_Modificando_Orden_Lineas;
 #endif
@@ -96,7 +96,7 @@ namespace CalraVo._3_Vistas
         public Funciones_Paginador g_obj_Funciones_Paginador;
 
         // TEMPORIZADOR PAGINAR
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         private Timer g_timer_Paginar;
 #endif
@@ -105,11 +105,11 @@ namespace CalraVo._3_Vistas
 
         #region "CONTROLES"
 
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         internal TabPage TabPage_TarifasPromociones_Principal;
 #endif
-        // Declarado también en P_SolicitudOfertaLinea.2.cs, que es la copia que se compila.
+        // Declarado también en P_SolicitudOfertaLinea.Constructor_Carga_Botones.cs, que es la copia que se compila.
 #if false
         internal TabPage TabPage_TarifasPromociones_ArticuloEnPromocion;
 #endif
