@@ -371,18 +371,16 @@ namespace CalraVo._3_Vistas
                                 MethodInfo mi = objLibrary.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_CARGAR_LISTADO, BindingFlags.Instance | BindingFlags.NonPublic);
 
                                 //Preparamos el evento
-                                MethodInfo doo = typeof(P_SolicitudOfertaLinea).GetMethod("Evento_TarifaPromocion_Seleccionada", BindingFlags.Instance | BindingFlags.NonPublic);
+                                MethodInfo miEvento = typeof(P_SolicitudOfertaLinea).GetMethod("Evento_TarifaPromocion_Seleccionada", BindingFlags.Instance | BindingFlags.NonPublic);
 
                                 EventInfo ee = objLibrary.GetType().GetEvent(Variables.G_STR_LIBRERIA_OPCIONES_EVENTO_REGISTROSELECCIONADO);
-                                Type tyy = ee.EventHandlerType;
                                 // The handler is bound by the method name string
                                 // "Evento_TarifaPromocion_Seleccionada", so renaming that method
-                                // compiles fine but makes doo null at run time. Its signature must
+                                // compiles fine but makes miEvento null at run time. Its signature must
                                 // also match the library event's handler type, or CreateDelegate
                                 // throws. Either failure ends in the catch below and is only
                                 // logged, so the search screen never opens.
-                                Delegate yd = Delegate.CreateDelegate(tyy, this, doo);
-                                ee.AddEventHandler(objLibrary, yd);
+                                ee.AddEventHandler(objLibrary, Delegate.CreateDelegate(ee.EventHandlerType, this, miEvento));
 
                                 List<INTERNO_Filtro_OpcionPadre_Modelo> objFiltroPadre = new List<INTERNO_Filtro_OpcionPadre_Modelo>();
                                 // Restricts the list to entries whose parent option is the
