@@ -210,14 +210,14 @@ namespace CalraVo._3_Vistas
                 else
                 {
                     //No recargo el listado si antes y ahora no hay filtros
-                    Boolean v_bol_RelaodListado = true;
+                    Boolean v_bol_RecargarListado = true;
                     // The reload is skipped only when there were no filters before and there are
                     // none now, so closing the dialog without filters does not query again. The
                     // check must run before the stored filters are replaced below.
                     if ((g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR == null || g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR.Count == 0)
                         && (v_frm_FiltrosListado.g_dct_ListadoFiltros == null || v_frm_FiltrosListado.g_dct_ListadoFiltros.Count == 0))
                     {
-                        v_bol_RelaodListado = false;
+                        v_bol_RecargarListado = false;
                     }
                     
                     // The dictionary is copied so later changes in the dialog's own dictionary do
@@ -225,7 +225,7 @@ namespace CalraVo._3_Vistas
                     // it empty.
                     g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (v_frm_FiltrosListado.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary(entry => entry.Key, entry => entry.Value);
 
-                    if (v_bol_RelaodListado)
+                    if (v_bol_RecargarListado)
                     {
                         //Recargar el listado manteniendo los últimos filtros cargados
                         g_obj_Controladora.Procesos_Copiar_Rellenar_DataGridView_ProveedoresASeleccionar(ex_txt_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Busqueda.Text, false);

@@ -110,30 +110,30 @@ namespace CalraVo._3_Vistas
 		/// </summary>
 		private void MostrarOcultar_Columnas_Y_Fitros_ProvedoresSeleccionados(int _int_PosicionX, int _int_PosicionY)
 		{
-			PE_Listados_Filtros pE_Listados_Filtros = new PE_Listados_Filtros(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR, ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns, g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR);
-			pE_Listados_Filtros.ShowDialog();
-			if (pE_Listados_Filtros.g_bol_BotonAceptar)
+			PE_Listados_Filtros v_frm_FiltrosListado = new PE_Listados_Filtros(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR, ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns, g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR);
+			v_frm_FiltrosListado.ShowDialog();
+			if (v_frm_FiltrosListado.g_bol_BotonAceptar)
 			{
-				g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR = pE_Listados_Filtros.g_lst_ColumnasAMostrar;
+				g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR = v_frm_FiltrosListado.g_lst_ColumnasAMostrar;
 				// Columns not named in the accepted list are hidden, and those named in it are
 				// shown.
-				foreach (DataGridViewColumn item in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns)
+				foreach (DataGridViewColumn v_dtg_Columna in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns)
 				{
-					item.Visible = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR.Contains(item.Name);
+					v_dtg_Columna.Visible = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR.Contains(v_dtg_Columna.Name);
 				}
 				// The grid is refilled unless there were no filters before and there are still
 				// none after the dialog. Reloading with no filters on either side would give the
 				// same rows.
-				bool flag = true;
-				if ((g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR == null || g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR.Count == 0) && (pE_Listados_Filtros.g_dct_ListadoFiltros == null || pE_Listados_Filtros.g_dct_ListadoFiltros.Count == 0))
+				bool v_bol_RecargarListado = true;
+				if ((g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR == null || g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR.Count == 0) && (v_frm_FiltrosListado.g_dct_ListadoFiltros == null || v_frm_FiltrosListado.g_dct_ListadoFiltros.Count == 0))
 				{
-					flag = false;
+					v_bol_RecargarListado = false;
 				}
 				// The dialog's filters are copied into a new dictionary, so the controller keeps
 				// its own instance rather than the dialog's; no filters leave it empty, not null,
 				// because the controller reads its Count when it fills the lists.
-				g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (pE_Listados_Filtros.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : pE_Listados_Filtros.g_dct_ListadoFiltros.ToDictionary((KeyValuePair<string, object> entry) => entry.Key, (KeyValuePair<string, object> entry) => entry.Value);
-				if (flag)
+				g_obj_Controladora.g_dct_ListadoFiltros_Proveedores_COPIAR = (v_frm_FiltrosListado.g_dct_ListadoFiltros == null) ? new Dictionary<string, object>() : v_frm_FiltrosListado.g_dct_ListadoFiltros.ToDictionary((KeyValuePair<string, object> entry) => entry.Key, (KeyValuePair<string, object> entry) => entry.Value);
+				if (v_bol_RecargarListado)
 				{
 					g_obj_Controladora.Procesos_Copiar_Rellenar_DataGridView_ProveedoresSeleccionados(ex_txt_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Busqueda.Text);
 				}
@@ -148,23 +148,23 @@ namespace CalraVo._3_Vistas
 				{
 					// Rows are identified by the list's key column. "id" is the fallback when no
 					// column is flagged ColumnaClave.
-					string text = "id";
-					INTERNO_ABS_Listado_ColumnasDatos_Modelo iNTERNO_ABS_Listado_ColumnasDatos_Modelo = (from m in g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.LISTADO_COLUMNAS().Values
+					string v_str_NombreColumnaClave = "id";
+					INTERNO_ABS_Listado_ColumnasDatos_Modelo v_obj_ColumnaClave = (from m in g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.LISTADO_COLUMNAS().Values
 						where m.ColumnaClave
 						select m).FirstOrDefault();
-					if (iNTERNO_ABS_Listado_ColumnasDatos_Modelo != null)
+					if (v_obj_ColumnaClave != null)
 					{
-						text = iNTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna;
+						v_str_NombreColumnaClave = v_obj_ColumnaClave.Descripcion_Interna;
 					}
-					List<long> list = new List<long>();
-					foreach (DataGridViewRow selectedRow in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.SelectedRows)
+					List<long> v_lst_DatosMaestros = new List<long>();
+					foreach (DataGridViewRow v_row_Fila in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.SelectedRows)
 					{
 						// Every selected row's key cell must parse as a long. A null or
 						// non-numeric value throws, and the catch below then drops the whole
 						// removal, so no supplier is removed.
-						list.Add(long.Parse(selectedRow.Cells[text].Value.ToString()));
+						v_lst_DatosMaestros.Add(long.Parse(v_row_Fila.Cells[v_str_NombreColumnaClave].Value.ToString()));
 					}
-					g_obj_Controladora.Procesos_Copiar_Vaciar_ProveedoresSeleccionados(list);
+					g_obj_Controladora.Procesos_Copiar_Vaciar_ProveedoresSeleccionados(v_lst_DatosMaestros);
 				}
 			}
 			catch (Exception)
@@ -192,29 +192,29 @@ namespace CalraVo._3_Vistas
 		{
 			try
 			{
-				INTERNO_ConfiguracionPantalla_Modelo iNTERNO_ConfiguracionPantalla_Modelo = new INTERNO_ConfiguracionPantalla_Modelo();
-				Dictionary<string, int> dictionary = new Dictionary<string, int>();
-				Dictionary<string, int> dictionary2 = new Dictionary<string, int>();
-				foreach (DataGridViewColumn item in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns)
+				INTERNO_ConfiguracionPantalla_Modelo mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR = new INTERNO_ConfiguracionPantalla_Modelo();
+				Dictionary<string, int> dct_ColumnasOrden_ProveedoresASeleccionar = new Dictionary<string, int>();
+				Dictionary<string, int> dct_ColumnasAncho_ProveedoresASeleccionar = new Dictionary<string, int>();
+				foreach (DataGridViewColumn v_dtg_Columna in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_Listado.Columns)
 				{
-					if (item.Visible)
+					if (v_dtg_Columna.Visible)
 					{
-						dictionary.Add(item.Name, item.DisplayIndex);
-						dictionary2.Add(item.Name, item.Width);
+						dct_ColumnasOrden_ProveedoresASeleccionar.Add(v_dtg_Columna.Name, v_dtg_Columna.DisplayIndex);
+						dct_ColumnasAncho_ProveedoresASeleccionar.Add(v_dtg_Columna.Name, v_dtg_Columna.Width);
 					}
 				}
-				iNTERNO_ConfiguracionPantalla_Modelo.LISTADO_COLUMNASAMOSTRAR = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresASeleccionar_COPIAR;
-				iNTERNO_ConfiguracionPantalla_Modelo.LISTADO_COLUMNAS_ORDEN = dictionary;
-				iNTERNO_ConfiguracionPantalla_Modelo.LISTADO_COLUMNAS_ANCHO = dictionary2;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR.LISTADO_COLUMNASAMOSTRAR = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresASeleccionar_COPIAR;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR.LISTADO_COLUMNAS_ORDEN = dct_ColumnasOrden_ProveedoresASeleccionar;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR.LISTADO_COLUMNAS_ANCHO = dct_ColumnasAncho_ProveedoresASeleccionar;
 				// The sort column is saved by the combo item's Descripcion. With no selection this
 				// field is left unset on the new model.
 				if (ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem != null)
 				{
-					iNTERNO_ConfiguracionPantalla_Modelo.LISTADO_ORDEN_COLUMNA_PORDEFECTO = ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Descripcion;
+					mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR.LISTADO_ORDEN_COLUMNA_PORDEFECTO = ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.SelectedItem).Descripcion;
 				}
 				// The Tag string ("1" for descending) is saved as it is. A null Tag throws here,
 				// so nothing is saved for either grid.
-				iNTERNO_ConfiguracionPantalla_Modelo.LISTADO_ORDEN_DIRECCION_PORDEFECTO = ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.Tag.ToString();
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR.LISTADO_ORDEN_DIRECCION_PORDEFECTO = ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresASeleccionar_OrdenListado.Tag.ToString();
 				// An existing entry for this list is replaced and a new one is added, so each list
 				// name appears at most once. A null or empty shared dictionary is replaced by a
 				// new one.
@@ -222,39 +222,39 @@ namespace CalraVo._3_Vistas
 				{
 					if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()))
 					{
-						Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()] = iNTERNO_ConfiguracionPantalla_Modelo;
+						Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()] = mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR;
 					}
 					else
 					{
-						Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo);
+						Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR);
 					}
 				}
 				else
 				{
 					Variables.G_DCT_CONFIGURACIONPANTALLA = new Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo>();
-					Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo);
+					Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR);
 				}
-				Funciones_FicherosXML.ModificarXML_ConfiguracionPantallas(Variables.G_STR_CONFIGURACIONPANTALLA_TIPOPANTALLA_LISTADOS, g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo);
-				INTERNO_ConfiguracionPantalla_Modelo iNTERNO_ConfiguracionPantalla_Modelo2 = new INTERNO_ConfiguracionPantalla_Modelo();
-				Dictionary<string, int> dictionary3 = new Dictionary<string, int>();
-				Dictionary<string, int> dictionary4 = new Dictionary<string, int>();
-				foreach (DataGridViewColumn item2 in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns)
+				Funciones_FicherosXML.ModificarXML_ConfiguracionPantallas(Variables.G_STR_CONFIGURACIONPANTALLA_TIPOPANTALLA_LISTADOS, g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_ASeleccionar_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESASELECCIONAR);
+				INTERNO_ConfiguracionPantalla_Modelo mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS = new INTERNO_ConfiguracionPantalla_Modelo();
+				Dictionary<string, int> dct_ColumnasOrden_ProveedoresSeleccionados = new Dictionary<string, int>();
+				Dictionary<string, int> dct_ColumnasAncho_ProveedoresSeleccionados = new Dictionary<string, int>();
+				foreach (DataGridViewColumn v_dtg_Columna in ex_dgv_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_Listado.Columns)
 				{
-					if (item2.Visible)
+					if (v_dtg_Columna.Visible)
 					{
-						dictionary3.Add(item2.Name, item2.DisplayIndex);
-						dictionary4.Add(item2.Name, item2.Width);
+						dct_ColumnasOrden_ProveedoresSeleccionados.Add(v_dtg_Columna.Name, v_dtg_Columna.DisplayIndex);
+						dct_ColumnasAncho_ProveedoresSeleccionados.Add(v_dtg_Columna.Name, v_dtg_Columna.Width);
 					}
 				}
-				iNTERNO_ConfiguracionPantalla_Modelo2.LISTADO_COLUMNASAMOSTRAR = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR;
-				iNTERNO_ConfiguracionPantalla_Modelo2.LISTADO_COLUMNAS_ORDEN = dictionary3;
-				iNTERNO_ConfiguracionPantalla_Modelo2.LISTADO_COLUMNAS_ANCHO = dictionary4;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS.LISTADO_COLUMNASAMOSTRAR = g_obj_Controladora.g_lst_ColumnasAMostrar_ProveedoresSeleccionados_COPIAR;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS.LISTADO_COLUMNAS_ORDEN = dct_ColumnasOrden_ProveedoresSeleccionados;
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS.LISTADO_COLUMNAS_ANCHO = dct_ColumnasAncho_ProveedoresSeleccionados;
 				// Same steps as the first grid, keyed by the selected-suppliers list name.
 				if (ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem != null)
 				{
-					iNTERNO_ConfiguracionPantalla_Modelo2.LISTADO_ORDEN_COLUMNA_PORDEFECTO = ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem).Descripcion;
+					mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS.LISTADO_ORDEN_COLUMNA_PORDEFECTO = ((INTERNO_ComboBox_Modelo)ex_cbo_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.SelectedItem).Descripcion;
 				}
-				iNTERNO_ConfiguracionPantalla_Modelo2.LISTADO_ORDEN_DIRECCION_PORDEFECTO = ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.Tag.ToString();
+				mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS.LISTADO_ORDEN_DIRECCION_PORDEFECTO = ex_btn_P_SolicitudOfertaCabecera_Procesos_Copiar_ProveedoresSeleccionados_OrdenListado.Tag.ToString();
 				// This check runs again because the first grid may have just created the
 				// dictionary. At this point it is never empty, so the selected-suppliers entry is
 				// added alongside the first one.
@@ -262,19 +262,19 @@ namespace CalraVo._3_Vistas
 				{
 					if (Variables.G_DCT_CONFIGURACIONPANTALLA.ContainsKey(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()))
 					{
-						Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()] = iNTERNO_ConfiguracionPantalla_Modelo2;
+						Variables.G_DCT_CONFIGURACIONPANTALLA[g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION()] = mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS;
 					}
 					else
 					{
-						Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo2);
+						Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS);
 					}
 				}
 				else
 				{
 					Variables.G_DCT_CONFIGURACIONPANTALLA = new Dictionary<string, INTERNO_ConfiguracionPantalla_Modelo>();
-					Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo2);
+					Variables.G_DCT_CONFIGURACIONPANTALLA.Add(g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS);
 				}
-				Funciones_FicherosXML.ModificarXML_ConfiguracionPantallas(Variables.G_STR_CONFIGURACIONPANTALLA_TIPOPANTALLA_LISTADOS, g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), iNTERNO_ConfiguracionPantalla_Modelo2);
+				Funciones_FicherosXML.ModificarXML_ConfiguracionPantallas(Variables.G_STR_CONFIGURACIONPANTALLA_TIPOPANTALLA_LISTADOS, g_obj_Controladora.g_obj_ABS_Listado_MAE_Proveedores_P_SolicitudOfertaCabecera_Procesos_Seleccionados_COPIAR.NOMBRELISTADO_ALMACENARCONFIGURACION(), mdl_INTERNO_ConfiguracionPantalla_Modelo_PROVEEDORESSELECCIONADOS);
 			}
 			catch (Control_Errores)
 			{
