@@ -180,9 +180,9 @@ namespace CalraVo._3_Vistas.Controladoras {
                                                                             if (g_lst_SolicitudesOferta_Seleccionadas.Exists(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id)) {
                                                                                 // Exists above guarantees a match, so IndexOf never
                                                                                 // returns -1 here.
-                                                                                int intEvol = g_lst_SolicitudesOferta_Seleccionadas.IndexOf(g_lst_SolicitudesOferta_Seleccionadas.Where(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id).FirstOrDefault());
+                                                                                int intIndice = g_lst_SolicitudesOferta_Seleccionadas.IndexOf(g_lst_SolicitudesOferta_Seleccionadas.Where(m => ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)m).id == mdl_INTERNO_ValorDevuelto_Modelo_GRABAR.Id).FirstOrDefault());
                                                                                 // The state value is the closed-state constant itself.
-                                                                                ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)g_lst_SolicitudesOferta_Seleccionadas[intEvol]).estado = Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO;
+                                                                                ((CalraVo._0_Modelos.INTERNO_COM_SolicitudesOfertaCabecera_Listado_Modelo)g_lst_SolicitudesOferta_Seleccionadas[intIndice]).estado = Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO;
                                                                             }
                                                                         #endregion Cambiamos el estado de los registros en la busqueda.
                                                                     } else {

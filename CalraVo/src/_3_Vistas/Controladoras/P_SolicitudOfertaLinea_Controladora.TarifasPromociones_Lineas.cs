@@ -218,17 +218,17 @@ namespace CalraVo._3_Vistas.Controladoras
 
             try
             {
-                INTERNO_ValorDevuelto_Modelo e1 = (INTERNO_ValorDevuelto_Modelo)e.Result;
-                if (e1.TodoCorrecto == false)
+                INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = (INTERNO_ValorDevuelto_Modelo)e.Result;
+                if (mdl_ValorDevuelto.TodoCorrecto == false)
                 {
                     // A failure with a blank message is not reported. Mensaje is assumed non-null
                     // here, since Trim would throw on null and the error would only be logged.
-                    if (e1.Mensaje.Trim().Length > 0)
+                    if (mdl_ValorDevuelto.Mensaje.Trim().Length > 0)
                     {
-                        Mensajes.MostrarMensaje(e1.Mensaje);
+                        Mensajes.MostrarMensaje(mdl_ValorDevuelto.Mensaje);
 
                         // Move focus to the control the error points at, when one is given.
-                        if (e1.Objeto != null) Funciones.Poner_Foco_Objeto(g_frm_P_SolicitudOfertaLinea, e1.Objeto);
+                        if (mdl_ValorDevuelto.Objeto != null) Funciones.Poner_Foco_Objeto(g_frm_P_SolicitudOfertaLinea, mdl_ValorDevuelto.Objeto);
                     }
                 }
                 else
