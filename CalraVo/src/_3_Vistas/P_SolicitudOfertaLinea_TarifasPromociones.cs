@@ -181,7 +181,7 @@ namespace CalraVo._3_Vistas
             else
             {
                 //Comprobar Permisos
-                if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA_TARIFASPROMOCIONES, g_lst_INTERNO_Permisos_Modelo, (int)(Variables.G_INT_PERMISOS_ADD), true))
+                if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA_TARIFASPROMOCIONES, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_ADD, true))
                 {
                     if (g_obj_Controladora.g_str_Estado.Equals(Variables.G_STR_ESTADO_CONTABILIDAD_CERRADO))
                     {
@@ -232,7 +232,7 @@ namespace CalraVo._3_Vistas
         private void Ver_TarifaPromocion()
         {
             //Comprobar Permisos
-            if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA_TARIFASPROMOCIONES, g_lst_INTERNO_Permisos_Modelo, (int)(Variables.G_INT_PERMISOS_GET), true))
+            if (Selsaro_General.Datos_Generales.Permisos_Comprobar(Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA_TARIFASPROMOCIONES, g_lst_INTERNO_Permisos_Modelo, Variables.G_INT_PERMISOS_GET, true))
             {
                 // Viewing skips the period-closure checks, so entries stay viewable in closed
                 // periods. A closed document still blocks viewing.

@@ -39,7 +39,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         if (g_lng_PromocionPorUnidad_CodigosArticuloProveedor_IdArticuloRelacionado_OLD > -1)
                         {
-                            g_frm_P_SolicitudOfertaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id = (long)g_lng_PromocionPorUnidad_CodigosArticuloProveedor_Id_OLD;
+                            g_frm_P_SolicitudOfertaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Id = g_lng_PromocionPorUnidad_CodigosArticuloProveedor_Id_OLD;
                             g_frm_P_SolicitudOfertaLinea.Selsaro_F3_SoloSeleccion_Simple_ArticuloEnPromocion_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_Codigo = g_str_PromocionPorUnidad_CodigosArticuloProveedor_Codigo_OLD;
                         }
                         else
