@@ -489,8 +489,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                                                                               _dtt_Fecha) != true)
                             {
                                 g_str_result.TodoCorrecto = false;
-                                string g_str_impuesto = "(" + g_mdl_GEN_ImpuestosCabecera.codigo + ") " + g_mdl_GEN_ImpuestosCabecera.descripcion;
-                                g_str_result.Mensaje = Selsaro_Aplicacion.General.Mensajes.G_STR_MENSAJES_GENERAL_IMPUESTOTIPO_NOACTIVO_IMPUESTOCABECERAPORDEFECTO(g_str_impuesto,
+                                g_str_result.Mensaje = Selsaro_Aplicacion.General.Mensajes.G_STR_MENSAJES_GENERAL_IMPUESTOTIPO_NOACTIVO_IMPUESTOCABECERAPORDEFECTO("(" + g_mdl_GEN_ImpuestosCabecera.codigo + ") " + g_mdl_GEN_ImpuestosCabecera.descripcion,
                                                                                                                                                                       _dtt_Fecha.ToString("dd/MM/yyyy"));
                                 break;
                             }

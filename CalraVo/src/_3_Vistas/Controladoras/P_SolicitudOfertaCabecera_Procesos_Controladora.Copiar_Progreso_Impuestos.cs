@@ -117,8 +117,7 @@ namespace CalraVo._3_Vistas.Controladoras
                                 if (Datos_Generales.GEN_ImpuestosLineas_Existe(lob_GEN_ImpuestosCabecera.id, (long)lob_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo.idImpuestoTipo, _dtt_Fecha) != true)
                                 {
                                     x_VD_Modelo.TodoCorrecto = false;
-                                    String lstr_Impuestoes = "(" + lob_GEN_ImpuestosCabecera.codigo + ") " + lob_GEN_ImpuestosCabecera.descripcion;
-                                    x_VD_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_IMPUESTOTIPO_NOACTIVO_IMPUESTOCABECERAPORDEFECTO(lstr_Impuestoes, _dtt_Fecha.ToString("dd/MM/yyyy"));
+                                    x_VD_Modelo.Mensaje = Mensajes.G_STR_MENSAJES_GENERAL_IMPUESTOTIPO_NOACTIVO_IMPUESTOCABECERAPORDEFECTO("(" + lob_GEN_ImpuestosCabecera.codigo + ") " + lob_GEN_ImpuestosCabecera.descripcion, _dtt_Fecha.ToString("dd/MM/yyyy"));
                                     break;
                                 }
                             }

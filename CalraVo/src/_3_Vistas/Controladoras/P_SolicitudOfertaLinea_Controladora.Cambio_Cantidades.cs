@@ -111,10 +111,8 @@ namespace CalraVo._3_Vistas.Controladoras
                     // The selector for supplier codes is tied to both the header supplier and the
                     // current article, so a manual search lists only matching codes. These filters
                     // are set even when no code was found.
-                    INTERNO_Filtro_OpcionPadre_Modelo obj_Filtro_OpcionPadre = new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_PROVEEDOR, g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor);
-                    lst_Filtro_OpcionPadre.Add(obj_Filtro_OpcionPadre);
-                    INTERNO_Filtro_OpcionPadre_Modelo obj_Filtro_OpcionPadre_2 = new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_ARTICULO, g_obj_VentasCompras_Calculos.PROPIEDAD_Articulo_Id);
-                    lst_Filtro_OpcionPadre.Add(obj_Filtro_OpcionPadre_2);
+                    lst_Filtro_OpcionPadre.Add(new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_PROVEEDOR, g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.idProveedor));
+                    lst_Filtro_OpcionPadre.Add(new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_ARTICULO, g_obj_VentasCompras_Calculos.PROPIEDAD_Articulo_Id));
                     g_frm_P_SolicitudOfertaLinea.Selsaro_F3_SoloSeleccion_Simple_CodigoArticuloProveedor.Selsaro_F3_SoloSeleccion_Simple_RELACIONADOS = lst_Filtro_OpcionPadre;
                 }
             }
