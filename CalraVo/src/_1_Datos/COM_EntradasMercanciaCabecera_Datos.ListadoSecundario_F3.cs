@@ -13,7 +13,7 @@ namespace CalraVo._1_Datos
         /// Holds the result of the last ConsultaRellenar_Listado_Secundario call. It is rebuilt on
         /// every call.
         /// </summary>
-        // Declarado también en COM_EntradasMercanciaCabecera_Datos.8.cs, que es la copia que se compila.
+        // Declarado también en COM_EntradasMercanciaCabecera_Datos.Insertar_Borrar.cs, que es la copia que se compila.
 #if false
         private System.Collections.Generic.List<_0_Modelos.INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo_LISTADOSECUNDARIO;
 #endif
@@ -21,7 +21,7 @@ namespace CalraVo._1_Datos
         /// Holds the result of the last ConsultaRellenar_F3 call. It is null when nothing matched,
         /// and the Obtener_F3 methods return null in that case.
         /// </summary>
-        // Declarado también en COM_EntradasMercanciaCabecera_Datos.8.cs, que es la copia que se compila.
+        // Declarado también en COM_EntradasMercanciaCabecera_Datos.Insertar_Borrar.cs, que es la copia que se compila.
 #if false
         private _0_Modelos.INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo_F3;
 #endif

@@ -19,7 +19,7 @@ namespace CalraVo._1_Datos
         /// threads and the public getters. Two overlapping calls on the same instance would
         /// overwrite each other's lines.
         /// </summary>
-        // Declarado también en COM_EntradasMercanciaLineas_Datos.13.cs, que es la copia que se compila.
+        // Declarado también en COM_EntradasMercanciaLineas_Datos.Quitar_Borrar_Globales.cs, que es la copia que se compila.
 #if false
         private List<INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo> g_lst_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo;
 #endif

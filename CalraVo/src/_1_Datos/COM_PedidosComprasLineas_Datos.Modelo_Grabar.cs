@@ -19,11 +19,11 @@ namespace CalraVo._1_Datos
         /// expose idArticulo and idTipoCompraVenta, boxed as long. It must be assigned before
         /// either helper starts.
         /// </summary>
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private List<object> g_lst_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_Porids;
 #endif
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private List<BrireRio.MAE_Articulos> g_lst_MAE_Articulos_Porids;
 #endif
@@ -32,7 +32,7 @@ namespace CalraVo._1_Datos
         /// index 2 by the purchase/sale type helper. The array must have at least three slots
         /// before they run.
         /// </summary>
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private bool[] g_bol_Hilos_Terminados_Porids;
 #endif
@@ -73,7 +73,7 @@ namespace CalraVo._1_Datos
                 this.g_bol_Hilos_Terminados_Porids[1]=true;
             }
         }
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private List< BrireRio.GEN_TiposCompraVenta> g_lst_GEN_TiposCompraVenta_Porids;
 #endif
@@ -100,7 +100,7 @@ namespace CalraVo._1_Datos
                 this.g_bol_Hilos_Terminados_Porids[2]=true;
             }
         }
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private BrireRio.COM_PedidosComprasLineas g_mdl_COM_PedidosComprasLineas;
 #endif
@@ -166,7 +166,7 @@ namespace CalraVo._1_Datos
                 conexion.Dispose();
             }
         }
-        // Declarado también en COM_PedidosComprasLineas_Datos.12.cs, que es la copia que se compila.
+        // Declarado también en COM_PedidosComprasLineas_Datos.BorrarVarios_Globales.cs, que es la copia que se compila.
 #if false
         private List< BrireRio.COM_PedidosComprasLineas> g_lst_COM_PedidosComprasLineas;
 #endif

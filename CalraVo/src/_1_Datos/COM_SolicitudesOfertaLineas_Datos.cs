@@ -21,31 +21,31 @@ namespace CalraVo._1_Datos
     public partial class COM_SolicitudesOfertaLineas_Datos : ABS_Datos
     {
         //Listado Secundario
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private List<INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo> g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_SECUNDARIO;
 #endif
 
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private List<MAE_Embalajes> g_lst_MAE_Embalajes_ListadoSecundario;
 #endif
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private List<Int64> g_lst_Embalajes_ListadoSecundario;
 #endif
 
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private List<MAE_Articulos> g_lst_MAE_Articulos_ListadoSecundario;
 #endif
 
         //Variables para control hilos Listado Secundario
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private Boolean[] g_bol_Hilos_Terminados_ListadoSecundario;
 #endif
-        // Declarado también en COM_SolicitudesOfertaLineas_Datos.10.cs, que es la copia que se compila.
+        // Declarado también en COM_SolicitudesOfertaLineas_Datos.Globales.cs, que es la copia que se compila.
 #if false
         private static int g_int_TotalHilos_ListadoSecundario;
 #endif
