@@ -139,10 +139,10 @@ namespace CalraVo._1_Datos
                 // parameters. The list is only used when it is non-empty.
                 string str_ids_WhereIN = Funciones.Formar_ContenidoIN_ParaConsultaWhere(_lst_ids);
 
-                long lng_idEntradaMercanciaCabecera_InterplantaBuilder = -1;
-                string str_ClaveOpcion_ID_EntradaMercanciaLinea_Origen_InterplantaBuilder = "";
-                long lng_idEntradaMercanciaLinea_Origen_InterplantaBuilder = -1;
-                string str_ClaveOpcion_ID_EntradaMercanciaCabecera_Origen_InterplantaBuilder = "";
+                long lng_idEntradaMercanciaCabecera = -1;
+                string str_campo_idEntradaMercanciaCabecera = "";
+                long lng_idLineaActual = -1;
+                string str_campo_idLineaActual = "";
 
                 // When several entries share the same NOMBRE_CAMPO, the last one in the list wins.
                 if (_lst_INTERNO_Filtro_OpcionPadre_Modelo != null && _lst_INTERNO_Filtro_OpcionPadre_Modelo.Count > 0)
@@ -151,13 +151,13 @@ namespace CalraVo._1_Datos
                     {
                         if (mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA))
                         {
-                            lng_idEntradaMercanciaCabecera_InterplantaBuilder = mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
-                            str_ClaveOpcion_ID_EntradaMercanciaLinea_Origen_InterplantaBuilder = mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
+                            lng_idEntradaMercanciaCabecera = mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            str_campo_idEntradaMercanciaCabecera = mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                         else if (mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIALINEA))
                         {
-                            lng_idEntradaMercanciaLinea_Origen_InterplantaBuilder = mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
-                            str_ClaveOpcion_ID_EntradaMercanciaCabecera_Origen_InterplantaBuilder = mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
+                            lng_idLineaActual = mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            str_campo_idLineaActual = mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                     }
                 }
@@ -206,7 +206,7 @@ namespace CalraVo._1_Datos
                                  + @" AND " + (_lng_id > -1 ? @"COM_EntradasMercanciaLineas.id=@id" : @"1 = 1")
                                  + @" AND " + ((_lst_ids == null || _lst_ids.Count <= 0) ? @" 1 = 1 " : @"COM_EntradasMercanciaLineas.id in (" + str_ids_WhereIN + @") ")
                                  + @" AND " + @"COM_EntradasMercanciaLineas.idEntradaMercanciaCabecera=@idEntradaMercanciaCabecera"
-                                 + @" AND " + (lng_idEntradaMercanciaLinea_Origen_InterplantaBuilder > -1 ? @"COM_EntradasMercanciaLineas.id<>@idLineaActual " : @" 1 = 1 ")
+                                 + @" AND " + (lng_idLineaActual > -1 ? @"COM_EntradasMercanciaLineas.id<>@idLineaActual " : @" 1 = 1 ")
                                  + @" AND COM_EntradasMercanciaLineas.idEntradaMercanciaLinea_Padre IS NULL ";
 
                 // All three parameters are added every time, even when the SQL text does not
@@ -215,8 +215,8 @@ namespace CalraVo._1_Datos
                 // The header clause is always part of the WHERE. If no parent-option entry matches
                 // G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA, this stays -1, so only lines whose
                 // idEntradaMercanciaCabecera is -1 can come back.
-                lstParametros.Add(new System.Data.SqlClient.SqlParameter("@idEntradaMercanciaCabecera", lng_idEntradaMercanciaCabecera_InterplantaBuilder));
-                lstParametros.Add(new System.Data.SqlClient.SqlParameter("@idLineaActual", lng_idEntradaMercanciaLinea_Origen_InterplantaBuilder));
+                lstParametros.Add(new System.Data.SqlClient.SqlParameter("@idEntradaMercanciaCabecera", lng_idEntradaMercanciaCabecera));
+                lstParametros.Add(new System.Data.SqlClient.SqlParameter("@idLineaActual", lng_idLineaActual));
 
 
                 object[] parametros = lstParametros.ToArray();
