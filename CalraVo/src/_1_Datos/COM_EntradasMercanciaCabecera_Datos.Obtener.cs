@@ -52,9 +52,9 @@ namespace CalraVo._1_Datos
                     // Every flag must be reset before any thread starts, since the wait loop below
                     // treats any true flag as finished. A flag left true from an earlier call
                     // would let this call return before its own threads have filled the model.
-                    for (int gn0 = 0; gn0 < g_int_TotalHilos_Obtener; gn0++)
+                    for (int i = 0; i < g_int_TotalHilos_Obtener; i++)
                     {
-                        g_bol_Hilos_Terminados_Obtener[gn0] = false;
+                        g_bol_Hilos_Terminados_Obtener[i] = false;
                     }
 
 

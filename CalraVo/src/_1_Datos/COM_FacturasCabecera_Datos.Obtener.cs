@@ -56,12 +56,12 @@ namespace CalraVo._1_Datos
                 {
                     // INICIALIZAMOS HILOS
                     // RESETEAMOS TODOS LOS HILOS
-                    for (int id = 0; id < g_int_TotalHilos_Obtener; id++)
+                    for (int i = 0; i < g_int_TotalHilos_Obtener; i++)
                     {
                         // All flags are cleared before any thread starts, so a flag left over from
                         // an earlier call cannot let the wait end early. Each slot index below
                         // belongs to exactly one related record.
-                        g_bol_Hilos_Terminados_Obtener[id] = false;
+                        g_bol_Hilos_Terminados_Obtener[i] = false;
                     }
 
                     #region OBTENER TODOS LOS DATOS RELACIONADOS DE LA  FACTURA
