@@ -14,7 +14,7 @@ namespace CalraVo._0_Modelos
         {
             get
             {
-                return (decimal)this.importe;
+                return this.importe;
             }
         }
 
@@ -83,7 +83,7 @@ namespace CalraVo._0_Modelos
                 long? ret = null;
                 if (this.Pago != null)
                 {
-                    ret = (long)this.Pago.id;
+                    ret = this.Pago.id;
                 }
                 return ret;
             }

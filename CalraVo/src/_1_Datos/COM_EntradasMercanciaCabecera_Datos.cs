@@ -203,10 +203,7 @@ namespace CalraVo._1_Datos
                         // taken from an earlier one.
                         if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("idEjercicio"))
                         {
-                            // VALOR is unboxed straight to long. A boxed int or any other type
-                            // throws InvalidCastException, which the outer catch wraps into
-                            // Control_Errores.
-                            BrireRio.GEN_EjerciciosActivos_Empresa m_mdl_GEN_EjerciciosActivos_Empresa = Selsaro_General.Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Por_Id((long)m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR);
+                            BrireRio.GEN_EjerciciosActivos_Empresa m_mdl_GEN_EjerciciosActivos_Empresa = Selsaro_General.Datos_Generales.GEN_EjerciciosActivos_Empresa_Obtener_Por_Id(m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR);
                             if (m_mdl_GEN_EjerciciosActivos_Empresa != null)
                             {
                                 m_bol_FiltrarPorFecha = true;
@@ -223,22 +220,22 @@ namespace CalraVo._1_Datos
                         }
                         else if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_MAE_PROVEEDOR) || m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("idProveedor"))
                         {
-                            m_lng_idProveedor = (long)m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            m_lng_idProveedor = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
                             m_msg_NombreCampoProveedor = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                         else if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("idEmpresa"))
                         {
-                            m_lng_idEmpresaActual = (long)m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            m_lng_idEmpresaActual = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
                             m_msg_NombreCampoEmpresa = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                         else if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA))
                         {
-                            m_lng_idEntradasMercanciasCabecera = (long)m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            m_lng_idEntradasMercanciasCabecera = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
                             m_msg_NombreCampoEntradasMercanciasCabecera = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                         else if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals(Selsaro_Aplicacion.General.Variables.G_STR_OPCION_GEN_DELEGACION))
                         {
-                            m_lng_idDelegacion = (long)m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
+                            m_lng_idDelegacion = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR;
                             m_msg_NombreCampoDelegacion = m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO;
                         }
                         else if (m_mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("estado"))

@@ -228,13 +228,13 @@ namespace CalraVo._1_Datos
                         {
                             // VALOR_AUXILIAR must hold a string here. The state given is excluded
                             // (estado <> @estado), not selected.
-                            dtt_estado = (string)(object)mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR_AUXILIAR;
+                            dtt_estado = (string)mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR_AUXILIAR;
                         }
                         else if (mdl_INTERNO_Filtro_OpcionPadre_Modelo.NOMBRE_CAMPO.Equals("Importe_Pendiente"))
                         {
                             // VALOR_AUXILIAR must hold a bool for this option, because the value
                             // is unboxed straight to bool.
-                            bol_Importe_Pendiente = (bool)(object)mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR_AUXILIAR;
+                            bol_Importe_Pendiente = (bool)mdl_INTERNO_Filtro_OpcionPadre_Modelo.VALOR_AUXILIAR;
                         }
                     }
                 }
