@@ -81,9 +81,8 @@ namespace CalraVo._1_Datos
                 // written straight into the SQL text by Formar_ContenidoIN_ParaConsultaWhere.
                 l_lstSqlParameters.Add(new SqlParameter("@idEmpresa", _lng_idEmpresaSeleccionada));
                 object[] l_arrObject = l_lstSqlParameters.ToArray();
-                object[] objParametros = l_arrObject;
 
-                lstRetorno = u_dbt_Aux.Database.SqlQuery<INTERNO_COM_PedidosComprasCabecera_Bolsa_Listado_Modelo>(strSQL, objParametros).ToList();
+                lstRetorno = u_dbt_Aux.Database.SqlQuery<INTERNO_COM_PedidosComprasCabecera_Bolsa_Listado_Modelo>(strSQL, l_arrObject).ToList();
 
 
                 // The result stays null, not an empty list, when no row is found or no row passes
