@@ -241,10 +241,10 @@ namespace CalraVo._1_Datos
                     // The placeholder appears once in each branch, and Replace fills all three
                     // with the same IN condition. Whatever is substituted must reference
                     // COM_FacturasCabecera, because that is the only table every branch shares.
-                    string strRuta = Obtener_ImportesTotales_Consulta().Replace("XXXXXXXX_1", strValoresIN);
+                    string strQuery = Obtener_ImportesTotales_Consulta().Replace("XXXXXXXX_1", strValoresIN);
 
 
-                    lst_AUX_FacturasCabecera_Importes_Modelo = db.Database.SqlQuery<AUX_FacturasCabecera_Importes_Modelo>(strRuta).ToList();
+                    lst_AUX_FacturasCabecera_Importes_Modelo = db.Database.SqlQuery<AUX_FacturasCabecera_Importes_Modelo>(strQuery).ToList();
                 }
 
 
@@ -286,11 +286,11 @@ namespace CalraVo._1_Datos
                     // Replace substitutes every occurrence of the placeholder, so the same
                     // condition and the same @idFacturaCabecera parameter apply to all three
                     // branches of the query.
-                    string strRuta = Obtener_ImportesTotales_Consulta().Replace("XXXXXXXX_1", "COM_FacturasCabecera.id=@idFacturaCabecera");
+                    string strQuery = Obtener_ImportesTotales_Consulta().Replace("XXXXXXXX_1", "COM_FacturasCabecera.id=@idFacturaCabecera");
                     object[] param = { new SqlParameter("@idFacturaCabecera", _lng_idFacturaCabecera) };
 
 
-                    lst_AUX_FacturasCabecera_Importes_Modelo = db.Database.SqlQuery<AUX_FacturasCabecera_Importes_Modelo>(strRuta, param).ToList();
+                    lst_AUX_FacturasCabecera_Importes_Modelo = db.Database.SqlQuery<AUX_FacturasCabecera_Importes_Modelo>(strQuery, param).ToList();
                 }
 
 
