@@ -13,9 +13,9 @@ namespace CalraVo._0_Modelos {
                 // tipoCaptura 1 means dates and 2 means documents. Any other value, including 0,
                 // reads as Manual.
                 var valor = "Manual";
-                if (this.tipoCaptura.Equals(1)) {
+                if (this.tipoCaptura.Equals((int)TipoCaptura.Fechas)) {
                     valor = "Fechas";
-                } else if (this.tipoCaptura.Equals(2)) {
+                } else if (this.tipoCaptura.Equals((int)TipoCaptura.Documentos)) {
                     valor = "Documentos";
                 }
                 return valor;
@@ -42,9 +42,9 @@ namespace CalraVo._0_Modelos {
                 // "Ninguna".
                 var valor = "Ninguna";
                 if (this.tipoPago.HasValue) {
-                    if (this.tipoPago.Value.Equals(1)) {
+                    if (this.tipoPago.Value.Equals((int)TipoPagoRemesa.Transferencia)) {
                         valor = "Orden bancaria";
-                    } else if (this.tipoPago.Value.Equals(2)) {
+                    } else if (this.tipoPago.Value.Equals((int)TipoPagoRemesa.Cheque)) {
                         valor = "Cheque";
                     }
                 }
@@ -57,7 +57,7 @@ namespace CalraVo._0_Modelos {
                 // Only 1 selects the remittance header date. Every other value reads as the due
                 // date.
                 var valor = "Fecha del Vencimiento";
-                if (this.norma_TipoFecha.Equals(1)) {
+                if (this.norma_TipoFecha.Equals((int)TipoNorma.Remesa)) {
                     valor = "Cabecera de remesa";
                 }
                 return valor;
