@@ -292,7 +292,8 @@ namespace Tests.CalraVo
             Assert.Equal("Proveedor del pago", mdl.Proveedor.razonSocial);
         }
         // A goods receipt saved as its screens save it (header, line, the line's lot) is read back by its header
-        // with the line and the line's traceability attached (the receipt screen's lines and traceability grids).
+        // with the line, its article's tax type (it was read from the article's fechaBorrado) and the line's
+        // traceability attached (the receipt screen's lines and traceability grids).
         [Fact]
         public void EntradasMercancia_Cabecera_Linea_Trazabilidad()
         {
@@ -311,6 +312,7 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idLinea, mdl_Leida.id);
             Assert.Equal(12m, mdl_Leida.cantidad);
             Assert.Equal(30m, mdl_Leida.importe);
+            Assert.Equal(1L, mdl_Leida.Articulo_ImpuestoTipo);
             INTERNO_COM_EntradasMercanciaLineas_Trazabilidad_Listado_Modelo mdl_Lote = Assert.Single(mdl_Leida.EntradasMercanciaLineas_Trazabilidad_AUX);
             Assert.Equal(12m, mdl_Lote.cantidad);
             Assert.Equal("L-9201", mdl_Lote.Articulos_Trazabilidad_Modelo.lote);

@@ -97,7 +97,7 @@ namespace CalraVo._1_Datos
                                     //MAE_Articulos
                                     "Articulo_Codigo = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_MAE_ARTICULOS + "." + "codigo" + "," +
                         /**/        "Articulo_Descripcion = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_MAE_ARTICULOS + "." + "descripcion" + "," +
-                        /**/        "Articulo_ImpuestoTipo = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_MAE_ARTICULOS + "." + "fechaBorrado" + "," +
+                        /**/        "Articulo_ImpuestoTipo = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_MAE_ARTICULOS + "." + "idImpuestoTipo" + "," +
                         /**/        "Articulo_TipoTrazabilidad = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_MAE_ARTICULOS + "." + "tipoTrazabilidad_Entradas" + "," +
                                     //GEN_Almacenes
                                     "Almacen_Codigo = " + Selsaro_Aplicacion.General.Variables.G_STR_NOMBRE_TABLA_GEN_ALMACENES + "." + "codigo" + "," +

@@ -50,7 +50,7 @@ namespace CalraVo._1_Datos
         /// This is the base SELECT for the internal line model. It uses LEFT JOINs so that lines
         /// without a type, article or warehouse are still returned with null lookup columns. No
         /// WHERE clause is included, so callers append their own filter. Articulo_ImpuestoTipo is
-        /// read from MAE_Articulos.fechaBorrado.
+        /// read from MAE_Articulos.idImpuestoTipo.
         /// </summary>
         private string Obtener_Consulta_Interno_Modelo()
         {
@@ -77,7 +77,7 @@ namespace CalraVo._1_Datos
                  + "TipoCompraVenta_FechaBorrado = GEN_TiposCompraVenta.fechaBorrado,"
                  + "Articulo_Codigo = MAE_Articulos.codigo,"
                  + "Articulo_Descripcion = MAE_Articulos.descripcion,"
-                 + "Articulo_ImpuestoTipo = MAE_Articulos.fechaBorrado,"
+                 + "Articulo_ImpuestoTipo = MAE_Articulos.idImpuestoTipo,"
                  + "Articulo_TipoTrazabilidad = MAE_Articulos.tipoTrazabilidad_Entradas,"
                  + "Almacen_Codigo = GEN_Almacenes.codigo,"
                  + "Almacen_Descripcion = GEN_Almacenes.descripcion "
