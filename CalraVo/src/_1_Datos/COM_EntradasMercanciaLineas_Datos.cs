@@ -191,7 +191,7 @@ namespace CalraVo._1_Datos
                                  + @" Articulo_Codigo = MAE_Articulos.codigo,"
                                  + @" Articulo_Descripcion = MAE_Articulos.descripcion,"
 
-                                 + @" Articulo_ImpuestoTipo = MAE_Articulos.fechaBorrado,"
+                                 + @" Articulo_ImpuestoTipo = MAE_Articulos.idImpuestoTipo,"
 
                                  + @" Articulo_TipoTrazabilidad = MAE_Articulos.tipoTrazabilidad_Entradas,"
 

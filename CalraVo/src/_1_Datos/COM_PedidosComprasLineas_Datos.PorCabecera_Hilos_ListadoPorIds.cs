@@ -196,7 +196,7 @@ namespace CalraVo._1_Datos
                                      "TipoCompraVenta_FechaBorrado = GEN_TiposCompraVenta.fechaBorrado," +
                                      "Articulo_Codigo = MAE_Articulos.codigo," +
                                      "Articulo_Descripcion = MAE_Articulos.descripcion," +
-                                     "Articulo_ImpuestoTipo = MAE_Articulos.fechaBorrado," +
+                                     "Articulo_ImpuestoTipo = MAE_Articulos.idImpuestoTipo," +
                                      "Articulo_TipoTrazabilidad = MAE_Articulos.tipoTrazabilidad_Entradas," +
                                      "Almacen_Codigo = GEN_Almacenes.codigo," +
                                      "Almacen_Descripcion = GEN_Almacenes.descripcion ";

@@ -204,7 +204,7 @@ namespace CalraVo._1_Datos
 
             x += "Articulo_Codigo = MAE_Articulos.codigo,";
             x += "Articulo_Descripcion = MAE_Articulos.descripcion,";
-            x += "Articulo_ImpuestoTipo = MAE_Articulos.fechaBorrado,";
+            x += "Articulo_ImpuestoTipo = MAE_Articulos.idImpuestoTipo,";
             x += "Articulo_TipoTrazabilidad = MAE_Articulos.tipoTrazabilidad_Entradas,";
 
             x += "Almacen_Codigo = GEN_Almacenes.codigo,";

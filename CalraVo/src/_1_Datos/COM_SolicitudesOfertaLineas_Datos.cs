@@ -204,7 +204,7 @@ namespace CalraVo._1_Datos
                                      "   ,idSolicitudOfertaLinea_Padre = COM_SolicitudesOfertaLineas.idSolicitudOfertaLinea_Padre" +
                                      "   ,Articulo_Codigo = MAE_Articulos.codigo" +
                                      "   ,Articulo_Descripcion = MAE_Articulos.descripcion" +
-                                     "   ,Articulo_ImpuestoTipo = MAE_Articulos.fechaBorrado" +
+                                     "   ,Articulo_ImpuestoTipo = MAE_Articulos.idImpuestoTipo" +
                                      "   ,Almacen_Codigo = GEN_Almacenes.codigo" +
                                      "   ,Almacen_Descripcion = GEN_Almacenes.descripcion" +
                                      " FROM " +
