@@ -7,6 +7,8 @@ using CalraVo._0_Modelos;
 using CalraVo._1_Datos;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Modelos_Generales;
+using Selsaro_Aplicacion.Modelos_Listado_Filtros;
+using CalraVo._3_Vistas.Listados;
 using Tests.BrireRio;
 using Xunit;
 
@@ -331,6 +333,26 @@ namespace Tests.CalraVo
             List<object> lst = new COM_EntradasMercanciaCabecera_Datos().Obtener_Listado(1, -1, new List<string>(), new List<INTERNO_Filtro_OpcionPadre_Modelo>() {
                 new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_PROVEEDOR, lng_idProveedor), new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_GEN_DELEGACION, lng_idDelegacion) }, null);
             Assert.Equal(lng_idEntrada, ((INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo)Assert.Single(lst)).id);
+        }
+
+        // The receipt and order listings' analytic key column finds a receipt's key, through its relation, with the key's
+        // code (the relation named the templates' table, CTA_PredefinidosCabeceras, so the filter listed templates).
+        [Fact]
+        public void Listados_ClaveAnalitica_CodigoDeLaClave()
+        {
+            long lng_idClave = Insertar("INSERT INTO CTA_ClavesAnaliticas (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('CA9207', 'Clave 9207', 1)");
+            long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera, idClaveAnalitica) OUTPUT INSERTED.id VALUES (9207, 1, 1, '2026-05-07', 1, 1, 1, " + lng_idClave + ")");
+            INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo mdl_Fila = new COM_EntradasMercanciaCabecera_Datos().Obtener_Listado(1, -1, new List<string>() { "ClaveAnalitica" }, new List<INTERNO_Filtro_OpcionPadre_Modelo>(), null)
+                .Cast<INTERNO_COM_EntradasMercanciaCabecera_Listado_Modelo>().Single(f => f.id == lng_idEntrada);
+            INTERNO_ValoresGenerales_Modelo mdl_Valores = new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 };
+            foreach (ABS_Listado obj in new ABS_Listado[] { new ABS_Listado_COM_EntradasMercanciaCabecera(mdl_Valores), new ABS_Listado_COM_EntradasMercanciaCabecera_Bolsa(1), new ABS_Listado_COM_EntradasMercanciaCabecera_CentroInformacion(mdl_Valores),
+                new ABS_Listado_COM_PedidosComprasCabecera(mdl_Valores), new ABS_Listado_COM_PedidosComprasCabecera_Bolsa(1), new ABS_Listado_COM_PedidosComprasCabecera_CentroInformacion(mdl_Valores),
+                (ABS_Listado)Activator.CreateInstance(typeof(ABS_Listado_COM_PedidosComprasCabecera).Assembly.GetType("CalraVo._3_Vistas.ListadosSeleccion.ABS_ListadoSeleccion_COM_PedidosComprasCabecera"), mdl_Valores) })
+            {
+                INTERNO_Filtro_Relacionadas_Modelo mdl = obj.LISTADO_COLUMNAS()["ClaveAnalitica"].Filtro_Relacionadas;
+                using (Selsaro_Entities ctx = new Selsaro_Entities())
+                    Assert.Equal(mdl_Fila.ClaveAnalitica_Codigo, ctx.Database.SqlQuery<string>("SELECT " + mdl.CAMPO_CODIGO + " FROM " + mdl.TABLA + " WHERE " + mdl.CAMPO_ID + " = " + mdl_Fila.GetType().GetProperty(mdl.CAMPO).GetValue(mdl_Fila)).FirstOrDefault());
+            }
         }
 
         // A receipt's tax summary stored again keeps the stored one when one of its new lines cannot be stored (here one with

@@ -88,9 +88,9 @@ namespace CalraVo._3_Vistas.Listados
             // PredefinidoCabeceraEntradaMercancia filters through
             // idPredefinidoCabecera_EntradaMercancia in CTA_PredefinidosCabeceras.
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabeceraEntradaMercancia", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabeceraEntradaMercancia", "Predefinido (Entrada mercancia)", Enumerados.G_ENUM_TIPOSDATOS.Str_Texto_IdRelacionadas, false, 250, true, false, false, true, "", null, false, null, new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_EntradaMercancia", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado")));
-            // ClaveAnalitica filters through idClaveAnalitica and points at the same
-            // CTA_PredefinidosCabeceras table as the column above.
-            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave analítica", Enumerados.G_ENUM_TIPOSDATOS.Str_Texto_IdRelacionadas, false, 250, true, false, false, true, "", null, false, null, new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado")));
+            // ClaveAnalitica filters through idClaveAnalitica and points at the
+            // CTA_ClavesAnaliticas table.
+            g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave analítica", Enumerados.G_ENUM_TIPOSDATOS.Str_Texto_IdRelacionadas, false, 250, true, false, false, true, "", null, false, null, new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado")));
 
             // Ejercicio is the only lookup scoped to a company. GEN_EjerciciosActivos_Empresa is
             // restricted to idEmpresa equal to g_lng_idEmpresa, and the filter passes anioControl

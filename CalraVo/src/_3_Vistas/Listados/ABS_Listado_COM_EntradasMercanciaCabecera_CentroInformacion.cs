@@ -122,9 +122,9 @@ namespace CalraVo._3_Vistas.Listados
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabeceraEntradaMercancia", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabeceraEntradaMercancia", "Predefinido (Entrada mercancia)", Enumerados.G_ENUM_TIPOSDATOS.TEXTO_RELACIONADO, false, 250, true, false, false, true, "", null, false, null, g_PredefinidoCabecera_EntradaMercancia));
 
             #region FILTROS RELACIONADOS
-            // This filter reads the same table as the template filter above, but on the
+            // This filter reads CTA_ClavesAnaliticas, not the template filter's table above, on the
             // idClaveAnalitica field.
-            Modelos_Listado_Filtros.INTERNO_Filtro_Relacionadas_Modelo g_ClaveAnaliticaPredefinida = new Modelos_Listado_Filtros.INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
+            Modelos_Listado_Filtros.INTERNO_Filtro_Relacionadas_Modelo g_ClaveAnaliticaPredefinida = new Modelos_Listado_Filtros.INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado");
             #endregion FILTROS RELACIONADOS
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave analítica", Enumerados.G_ENUM_TIPOSDATOS.TEXTO_RELACIONADO, false, 250, true, false, false, true, "", null, false, null, g_ClaveAnaliticaPredefinida));
 

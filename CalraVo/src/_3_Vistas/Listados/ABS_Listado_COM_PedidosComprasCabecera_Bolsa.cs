@@ -94,10 +94,10 @@ namespace CalraVo._3_Vistas.Listados
                ,new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_Cancelacion", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado")));
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabeceraAnulacion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabeceraAnulacion", "Predefinido (Anulación)", G_ENUM_TIPOSDATOS.VALORRELACIONADO, false, 250, true, false, false, true, "", null, false, null
                 ,new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_Anulacion", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado")));
-            // ClaveAnalitica is looked up in the same table as the three predefined-header columns
-            // above, through idClaveAnalitica.
+            // ClaveAnalitica is looked up in CTA_ClavesAnaliticas, not in the table of the three
+            // predefined-header columns above, through idClaveAnalitica.
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave analítica", G_ENUM_TIPOSDATOS.VALORRELACIONADO, false, 250, true, false, false, true, "", null, false, null
-               , new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado")));
+               , new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado")));
             // Rellenar_Columnas reads g_lng_idEmpresa at this point to scope the Ejercicio lookup
             // by idEmpresa, so the constructor must assign the field before calling it. If the
             // call moved above the assignment, the filter would be built with the initial -1.

@@ -541,7 +541,7 @@ namespace CalraVo._3_Vistas.Listados
                                     null,
                                     lstRelaconadas));
 
-            lstRelaconadas = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
+            lstRelaconadas = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado");
             g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add(
                 "ClaveAnalitica", //Campo en la base de datos
                 new INTERNO_ABS_Listado_ColumnasDatos_Modelo(

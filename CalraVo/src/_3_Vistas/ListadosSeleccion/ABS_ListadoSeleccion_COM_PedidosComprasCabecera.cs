@@ -137,7 +137,7 @@ namespace CalraVo._3_Vistas.ListadosSeleccion
             INTERNO_Filtro_Relacionadas_Modelo g_mdl_LocalFiltro_Relacionadas_8 = new INTERNO_Filtro_Relacionadas_Modelo("idPredefinidoCabecera_Anulacion", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
             this.g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("PredefinidoCabeceraAnulacion", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "PredefinidoCabeceraAnulacion", "Predefinido (Anulación)", Enumerados.G_ENUM_TIPOSDATOS.LabelRelacionada, false, 250, true, false, false, true, "", null, false, null, g_mdl_LocalFiltro_Relacionadas_8));
 
-            INTERNO_Filtro_Relacionadas_Modelo g_mdl_LocalFiltro_Relacionadas_9 = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_PredefinidosCabeceras", "id", "codigo", "descripcion", "fechaBorrado");
+            INTERNO_Filtro_Relacionadas_Modelo g_mdl_LocalFiltro_Relacionadas_9 = new INTERNO_Filtro_Relacionadas_Modelo("idClaveAnalitica", "CTA_ClavesAnaliticas", "id", "codigo", "descripcion", "fechaBorrado");
             this.g_dct_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Add("ClaveAnalitica", new INTERNO_ABS_Listado_ColumnasDatos_Modelo(false, "ClaveAnalitica", "Clave analítica", Enumerados.G_ENUM_TIPOSDATOS.LabelRelacionada, false, 250, true, false, false, true, "", null, false, null, g_mdl_LocalFiltro_Relacionadas_9));
 
             // The year options come from the shared general values model rather than being built
