@@ -132,9 +132,13 @@ namespace CalraVo._3_Vistas.Controladoras
                                         ArticuloTrazabilidadDiarioActualizarModelo.Relacion_Anterior = mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.relacion;
                                         ArticuloTrazabilidadDiarioActualizarModelo.Operacion_Anterior = mdl_INTERNO_COM_EntradasMercanciaLineas_Modelo.operacion;
 
-                                        // The result is overwritten on every batch, so the check
-                                        // that follows sees the outcome of the last batch only.
+                                        // The first batch that fails stops the loop, so the check
+                                        // that follows sees that failure.
                                         mdl_INTERNO_ResultadoOperacion = Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(ArticuloTrazabilidadDiarioActualizarModelo);
+                                        if (!mdl_INTERNO_ResultadoOperacion.TodoCorrecto)
+                                        {
+                                            break;
+                                        }
                                     }
                                 }
 
@@ -221,6 +225,10 @@ namespace CalraVo._3_Vistas.Controladoras
                                                     ArticuloTrazabilidadDiarioActualizarModelo.Operacion_Anterior = mdl_INTERNO_COM_EntradasMercanciaLineas_Listado_Modelo.operacion;
 
                                                     mdl_INTERNO_ResultadoOperacion = Funciones_ArticuloTrazabilidadMovimientosDiario.Actualizar_ArticuloTrazabilidadMovimientoDiario(ArticuloTrazabilidadDiarioActualizarModelo);
+                                                    if (!mdl_INTERNO_ResultadoOperacion.TodoCorrecto)
+                                                    {
+                                                        break;
+                                                    }
                                                 }
                                             }
                                         }
@@ -230,12 +238,17 @@ namespace CalraVo._3_Vistas.Controladoras
                         }
 
                         // The row is deleted only when the last movement update succeeded. If the
-                        // line could not be read for deletion, Borrar still runs with whatever
-                        // result the previous iteration left. A failure does not stop the loop,
-                        // and the next id overwrites the result.
+                        // line could not be read for deletion, Borrar still runs with the result
+                        // the previous iteration left, which is a success. The first failure stops
+                        // the loop, so it is the result returned.
                         if (mdl_INTERNO_ResultadoOperacion.TodoCorrecto)
                         {
                             mdl_INTERNO_ResultadoOperacion = g_obj_COM_EntradasMercanciaLineas_Datos.Borrar(lng_idEntradaMercanciaLinea_ABorrar);
+                        }
+
+                        if (!mdl_INTERNO_ResultadoOperacion.TodoCorrecto)
+                        {
+                            break;
                         }
                     }
                 }
