@@ -1011,6 +1011,26 @@ namespace Tests.CalraVo
             Assert.Equal("100,00", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text);
         }
 
+        // Two situations chosen on an order screen, the second while the first is still saving: the order keeps the second
+        // and both waiting windows close (the second call replaced the first window in its field before waiting, so the first
+        // save's completion closed the second and the first stayed open).
+        [Fact]
+        public void PedidosCompras_DosSituacionesSeguidas_CierranSusEsperas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9396, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_ANULADO.Codigo));
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo));
+            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
+            lst_Abiertas.ForEach(f => f.Close());
+
+            Assert.Empty(lst_Abiertas);
+            Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).situacion);
+        }
+
         // On the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
         // the form took Up and Down from every control to move the tariffs and promotions grid's selection.
         [Fact]

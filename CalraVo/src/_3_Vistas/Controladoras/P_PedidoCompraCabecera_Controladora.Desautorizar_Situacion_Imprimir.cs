@@ -193,7 +193,6 @@ namespace CalraVo._3_Vistas.Controladoras
         {
             try
             {
-                g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
                 if (g_obj_TareaAsincrona_CambiarSituacion != null)
                 {
                     // Waits until the previous status change has finished, pumping window messages
@@ -212,6 +211,8 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_obj_TareaAsincrona_CambiarSituacion.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(TareaAsincrona_CambiarSituacion_Completed);
                     g_obj_TareaAsincrona_CambiarSituacion.WorkerReportsProgress = false;
                 }
+                // Created after the wait, so the previous completion closes its own window, not this one.
+                g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
 
                 List<object> _lst_Datos = new List<object>();
                 _lst_Datos.Add(g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.id);
