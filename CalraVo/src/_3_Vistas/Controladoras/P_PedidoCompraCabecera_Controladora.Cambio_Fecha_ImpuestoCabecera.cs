@@ -107,6 +107,11 @@ namespace CalraVo._3_Vistas.Controladoras
                         this.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.GEN_ImpuestosCabecera = _mdl_MAE_Proveedores.GEN_ImpuestosCabecera;
                         this.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.GEN_Monedas = _mdl_MAE_Proveedores.GEN_Monedas;
                     }
+                    else
+                    {
+                        // The header's failed result goes back as it is; the scope is not completed.
+                        _tmp_obj_ValorDevuelto_Modelo = _tmp_obj_ValorDevuelto_Modelo_Cabecera;
+                    }
                 }
                 catch (Control_Errores _ex_ControlErrores)
                 {
