@@ -543,9 +543,14 @@ sealed class Sesion
         Leer("SELECT setval(pg_get_serial_sequence('" + tabla.Replace("'", "''") + "', '" + col.Replace("'", "''") + "'), GREATEST(coalesce(max(" + c + "), 0), 1), max(" + c + ") IS NOT NULL) FROM " + tabla, _ => { });
     }
 
-    /// <summary>EXEC of the system procedures the product calls (sp_rename).</summary>
+    /// <summary>EXEC of the system procedures the product calls (sp_rename), and EXEC('batch') run as a batch of its own.</summary>
     void Ejecutar(ExecuteStatement ex)
     {
+        if (ex.ExecuteSpecification.ExecutableEntity is ExecutableStringList texto)
+        {
+            EjecutarTexto(string.Concat(texto.Strings.Select(v => v is StringLiteral l ? l.Value : variables.GetValueOrDefault(((VariableReference)v).Name)?.ToString())));
+            return;
+        }
         var ent = ex.ExecuteSpecification.ExecutableEntity as ExecutableProcedureReference;
         string nombre = ent?.ProcedureReference?.ProcedureReference?.Name?.BaseIdentifier?.Value ?? "";
         var tr = NuevoTraductor();
