@@ -62,5 +62,51 @@ namespace Tests.BrireRio
                 BaseDatosEsquema.Conectar();
             }
         }
+
+        // A database at 1.1.0.7 (PRE_SaldosIniciales, PRE_PrevisionesAuxiliaresCobrosPagos as that version made them) with
+        // treasury 1 of company 1: the script of version _lng_Version runs after _str_Filas is inserted, then _act_Comprobar.
+        static void Version_Sobre_1107(string _str_Filas, long _lng_Version, System.Action<Selsaro_Entities> _act_Comprobar)
+        {
+            const string _str_BaseDatos = "Pruebas_Versiones";
+            BaseDatosEsquema.Conectar();
+            Variables.G_STR_CONEXION_BASEDATOS = _str_BaseDatos;
+            if (Conexion.Existe_BaseDatos(Variables.G_STR_CONEXION_SERVIDOR, _str_BaseDatos, "sa", "selsaro") == Variables.G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_CONBASEDATOS)
+                Conexion.EstructuraBaseDatos_Borrar();
+            Conexion.BaseDatos_Crear();
+            try
+            {
+                var _lst_Versiones = new Versiones_EF().G_LST_VERSIONES_EF;
+                Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
+                // Back to the tables before 1.1.1.1 and 1.1.1.3, then 1.1.0.7 makes the forecast tables with its columns.
+                Conexion.Ejecutar_Script("DROP TABLE PRE_PrevisionesAuxiliaresCobrosPagos DROP TABLE PRE_PrevisionesAuxiliares " +
+                    "ALTER TABLE MAE_Tesorerias DROP COLUMN saldoInicial ALTER TABLE MAE_Tesorerias DROP COLUMN fechaSaldo");
+                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == 1107).Script);
+                Conexion.Ejecutar_Script("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) VALUES ('1', 'Empresa', 0) " +
+                    "INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) VALUES ('1', 'Banco', 1, 0) " + _str_Filas);
+
+                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == _lng_Version).Script);
+
+                using (Selsaro_Entities _ctx = new Selsaro_Entities())
+                    _act_Comprobar(_ctx);
+            }
+            finally
+            {
+                Conexion.EstructuraBaseDatos_Borrar();
+                BaseDatosEsquema.Conectar();
+            }
+        }
+
+        // Collections and payments of auxiliary forecasts already stored: 1.1.1.3 adds their link to the forecast and its
+        // key without failing, and the rows stay.
+        [Fact]
+        public void Version_1113_ConCobrosPagosConFilas_ConservaLasFilasYCreaElEnlace()
+        {
+            Version_Sobre_1107("INSERT INTO PRE_PrevisionesAuxiliaresCobrosPagos (idTesoreria, importe, tipo, fecha, estado) VALUES (1, 300, 1, '2026-02-01', 'A')", 1113, _ctx =>
+            {
+                Assert.Equal(300m, _ctx.Database.SqlQuery<decimal>("SELECT importe FROM PRE_PrevisionesAuxiliaresCobrosPagos WHERE idTesoreria = 1").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE TABLE_NAME = 'PRE_PrevisionesAuxiliaresCobrosPagos' AND COLUMN_NAME = 'idPrevisionAuxiliar'").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'MAE_Articulos_Embalajes_Precios_Historico'").Single());
+            });
+        }
     }
 }

@@ -19,8 +19,8 @@ namespace BrireRio.Script_Actualizacion
         public static Int64 G_LNG_VERSION = 1113;
         public static int G_INT_TIPO = 0;
         /// <summary>
-        /// idPrevisionAuxiliar is added as NOT NULL with no default. SQL Server accepts that only
-        /// while the table has no rows, so on a table that already holds data this step fails. The
+        /// idPrevisionAuxiliar is added as nullable, so it can be added to a table that already has
+        /// rows; those rows start as NULL, since nothing tells which forecast they belong to. The
         /// history option is created with mostrable_Arbol = 0 and opcionPadre 'MAE_ARTICULO', so it
         /// is reached through the article screen rather than the main tree. It gets permission ids
         /// 1, 2, 3, 4, 6 and 8 only. Deleting an article cascades to its history rows. The other
@@ -33,7 +33,7 @@ namespace BrireRio.Script_Actualizacion
                      WHERE COLUMN_NAME='idPrevisionAuxiliar' AND TABLE_NAME = 'PRE_PrevisionesAuxiliaresCobrosPagos'
                      )
                      BEGIN
-                     ALTER TABLE [PRE_PrevisionesAuxiliaresCobrosPagos]ADD[idPrevisionAuxiliar] bigint NOT NULL
+                     ALTER TABLE [PRE_PrevisionesAuxiliaresCobrosPagos]ADD[idPrevisionAuxiliar] bigint NULL
                      ALTER TABLE PRE_PrevisionesAuxiliaresCobrosPagos WITH CHECK ADD CONSTRAINT [FK_PRE_PrevisionesAuxiliaresCobrosPagos_PRE_PrevisionesAuxiliares] FOREIGN KEY([idPrevisionAuxiliar]) REFERENCES PRE_PrevisionesAuxiliares ([id])
                      ALTER TABLE PRE_PrevisionesAuxiliaresCobrosPagos CHECK CONSTRAINT [FK_PRE_PrevisionesAuxiliaresCobrosPagos_PRE_PrevisionesAuxiliares]
                      END
