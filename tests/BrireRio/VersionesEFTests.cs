@@ -96,6 +96,20 @@ namespace Tests.BrireRio
             }
         }
 
+        // The opening balances of PRE_SaldosIniciales: 1.1.1.1 copies the treasury's live one (not the deleted one) onto
+        // MAE_Tesorerias (saldoInicial, fechaSaldo) before it drops the table.
+        [Fact]
+        public void Version_1111_ConSaldosIniciales_LosPasaALaTesoreria()
+        {
+            Version_Sobre_1107("INSERT INTO PRE_SaldosIniciales (idTesoreria, saldo, fecha, fechaBorrado) VALUES (1, 99, '2025-01-01', '2025-06-01') " +
+                               "INSERT INTO PRE_SaldosIniciales (idTesoreria, saldo, fecha) VALUES (1, 1500.25, '2026-01-01')", 1111, _ctx =>
+            {
+                Assert.Equal(1500.25m, _ctx.Database.SqlQuery<decimal?>("SELECT saldoInicial FROM MAE_Tesorerias WHERE id = 1").Single());
+                Assert.Equal(new System.DateTime(2026, 1, 1), _ctx.Database.SqlQuery<System.DateTime?>("SELECT fechaSaldo FROM MAE_Tesorerias WHERE id = 1").Single());
+                Assert.Equal(0, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'PRE_SaldosIniciales'").Single());
+            });
+        }
+
         // Collections and payments of auxiliary forecasts already stored: 1.1.1.3 adds their link to the forecast and its
         // key without failing, and the rows stay.
         [Fact]

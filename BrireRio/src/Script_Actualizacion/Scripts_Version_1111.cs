@@ -6,8 +6,8 @@ namespace BrireRio.Script_Actualizacion
 {
     /// <summary>
     /// Upgrade script for 1.1.1.1. The opening balance moves from the PRE_SaldosIniciales table
-    /// onto each MAE_Tesorerias row, as saldoInicial and fechaSaldo. The old table is dropped
-    /// without copying its rows, so any balances stored there are lost.
+    /// onto each MAE_Tesorerias row, as saldoInicial and fechaSaldo. Before the old table is
+    /// dropped, each treasury takes the balance and date of its row there that is not deleted.
     /// </summary>
     public class Scripts_Version_1111
     {
@@ -43,6 +43,7 @@ IF exists
                      WHERE TABLE_NAME = 'PRE_SaldosIniciales'
                      )
                      BEGIN
+                     EXEC('UPDATE MAE_Tesorerias SET saldoInicial = PRE_SaldosIniciales.saldo, fechaSaldo = PRE_SaldosIniciales.fecha FROM PRE_SaldosIniciales WHERE PRE_SaldosIniciales.idTesoreria = MAE_Tesorerias.id AND PRE_SaldosIniciales.fechaBorrado IS NULL')
                      DROP TABLE PRE_SaldosIniciales
                      END ";
     }
