@@ -1031,6 +1031,30 @@ namespace Tests.CalraVo
             Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).situacion);
         }
 
+        // The same on a request's screen (Aceptar, then Rechazar while the first is saving): the request keeps the second and both
+        // waiting windows close.
+        [Fact]
+        public void SolicitudesOferta_DosSituacionesSeguidas_CierranSusEsperas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9441, 'Solicitud 9441', 1, 1, '2026-07-05', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1)");
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 5), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_ACEPTADO.Codigo));
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo));
+            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
+            lst_Abiertas.ForEach(f => f.Close());
+
+            Assert.Empty(lst_Abiertas);
+            Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo), new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).situacion);
+        }
+
         // On the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
         // the form took Up and Down from every control to move the tariffs and promotions grid's selection.
         [Fact]

@@ -89,10 +89,6 @@ namespace CalraVo._3_Vistas.Controladoras
         {
             try
             {
-                // The waiting form is created before the worker starts, because the completion
-                // handler closes whatever form is stored in this field.
-                this.g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
-
                 // A single worker is reused across calls. If a previous change is still running,
                 // the UI thread waits here and pumps messages until it finishes, because
                 // RunWorkerAsync throws if the worker is busy.
@@ -112,6 +108,9 @@ namespace CalraVo._3_Vistas.Controladoras
                     this.g_obj_TareaAsincrona_CambiarSituacion.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.TareaAsincrona_CambiarSituacion_Completed);
                     this.g_obj_TareaAsincrona_CambiarSituacion.WorkerReportsProgress = false;
                 }
+                // The waiting form is created after the wait and before the worker starts, because the
+                // completion handler closes whatever form is stored in this field.
+                this.g_frm_PE_Esperando = new Selsaro_Formularios.PE_Esperando(Selsaro_Aplicacion.General.Mensajes.G_STR_ESPERANDO_GRABANDODATOS());
 
                 // The argument order is a contract with the DoWork handler: index 0 is the header
                 // id and must box as long, and index 1 is the situation as int. Changing the order
