@@ -314,6 +314,25 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_PedidosComprasLineas WHERE idPedidoCompraCabecera = " + lng_idCabecera).ToList()));
         }
 
+        // Another supplier chosen on a saved order shown with its line, without recalculating the lines ("No"), leaves the line
+        // once in the lines grid; the line came back as a new row beside the one shown, so it showed twice.
+        [Fact]
+        public void PedidosCompras_CambioProveedor_SinRecalcular_LineaUnaVez()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9397, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            object frm = ctl.GetType().GetField("g_frm_P_PedidoCompraCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl);
+            Invocar(frm, "CrearColumnas_Listado_PedidoCompraLinea");
+            ctl.Actualizar_Registro_PedidoCompraLinea(ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo[0].id, Enumerados.G_ENUM_TIPOACCION.INSERTAR, false);
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9397N', 'Proveedor nuevo', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+
+            ctl.Cambio_Proveedor(lng_idNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.NO_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idNuevo, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
+        }
+
         // An order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
         // shows the number and description (PRV_OpcionesDetalle of COM_PEDIDOCOMPRACABECERA); the load failed on the null
         // description and the screen closed.
