@@ -781,6 +781,26 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
+        // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated ("Sí"), shows the new line
+        // in the lines grid; the grid was emptied and the line came back only to refresh a row that was no longer there.
+        [Fact]
+        public void EntradasMercancia_CambioProveedor_Recalculando_LineaEnPantalla()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9389, "", "");
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9389N', 'Proveedor nuevo', 1, 1, 1, 1)");
+            object frm = ctl.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl);
+            Invocar(frm, "CrearColumnas_Listado_EntradaMercanciaLinea");
+            ctl.Actualizar_Registro_EntradaMercanciaLinea(ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id, Enumerados.G_ENUM_TIPOACCION.Insercion, false, false);
+
+            ctl.Cambio_Proveedor(lng_idNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
+        }
         // A new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]

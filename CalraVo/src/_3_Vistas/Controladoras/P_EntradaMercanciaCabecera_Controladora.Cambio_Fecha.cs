@@ -461,7 +461,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
         /// <summary>
         /// Runs on the UI thread. Codes 1 and 2 carry integers, code 3 carries a message, and any
-        /// other code carries a line id to refresh. Errors are ignored so one bad report does not
+        /// other code carries a line id to add. Errors are ignored so one bad report does not
         /// stop the others.
         /// </summary>
         private void TareaAsincrona_Cambio_Fecha_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -482,8 +482,8 @@ namespace CalraVo._3_Vistas.Controladoras
                 }
                 else
                 {
-                    // The row is redrawn in edit mode from the line stored under this id.
-                    Actualizar_Registro_EntradaMercanciaLinea(Convert.ToInt64(e.UserState), Enumerados.G_ENUM_TIPOACCION.EDITAR, true, false);
+                    // The row of the line stored under this id is added; the grid was emptied before the lines came back.
+                    Actualizar_Registro_EntradaMercanciaLinea(Convert.ToInt64(e.UserState), Enumerados.G_ENUM_TIPOACCION.Insercion, true, false);
                 }
             }
             catch (Exception)

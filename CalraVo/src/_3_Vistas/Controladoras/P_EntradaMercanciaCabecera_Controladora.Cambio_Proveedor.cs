@@ -61,14 +61,13 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_obj_TareaAsincrona_Cambio_Proveedor.WorkerSupportsCancellation = true;
                 }
 
-                if (_enum_CambioProveedor.Equals(Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS))
-                {
-                    ((DataGridView)g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas).Rows.Clear();
-                    g_int_TotalRegistrosInsertados_EntradaMercanciaLinea = 0;
-                    g_int_TotalRegistros_EntradaMercanciaLinea = 0;
-                    g_frm_P_EntradaMercanciaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_EntradaMercanciaLinea;
-                    g_frm_P_EntradaMercanciaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_EntradaMercanciaLinea;
-                }
+                // Recalculated or not, the lines come back one by one through progress code 4, which adds a row,
+                // so the grid and its counters are emptied first.
+                ((DataGridView)g_frm_P_EntradaMercanciaCabecera.Selsaro_DataGridView_Lineas).Rows.Clear();
+                g_int_TotalRegistrosInsertados_EntradaMercanciaLinea = 0;
+                g_int_TotalRegistros_EntradaMercanciaLinea = 0;
+                g_frm_P_EntradaMercanciaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_EntradaMercanciaLinea;
+                g_frm_P_EntradaMercanciaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_EntradaMercanciaLinea;
 
                 // DoWork lee la lista por posición: [0] el proveedor, [1] la opción.
                 List<object> l_lst_DatosEnviar = new List<object>();
