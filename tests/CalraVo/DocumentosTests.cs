@@ -147,6 +147,38 @@ namespace Tests.CalraVo
                 Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
         }
 
+        // The same change on the request's screen (Cambio_Proveedor, "recalcular líneas") shows the new line in the lines grid;
+        // the grid was emptied and the line came back without a row.
+        [Fact]
+        public void SolicitudesOferta_CambioProveedor_Recalculando_LineaEnPantalla()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9413");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9413', 'Articulo', 1, 1, '2026-01-01', 1)");
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 4)");
+            string str_SQL_Proveedor = "INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('{0}', 'Proveedor {0}', 1, 1, " + lng_idImpuestoCabecera + ", 1)";
+            long lng_idProveedorNuevo = Insertar(string.Format(str_SQL_Proveedor, "P9414"));
+            long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9413, descripcion = "Solicitud 9413",
+                idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = Insertar(string.Format(str_SQL_Proveedor, "P9413")), idMoneda = 1,
+                idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
+            long lng_idLinea = Convert.ToInt64(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
+                idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1,
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).Id);
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            Invocar(frm, "CrearColumnas_Listado_SolicitudOfertaLinea");
+            ctl.Actualizar_Registro_SolicitudOfertaLinea(lng_idLinea, Enumerados.G_ENUM_TIPOACCION.Creacion, false);
+
+            ctl.Cambio_Proveedor(lng_idProveedorNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
+        }
+
         // A request line with a second unit in another packaging, as the information centre lists it
         // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
         [Fact]

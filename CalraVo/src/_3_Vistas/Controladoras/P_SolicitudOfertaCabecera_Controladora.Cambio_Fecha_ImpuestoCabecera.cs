@@ -374,7 +374,7 @@ namespace CalraVo._3_Vistas.Controladoras
             {                
                 // The progress value carries the command code, not a percentage. 1 sets the bar
                 // maximum, 2 sets the current position, 3 sets the dialog text, and any other code
-                // reloads the line whose id is in UserState. These codes must match the values of
+                // adds the row of the line whose id is in UserState. These codes must match the values of
                 // G_ENUM_ESPERANDO_OPCIONES that the workers send.
                 if (e.ProgressPercentage.ToString().Equals("1"))
                 {
@@ -393,7 +393,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     // UserState must be a boxed long for this cast. The catch below swallows any
                     // failure, so a bad report leaves that line out of the grid without any
                     // message.
-                    Actualizar_Registro_SolicitudOfertaLinea((long)e.UserState, Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION.NADA, false);
+                    Actualizar_Registro_SolicitudOfertaLinea((long)e.UserState, Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION.Creacion, false);
                 }
             }
             catch (Exception)

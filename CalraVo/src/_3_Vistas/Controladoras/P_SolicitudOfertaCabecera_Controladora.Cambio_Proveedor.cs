@@ -61,14 +61,13 @@ namespace CalraVo._3_Vistas.Controladoras
                     g_obj_TareaAsincrona_Cambio_Proveedor.WorkerSupportsCancellation = true;
                 }
 
-                if (_enum_CambioProveedor.Equals(Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS))
-                {
-                    ((DataGridView)g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas).Rows.Clear();
-                    g_int_TotalRegistrosInsertados_SolicitudOfertaLinea = 0;
-                    g_int_TotalRegistros_SolicitudOfertaLinea = 0;
-                    g_frm_P_SolicitudOfertaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_SolicitudOfertaLinea;
-                    g_frm_P_SolicitudOfertaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_SolicitudOfertaLinea;
-                }
+                // Recalculated or not, the lines come back one by one through progress code 4, which adds a row,
+                // so the grid and its counters are emptied first.
+                ((DataGridView)g_frm_P_SolicitudOfertaCabecera.Selsaro_DataGridView_Lineas).Rows.Clear();
+                g_int_TotalRegistrosInsertados_SolicitudOfertaLinea = 0;
+                g_int_TotalRegistros_SolicitudOfertaLinea = 0;
+                g_frm_P_SolicitudOfertaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Total = g_int_TotalRegistros_SolicitudOfertaLinea;
+                g_frm_P_SolicitudOfertaCabecera.Selsaro_BarraProgreso_Lineas.Selsaro_BarraProgreso_Actualizar = g_int_TotalRegistrosInsertados_SolicitudOfertaLinea;
 
                 // DoWork lee la lista por posición: [0] el proveedor, [1] la opción.
                 List<object> l_lst_DatosEnviar = new List<object>();
