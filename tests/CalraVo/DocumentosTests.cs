@@ -147,6 +147,38 @@ namespace Tests.CalraVo
                 Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
         }
 
+        // The same change on the request's screen (Cambio_Proveedor, "recalcular líneas") shows the new line in the lines grid;
+        // the grid was emptied and the line came back without a row.
+        [Fact]
+        public void SolicitudesOferta_CambioProveedor_Recalculando_LineaEnPantalla()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9413");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9413', 'Articulo', 1, 1, '2026-01-01', 1)");
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 4)");
+            string str_SQL_Proveedor = "INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('{0}', 'Proveedor {0}', 1, 1, " + lng_idImpuestoCabecera + ", 1)";
+            long lng_idProveedorNuevo = Insertar(string.Format(str_SQL_Proveedor, "P9414"));
+            long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9413, descripcion = "Solicitud 9413",
+                idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = Insertar(string.Format(str_SQL_Proveedor, "P9413")), idMoneda = 1,
+                idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
+            long lng_idLinea = Convert.ToInt64(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
+                idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1,
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).Id);
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            Invocar(frm, "CrearColumnas_Listado_SolicitudOfertaLinea");
+            ctl.Actualizar_Registro_SolicitudOfertaLinea(lng_idLinea, Enumerados.G_ENUM_TIPOACCION.Creacion, false);
+
+            ctl.Cambio_Proveedor(lng_idProveedorNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
+        }
+
         // A request line with a second unit in another packaging, as the information centre lists it
         // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
         [Fact]
@@ -312,6 +344,25 @@ namespace Tests.CalraVo
             Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto);
             Assert.Equal(lng_idNuevo, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idProveedor);
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_PedidosComprasLineas WHERE idPedidoCompraCabecera = " + lng_idCabecera).ToList()));
+        }
+
+        // Another supplier chosen on a saved order shown with its line, without recalculating the lines ("No"), leaves the line
+        // once in the lines grid; the line came back as a new row beside the one shown, so it showed twice.
+        [Fact]
+        public void PedidosCompras_CambioProveedor_SinRecalcular_LineaUnaVez()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9397, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            object frm = ctl.GetType().GetField("g_frm_P_PedidoCompraCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl);
+            Invocar(frm, "CrearColumnas_Listado_PedidoCompraLinea");
+            ctl.Actualizar_Registro_PedidoCompraLinea(ctl.g_lst_INTERNO_COM_PedidosCompraLineas_Listado_Modelo[0].id, Enumerados.G_ENUM_TIPOACCION.INSERTAR, false);
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9397N', 'Proveedor nuevo', 1, 1, " + lng_idImpuestoCabecera + ", 1)");
+
+            ctl.Cambio_Proveedor(lng_idNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.NO_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idNuevo, new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
 
         // An order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
@@ -762,6 +813,26 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
             Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
         }
+        // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated ("Sí"), shows the new line
+        // in the lines grid; the grid was emptied and the line came back only to refresh a row that was no longer there.
+        [Fact]
+        public void EntradasMercancia_CambioProveedor_Recalculando_LineaEnPantalla()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9389, "", "");
+            long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9389N', 'Proveedor nuevo', 1, 1, 1, 1)");
+            object frm = ctl.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl);
+            Invocar(frm, "CrearColumnas_Listado_EntradaMercanciaLinea");
+            ctl.Actualizar_Registro_EntradaMercanciaLinea(ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id, Enumerados.G_ENUM_TIPOACCION.Insercion, false, false);
+
+            ctl.Cambio_Proveedor(lng_idNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
+
+            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id).idProveedor);
+            Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
+        }
         // A new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]
@@ -1029,6 +1100,30 @@ namespace Tests.CalraVo
 
             Assert.Empty(lst_Abiertas);
             Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).situacion);
+        }
+
+        // The same on a request's screen (Aceptar, then Rechazar while the first is saving): the request keeps the second and both
+        // waiting windows close.
+        [Fact]
+        public void SolicitudesOferta_DosSituacionesSeguidas_CierranSusEsperas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9441, 'Solicitud 9441', 1, 1, '2026-07-05', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1)");
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 7, 5), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_ACEPTADO.Codigo));
+            ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo));
+            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
+            lst_Abiertas.ForEach(f => f.Close());
+
+            Assert.Empty(lst_Abiertas);
+            Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo), new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).situacion);
         }
 
         // On the request line screen the Down key in the lines grid is left to that grid (it moves to the next line);
