@@ -46,12 +46,13 @@ namespace Selsaro_Aplicacion.General
             FACTURA,
             NINGUNO
         }
+        // The values are the codes the requests' progress handler reads: 1 maximum, 2 position, 3 text, 4 line.
         public enum G_ENUM_ESPERANDO_OPCIONES
         {
-            TEXTO,
-            BARRAPROGRESO_ACTUALIZAR,
-            BARRAPROGRESO_ACTUALIZAR_MAX,
-            COMANDO_1
+            TEXTO = 3,
+            BARRAPROGRESO_ACTUALIZAR = 2,
+            BARRAPROGRESO_ACTUALIZAR_MAX = 1,
+            COMANDO_1 = 4
         }
         public enum G_ENUM_ESTADOREGISTRO
         {
