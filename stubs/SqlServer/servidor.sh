@@ -40,7 +40,7 @@ pg_start() {
     como "$pgbin/initdb" -D "$datos" -U postgres --auth=trust -E UTF8 --no-locale >"$pgdir/initdb.log" 2>&1
   fi
   como "$pgbin/pg_ctl" -D "$datos" -l "$pgdir/postgresql.log" -w -t 60 \
-    -o "-c listen_addresses=127.0.0.1 -p $SQLSERVER_STANDIN_PGPORT -k $pgdir -c fsync=off -c max_connections=300" start >/dev/null
+    -o "-c listen_addresses=127.0.0.1 -p $SQLSERVER_STANDIN_PGPORT -k $pgdir -c fsync=off -c max_connections=300 -c datestyle=ISO,DMY" start >/dev/null
 }
 
 standin_start() {
