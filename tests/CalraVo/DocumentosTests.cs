@@ -383,6 +383,23 @@ namespace Tests.CalraVo
             Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
         }
 
+        // The same on the goods receipt: another supplier chosen while its lines grid has rows and none selected gives the
+        // tree the supplier and clears its article (it read SelectedRows[0], failed, and the tree kept the old selection).
+        [Fact]
+        public void EntradasMercancia_ArbolSecundario_SinLineaSeleccionada()
+        {
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
+                new DateTime(2026, 6, 1), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA });
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            dgv.Columns.Add("id", "id");
+            dgv.Rows.Add(5L);
+            dgv.ClearSelection();
+            Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion trv = (Selsaro_Controles.Selsaro_ArbolSecundarioSeleccion)Propiedad(frm, "Selsaro_ArbolSecundarioSeleccion_EntradaMercanciaCabecera");
+            trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO = 7;
+            Invocar(frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm), "ArbolSecundario_Cambiar_ProveedorArticulo", 3L);
+            Assert.Equal(3L, trv.Selsaro_ArbolSecundarioSeleccion_IDPROVEEDOR);
+            Assert.Equal(-1L, trv.Selsaro_ArbolSecundarioSeleccion_IDARTICULO);
+        }
         // The side panel, opened with Centro, stays open while its tree only selects a node (the first, as a tree does on
         // getting focus), so the supplier node can be unfolded; it closed at once and the supplier's documents were out of reach.
         [Fact]
