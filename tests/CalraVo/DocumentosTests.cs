@@ -562,6 +562,63 @@ namespace Tests.CalraVo
 
             Assert.Equal("Calle 9361", Assert.Single(new Selsaro_Entities().Database.SqlQuery<string>("SELECT direccion FROM COM_FacturasCabecera_Anexos WHERE empresa = 'Anexo 9361'").ToList()));
         }
+        // An invoice screen (the first or the second form) with one summary line of tax type 1 at 21 % on a base of 100.
+        private static object Factura_ConLineaResumen(System.Windows.Forms.Form _frm)
+        {
+            object ctl = _frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_frm);
+            foreach (string str_Fecha in new[] { "Fecha", "FechaIntroduccion" }) { object o = Propiedad(_frm, "Selsaro_FechaSeleccion_" + str_Fecha); o.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(o, "07/06/2026"); }
+            ctl.GetType().GetField("g_lst_GEN_ImpuestosLineas", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ctl, Datos_Generales.GEN_ImpuestosLineas_Obtener_Por_ImpuestoCabecera(1));
+            COM_FacturasCabecera_Resumen mdl_Resumen = new COM_FacturasCabecera_Resumen() { idImpuestoTipo = 1, GEN_ImpuestosTipos = new GEN_ImpuestosTipos() { id = 1, codigo = "G", descripcion = "General" }, idImpuestoLinea = 1, bruto = 100, baseImponible = 100, impuesto_Porcentaje = 21, impuesto_Valor = 21, total_sinRetencion = 121, total = 121 };
+            System.Reflection.MethodInfo mi_Crear = ctl.GetType().GetMethod("Crear_Resumen_Linea");
+            mi_Crear.Invoke(ctl, mi_Crear.GetParameters().Length == 1 ? new object[] { mdl_Resumen } : new object[] { mdl_Resumen, true });
+            // The screen's windows are created, as showing it creates them (without its load of a record).
+            Action<System.Windows.Forms.Control> Ventanas = null;
+            Ventanas = c => { IntPtr h = c.Handle; foreach (System.Windows.Forms.Control c_Hijo in c.Controls) Ventanas(c_Hijo); };
+            Ventanas(_frm);
+            return ctl;
+        }
+        // Runs a change's DoWork on a thread of its own, as its BackgroundWorker does, with the form's thread pumping messages
+        // and WinForms checking that no control is touched from another thread.
+        private static INTERNO_ValorDevuelto_Modelo Tarea_EnSuHilo(object _ctl, string _str_DoWork, object _obj_Argumento)
+        {
+            DoWorkEventArgs obj_Args = new DoWorkEventArgs(_obj_Argumento);
+            System.Threading.Thread th = new System.Threading.Thread(() => Invocar(_ctl, _str_DoWork, null, obj_Args));
+            bool bol_Comprobar = System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls;
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try { th.Start(); while (th.IsAlive) System.Windows.Forms.Application.DoEvents(); }
+            finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = bol_Comprobar; }
+            return (INTERNO_ValorDevuelto_Modelo)obj_Args.Result;
+        }
+        // On both invoice forms, a withholding type and then a tax scheme chosen while a summary line exists reach the line
+        // from the changes' worker threads: the line takes the 15 % withholding and the new scheme's 10 % rate, and a scheme
+        // with no rate for its type removes it. The second form read its lines as the first form's line type (the cast failed
+        // and no line took the withholding), and both searched, updated, disposed and moved the lines off the form's thread.
+        [Fact]
+        public void Facturas_CambioRetencionImpuesto_LineaResumen()
+        {
+            long lng_idRetencionTipo = Insertar("INSERT INTO GEN_RetencionesTipos (codigo, descripcion) OUTPUT INSERTED.id VALUES ('R9391', 'Retencion 9391')");
+            Insertar("INSERT INTO GEN_Retenciones (idRetencionTipo, idEmpresa, fechaDesde, retencion, aplicar_BaseImponible_O_Total) OUTPUT INSERTED.id VALUES (" + lng_idRetencionTipo + ", 1, '2026-01-01', 15, 1)");
+            long lng_idImpuestoCabecera = Insertar("INSERT INTO GEN_ImpuestosCabecera (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('I-9391', 'IVA 9391', 1)");
+            long lng_idImpuestoLinea = Insertar("INSERT INTO GEN_ImpuestosLineas (idImpuestoCabecera, idImpuestoTipo, impuesto, recargo, idEmpresa, fechaDesde) OUTPUT INSERTED.id VALUES (" + lng_idImpuestoCabecera + ", 1, 10, 1.4, 1, '2026-01-01')");
+            long lng_idSinTasas = Insertar("INSERT INTO GEN_ImpuestosCabecera (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('I-9392', 'IVA 9392', 1)");
+            foreach (System.Windows.Forms.Form frm in new System.Windows.Forms.Form[] {
+                new global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 7), new INTERNO_OpcionesDetalle_Modelo() { opcion = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX }) { Tag = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX },
+                new global::CalraVo._3_Vistas.P_FacturaCabecera_Auxiliar_2(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 6, 7), new INTERNO_OpcionesDetalle_Modelo() { opcion = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX_2 }) { Tag = Variables.G_STR_OPCION_COM_FACTURACABECERA_AUX_2 } })
+            {
+                try
+                {
+                    object ctl = Factura_ConLineaResumen(frm);
+                    Func<COM_FacturasCabecera_Resumen> Linea = () => ((List<COM_FacturasCabecera_Resumen>)Invocar(ctl, "Obtener_LineasResumen_Panel", 0L)).SingleOrDefault();
+                    Assert.True(Tarea_EnSuHilo(ctl, "TareaAsincrona_Cambio_RetencionTipo_DoWork", lng_idRetencionTipo).TodoCorrecto);
+                    Assert.Equal(15m, Linea().retencion_Porcentaje);
+                    Assert.True(Tarea_EnSuHilo(ctl, "TareaAsincrona_Cambio_ImpuestoCabecera_DoWork", lng_idImpuestoCabecera).TodoCorrecto);
+                    Assert.Equal(lng_idImpuestoLinea, Linea().idImpuestoLinea);
+                    Assert.True(Tarea_EnSuHilo(ctl, "TareaAsincrona_Cambio_ImpuestoCabecera_DoWork", lng_idSinTasas).TodoCorrecto);
+                    Assert.Null(Linea());
+                }
+                finally { frm.Dispose(); }
+            }
+        }
         // The information centre's Copiar of orders, called by name as the host calls its buttons with the listing's
         // selected rows, opens the order's process screen on its copy tab with those rows (Opciones had no such procedure).
         [Fact]

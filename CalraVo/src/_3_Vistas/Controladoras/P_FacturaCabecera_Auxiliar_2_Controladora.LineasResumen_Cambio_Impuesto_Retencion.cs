@@ -198,8 +198,9 @@ namespace CalraVo._3_Vistas.Controladoras
 
         #region FUNCIONES USUARIO Tarea Asincrona
         /// <summary>
-        /// Reloads the tax rates for the new tax scheme on a worker thread. While it runs, a modal
-        /// wait form is shown. The form stays disabled until the Completed handler re-enables it.
+        /// Reloads the tax rates for the new tax scheme through a BackgroundWorker, whose DoWork
+        /// re-sends itself to the form's thread. While it runs, a modal wait form is shown. The form
+        /// stays disabled until the Completed handler re-enables it.
         /// </summary>
         public void Cambio_ImpuestoCabecera(long _lng_idImpuestoCabecea)
         {
@@ -251,6 +252,14 @@ namespace CalraVo._3_Vistas.Controladoras
         /// </summary>
         private void TareaAsincrona_Cambio_ImpuestoCabecera_DoWork(object sender, DoWorkEventArgs e)
         {
+            // DoWork runs on the worker's thread, but the work below reads, updates, disposes and
+            // moves the form's controls, which only the form's thread may touch, so it is re-sent
+            // there (as Crear_Resumen_Linea is).
+            if (g_frm_P_FacturaCabecera_Auxiliar_2.InvokeRequired)
+            {
+                g_frm_P_FacturaCabecera_Auxiliar_2.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_ImpuestoCabecera_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
             mdl_ValorDevuelto.TodoCorrecto = true;
             mdl_ValorDevuelto.Objeto = null;
@@ -432,6 +441,13 @@ namespace CalraVo._3_Vistas.Controladoras
         /// </summary>
         private void TareaAsincrona_Cambio_RetencionTipo_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The form's controls are touched on the form's thread only, as in
+            // TareaAsincrona_Cambio_ImpuestoCabecera_DoWork.
+            if (g_frm_P_FacturaCabecera_Auxiliar_2.InvokeRequired)
+            {
+                g_frm_P_FacturaCabecera_Auxiliar_2.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_RetencionTipo_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
             mdl_ValorDevuelto.TodoCorrecto = true;
             mdl_ValorDevuelto.Objeto = null;

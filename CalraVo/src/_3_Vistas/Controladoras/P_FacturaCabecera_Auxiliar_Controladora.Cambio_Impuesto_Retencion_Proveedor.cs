@@ -19,6 +19,14 @@ namespace CalraVo._3_Vistas.Controladoras
         //----------------------------------------------------------------------------------------------------------------------------
         private void TareaAsincrona_Cambio_ImpuestoCabecera_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // DoWork runs on the worker's thread, but the work below reads, updates, disposes and
+            // moves the form's controls, which only the form's thread may touch, so it is re-sent
+            // there (as Crear_Resumen_Linea is).
+            if (this.g_frm_P_FacturaCabecera_Auxiliar.InvokeRequired)
+            {
+                this.g_frm_P_FacturaCabecera_Auxiliar.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_ImpuestoCabecera_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
             mdl_ValorDevuelto.TodoCorrecto = true;
             mdl_ValorDevuelto.Objeto = null;
@@ -242,6 +250,13 @@ namespace CalraVo._3_Vistas.Controladoras
 
         private void TareaAsincrona_Cambio_RetencionTipo_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // The form's controls are touched on the form's thread only, as in
+            // TareaAsincrona_Cambio_ImpuestoCabecera_DoWork.
+            if (this.g_frm_P_FacturaCabecera_Auxiliar.InvokeRequired)
+            {
+                this.g_frm_P_FacturaCabecera_Auxiliar.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_RetencionTipo_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
             mdl_ValorDevuelto.TodoCorrecto = true;
             mdl_ValorDevuelto.Objeto = null;
@@ -391,6 +406,13 @@ namespace CalraVo._3_Vistas.Controladoras
 
         private void TareaAsincrona_Cambio_Proveedor_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // The form's controls are touched on the form's thread only, as in
+            // TareaAsincrona_Cambio_ImpuestoCabecera_DoWork.
+            if (this.g_frm_P_FacturaCabecera_Auxiliar.InvokeRequired)
+            {
+                this.g_frm_P_FacturaCabecera_Auxiliar.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_Proveedor_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
             mdl_ValorDevuelto.TodoCorrecto = true;
             // Mensaje starts empty so the Completed handler can trim it even when nothing fails.
