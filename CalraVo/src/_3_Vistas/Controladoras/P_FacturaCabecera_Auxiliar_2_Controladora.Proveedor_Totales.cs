@@ -70,6 +70,13 @@ namespace CalraVo._3_Vistas.Controladoras
 
         private void TareaAsincrona_Cambio_Proveedor_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The form's controls are touched on the form's thread only, as in
+            // TareaAsincrona_Cambio_ImpuestoCabecera_DoWork.
+            if (g_frm_P_FacturaCabecera_Auxiliar_2.InvokeRequired)
+            {
+                g_frm_P_FacturaCabecera_Auxiliar_2.Invoke(new MethodInvoker(delegate { TareaAsincrona_Cambio_Proveedor_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo _mdl_INTERNO_ValorDevuelto_Modelo = new INTERNO_ValorDevuelto_Modelo();
             _mdl_INTERNO_ValorDevuelto_Modelo.TodoCorrecto = true;
             _mdl_INTERNO_ValorDevuelto_Modelo.Mensaje = "";
