@@ -1156,6 +1156,16 @@ namespace Tests.CalraVo
             Assert.Equal("100,00", ((System.Windows.Forms.Control)Propiedad(frm, "Selsaro_Label_SinColor_Importe_Valor")).Text);
         }
 
+        // The waiting windows still open after up to 10 s of the form's messages; they are closed once counted.
+        private static List<Selsaro_Formularios.PE_Esperando> Esperas_SinCerrar()
+        {
+            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
+            lst_Abiertas.ForEach(f => f.Close());
+            return lst_Abiertas;
+        }
+
         // Two situations chosen on an order screen, the second while the first is still saving: the order keeps the second
         // and both waiting windows close (the second call replaced the first window in its field before waiting, so the first
         // save's completion closed the second and the first stayed open).
@@ -1167,10 +1177,7 @@ namespace Tests.CalraVo
             global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = Pedido_EnPantalla(9396, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
             ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_ANULADO.Codigo));
             ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo));
-            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
-            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
-            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
-            lst_Abiertas.ForEach(f => f.Close());
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas_SinCerrar();
 
             Assert.Empty(lst_Abiertas);
             Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_PEDIDOCOMPRA_CANCELADO.Codigo), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).situacion);
@@ -1191,10 +1198,7 @@ namespace Tests.CalraVo
             ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
             ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_ACEPTADO.Codigo));
             ctl.Cambiar_Situacion(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo));
-            Func<List<Selsaro_Formularios.PE_Esperando>> Esperas = () => System.Windows.Forms.Application.OpenForms.OfType<Selsaro_Formularios.PE_Esperando>().ToList();
-            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Esperas().Count > 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
-            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas();
-            lst_Abiertas.ForEach(f => f.Close());
+            List<Selsaro_Formularios.PE_Esperando> lst_Abiertas = Esperas_SinCerrar();
 
             Assert.Empty(lst_Abiertas);
             Assert.Equal(int.Parse(Variables.G_MDL_TIPOSITUACION_SOLICITUDOFERTA_RECHAZADO.Codigo), new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).situacion);
