@@ -110,11 +110,13 @@ namespace Tests.CalraVo
         }
 
         // A request's supplier changed on its screen with the lines recalculated (Cambio de proveedor, "recalcular
-        // líneas") stores each line with the new supplier's code for its article; the lines were built while the request
-        // still held the old supplier, so they were stored with the old supplier's code.
+        // líneas") stores each line with the new supplier's code for its article and shows it in the lines grid; the lines
+        // were built while the request still held the old supplier, so they were stored with the old supplier's code, and
+        // the grid was emptied and the line came back without a row.
         [Fact]
         public void SolicitudesOferta_CambioProveedor_CodigoDelNuevoProveedor()
         {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             long lng_idImpuestoCabecera = Insertar_Impuestos("I-9411");
             long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9411', 'Articulo', 1, 1, '2026-01-01', 1)");
             Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
@@ -128,54 +130,25 @@ namespace Tests.CalraVo
             long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9411, descripcion = "Solicitud 9411",
                 idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = lng_idProveedor, idMoneda = 1,
                 idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
-            Assert.True(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
+            INTERNO_ValorDevuelto_Modelo mdl_Linea = new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
                 idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1, idProveedorCodigoArticuloProveedor = lng_idCodigo,
-                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).TodoCorrecto);
+                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m });
+            Assert.True(mdl_Linea.TodoCorrecto);
 
-            // The header screen (not shown) with the request and its lines as it loads them, and the supplier change's worker.
-            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
-                new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
-            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
-                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
-            ctl.g_lst_INTERNO_COM_SolicitudesOfertasLineas_Listado_Modelo = ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.SolicitudOfertaLineas;
-            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, new DoWorkEventArgs(new List<object>() {
-                new MAE_Proveedores() { id = lng_idProveedorNuevo, idImpuestoCabecera = lng_idImpuestoCabecera, idMoneda = 1 }, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS }));
-
-            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener_Modelo_Por_Id(lng_idSolicitud, false, false, false, false, false).idProveedor);
-            using (Selsaro_Entities ctx = new Selsaro_Entities())
-                Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
-        }
-
-        // The same change on the request's screen (Cambio_Proveedor, "recalcular líneas") shows the new line in the lines grid;
-        // the grid was emptied and the line came back without a row.
-        [Fact]
-        public void SolicitudesOferta_CambioProveedor_Recalculando_LineaEnPantalla()
-        {
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9413");
-            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('A9413', 'Articulo', 1, 1, '2026-01-01', 1)");
-            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
-                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 4)");
-            string str_SQL_Proveedor = "INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('{0}', 'Proveedor {0}', 1, 1, " + lng_idImpuestoCabecera + ", 1)";
-            long lng_idProveedorNuevo = Insertar(string.Format(str_SQL_Proveedor, "P9414"));
-            long lng_idSolicitud = Convert.ToInt64(new COM_SolicitudesOfertaCabecera_Datos().Grabar(new COM_SolicitudesOfertaCabecera() { id = -1, numeroDocumento = 9413, descripcion = "Solicitud 9413",
-                idDelegacion = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), estado = Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, situacion = 0, idProveedor = Insertar(string.Format(str_SQL_Proveedor, "P9413")), idMoneda = 1,
-                idImpuestoCabecera = lng_idImpuestoCabecera }).Id);
-            long lng_idLinea = Convert.ToInt64(new COM_SolicitudesOfertaLineas_Datos().Grabar(new COM_SolicitudesOfertaLineas() { id = -1, idSolicitudOfertaCabecera = lng_idSolicitud, idArticulo = lng_idArticulo, numeroLinea = 1,
-                idAlmacen = 1, cantidad = 10m, idEmbalaje = 1, relacion = 1m, idNomenclaturaPrecio = 1, precio = 4m, importe = 40m, idImpuestoTipo = 1,
-                embalajePrincipalDelArticulo_idEmbalaje = 1, embalajePrincipalDelArticulo_relacion = 1m, embalajePrincipalDelArticulo_precio = 4m }).Id);
+            // The header screen (not shown) with the request and its line in the lines grid, as it loads them.
             global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 },
                 new DateTime(2026, 7, 2), new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA });
             global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             ctl.g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo = new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud);
             Invocar(frm, "CrearColumnas_Listado_SolicitudOfertaLinea");
-            ctl.Actualizar_Registro_SolicitudOfertaLinea(lng_idLinea, Enumerados.G_ENUM_TIPOACCION.Creacion, false);
+            ctl.Actualizar_Registro_SolicitudOfertaLinea(Convert.ToInt64(mdl_Linea.Id), Enumerados.G_ENUM_TIPOACCION.Creacion, false);
 
             ctl.Cambio_Proveedor(lng_idProveedorNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
 
-            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).idProveedor);
+            Assert.Equal(lng_idProveedorNuevo, new COM_SolicitudesOfertaCabecera_Datos().Obtener_Modelo_Por_Id(lng_idSolicitud, false, false, false, false, false).idProveedor);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Equal(new long?[] { lng_idCodigoNuevo }, ctx.Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_SolicitudesOfertaLineas WHERE idSolicitudOfertaCabecera = " + lng_idSolicitud).ToArray());
             Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
 
@@ -865,12 +838,14 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
             Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
         }
-        // Another supplier chosen on a saved receipt, with its lines recalculated (the screen's Cambio_Proveedor), stores
-        // the line with the new supplier's code for its article; the header still named the old supplier while the lines
-        // were rebuilt, so the old supplier's code was stored.
+        // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated (the screen's
+        // Cambio_Proveedor, "Sí"), stores the line with the new supplier's code for its article and shows it in the lines grid;
+        // the header still named the old supplier while the lines were rebuilt, so the old supplier's code was stored, and
+        // the line came back only to refresh a row that was no longer there.
         [Fact]
         public void EntradasMercancia_CambioProveedor_CodigoArticuloDelNuevo()
         {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9388, "", "");
             long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
             long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
@@ -879,32 +854,15 @@ namespace Tests.CalraVo
             long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9388N', 'Proveedor nuevo', 1, 1, 1, 1)");
             Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor + ", 'ANTIGUO')");
             long lng_idCodigoNuevo = Insertar("INSERT INTO MAE_Proveedores_CodigosArticuloProveedor (idArticulo, idProveedor, codigoArticuloProveedor) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", " + lng_idNuevo + ", 'NUEVO')");
-            // What the supplier's change (Cambio_Proveedor) runs when the user answers to recalculate the lines.
-            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
-            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
-            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).Mensaje);
-
-            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
-            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
-        }
-        // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated ("Sí"), shows the new line
-        // in the lines grid; the grid was emptied and the line came back only to refresh a row that was no longer there.
-        [Fact]
-        public void EntradasMercancia_CambioProveedor_Recalculando_LineaEnPantalla()
-        {
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9389, "", "");
-            long lng_idArticulo = ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo;
-            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
-                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1)") + ", 1, 10)");
-            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9389N', 'Proveedor nuevo', 1, 1, 1, 1)");
             object frm = ctl.GetType().GetField("g_frm_P_EntradaMercanciaCabecera", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ctl);
             Invocar(frm, "CrearColumnas_Listado_EntradaMercanciaLinea");
             ctl.Actualizar_Registro_EntradaMercanciaLinea(ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].id, Enumerados.G_ENUM_TIPOACCION.Insercion, false, false);
 
             ctl.Cambio_Proveedor(lng_idNuevo, global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS);
 
-            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id).idProveedor);
+            Assert.Equal(lng_idNuevo, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
+            Assert.Equal(lng_idCodigoNuevo, Assert.Single(new Selsaro_Entities().Database.SqlQuery<long?>("SELECT idProveedorCodigoArticuloProveedor FROM COM_EntradasMercanciaLineas WHERE idEntradaMercanciaCabecera = " + lng_id).ToList()));
+            // The lines come back to the grid only when the change succeeds.
             Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
         // A new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
