@@ -122,5 +122,47 @@ namespace Tests.BrireRio
                 Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'MAE_Articulos_Embalajes_Precios_Historico'").Single());
             });
         }
+
+        // A database with today's schema that _str_Preparar puts back as the update of version _lng_Version found it, with
+        // its rows: that version's script runs, then _act_Comprobar.
+        static void Version_Sobre_Esquema(string _str_Preparar, long _lng_Version, System.Action<Selsaro_Entities> _act_Comprobar)
+        {
+            const string _str_BaseDatos = "Pruebas_Versiones";
+            BaseDatosEsquema.Conectar();
+            Variables.G_STR_CONEXION_BASEDATOS = _str_BaseDatos;
+            if (Conexion.Existe_BaseDatos(Variables.G_STR_CONEXION_SERVIDOR, _str_BaseDatos, "sa", "selsaro") == Variables.G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_CONBASEDATOS)
+                Conexion.EstructuraBaseDatos_Borrar();
+            Conexion.BaseDatos_Crear();
+            try
+            {
+                Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
+                Conexion.Ejecutar_Script("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) VALUES ('1', 'Empresa', 0) " + _str_Preparar);
+
+                Conexion.Ejecutar_Script(new Versiones_EF().G_LST_VERSIONES_EF.Single(v => v.NumeroVersion == _lng_Version).Script);
+
+                using (Selsaro_Entities _ctx = new Selsaro_Entities())
+                    _act_Comprobar(_ctx);
+            }
+            finally
+            {
+                Conexion.EstructuraBaseDatos_Borrar();
+                BaseDatosEsquema.Conectar();
+            }
+        }
+
+        // Tables and bar points stored before rooms held them (HPV_Mesas and HPV_PuntosBarra without idSala): 1.1.5.8 adds
+        // their room and its key without failing, and the rows stay.
+        [Fact]
+        public void Version_1158_ConMesasYPuntosBarra_ConservaLasFilasYCreaElEnlaceALaSala()
+        {
+            Version_Sobre_Esquema("SET IDENTITY_INSERT HPV_Mesas ON INSERT INTO HPV_Mesas (id) VALUES (4) SET IDENTITY_INSERT HPV_Mesas OFF " +
+                                  "SET IDENTITY_INSERT HPV_PuntosBarra ON INSERT INTO HPV_PuntosBarra (id) VALUES (5) SET IDENTITY_INSERT HPV_PuntosBarra OFF", 1158, _ctx =>
+            {
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM HPV_Mesas WHERE id = 4").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM HPV_PuntosBarra WHERE id = 5").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE TABLE_NAME = 'HPV_Mesas' AND COLUMN_NAME = 'idSala'").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE TABLE_NAME = 'HPV_PuntosBarra' AND COLUMN_NAME = 'idSala'").Single());
+            });
+        }
     }
 }

@@ -20,9 +20,10 @@ namespace BrireRio.Script_Actualizacion
         /// The waiter columns codigo and nombre are altered only while they are still nullable. Any
         /// existing NULL in them makes that ALTER fail, so those rows must be filled first. The
         /// link tables HPV_Salas_Mesas and HPV_Salas_PuntosBarra are dropped before idSala is
-        /// added, and their rows are not copied into the new column. After this, each table and bar
-        /// point belongs to exactly one room, and deleting a room deletes them by cascade. Photos
-        /// are deleted together with their product line in the same way.
+        /// added, and their rows are not copied into the new column. idSala is added as nullable, so
+        /// it can be added to tables that already have rows; those rows start without a room. After
+        /// this, each table and bar point belongs to at most one room, and deleting a room deletes
+        /// them by cascade. Photos are deleted together with their product line in the same way.
         /// </summary>
         public static string G_STR_SCRIPT = " IF not exists" +
         " (" +
@@ -137,7 +138,7 @@ namespace BrireRio.Script_Actualizacion
         "     WHERE COLUMN_NAME='idSala' AND TABLE_NAME = 'HPV_Mesas'" +
         " )" +
         " BEGIN" +
-        "     ALTER TABLE [HPV_Mesas]ADD[idSala] bigint NOT NULL" +
+        "     ALTER TABLE [HPV_Mesas]ADD[idSala] bigint NULL" +
         "     ALTER TABLE [HPV_Mesas] WITH CHECK ADD CONSTRAINT[FK_HPV_Mesas_HPV_Salas] FOREIGN KEY([idSala])REFERENCES [HPV_Salas] ([id]) ON DELETE CASCADE" +
         "     ALTER TABLE [HPV_Mesas] CHECK CONSTRAINT[FK_HPV_Mesas_HPV_Salas]" +
         " END" +
@@ -149,7 +150,7 @@ namespace BrireRio.Script_Actualizacion
         "     WHERE COLUMN_NAME='idSala' AND TABLE_NAME = 'HPV_PuntosBarra'" +
         " )" +
         " BEGIN" +
-        "     ALTER TABLE [HPV_PuntosBarra]ADD[idSala] bigint NOT NULL" +
+        "     ALTER TABLE [HPV_PuntosBarra]ADD[idSala] bigint NULL" +
         "     ALTER TABLE [HPV_PuntosBarra] WITH CHECK ADD CONSTRAINT[FK_HPV_PuntosBarra_HPV_Salas] FOREIGN KEY([idSala])REFERENCES [HPV_Salas] ([id]) ON DELETE CASCADE" +
         "     ALTER TABLE [HPV_PuntosBarra] CHECK CONSTRAINT[FK_HPV_PuntosBarra_HPV_Salas]" +
         " END";
