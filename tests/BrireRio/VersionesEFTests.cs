@@ -164,5 +164,14 @@ namespace Tests.BrireRio
                 Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE TABLE_NAME = 'HPV_PuntosBarra' AND COLUMN_NAME = 'idSala'").Single());
             });
         }
+
+        // The absence requests' option: 1.2.2.7 gives it permissions 1 to 8, each once.
+        [Fact]
+        public void Version_1227_SolicitudesAusencias_TieneCadaPermisoUnaVez()
+        {
+            Version_Sobre_Esquema("", 1227, _ctx =>
+                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 },
+                             _ctx.Database.SqlQuery<int>("SELECT idPermiso FROM PRV_Opcion_Objeto_Permiso WHERE opcion = 'KRS_SOLICITUDESAUSENCIASPROGRAMADAS' ORDER BY idPermiso").ToArray()));
+        }
     }
 }

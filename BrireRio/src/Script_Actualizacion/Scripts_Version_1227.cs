@@ -79,7 +79,7 @@ namespace BrireRio.Script_Actualizacion
 " INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) " +
 " VALUES('KRS_SOLICITUDESAUSENCIASPROGRAMADAS',4, NULL,NULL,1)" +
 " INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) " +
-" VALUES('KRS_SOLICITUDESAUSENCIASPROGRAMADAS',4, NULL,NULL,1)" +
+" VALUES('KRS_SOLICITUDESAUSENCIASPROGRAMADAS',5, NULL,NULL,1)" +
 " INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) " +
 " VALUES('KRS_SOLICITUDESAUSENCIASPROGRAMADAS',6, NULL,NULL,1)" +
 " INSERT INTO PRV_Opcion_Objeto_Permiso (opcion,idPermiso,idObjeto,opcionPadre,mostrar) " +
