@@ -173,5 +173,27 @@ namespace Tests.BrireRio
                 Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 },
                              _ctx.Database.SqlQuery<int>("SELECT idPermiso FROM PRV_Opcion_Objeto_Permiso WHERE opcion = 'KRS_SOLICITUDESAUSENCIASPROGRAMADAS' ORDER BY idPermiso").ToArray()));
         }
+
+        // Settlements' payment types stored while idTipoPago was NOT NULL: 1.2.3.4 lets it be NULL and each row keeps its
+        // payment type.
+        [Fact]
+        public void Version_1234_ConTiposPagosDeLiquidaciones_ConservaElTipoDePago()
+        {
+            Version_Sobre_Esquema("ALTER TABLE HPVS_Liquidaciones_TiposPagos DROP CONSTRAINT [FK_HPVS_Liquidaciones_TiposPagos_HPV_Terminales] " +
+                                  "ALTER TABLE HPVH_Liquidaciones_TiposPagos DROP CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_HPV_Terminales] " +
+                                  "ALTER TABLE HPVH_Liquidaciones_TiposPagos DROP CONSTRAINT [FK_HPVH_Liquidaciones_TiposPagos_HPVH_Liquidaciones_1] " +
+                                  "ALTER TABLE HPVS_Liquidaciones_TiposPagos ALTER COLUMN idTipoPago bigint NOT NULL " +
+                                  "ALTER TABLE HPVH_Liquidaciones_TiposPagos ALTER COLUMN idTipoPago bigint NOT NULL " +
+                                  "INSERT INTO MAE_TiposPagos (codigo, descripcion, idEmpresa) VALUES ('T', 'Tarjeta', 1) " +
+                                  "INSERT INTO HPVS_Liquidaciones_TiposPagos (numeroLiquidacion, idTerminal, idEmpresa, fechaHora_Inicial, linea, importe_Calculado, importe_Gastos, importe_Cierre, idTipoPago) " +
+                                  "VALUES (3, 1, 1, '2026-03-01 08:00', 1, 80, 0, 80, 1) " +
+                                  "INSERT INTO HPVH_Liquidaciones_TiposPagos (idLiquidacion, numeroLiquidacion, idTerminal, idEmpresa, fechaHora_Inicial, linea, importe_Calculado, importe_Gastos, importe_Cierre, idTipoPago) " +
+                                  "VALUES (1, 2, 1, 1, '2026-02-01 08:00', 1, 50, 0, 50, 1)", 1234, _ctx =>
+            {
+                Assert.Equal(1L, _ctx.Database.SqlQuery<long?>("SELECT idTipoPago FROM HPVS_Liquidaciones_TiposPagos WHERE numeroLiquidacion = 3").Single());
+                Assert.Equal(1L, _ctx.Database.SqlQuery<long?>("SELECT idTipoPago FROM HPVH_Liquidaciones_TiposPagos WHERE numeroLiquidacion = 2").Single());
+                Assert.Equal(2, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME = 'idTipoPago' AND TABLE_NAME LIKE 'HPV__Liquidaciones_TiposPagos' AND IS_NULLABLE = 'YES'").Single());
+            });
+        }
     }
 }
