@@ -195,5 +195,20 @@ namespace Tests.BrireRio
                 Assert.Equal(2, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME = 'idTipoPago' AND TABLE_NAME LIKE 'HPV__Liquidaciones_TiposPagos' AND IS_NULLABLE = 'YES'").Single());
             });
         }
+
+        // Parts stored before they had a company (MYT_Partes without idEmpresa): 1.2.6.7 adds it and its key without failing,
+        // and the rows stay.
+        [Fact]
+        public void Version_1267_ConPartes_ConservaLasFilasYCreaElEnlaceALaEmpresa()
+        {
+            Version_Sobre_Esquema("ALTER TABLE MYT_Partes DROP CONSTRAINT [FK_MYT_Partes_GEN_Empresas] ALTER TABLE MYT_Partes DROP COLUMN idEmpresa " +
+                                  "ALTER TABLE MYT_Partes DROP CONSTRAINT [FK_MYT_Partes_MYT_InstalacionesCabecera] ALTER TABLE MYT_Partes DROP CONSTRAINT [FK_MYT_Partes_MAE_Prioridades] " +
+                                  "ALTER TABLE MYT_Partes DROP CONSTRAINT [FK_MYT_Partes_MYT_PartesTipos] ALTER TABLE MYT_Partes DROP CONSTRAINT [FK_MYT_Partes_MYT_PartesEstados] " +
+                                  "INSERT INTO MYT_Partes (codigo, idInstalacionCabecera, idPrioridad, idParteTipo, idParteEstado) VALUES (17, 1, 1, 1, 1)", 1267, _ctx =>
+            {
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM MYT_Partes WHERE codigo = 17").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE WHERE TABLE_NAME = 'MYT_Partes' AND COLUMN_NAME = 'idEmpresa'").Single());
+            });
+        }
     }
 }
