@@ -20,11 +20,12 @@ namespace BrireRio.Script_Actualizacion
         /// 'codigo,razonSocial'. nombreComercial and razonSocial are added as NOT NULL with an empty
         /// default, so existing rows are accepted. The nombre column is copied into both new columns
         /// and then dropped. The printer
-        /// repoints drop a constraint only when the INF_Impresoras one exists, and the new foreign
-        /// key check fails if an idImpresora has no matching HPV_Impresoras row. The menu option
-        /// block tests PRV_Opciones but inserts into PRV_OpcionesDetalle first, so a row left there
-        /// by a partial run is inserted again. The employee photo foreign key is recreated under a
-        /// _1 name with cascade, so a rerun no longer finds the old name and skips it.
+        /// repoints drop a constraint only when the INF_Impresoras one exists. The new foreign keys
+        /// are added WITH NOCHECK, since HPV_Impresoras starts empty: the links already stored are
+        /// kept without being checked, and new rows are checked once CHECK CONSTRAINT enables it.
+        /// The menu option block tests PRV_Opciones but inserts into PRV_OpcionesDetalle first, so a
+        /// row left there by a partial run is inserted again. The employee photo foreign key is
+        /// recreated under a _1 name with cascade, so a rerun no longer finds the old name and skips it.
         /// </summary>
         public static string G_STR_SCRIPT =
                                             @" 
@@ -157,7 +158,7 @@ END
 IF exists  (  SELECT *  FROM INFORMATION_SCHEMA.REFERENTIAL_CONSTRAINTS  WHERE (CONSTRAINT_NAME = 'FK_HPV_AgrupacionesPLVLineas_Impresoras_INF_Impresoras')  )   
 BEGIN
 ALTER TABLE HPV_AgrupacionesPLVLineas_Impresoras DROP CONSTRAINT[FK_HPV_AgrupacionesPLVLineas_Impresoras_INF_Impresoras]
-ALTER TABLE HPV_AgrupacionesPLVLineas_Impresoras WITH CHECK ADD CONSTRAINT[FK_HPV_AgrupacionesPLVLineas_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
+ALTER TABLE HPV_AgrupacionesPLVLineas_Impresoras WITH NOCHECK ADD CONSTRAINT[FK_HPV_AgrupacionesPLVLineas_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
 REFERENCES[HPV_Impresoras] (id)
 ON DELETE CASCADE
 ALTER TABLE HPV_AgrupacionesPLVLineas_Impresoras CHECK CONSTRAINT[FK_HPV_AgrupacionesPLVLineas_Impresoras_HPV_Impresoras] 
@@ -166,7 +167,7 @@ END
 IF exists  (  SELECT *  FROM INFORMATION_SCHEMA.REFERENTIAL_CONSTRAINTS  WHERE (CONSTRAINT_NAME = 'FK_HPV_PLV_Impresoras_INF_Impresoras')  )   
 BEGIN
 ALTER TABLE HPV_PLV_Impresoras DROP CONSTRAINT[FK_HPV_PLV_Impresoras_INF_Impresoras]
-ALTER TABLE HPV_PLV_Impresoras WITH CHECK ADD CONSTRAINT[FK_HPV_PLV_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
+ALTER TABLE HPV_PLV_Impresoras WITH NOCHECK ADD CONSTRAINT[FK_HPV_PLV_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
 REFERENCES[HPV_Impresoras] (id)
 ON DELETE CASCADE
 ALTER TABLE HPV_PLV_Impresoras CHECK CONSTRAINT[FK_HPV_PLV_Impresoras_HPV_Impresoras] 
@@ -175,7 +176,7 @@ END
 IF exists  (  SELECT *  FROM INFORMATION_SCHEMA.REFERENTIAL_CONSTRAINTS  WHERE (CONSTRAINT_NAME = 'FK_HPV_Salas_Impresoras_INF_Impresoras')  )   
 BEGIN
 ALTER TABLE HPV_Salas_Impresoras DROP CONSTRAINT[FK_HPV_Salas_Impresoras_INF_Impresoras]
-ALTER TABLE HPV_Salas_Impresoras WITH CHECK ADD CONSTRAINT[FK_HPV_Salas_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
+ALTER TABLE HPV_Salas_Impresoras WITH NOCHECK ADD CONSTRAINT[FK_HPV_Salas_Impresoras_HPV_Impresoras] FOREIGN KEY(idImpresora)
 REFERENCES[HPV_Impresoras] (id)
 ON DELETE CASCADE
 ALTER TABLE HPV_Salas_Impresoras CHECK CONSTRAINT[FK_HPV_Salas_Impresoras_HPV_Impresoras] 
