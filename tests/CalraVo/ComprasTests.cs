@@ -393,6 +393,30 @@ namespace Tests.CalraVo
             Assert.Equal(121m, Assert.Single(COM_Vencimientos_Datos.Obtener_ModeloListado_Por_IdFacturaCabecera(lng_idFactura, false)).importe);
         }
 
+        // The article node's invoices (the information centre's secondary listing, filtered by the parent article) are the
+        // invoices of a goods receipt with a line of that article; the article was read and never filtered, so all were listed.
+        [Fact]
+        public void Facturas_ListadoSecundario_DelArticulo()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9206', 'Articulo facturado', 1, 1, '2026-01-01')");
+            long lng_idOtroArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9207', 'Otro articulo', 1, 1, '2026-01-01')");
+            Func<string, long, long> Factura_ConEntrada = (_str_Numero, _lng_idArticuloLinea) =>
+            {
+                long lng_idFactura = Insertar_Factura(_str_Numero, 100);
+                long lng_idEntrada = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id VALUES (9206, 1, 1, '2026-03-01', 1, 1, 1)");
+                Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) " +
+                    "OUTPUT INSERTED.id VALUES (" + lng_idEntrada + ", 1, " + _lng_idArticuloLinea + ", 1, 1, 1, 1, 1, 1, 100, 100, 1, 1, 100)");
+                Insertar("INSERT INTO COM_FacturasCabecera_EntradasMercanciaCabecera (idFacturaCabecera, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idFactura + ", " + lng_idEntrada + ")");
+                return lng_idFactura;
+            };
+            long lng_id = Factura_ConEntrada("FC-9206", lng_idArticulo), lng_idDelOtro = Factura_ConEntrada("FC-9207", lng_idOtroArticulo);
+
+            List<long> lst_Ids = new COM_FacturasCabecera_Datos().Obtener_Listado_Secundario(1, 1, new List<string>(), new List<INTERNO_Filtro_OpcionPadre_Modelo>() { new INTERNO_Filtro_OpcionPadre_Modelo(Variables.G_STR_OPCION_MAE_ARTICULO, lng_idArticulo) }, null)
+                .Cast<INTERNO_COM_FacturasCabecera_Listado_Modelo>().Select(m => m.id).ToList();
+            Assert.Contains(lng_id, lst_Ids);
+            Assert.DoesNotContain(lng_idDelOtro, lst_Ids);
+        }
+
         // The suppliers' declaration (Datos_Compras) gives each invoice of the period once, with its supplier's address
         // of type 2 when there is one (an invoice whose supplier had none was left out; one with two such addresses came twice).
         [Fact]

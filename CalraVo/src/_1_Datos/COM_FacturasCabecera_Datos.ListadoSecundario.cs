@@ -226,6 +226,10 @@ namespace CalraVo._1_Datos
                     " ( " + (_lng_id > -1 ? typeof(COM_FacturasCabecera).Name + ".id=@id " : " 1 = 1 ") + " ) AND " +
                     str_ContenidoIN_ids +
                     " ( " + (str_Proveedor != "" ? typeof(COM_FacturasCabecera).Name + ".idProveedor=@idProveedor " : " 1 = 1 ") + " ) AND " +
+                    // The article filter keeps the invoices of a goods receipt with an active line of the article.
+                    " ( " + (str_Articulo != "" ? typeof(COM_FacturasCabecera).Name + ".id IN (SELECT COM_FacturasCabecera_EntradasMercanciaCabecera.idFacturaCabecera FROM COM_FacturasCabecera_EntradasMercanciaCabecera" +
+                                   " INNER JOIN COM_EntradasMercanciaLineas ON COM_FacturasCabecera_EntradasMercanciaCabecera.idEntradaMercanciaCabecera = COM_EntradasMercanciaLineas.idEntradaMercanciaCabecera" +
+                                   " WHERE COM_EntradasMercanciaLineas.fechaBorrado IS NULL AND COM_EntradasMercanciaLineas.idArticulo=@idArticulo) " : " 1 = 1 ") + " ) AND " +
 
                     " ( " + (existeTemOrigen ? typeof(COM_FacturasCabecera).Name + ".fecha <=@TemporadaFin AND " +
                                    typeof(COM_FacturasCabecera).Name + ".fecha >=@TemporadaInicio " : " 1 = 1 ") + " ) " ;
@@ -242,6 +246,11 @@ namespace CalraVo._1_Datos
                 if (str_Proveedor != "")
                 {
                     lst_parametros.Add(new SqlParameter("@idProveedor", long_Proveedor));
+                }
+                //Nuevo filtro por articulo
+                if (str_Articulo != "")
+                {
+                    lst_parametros.Add(new SqlParameter("@idArticulo", long_Articulo));
                 }
                 if (existeTemOrigen)
                 {
