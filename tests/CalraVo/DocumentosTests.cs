@@ -171,6 +171,38 @@ namespace Tests.CalraVo
             Assert.Equal(lng_idEmbalajeRelacional, mdl_Linea.EmbalajeRelacional_Modelo.id);
         }
 
+        // A price typed on a request line whose only tariff row is deactivated, though it names a price nomenclature, is
+        // taken as typed: a deactivated row fixes no price. The row's nomenclature blocked typing ('tarifa con precio')
+        // whether the row was active or not.
+        [Fact]
+        public void SolicitudesOferta_Linea_PrecioConTarifaDesactivada()
+        {
+            global::CalraVo._3_Vistas.P_SolicitudOfertaLinea frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaLinea(new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1 }, new DateTime(2026, 7, 2),
+                new PRV_OpcionesDetalle() { opcion = Variables.G_STR_OPCION_COM_SOLICITUDOFERTALINEA },
+                new INTERNO_COM_SolicitudesOfertaCabecera_Modelo() { idProveedor = 1, idEmpresa = 1, fecha = new DateTime(2026, 7, 2), MAE_Proveedores = new MAE_Proveedores() },
+                new List<Selsaro_Aplicacion.Modelos_Generales.INTERNO_ImportesImpuestos_Modelo>(), Enumerados.G_ENUM_VALIDACIONFECHAS_TIPOCIERRE.Sin_Cierre, Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, 0);
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaLinea_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaLinea_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            ctl.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Add(new Selsaro_Aplicacion.Calculos.VentasCompras.INTERNO_TarifaPromocion_VentasCompras_Modelo() { Id = 1, Desactivado = true, TarifaPromocion_NomenclaturaPrecio_Id = 1 });
+            // A refusal shows its message; it is closed here, as the user closes it, and counted.
+            int int_Mensajes = 0;
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer() { Interval = 100 };
+            tmr.Tick += (o, a) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != frm).ToList()) { int_Mensajes++; f.Close(); } };
+            tmr.Start();
+            System.Windows.Forms.KeyPressEventArgs obj_Tecla = new System.Windows.Forms.KeyPressEventArgs('5');
+            Invocar(frm, "ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_KeyPress", null, obj_Tecla);
+            Assert.False(obj_Tecla.Handled);
+            Assert.Equal(0, int_Mensajes);
+
+            // The same row active fixes the price from its nomenclature: typing is refused with its message.
+            ctl.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado[0].Desactivado = false;
+            obj_Tecla = new System.Windows.Forms.KeyPressEventArgs('5');
+            Invocar(frm, "ex_txt_P_SolicitudOfertaLinea_Precio_Selsaro_TextBox_Evento_KeyPress", null, obj_Tecla);
+            tmr.Stop();
+            Assert.True(obj_Tecla.Handled);
+            Assert.Equal(1, int_Mensajes);
+        }
+
         // A purchase order saved as its screens save it (header; a line; the tax summary and totals the header
         // screen computes from its lines and saves) is read back by the header screen with its line, summary and totals.
         [Fact]

@@ -252,11 +252,10 @@ namespace CalraVo._3_Vistas
                 && g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado != null
                 && g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Count > 0)
             {
-                // Typing in the price is refused when any tariff or promotion gives a price:
-                // either an active one with its own price, or any one with a price nomenclature,
-                // whether active or not. In both cases the price comes from the tariff and not
-                // from the user.
-                if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => (!(m.Desactivado.HasValue && m.Desactivado.Value == true) && m.TarifaPromocion_Precio.HasValue == true) || m.TarifaPromocion_NomenclaturaPrecio_Id.HasValue == true).Count() > 0)
+                // Typing in the price is refused when any tariff or promotion gives a price: an
+                // active one with its own price or with a price nomenclature. In both cases the
+                // price comes from the tariff and not from the user; a deactivated one gives none.
+                if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => !(m.Desactivado.HasValue && m.Desactivado.Value == true) && (m.TarifaPromocion_Precio.HasValue == true || m.TarifaPromocion_NomenclaturaPrecio_Id.HasValue == true)).Count() > 0)
                 {
                     Mensajes.MostrarMensaje(Mensajes.G_STR_TARIFASPROMOCIONES_VALIDACIONES_TARIFAPROMOCION_CONPRECIO());
                     bol_Cancelar = true;

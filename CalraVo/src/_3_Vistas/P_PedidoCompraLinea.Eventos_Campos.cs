@@ -284,11 +284,9 @@ namespace CalraVo._3_Vistas
                         if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Count > 0)
                         {
                             // Typing in the price is blocked while any offer fixes the price: an
-                            // active offer with its own price, or any offer with a price
-                            // nomenclature. The nomenclature test is outside the Desactivado
-                            // condition, so such an offer blocks typing even when it is
-                            // deactivated.
-                            if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => ((m.Desactivado == null || m.Desactivado == false) && m.TarifaPromocion_Precio != null) || m.TarifaPromocion_NomenclaturaPrecio_Id != null).Count() > 0)
+                            // active offer with its own price or with a price nomenclature. A
+                            // deactivated offer fixes no price.
+                            if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => (m.Desactivado == null || m.Desactivado == false) && (m.TarifaPromocion_Precio != null || m.TarifaPromocion_NomenclaturaPrecio_Id != null)).Count() > 0)
                             {
                                 Mensajes.MostrarMensaje(Mensajes.G_STR_TARIFASPROMOCIONES_VALIDACIONES_TARIFAPROMOCION_CONPRECIO());
                                 bol_Cancelar = true;

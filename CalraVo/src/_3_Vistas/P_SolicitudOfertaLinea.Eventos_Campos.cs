@@ -316,10 +316,9 @@ namespace CalraVo._3_Vistas
 
             if (g_obj_Controladora != null && g_obj_Controladora.g_obj_VentasCompras_Calculos != null && g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado != null && g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Count > 0)
             {
-                // A manual price is blocked when any active row carries its own price, or when any
-                // row (active or not) references a price nomenclature; the parentheses make the
-                // nomenclature test ignore Desactivado.
-                if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => (!(m.Desactivado.HasValue && m.Desactivado.Value) && m.TarifaPromocion_Precio.HasValue) || m.TarifaPromocion_NomenclaturaPrecio_Id.HasValue).Count() > 0)
+                // A manual price is blocked when any active row carries its own price or references
+                // a price nomenclature; a deactivated row fixes no price.
+                if (g_obj_Controladora.g_obj_VentasCompras_Calculos.PROPIEDAD_TarifaPromocion_Listado.Where(m => !(m.Desactivado.HasValue && m.Desactivado.Value) && (m.TarifaPromocion_Precio.HasValue || m.TarifaPromocion_NomenclaturaPrecio_Id.HasValue)).Count() > 0)
                 {
                     Mensajes.MostrarMensaje(Mensajes.G_STR_TARIFASPROMOCIONES_VALIDACIONES_TARIFAPROMOCION_CONPRECIO());
                     bol_Cancelar_Evento = true;
