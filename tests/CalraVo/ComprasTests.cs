@@ -251,6 +251,42 @@ namespace Tests.CalraVo
             Assert.Equal("urn:iso:std:iso:20022:tech:xsd:pain.001.001.03", xml.DocumentElement.NamespaceURI);
         }
 
+        // A cheque line of the remittance's SEPA file gets its cheque instructions, whose print location joins bank cheque
+        // (1), crossed (1) and with letter (2), and no creditor agent: the cheque tests compared the int payment type with a
+        // string and never held, and the letter's code 2 was tested with the code of its first branch.
+        [Fact]
+        public void Remesas_FicheroSEPA_ChequeConCarta()
+        {
+            long lng_idEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, razonSocial, nif, noCargaMicro) OUTPUT INSERTED.id VALUES ('E97', 'Empresa cheque', 'Empresa cheque SL', 'B97000000', 0)");
+            long lng_idPais = Insertar("INSERT INTO GEN_Paises (codigo_ISO2D) OUTPUT INSERTED.id VALUES ('ES')");
+            Insertar("INSERT INTO GEN_Direcciones (idEmpresa, idPais, idProvincia, nombreVia, codigoPostal, tipoDireccion) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", " + lng_idPais + ", " +
+                Insertar("INSERT INTO GEN_Provincias (codigo, idPais) OUTPUT INSERTED.id VALUES ('42', " + lng_idPais + ")") + ", 'Calle Mayor 1', '42001', '" + Variables.G_STR_TIPODIRECCION_FACTURACION + "')");
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T97', 'Banco cheque', " + lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
+            long lng_id = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) " +
+                "OUTPUT INSERTED.id VALUES (97, " + lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
+            global::CalraVo._3_Vistas.P_RemesaCabecera frm = new global::CalraVo._3_Vistas.P_RemesaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 3),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASCABECERA));
+            global::CalraVo._3_Vistas.Controladoras.P_RemesaCabecera_Controladora ctl = frm.g_obj_Controladora;
+            ctl.g_mdl_INTERNO_COM_RemesasCabecera_Modelo = new COM_RemesasCabecera_Datos().Obtener(lng_id);
+            ctl.g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = new List<INTERNO_COM_RemesasLinea_Listado_Modelo>() { new INTERNO_COM_RemesasLinea_Listado_Modelo() {
+                id = 1, importe = 150m, concepto = "Factura FC-97", FacturaCabecera_Proveedor_RazonSocial = "Proveedor cheque", FacturaCabecera_Proveedor_CIF = "B97000001", CuentaBancaria_BicSwift = "BSCHESMMXXX",
+                tipoPago = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo), prioridad = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_PRIORIDAD_NORMAL.Codigo),
+                tipoCheque = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOCHEQUE_BANCARIO.Codigo), cruzado = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_CRUZADO_CRUZADO.Codigo),
+                carta = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_CARTA_CONCARTA.Codigo), tipoEntrega = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOENTREGA_RECOGERENOFICINA.Codigo) } };
+            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_CUADERNO19, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Remesa_[NUMEROREMESA]" } };
+            System.ComponentModel.DoWorkEventArgs obj_Generar = new System.ComponentModel.DoWorkEventArgs(null);
+            ctl.GetType().GetMethod("TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Generar });
+            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).Mensaje);
+
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_97.xml"));
+            System.Xml.XmlNodeList lst_PrtLctn = xml.GetElementsByTagName("PrtLctn");
+            Assert.Equal(1, lst_PrtLctn.Count);
+            Assert.Equal("112", lst_PrtLctn[0].InnerText);
+            Assert.Empty(xml.GetElementsByTagName("CdtrAgt")); // a cheque goes to no creditor agent, whatever account the line has
+        }
+
         // The remittance's capture by due dates and by documents counts each return against its own payment's due date
         // (pending = due date - payments + returns).
         [Fact]

@@ -127,7 +127,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     .CreateTextNode(Sustitucion_CaracteresInvalidos_AdeudosDirectos_Cuaderno19(_str_Importe)));
                 _xn_301_30_Amt.AppendChild(_xn_302_15_InstdAmt);
 
-                if (_mdl_Nomina_RemesaLinea.tipoPago.Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo))
+                if (_mdl_Nomina_RemesaLinea.tipoPago.ToString().Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo))
                 {
                     XmlElement _xn_112_ChqInstr = _obj_XmlDocument.CreateElement("ChqInstr");
                     _xn_100_CdtTrfTxInf.AppendChild(_xn_112_ChqInstr);
@@ -199,7 +199,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         _str_Carta = "0";
                     }
-                    else if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CRUZADO_NIVELDESERVICIOACORDADO.Codigo))
+                    else if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CARTA_CONCARTA.Codigo))
                     {
                         _str_Carta = "2";
                     }
@@ -215,7 +215,7 @@ namespace CalraVo._3_Vistas.Controladoras
 
                 // The creditor agent block is written only for non-cheque lines with a non-null
                 // BIC. A BIC that trims to empty still produces an empty BIC element here.
-                if (!_mdl_Nomina_RemesaLinea.tipoPago.Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo) &&
+                if (!_mdl_Nomina_RemesaLinea.tipoPago.ToString().Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo) &&
                     _mdl_Nomina_RemesaLinea.CuentaBancaria_BicSwift != null)
                 {
                     XmlNode _xn_109_17_CdtrAgt = _obj_XmlDocument.CreateElement("CdtrAgt");
@@ -353,7 +353,7 @@ namespace CalraVo._3_Vistas.Controladoras
                 // single Ustrd line.
                 if (_mdl_Nomina_RemesaLinea.tipoPago.ToString().Equals(Variables_Compras.G_MDL_TIPOPAGO_TRANSFERENCIA_SEPA.Codigo)
                     || _mdl_Nomina_RemesaLinea.tipoPago.ToString().Equals(Variables_Compras.G_MDL_TIPOPAGO_TRANSFERENCIA_NOSEPA.Codigo)
-                    || (_mdl_Nomina_RemesaLinea.tipoPago.Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo)
+                    || (_mdl_Nomina_RemesaLinea.tipoPago.ToString().Equals(Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo)
                     && _mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CARTA_SINCARTA.Codigo)))
                 {
                     XmlNode _xn_451_476_Ustrd = _obj_XmlDocument.CreateElement("Ustrd");
