@@ -338,6 +338,44 @@ namespace Tests.CalraVo
             Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
 
+        // A new date on a saved order shown with its line, with its lines recalculated ("Sí"), where the line's tax type has
+        // no tax for that date, is refused and the order shows its line again; the lines grid was emptied before the check
+        // and stayed empty.
+        [Fact]
+        public void PedidosCompras_CambioFecha_ImpuestoNoActivo_ConservaLineas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idCabecera, lng_idImpuestoCabecera;
+            Pedido_EnPantalla(9398, 0m, out lng_idCabecera, out lng_idImpuestoCabecera);
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            // The order opened from its listing: the screen's Load and its first reload.
+            global::CalraVo._3_Vistas.P_PedidoCompraCabecera frm = new global::CalraVo._3_Vistas.P_PedidoCompraCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 6, 9),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA)) { P_Base_id = lng_idCabecera, Tag = Variables.G_STR_OPCION_COM_PEDIDOCOMPRACABECERA };
+            global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(frm, "P_PedidoCompraCabecera_Load", frm, EventArgs.Empty);
+            // The refusal's message is answered (OK) as the user does.
+            System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
+            tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
+            tmr_Aceptar.Start();
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
+            Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
+            ctl.RecargarDatos();
+            Esperar_Fila();
+            Assert.Equal(1, Filas());
+            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_Fecha");
+            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
+
+            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
+
+            Esperar_Fila();
+            tmr_Aceptar.Stop();
+            Assert.Equal(new DateTime(2026, 6, 9), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).fecha);
+            Assert.Equal(1, Filas());
+            Assert.Equal("09/06/2026", obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").GetValue(obj_Fecha));
+        }
+
         // An order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
         // shows the number and description (PRV_OpcionesDetalle of COM_PEDIDOCOMPRACABECERA); the load failed on the null
         // description and the screen closed.

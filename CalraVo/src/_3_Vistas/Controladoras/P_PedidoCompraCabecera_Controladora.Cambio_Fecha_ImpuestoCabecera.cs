@@ -394,6 +394,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         {
                             this.g_obj_VentasCompras_Impuestos_Calculos.Cambio_Fecha(this.g_mdl_INTERNO_COM_PedidosComprasCabecera_Modelo.fecha);
                         }
+                        // The lines grid was emptied before the check; the screen goes back to the stored order, as after a failed supplier change.
+                        RecargarDatos();
                     }
                 }
                 else
