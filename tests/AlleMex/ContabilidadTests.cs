@@ -411,6 +411,18 @@ namespace Tests.AlleMex
             Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
         }
 
+        // A key's budget emptied on its screen (the form hands an empty Auxiliar_1) is cleared when the key is saved again.
+        [Fact]
+        public void ClavesAnaliticas_PresupuestoVaciado_SeQuita()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            CTA_ClavesAnaliticas_Datos obj_Datos = new CTA_ClavesAnaliticas_Datos();
+            long lng_id = Convert.ToInt64(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = -1, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "150" }).Id);
+            Assert.True(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = lng_id, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "" }).TodoCorrecto);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Null(ctx.Database.SqlQuery<decimal?>("SELECT presupuesto FROM CTA_ClavesAnaliticas WHERE id = " + lng_id).Single());
+        }
+
         // A depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
         // is no longer depreciated.
         [Fact]

@@ -453,11 +453,11 @@ namespace AlleMex._1_Datos
             _mdl_CTA_ClavesAnaliticas.id = _mdl_INTERNO_MantenimientoSimple_Modelo.id;
             _mdl_CTA_ClavesAnaliticas.codigo = _mdl_INTERNO_MantenimientoSimple_Modelo.codigo;
             _mdl_CTA_ClavesAnaliticas.descripcion = _mdl_INTERNO_MantenimientoSimple_Modelo.descripcion;
-            // An empty or blank Auxiliar_1 leaves presupuesto untouched: null on a new key, or the
-            // stored value on an edit. Text that is not a number throws a FormatException inside
-            // Convert.ToDecimal, which Grabar wraps as Control_Errores. A null Auxiliar_1 throws
-            // on Trim.
-            if (_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim().Length > 0) { _mdl_CTA_ClavesAnaliticas.presupuesto = Convert.ToDecimal(_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim()); }
+            // An empty or blank Auxiliar_1 means no budget: presupuesto is set to null, also on an
+            // edit, so an emptied field clears the stored value. Text that is not a number throws a
+            // FormatException inside Convert.ToDecimal, which Grabar wraps as Control_Errores. A
+            // null Auxiliar_1 throws on Trim.
+            if (_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim().Length > 0) { _mdl_CTA_ClavesAnaliticas.presupuesto = Convert.ToDecimal(_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim()); } else { _mdl_CTA_ClavesAnaliticas.presupuesto = null; }
             _mdl_CTA_ClavesAnaliticas.idEmpresa = _mdl_INTERNO_MantenimientoSimple_Modelo.idEmpresa;
         }
         #endregion
