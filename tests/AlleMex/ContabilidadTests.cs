@@ -377,6 +377,26 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
         }
 
+        // A sales remittance's posting (and its cancellation's) shows the remittance's treasury, in the listing and
+        // when the header is opened.
+        [Fact]
+        public void Volcados_RemesaVenta_TesoreriaDeLaRemesa()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            GEN_Delegaciones mdl_Delegacion = ((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO).Delegacion;
+            Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T931', 'Caja 931', 1, 1)");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T932', 'Banco 932', 1, 0)");
+            long lng_idRemesa = Insertar("INSERT INTO VTA_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, norma_Tipo, resumen_Acumular, resumen_AcumularNegativos) " +
+                "OUTPUT INSERTED.id VALUES (932, 1, " + mdl_Delegacion.id + ", " + lng_idTesoreria + ", '2026-05-03', 400, 0, 0, 0, 0, 0, 0)");
+            long lng_idVolcado = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (" + Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSVENTA.Id + ", " + lng_idRemesa + ", '2026-05-03')");
+            long lng_idCancelacion = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (" + Variables.G_PREDEFINIDOFICHEROS_CANCELACIONRIESGOREMESAVENTA.Id + ", " + lng_idRemesa + ", '2026-05-04')");
+            CTA_VolcadoCabecera_Datos obj_Datos = new CTA_VolcadoCabecera_Datos();
+            object mdl = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null).Single(m => (long)Propiedad(m, "id") == lng_idVolcado);
+            Assert.Equal(new object[] { 932L, "T932", "Banco 932" }, new[] { "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
+            object mdl_Cancelacion = obj_Datos.Obtener(lng_idCancelacion);
+            Assert.Equal("T932", Propiedad(mdl_Cancelacion, "DatosAuxiliares_CancelacionRemesaEfectoVenta_Entidad_Codigo"));
+        }
+
         // The Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
         [Fact]
         public void Volcado_ExportarContaplus_CuentaElAsientoUno()

@@ -284,7 +284,7 @@ Entidad_Codigo=MAE_Tesorerias.codigo,
 Entidad_Descripcion=MAE_Tesorerias.descripcion 
 FROM VTA_RemesasCabecera 
 INNER JOIN GEN_Delegaciones ON VTA_RemesasCabecera.idDelegacion=GEN_Delegaciones.id 
-INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idDelegacion=MAE_Tesorerias.id 
+INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idTesoreria=MAE_Tesorerias.id 
 ) as AUX_1_RemesaEfectoVenta ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_RemesaEfectoVenta.id 
 AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSVENTA.Id + @" 
 LEFT JOIN  (  SELECT id=VTA_RemesasCabecera.id, 
@@ -293,7 +293,7 @@ Entidad_Codigo=MAE_Tesorerias.codigo,
 Entidad_Descripcion=MAE_Tesorerias.descripcion 
 FROM VTA_RemesasCabecera 
 INNER JOIN GEN_Delegaciones ON VTA_RemesasCabecera.idDelegacion=GEN_Delegaciones.id 
-INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idDelegacion=MAE_Tesorerias.id 
+INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idTesoreria=MAE_Tesorerias.id 
 ) as AUX_1_CancelacionRemesaEfectoVenta ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_CancelacionRemesaEfectoVenta.id 
 AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_CANCELACIONRIESGOREMESAVENTA.Id + @" 
 LEFT JOIN  (  SELECT id=VTA_FacturasCabecera.id,Numero_Documento=VTA_FacturasCabecera.numeroFactura,
@@ -645,7 +645,7 @@ Entidad_Codigo=MAE_Tesorerias.codigo,
 Entidad_Descripcion=MAE_Tesorerias.descripcion 
 FROM VTA_RemesasCabecera 
 INNER JOIN GEN_Delegaciones ON VTA_RemesasCabecera.idDelegacion=GEN_Delegaciones.id 
-INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idDelegacion=MAE_Tesorerias.id 
+INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idTesoreria=MAE_Tesorerias.id 
 ) as AUX_1_RemesaEfectoVenta ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_RemesaEfectoVenta.id 
 AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSVENTA.Id + @" 
 LEFT JOIN  (  SELECT id=VTA_RemesasCabecera.id, 
@@ -654,7 +654,7 @@ Entidad_Codigo=MAE_Tesorerias.codigo,
 Entidad_Descripcion=MAE_Tesorerias.descripcion 
 FROM VTA_RemesasCabecera 
 INNER JOIN GEN_Delegaciones ON VTA_RemesasCabecera.idDelegacion=GEN_Delegaciones.id 
-INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idDelegacion=MAE_Tesorerias.id 
+INNER JOIN MAE_Tesorerias ON VTA_RemesasCabecera.idTesoreria=MAE_Tesorerias.id 
 ) as AUX_1_CancelacionRemesaEfectoVenta ON CTA_VolcadoCabecera.idDocumentoRelacionado=AUX_1_CancelacionRemesaEfectoVenta.id 
 AND CTA_VolcadoCabecera.idPredefinidoFichero=" + Variables.G_PREDEFINIDOFICHEROS_CANCELACIONRIESGOREMESAVENTA.Id + @" 
 LEFT JOIN  (  SELECT id=VTA_FacturasCabecera.id,Numero_Documento=VTA_FacturasCabecera.numeroFactura,
