@@ -443,6 +443,16 @@ namespace Tests.AlleMex
                 Assert.Null(ctx.Database.SqlQuery<decimal?>("SELECT presupuesto FROM CTA_ClavesAnaliticas WHERE id = " + lng_id).Single());
         }
 
+        // Departments read by their ids: an empty id list, asked of the same data class after a first read, gives no departments.
+        [Fact]
+        public void Departamentos_PorIds_ListaVacia_SinDepartamentos()
+        {
+            long lng_id = Insertar("INSERT INTO CTA_Departamentos (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('D41', 'Departamento 41', 1)");
+            CTA_Departamentos_Datos obj_Datos = new CTA_Departamentos_Datos();
+            Assert.Equal(lng_id, Assert.Single(obj_Datos.Obtener_ModeloListado_Por_Ids(new List<long>() { lng_id }, false)).id);
+            Assert.Empty(obj_Datos.Obtener_ModeloListado_Por_Ids(new List<long>(), false) ?? new List<CTA_Departamentos>());
+        }
+
         // A depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
         // is no longer depreciated.
         [Fact]

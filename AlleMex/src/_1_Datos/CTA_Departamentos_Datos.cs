@@ -16,8 +16,7 @@ namespace AlleMex._1_Datos
     /// <summary>
     /// Data access for CTA_Departamentos. Every read fills an instance field (the list, the F3
     /// model, g_dnm_Modelo_Obtener, g_mdl_CTA_Departamentos, g_lst_CTA_Departamentos) and then
-    /// returns it, so one instance must not serve two calls at once, and a call that finds nothing
-    /// can return what an earlier call left in that field.
+    /// returns it, so one instance must not serve two calls at once.
     /// </summary>
     public class CTA_Departamentos_Datos : Selsaro_Aplicacion.Herencia.Capas.ABS_Datos
     {
@@ -431,13 +430,13 @@ namespace AlleMex._1_Datos
 
         /// <summary>
         /// Loads the departments whose id is in _lst_Ids, soft-deleted ones included. With a null
-        /// or empty list no query runs, and the value left by the previous call (initially null) is
-        /// returned.
+        /// or empty list no query runs and null is returned.
         /// </summary>
         public System.Collections.Generic.List<CTA_Departamentos> Obtener_ModeloListado_Por_Ids(System.Collections.Generic.List<long> _lst_Ids, bool _bol_Cargar_Departamento_emails)
         {
             try
             {
+                g_lst_CTA_Departamentos = null;
                 if (_lst_Ids != null && _lst_Ids.Count > 0)
                 {
                     string _str_INTERNO_CTA_Departamentos_Ids = Formar_ContenidoIN_ParaConsultaWhere("CTA_Departamentos", "id", G_ENUM_FORMARCONTENIDOIN_CONDICIONANTES.Nulo, _lst_Ids);
