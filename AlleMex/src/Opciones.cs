@@ -2154,21 +2154,26 @@ namespace AlleMex
                     //SOLO SI HA BORRADO CORRECTAMENTE ENTRARÁ
                     if (lst_ValorDevuelto.TodoCorrecto)
                     {
-                        //RECUPERAMOS LA LIBRERIA PRO PARA VERIFICAR SI TENEMOS O NO QUE ACTUALIZAR LA TABLA PRO
-                        System.Reflection.Assembly obj_Conexion = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
-                        // The type name is the library name and the data class name joined with a
-                        // dot; GetType returns null if that type does not exist.
-                        Type tp_Datos = obj_Conexion.GetType(Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
-                        object obj_Instancia = Activator.CreateInstance(tp_Datos);
-                        // The procedure is looked up as a non-public instance method, so a public
-                        // method with that name would not be found.
-                        System.Reflection.MethodInfo objMethod_Borrar = obj_Instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSKAIROSPRO_PROCEDIMIENTO_KRSDEPARTAMENTOS_BORRAR, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        // The procedure receives only the id of the department just deleted, boxed
-                        // as a long.
-                        Object[] arg = new Object[] { _lng_id };
-                        // This external removal runs before the synchronisation record is written;
-                        // if it throws, synchronisation is skipped.
-                        objMethod_Borrar.Invoke(obj_Instancia, arg);
+                        // The external delete is called only when a connection string for the
+                        // external system is configured, as the department screen does.
+                        if (Variables.G_STR_CONEXION_BASEDATOS_KAIROSPRO != null && Variables.G_STR_CONEXION_BASEDATOS_KAIROSPRO.Trim().Length > 0)
+                        {
+                            //RECUPERAMOS LA LIBRERIA PRO PARA VERIFICAR SI TENEMOS O NO QUE ACTUALIZAR LA TABLA PRO
+                            System.Reflection.Assembly obj_Conexion = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + Variables.G_STR_LIBRERIA_KAIROSPRO + ".dll");
+                            // The type name is the library name and the data class name joined with a
+                            // dot; GetType returns null if that type does not exist.
+                            Type tp_Datos = obj_Conexion.GetType(Variables.G_STR_LIBRERIA_KAIROSPRO + "." + Variables.G_STR_LIBRERIA_DATOSKAIROSPRO);
+                            object obj_Instancia = Activator.CreateInstance(tp_Datos);
+                            // The procedure is looked up as a non-public instance method, so a public
+                            // method with that name would not be found.
+                            System.Reflection.MethodInfo objMethod_Borrar = obj_Instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSKAIROSPRO_PROCEDIMIENTO_KRSDEPARTAMENTOS_BORRAR, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                            // The procedure receives only the id of the department just deleted, boxed
+                            // as a long.
+                            Object[] arg = new Object[] { _lng_id };
+                            // This external removal runs before the synchronisation record is written;
+                            // if it throws, synchronisation is skipped.
+                            objMethod_Borrar.Invoke(obj_Instancia, arg);
+                        }
 
                         // The table name is fixed to "CTA_Departamentos" and must match the table
                         // used by the synchronisation side.

@@ -453,6 +453,24 @@ namespace Tests.AlleMex
             Assert.Empty(obj_Datos.Obtener_ModeloListado_Por_Ids(new List<long>(), false) ?? new List<CTA_Departamentos>());
         }
 
+        // A department deleted from the listing (Opciones.BORRAR_REGISTRO) in an installation without KairosPRO (no
+        // KairosPRO database configured, its library not installed) is reported as deleted.
+        [Fact]
+        public void Departamento_BorradoDesdeListado_SinKairosPRO()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            long lng_id = Insertar("INSERT INTO CTA_Departamentos (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('D42', 'Departamento 42', 1)");
+            object obj_Opciones = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex.Opciones", true), true);
+            string str_Ruta = Variables.G_STR_LIBRERIA_RUTAINICIAL;
+            Variables.G_STR_LIBRERIA_RUTAINICIAL = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SinKairosPRO")).FullName;
+            INTERNO_ValorDevuelto_Modelo mdl;
+            try { mdl = (INTERNO_ValorDevuelto_Modelo)Invocar(obj_Opciones, "BORRAR_REGISTRO", Variables.G_STR_OPCION_CTA_DEPARTAMENTO, lng_id); }
+            finally { Variables.G_STR_LIBRERIA_RUTAINICIAL = str_Ruta; }
+            Assert.True(mdl != null && mdl.TodoCorrecto);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_Departamentos WHERE fechaBorrado IS NULL AND id = " + lng_id).ToList());
+        }
+
         // A depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)
         // is no longer depreciated.
         [Fact]
