@@ -431,13 +431,15 @@ namespace Tests.AlleMex
             Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
         }
 
-        // A key's budget emptied on its screen (the form hands an empty Auxiliar_1) is cleared when the key is saved again.
+        // A key's budget is shown in the listing; emptied on its screen (the form hands an empty Auxiliar_1), it is
+        // cleared when the key is saved again.
         [Fact]
         public void ClavesAnaliticas_PresupuestoVaciado_SeQuita()
         {
             Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
             CTA_ClavesAnaliticas_Datos obj_Datos = new CTA_ClavesAnaliticas_Datos();
             long lng_id = Convert.ToInt64(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = -1, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "150" }).Id);
+            Assert.Equal(150m, (decimal?)Propiedad(Assert.Single((List<object>)obj_Datos.Obtener_RegistroListado(1, 1, new List<string>(), null, null, lng_id, null)), "presupuesto"));
             Assert.True(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = lng_id, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "" }).TodoCorrecto);
             using (Selsaro_Entities ctx = new Selsaro_Entities())
                 Assert.Null(ctx.Database.SqlQuery<decimal?>("SELECT presupuesto FROM CTA_ClavesAnaliticas WHERE id = " + lng_id).Single());

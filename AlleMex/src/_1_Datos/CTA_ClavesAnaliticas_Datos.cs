@@ -92,7 +92,7 @@ namespace AlleMex._1_Datos
 
                 // The caller must pass a non-null _lst_CamposConRelacionABuscar, because Contains
                 // is called on it directly.
-                string str_SQL = @" SELECT id = CTA_ClavesAnaliticas.id,codigo = CTA_ClavesAnaliticas.codigo,descripcion = CTA_ClavesAnaliticas.descripcion,idEmpresa = CTA_ClavesAnaliticas.idEmpresa,"
+                string str_SQL = @" SELECT id = CTA_ClavesAnaliticas.id,codigo = CTA_ClavesAnaliticas.codigo,descripcion = CTA_ClavesAnaliticas.descripcion,presupuesto = CTA_ClavesAnaliticas.presupuesto,idEmpresa = CTA_ClavesAnaliticas.idEmpresa,"
                       + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? "Empresa_Codigo = GEN_Empresas.codigo,Empresa_Descripcion = GEN_Empresas.descripcion,Empresa_FechaBorrado = GEN_Empresas.fechaBorrado" : "Empresa_Codigo = '',Empresa_Descripcion= '', Empresa_FechaBorrado = NULL ") +
                       " FROM CTA_ClavesAnaliticas" + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? " LEFT JOIN GEN_Empresas ON CTA_ClavesAnaliticas.idEmpresa=GEN_Empresas.id" : "") +
                       " WHERE CTA_ClavesAnaliticas.fechaBorrado IS null AND " +
