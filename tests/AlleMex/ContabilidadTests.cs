@@ -377,6 +377,26 @@ namespace Tests.AlleMex
             Assert.Equal(new object[] { mdl_Delegacion.codigo, 917L, "P917", "Proveedor 917" }, new[] { "Delegacion_Codigo", "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
         }
 
+        // A sales remittance's posting (and its cancellation's) shows the remittance's treasury, in the listing and
+        // when the header is opened.
+        [Fact]
+        public void Volcados_RemesaVenta_TesoreriaDeLaRemesa()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            GEN_Delegaciones mdl_Delegacion = ((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO).Delegacion;
+            Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T931', 'Caja 931', 1, 1)");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) OUTPUT INSERTED.id VALUES ('T932', 'Banco 932', 1, 0)");
+            long lng_idRemesa = Insertar("INSERT INTO VTA_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, norma_Tipo, resumen_Acumular, resumen_AcumularNegativos) " +
+                "OUTPUT INSERTED.id VALUES (932, 1, " + mdl_Delegacion.id + ", " + lng_idTesoreria + ", '2026-05-03', 400, 0, 0, 0, 0, 0, 0)");
+            long lng_idVolcado = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (" + Variables.G_PREDEFINIDOFICHEROS_REMESASDEEFECTOSVENTA.Id + ", " + lng_idRemesa + ", '2026-05-03')");
+            long lng_idCancelacion = Insertar("INSERT INTO CTA_VolcadoCabecera (idPredefinidoFichero, idDocumentoRelacionado, fecha) OUTPUT INSERTED.id VALUES (" + Variables.G_PREDEFINIDOFICHEROS_CANCELACIONRIESGOREMESAVENTA.Id + ", " + lng_idRemesa + ", '2026-05-04')");
+            CTA_VolcadoCabecera_Datos obj_Datos = new CTA_VolcadoCabecera_Datos();
+            object mdl = obj_Datos.Obtener_Listado(1, 1, new List<string>(), null, null).Single(m => (long)Propiedad(m, "id") == lng_idVolcado);
+            Assert.Equal(new object[] { 932L, "T932", "Banco 932" }, new[] { "NumeroDocumento", "Entidad_Codigo", "Entidad_Descripcion" }.Select(c => Propiedad(mdl, c)));
+            object mdl_Cancelacion = obj_Datos.Obtener(lng_idCancelacion);
+            Assert.Equal("T932", Propiedad(mdl_Cancelacion, "DatosAuxiliares_CancelacionRemesaEfectoVenta_Entidad_Codigo"));
+        }
+
         // The Contaplus export counts every posting it writes to the TXD, also posting id 1 (it started its count at 1).
         [Fact]
         public void Volcado_ExportarContaplus_CuentaElAsientoUno()
@@ -409,6 +429,48 @@ namespace Tests.AlleMex
             long lng_id = Insertar("INSERT INTO CTA_ClavesAnaliticas (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('CA7', 'Clave con empresa', 1)");
             List<object> lst = (List<object>)new CTA_ClavesAnaliticas_Datos().Obtener_RegistroListado(1, 1, new List<string>() { "Empresa" }, null, null, lng_id, null);
             Assert.Equal("Clave con empresa", (string)Propiedad(Assert.Single(lst), "descripcion"));
+        }
+
+        // A key's budget is shown in the listing; emptied on its screen (the form hands an empty Auxiliar_1), it is
+        // cleared when the key is saved again.
+        [Fact]
+        public void ClavesAnaliticas_PresupuestoVaciado_SeQuita()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            CTA_ClavesAnaliticas_Datos obj_Datos = new CTA_ClavesAnaliticas_Datos();
+            long lng_id = Convert.ToInt64(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = -1, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "150" }).Id);
+            Assert.Equal(150m, (decimal?)Propiedad(Assert.Single((List<object>)obj_Datos.Obtener_RegistroListado(1, 1, new List<string>(), null, null, lng_id, null)), "presupuesto"));
+            Assert.True(obj_Datos.Grabar(new INTERNO_MantenimientoSimple_Modelo() { id = lng_id, codigo = "CA8", descripcion = "Clave con presupuesto", idEmpresa = 1, Auxiliar_1 = "" }).TodoCorrecto);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Null(ctx.Database.SqlQuery<decimal?>("SELECT presupuesto FROM CTA_ClavesAnaliticas WHERE id = " + lng_id).Single());
+        }
+
+        // Departments read by their ids: an empty id list, asked of the same data class after a first read, gives no departments.
+        [Fact]
+        public void Departamentos_PorIds_ListaVacia_SinDepartamentos()
+        {
+            long lng_id = Insertar("INSERT INTO CTA_Departamentos (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('D41', 'Departamento 41', 1)");
+            CTA_Departamentos_Datos obj_Datos = new CTA_Departamentos_Datos();
+            Assert.Equal(lng_id, Assert.Single(obj_Datos.Obtener_ModeloListado_Por_Ids(new List<long>() { lng_id }, false)).id);
+            Assert.Empty(obj_Datos.Obtener_ModeloListado_Por_Ids(new List<long>(), false) ?? new List<CTA_Departamentos>());
+        }
+
+        // A department deleted from the listing (Opciones.BORRAR_REGISTRO) in an installation without KairosPRO (no
+        // KairosPRO database configured, its library not installed) is reported as deleted.
+        [Fact]
+        public void Departamento_BorradoDesdeListado_SinKairosPRO()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", DateTime.Today.Year.ToString(), 8);
+            long lng_id = Insertar("INSERT INTO CTA_Departamentos (codigo, descripcion, idEmpresa) OUTPUT INSERTED.id VALUES ('D42', 'Departamento 42', 1)");
+            object obj_Opciones = Activator.CreateInstance(typeof(CTA_PredefinidosFechas_Datos).Assembly.GetType("AlleMex.Opciones", true), true);
+            string str_Ruta = Variables.G_STR_LIBRERIA_RUTAINICIAL;
+            Variables.G_STR_LIBRERIA_RUTAINICIAL = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SinKairosPRO")).FullName;
+            INTERNO_ValorDevuelto_Modelo mdl;
+            try { mdl = (INTERNO_ValorDevuelto_Modelo)Invocar(obj_Opciones, "BORRAR_REGISTRO", Variables.G_STR_OPCION_CTA_DEPARTAMENTO, lng_id); }
+            finally { Variables.G_STR_LIBRERIA_RUTAINICIAL = str_Ruta; }
+            Assert.True(mdl != null && mdl.TodoCorrecto);
+            using (Selsaro_Entities ctx = new Selsaro_Entities())
+                Assert.Empty(ctx.Database.SqlQuery<long>("SELECT id FROM CTA_Departamentos WHERE fechaBorrado IS NULL AND id = " + lng_id).ToList());
         }
 
         // A depreciation run takes the assets due; an asset deleted while referenced (kept with fechaBorrado)

@@ -92,7 +92,7 @@ namespace AlleMex._1_Datos
 
                 // The caller must pass a non-null _lst_CamposConRelacionABuscar, because Contains
                 // is called on it directly.
-                string str_SQL = @" SELECT id = CTA_ClavesAnaliticas.id,codigo = CTA_ClavesAnaliticas.codigo,descripcion = CTA_ClavesAnaliticas.descripcion,idEmpresa = CTA_ClavesAnaliticas.idEmpresa,"
+                string str_SQL = @" SELECT id = CTA_ClavesAnaliticas.id,codigo = CTA_ClavesAnaliticas.codigo,descripcion = CTA_ClavesAnaliticas.descripcion,presupuesto = CTA_ClavesAnaliticas.presupuesto,idEmpresa = CTA_ClavesAnaliticas.idEmpresa,"
                       + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? "Empresa_Codigo = GEN_Empresas.codigo,Empresa_Descripcion = GEN_Empresas.descripcion,Empresa_FechaBorrado = GEN_Empresas.fechaBorrado" : "Empresa_Codigo = '',Empresa_Descripcion= '', Empresa_FechaBorrado = NULL ") +
                       " FROM CTA_ClavesAnaliticas" + (_lst_CamposConRelacionABuscar.Contains("Empresa") ? " LEFT JOIN GEN_Empresas ON CTA_ClavesAnaliticas.idEmpresa=GEN_Empresas.id" : "") +
                       " WHERE CTA_ClavesAnaliticas.fechaBorrado IS null AND " +
@@ -453,11 +453,11 @@ namespace AlleMex._1_Datos
             _mdl_CTA_ClavesAnaliticas.id = _mdl_INTERNO_MantenimientoSimple_Modelo.id;
             _mdl_CTA_ClavesAnaliticas.codigo = _mdl_INTERNO_MantenimientoSimple_Modelo.codigo;
             _mdl_CTA_ClavesAnaliticas.descripcion = _mdl_INTERNO_MantenimientoSimple_Modelo.descripcion;
-            // An empty or blank Auxiliar_1 leaves presupuesto untouched: null on a new key, or the
-            // stored value on an edit. Text that is not a number throws a FormatException inside
-            // Convert.ToDecimal, which Grabar wraps as Control_Errores. A null Auxiliar_1 throws
-            // on Trim.
-            if (_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim().Length > 0) { _mdl_CTA_ClavesAnaliticas.presupuesto = Convert.ToDecimal(_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim()); }
+            // An empty or blank Auxiliar_1 means no budget: presupuesto is set to null, also on an
+            // edit, so an emptied field clears the stored value. Text that is not a number throws a
+            // FormatException inside Convert.ToDecimal, which Grabar wraps as Control_Errores. A
+            // null Auxiliar_1 throws on Trim.
+            if (_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim().Length > 0) { _mdl_CTA_ClavesAnaliticas.presupuesto = Convert.ToDecimal(_mdl_INTERNO_MantenimientoSimple_Modelo.Auxiliar_1.Trim()); } else { _mdl_CTA_ClavesAnaliticas.presupuesto = null; }
             _mdl_CTA_ClavesAnaliticas.idEmpresa = _mdl_INTERNO_MantenimientoSimple_Modelo.idEmpresa;
         }
         #endregion
