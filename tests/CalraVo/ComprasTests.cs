@@ -253,7 +253,8 @@ namespace Tests.CalraVo
 
         // A cheque line of the remittance's SEPA file gets its cheque instructions, whose print location joins bank cheque
         // (1), crossed (1) and with letter (2), and no creditor agent: the cheque tests compared the int payment type with a
-        // string and never held, and the letter's code 2 was tested with the code of its first branch.
+        // string and never held, and the letter's code 2 was tested with the code of its first branch. The cheque type was
+        // written as ChTp=BHQ and the delivery method outside the cheque instructions, which the schema refuses.
         [Fact]
         public void Remesas_FicheroSEPA_ChequeConCarta()
         {
@@ -281,9 +282,9 @@ namespace Tests.CalraVo
 
             System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
             xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_97.xml"));
-            System.Xml.XmlNodeList lst_PrtLctn = xml.GetElementsByTagName("PrtLctn");
-            Assert.Equal(1, lst_PrtLctn.Count);
-            Assert.Equal("112", lst_PrtLctn[0].InnerText);
+            // Its elements in pain.001.001.03's names and order, with its delivery method inside it.
+            Assert.Equal("ChqTp=BCHQ DlvryMtd=PUDB InstrPrty=NORM PrtLctn=112", string.Join(" ", xml.GetElementsByTagName("ChqInstr").Cast<System.Xml.XmlNode>().Single()
+                .ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.Name + "=" + n.InnerText)));
             Assert.Empty(xml.GetElementsByTagName("CdtrAgt")); // a cheque goes to no creditor agent, whatever account the line has
         }
 

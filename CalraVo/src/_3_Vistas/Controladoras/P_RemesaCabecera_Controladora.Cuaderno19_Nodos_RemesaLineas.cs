@@ -132,12 +132,12 @@ namespace CalraVo._3_Vistas.Controladoras
                     XmlElement _xn_112_ChqInstr = _obj_XmlDocument.CreateElement("ChqInstr");
                     _xn_100_CdtTrfTxInf.AppendChild(_xn_112_ChqInstr);
 
-                    XmlElement _xn_122_20_NYO = _obj_XmlDocument.CreateElement("ChTp");
-                    _xn_122_20_NYO.AppendChild(_obj_XmlDocument.CreateTextNode("BHQ"));
+                    XmlElement _xn_122_20_NYO = _obj_XmlDocument.CreateElement("ChqTp");
+                    _xn_122_20_NYO.AppendChild(_obj_XmlDocument.CreateTextNode("BCHQ"));
                     _xn_112_ChqInstr.AppendChild(_xn_122_20_NYO);
 
                     XmlElement _xn_112_DlvryMtd = _obj_XmlDocument.CreateElement("DlvryMtd");
-                    _xn_100_CdtTrfTxInf.AppendChild(_xn_112_DlvryMtd);
+                    _xn_112_ChqInstr.AppendChild(_xn_112_DlvryMtd);
 
                     XmlElement _xn_122_Cd = _obj_XmlDocument.CreateElement("Cd");
                     // Maps each delivery type code to its bank code. Building this per line keeps
