@@ -152,6 +152,46 @@ namespace Tests.CalraVo
             Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
 
+        // The same on a request (as PedidosCompras_CambioFecha_ImpuestoNoActivo_ConservaLineas): a new date, with its lines
+        // recalculated, where the line's tax type has no tax for that date, is refused and the request shows its line again.
+        [Fact]
+        public void SolicitudesOferta_CambioFecha_ImpuestoNoActivo_ConservaLineas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_idImpuestoCabecera = Insertar_Impuestos("I-9461");
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9461, 'Solicitud 9461', 1, 1, '2026-06-09', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, " + lng_idImpuestoCabecera + ")");
+            Insertar("INSERT INTO COM_SolicitudesOfertaLineas (idSolicitudOfertaCabecera, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idSolicitud + ", " +
+                Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9461', 'Articulo', 1, 1, '2026-01-01')") + ", 1, 1, 10, 1, 1, 1, 10, 100, 1, 1, 1, 10)");
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            // The request opened from its listing: the screen's Load and its first reload.
+            global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera frm = new global::CalraVo._3_Vistas.P_SolicitudOfertaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 6, 9),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA)) { P_Base_id = lng_idSolicitud, Tag = Variables.G_STR_OPCION_COM_SOLICITUDOFERTACABECERA };
+            global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(frm, "P_SolicitudOfertaCabecera_Load", frm, EventArgs.Empty);
+            // The refusal's message is answered (OK) as the user does.
+            System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
+            tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
+            tmr_Aceptar.Start();
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
+            Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
+            ctl.RecargarDatos();
+            Esperar_Fila();
+            Assert.Equal(1, Filas());
+            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_Fecha");
+            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
+
+            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
+
+            Esperar_Fila();
+            tmr_Aceptar.Stop();
+            Assert.Equal(new DateTime(2026, 6, 9), new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).fecha);
+            Assert.Equal(1, Filas());
+        }
+
         // A request line with a second unit in another packaging, as the information centre lists it
         // (Obtener_RegistroListado_Secundario), carries that packaging; only the lines' main packagings were read.
         [Fact]

@@ -437,6 +437,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         {
                             g_obj_VentasCompras_Impuestos_Calculos.Cambio_Fecha(g_mdl_INTERNO_COM_SolicitudesOfertaCabecera_Modelo.fecha);
                         }
+                        // The lines grid was emptied before the check; the screen goes back to the stored request, as after a failed supplier change.
+                        RecargarDatos();
                     }
                 }
                 else
