@@ -948,6 +948,40 @@ namespace Tests.CalraVo
             Assert.Equal(new DateTime(2026, 6, 20), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
             Assert.Equal(new DateTime(2026, 6, 20), ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha);
         }
+        // The same on a receipt (as PedidosCompras_CambioFecha_ImpuestoNoActivo_ConservaLineas): a new date, with its lines
+        // recalculated, where the line's tax type has no tax for that date, is refused and the receipt shows its line again.
+        [Fact]
+        public void EntradasMercancia_CambioFecha_ImpuestoNoActivo_ConservaLineas()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            long lng_id = EntradaMercancia_Pantalla(9389, "", "").g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            // The receipt opened from its listing: the screen's Load and its first reload.
+            global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 6, 9),
+                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA)) { P_Base_id = lng_id, Tag = Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA };
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora)
+                frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Invocar(frm, "P_EntradaMercanciaCabecera_Load", frm, EventArgs.Empty);
+            // The refusal's message is answered (OK) as the user does.
+            System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
+            tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
+            tmr_Aceptar.Start();
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
+            Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
+            Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
+            ctl.RecargarDatos();
+            Esperar_Fila();
+            Assert.Equal(1, Filas());
+            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_FechaAlmacen");
+            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
+
+            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
+
+            Esperar_Fila();
+            tmr_Aceptar.Stop();
+            Assert.Equal(new DateTime(2026, 6, 9), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
+            Assert.Equal(1, Filas());
+        }
         // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated (the screen's
         // Cambio_Proveedor, "Sí"), stores the line with the new supplier's code for its article and shows it in the lines grid;
         // the header still named the old supplier while the lines were rebuilt, so the old supplier's code was stored, and

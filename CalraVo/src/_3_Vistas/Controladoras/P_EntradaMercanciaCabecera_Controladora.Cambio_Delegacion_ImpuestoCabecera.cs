@@ -44,6 +44,8 @@ namespace CalraVo._3_Vistas.Controladoras
                         Funciones.Poner_Foco_Objeto(g_frm_P_EntradaMercanciaCabecera, g_frm_P_EntradaMercanciaCabecera.Selsaro_FechaSeleccion_FechaAlmacen);
                         if (g_obj_VentasCompras_Impuestos_Calculos != null)
                         { g_obj_VentasCompras_Impuestos_Calculos.Cambio_Fecha(g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.fecha); }
+                        // The lines grid was emptied before the check; the screen goes back to the stored receipt, as after a failed supplier change.
+                        RecargarDatos();
                     }
                 }
                 else
