@@ -29,71 +29,27 @@ namespace Tests.BrireRio
         [Fact]
         public void Version_1350_ConResumenConFilas_ConservaLasFilasYCreaLaClave()
         {
-            const string _str_BaseDatos = "Pruebas_Versiones";
-            BaseDatosEsquema.Conectar();
-            Variables.G_STR_CONEXION_BASEDATOS = _str_BaseDatos;
-            if (Conexion.Existe_BaseDatos(Variables.G_STR_CONEXION_SERVIDOR, _str_BaseDatos, "sa", "selsaro") == Variables.G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_CONBASEDATOS)
-                Conexion.EstructuraBaseDatos_Borrar();
-            Conexion.BaseDatos_Crear();
-            try
+            // The summary row of a part, without its part and taxes (their keys are not what is checked).
+            Version_Sobre_Esquema(
+                "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_MYT_Partes] " +
+                "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_GEN_ImpuestosTipos] " +
+                "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_GEN_ImpuestosLineas] " +
+                "INSERT INTO MYTS_PartesLineas_Resumen (idParte, fechaHora, idImpuestoTipo, idImpuestoLinea, bruto, baseImponible, impuesto_Porcentaje, impuesto_Valor, recargo_Porcentaje, recargo_Valor, total) " +
+                "VALUES (7, '2026-03-01 10:00', 1, 1, 100, 100, 21, 21, 0, 0, 121)", 1350, _ctx =>
             {
-                var _lst_Versiones = new Versiones_EF().G_LST_VERSIONES_EF;
-                Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
-                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == 1316).Script);
-                // The summary row of a part, without its part and taxes (their keys are not what is checked).
-                Conexion.Ejecutar_Script(
-                    "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_MYT_Partes] " +
-                    "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_GEN_ImpuestosTipos] " +
-                    "ALTER TABLE MYTS_PartesLineas_Resumen DROP CONSTRAINT [FK_MYTS_PartesLineas_Resumen_GEN_ImpuestosLineas] " +
-                    "INSERT INTO MYTS_PartesLineas_Resumen (idParte, fechaHora, idImpuestoTipo, idImpuestoLinea, bruto, baseImponible, impuesto_Porcentaje, impuesto_Valor, recargo_Porcentaje, recargo_Valor, total) " +
-                    "VALUES (7, '2026-03-01 10:00', 1, 1, 100, 100, 21, 21, 0, 0, 121)");
-
-                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == 1350).Script);
-
-                using (Selsaro_Entities _ctx = new Selsaro_Entities())
-                {
-                    Assert.Equal(121m, _ctx.Database.SqlQuery<decimal>("SELECT total FROM MYTS_PartesLineas_Resumen WHERE idParte = 7").Single());
-                    Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS WHERE CONSTRAINT_NAME = 'PK_MYTS_PartesLineas_Resumen_3'").Single());
-                }
-            }
-            finally
-            {
-                Conexion.EstructuraBaseDatos_Borrar();
-                BaseDatosEsquema.Conectar();
-            }
+                Assert.Equal(121m, _ctx.Database.SqlQuery<decimal>("SELECT total FROM MYTS_PartesLineas_Resumen WHERE idParte = 7").Single());
+                Assert.Equal(1, _ctx.Database.SqlQuery<int>("SELECT count(*) FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS WHERE CONSTRAINT_NAME = 'PK_MYTS_PartesLineas_Resumen_3'").Single());
+            }, Script_Version(1316));
         }
 
         // A database at 1.1.0.7 (PRE_SaldosIniciales, PRE_PrevisionesAuxiliaresCobrosPagos as that version made them) with
         // treasury 1 of company 1: the script of version _lng_Version runs after _str_Filas is inserted, then _act_Comprobar.
         static void Version_Sobre_1107(string _str_Filas, long _lng_Version, System.Action<Selsaro_Entities> _act_Comprobar)
         {
-            const string _str_BaseDatos = "Pruebas_Versiones";
-            BaseDatosEsquema.Conectar();
-            Variables.G_STR_CONEXION_BASEDATOS = _str_BaseDatos;
-            if (Conexion.Existe_BaseDatos(Variables.G_STR_CONEXION_SERVIDOR, _str_BaseDatos, "sa", "selsaro") == Variables.G_INT_CONEXIONBASEDATOS_VALIDACION_CORRECTA_CONBASEDATOS)
-                Conexion.EstructuraBaseDatos_Borrar();
-            Conexion.BaseDatos_Crear();
-            try
-            {
-                var _lst_Versiones = new Versiones_EF().G_LST_VERSIONES_EF;
-                Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
-                // Back to the tables before 1.1.1.1 and 1.1.1.3, then 1.1.0.7 makes the forecast tables with its columns.
-                Conexion.Ejecutar_Script("DROP TABLE PRE_PrevisionesAuxiliaresCobrosPagos DROP TABLE PRE_PrevisionesAuxiliares " +
-                    "ALTER TABLE MAE_Tesorerias DROP COLUMN saldoInicial ALTER TABLE MAE_Tesorerias DROP COLUMN fechaSaldo");
-                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == 1107).Script);
-                Conexion.Ejecutar_Script("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) VALUES ('1', 'Empresa', 0) " +
-                    "INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) VALUES ('1', 'Banco', 1, 0) " + _str_Filas);
-
-                Conexion.Ejecutar_Script(_lst_Versiones.Single(v => v.NumeroVersion == _lng_Version).Script);
-
-                using (Selsaro_Entities _ctx = new Selsaro_Entities())
-                    _act_Comprobar(_ctx);
-            }
-            finally
-            {
-                Conexion.EstructuraBaseDatos_Borrar();
-                BaseDatosEsquema.Conectar();
-            }
+            // Back to the tables before 1.1.1.1 and 1.1.1.3, then 1.1.0.7 makes the forecast tables with its columns.
+            Version_Sobre_Esquema("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo) VALUES ('1', 'Banco', 1, 0) " + _str_Filas, _lng_Version, _act_Comprobar,
+                "DROP TABLE PRE_PrevisionesAuxiliaresCobrosPagos DROP TABLE PRE_PrevisionesAuxiliares " +
+                "ALTER TABLE MAE_Tesorerias DROP COLUMN saldoInicial ALTER TABLE MAE_Tesorerias DROP COLUMN fechaSaldo", Script_Version(1107));
         }
 
         // The opening balances of PRE_SaldosIniciales: 1.1.1.1 copies the treasury's live one (not the deleted one) onto
@@ -123,9 +79,15 @@ namespace Tests.BrireRio
             });
         }
 
-        // A database with today's schema that _str_Preparar puts back as the update of version _lng_Version found it, with
-        // its rows: that version's script runs, then _act_Comprobar.
-        static void Version_Sobre_Esquema(string _str_Preparar, long _lng_Version, System.Action<Selsaro_Entities> _act_Comprobar)
+        static string Script_Version(long _lng_Version)
+        {
+            return new Versiones_EF().G_LST_VERSIONES_EF.Single(v => v.NumeroVersion == _lng_Version).Script;
+        }
+
+        // A database with today's schema that _arr_Scripts_Antes (each its own batch) and _str_Preparar, after company 1 is
+        // inserted, put back as the update of version _lng_Version found it, with its rows: that version's script runs,
+        // then _act_Comprobar.
+        static void Version_Sobre_Esquema(string _str_Preparar, long _lng_Version, System.Action<Selsaro_Entities> _act_Comprobar, params string[] _arr_Scripts_Antes)
         {
             const string _str_BaseDatos = "Pruebas_Versiones";
             BaseDatosEsquema.Conectar();
@@ -136,9 +98,11 @@ namespace Tests.BrireRio
             try
             {
                 Conexion.Ejecutar_Script(EsquemaBaseDatos.Script_Esquema());
+                foreach (string _str_Script in _arr_Scripts_Antes)
+                    Conexion.Ejecutar_Script(_str_Script);
                 Conexion.Ejecutar_Script("INSERT INTO GEN_Empresas (codigo, descripcion, noCargaMicro) VALUES ('1', 'Empresa', 0) " + _str_Preparar);
 
-                Conexion.Ejecutar_Script(new Versiones_EF().G_LST_VERSIONES_EF.Single(v => v.NumeroVersion == _lng_Version).Script);
+                Conexion.Ejecutar_Script(Script_Version(_lng_Version));
 
                 using (Selsaro_Entities _ctx = new Selsaro_Entities())
                     _act_Comprobar(_ctx);

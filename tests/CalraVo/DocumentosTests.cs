@@ -171,25 +171,10 @@ namespace Tests.CalraVo
             global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_SolicitudOfertaCabecera_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             Invocar(frm, "P_SolicitudOfertaCabecera_Load", frm, EventArgs.Empty);
-            // The refusal's message is answered (OK) as the user does.
-            System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
-            tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
-            tmr_Aceptar.Start();
-            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
-            Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
-            Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
-            ctl.RecargarDatos();
-            Esperar_Fila();
-            Assert.Equal(1, Filas());
-            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_Fecha");
-            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
-
-            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
-
-            Esperar_Fila();
-            tmr_Aceptar.Stop();
+            int int_Filas = Filas_Tras_CambioFecha_Rechazado(frm, "Selsaro_FechaSeleccion_Fecha", ctl.RecargarDatos,
+                () => ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS));
             Assert.Equal(new DateTime(2026, 6, 9), new COM_SolicitudesOfertaCabecera_Datos().Obtener(lng_idSolicitud).fecha);
-            Assert.Equal(1, Filas());
+            Assert.Equal(1, int_Filas);
         }
 
         // A request line with a second unit in another packaging, as the information centre lists it
@@ -426,26 +411,36 @@ namespace Tests.CalraVo
             global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_PedidoCompraCabecera_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             Invocar(frm, "P_PedidoCompraCabecera_Load", frm, EventArgs.Empty);
-            // The refusal's message is answered (OK) as the user does.
+            int int_Filas = Filas_Tras_CambioFecha_Rechazado(frm, "Selsaro_FechaSeleccion_Fecha", ctl.RecargarDatos,
+                () => ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS));
+            Assert.Equal(new DateTime(2026, 6, 9), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).fecha);
+            Assert.Equal(1, int_Filas);
+            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_Fecha");
+            Assert.Equal("09/06/2026", obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").GetValue(obj_Fecha));
+        }
+
+        // The rows of the lines grid of an opened document (frm, its screen's Load run) after a refused date change: the
+        // document is reloaded (_act_Recargar) with its one line in the grid, 15/12/2025 (its tax line is valid from 2026) is
+        // typed in its date box _str_CampoFecha and _act_CambioFecha runs; the refusal's message is answered (OK) as the user does.
+        private static int Filas_Tras_CambioFecha_Rechazado(object frm, string _str_CampoFecha, Action _act_Recargar, Action _act_CambioFecha)
+        {
             System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
             tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
             tmr_Aceptar.Start();
             System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
             Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
             Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
-            ctl.RecargarDatos();
+            _act_Recargar();
             Esperar_Fila();
             Assert.Equal(1, Filas());
-            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_Fecha");
-            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
+            object obj_Fecha = Propiedad(frm, _str_CampoFecha);
+            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025");
 
-            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
+            _act_CambioFecha();
 
             Esperar_Fila();
             tmr_Aceptar.Stop();
-            Assert.Equal(new DateTime(2026, 6, 9), new COM_PedidosComprasCabecera_Datos().Obtener(lng_idCabecera).fecha);
-            Assert.Equal(1, Filas());
-            Assert.Equal("09/06/2026", obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").GetValue(obj_Fecha));
+            return Filas();
         }
 
         // An order stored without a description (as orders inserted by SQL are) opens on the header screen, whose title
@@ -962,25 +957,10 @@ namespace Tests.CalraVo
             global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = (global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora)
                 frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             Invocar(frm, "P_EntradaMercanciaCabecera_Load", frm, EventArgs.Empty);
-            // The refusal's message is answered (OK) as the user does.
-            System.Windows.Forms.Timer tmr_Aceptar = new System.Windows.Forms.Timer() { Interval = 100 };
-            tmr_Aceptar.Tick += (s, a) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Equals("MessageBoxForm")).ToList().ForEach(f => f.Close());
-            tmr_Aceptar.Start();
-            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas");
-            Func<int> Filas = () => dgv.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow);
-            Action Esperar_Fila = () => { for (DateTime dtt_Limite = DateTime.Now.AddSeconds(10); Filas() == 0 && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents(); };
-            ctl.RecargarDatos();
-            Esperar_Fila();
-            Assert.Equal(1, Filas());
-            object obj_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_FechaAlmacen");
-            obj_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(obj_Fecha, "15/12/2025"); // its tax line is valid from 2026
-
-            ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS);
-
-            Esperar_Fila();
-            tmr_Aceptar.Stop();
+            int int_Filas = Filas_Tras_CambioFecha_Rechazado(frm, "Selsaro_FechaSeleccion_FechaAlmacen", ctl.RecargarDatos,
+                () => ctl.Cambio_Fecha(global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOFECHA.SI_RECALCULARLINEAS));
             Assert.Equal(new DateTime(2026, 6, 9), new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).fecha);
-            Assert.Equal(1, Filas());
+            Assert.Equal(1, int_Filas);
         }
         // Another supplier chosen on a saved receipt shown with its line, with its lines recalculated (the screen's
         // Cambio_Proveedor, "Sí"), stores the line with the new supplier's code for its article and shows it in the lines grid;
