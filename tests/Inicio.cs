@@ -1,4 +1,4 @@
-// The start of the tests, as the host program's Main: Mono's System.Transactions patch (stubs/MonoTransacciones).
+// The start of the tests, as the host program's Main: Mono's System.Transactions and module loading patches (stubs/MonoTransacciones).
 using System.Runtime.CompilerServices;
 
 namespace System.Runtime.CompilerServices
@@ -13,6 +13,10 @@ namespace Tests
     static class Inicio
     {
         [ModuleInitializer]
-        internal static void Iniciar() => MonoTransacciones.Transacciones_Mono.Aplicar();
+        internal static void Iniciar()
+        {
+            MonoTransacciones.Transacciones_Mono.Aplicar();
+            MonoTransacciones.Ensamblados_Mono.Aplicar();
+        }
     }
 }

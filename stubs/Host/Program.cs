@@ -16,6 +16,7 @@ namespace Selsaro_Host
         static void Main(string[] _arr_Argumentos)
         {
             MonoTransacciones.Transacciones_Mono.Aplicar();
+            MonoTransacciones.Ensamblados_Mono.Aplicar();
             // Como el programa real en su Windows en español: el proceso y sus hilos usan la cultura es-ES (coma decimal).
             CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             Application.EnableVisualStyles();
