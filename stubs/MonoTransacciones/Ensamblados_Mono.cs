@@ -4,6 +4,7 @@
 // new image and closes it again at each call, and two threads doing so at once abort the process ("mono_refcount_increment:
 // cannot increment a ref with value 0"). Patched at start (Harmony): the backslashes become '/', so the loaded module is
 // found as on Windows. Does nothing outside Mono.
+using System;
 using System.IO;
 using System.Reflection;
 using HarmonyLib;
@@ -12,14 +13,15 @@ namespace MonoTransacciones
 {
     public static class Ensamblados_Mono
     {
+        static readonly object g_obj_Bloqueo = new object();
         static bool g_bol_Aplicado;
 
         /// <summary>Applies the patch once; call it first thing at start.</summary>
         public static void Aplicar()
         {
-            lock (typeof(Ensamblados_Mono))
+            lock (g_obj_Bloqueo)
             {
-                if (g_bol_Aplicado || System.Type.GetType("Mono.Runtime") == null) return;
+                if (g_bol_Aplicado || Type.GetType("Mono.Runtime") == null) return;
                 new Harmony("MonoEnsamblados").Patch(AccessTools.Method(typeof(Assembly), nameof(Assembly.LoadFrom), new[] { typeof(string) }),
                                                      prefix: new HarmonyMethod(typeof(Ensamblados_Mono), nameof(Ruta_ConBarras)));
                 g_bol_Aplicado = true;
