@@ -489,6 +489,29 @@ namespace Tests.CalraVo
             Assert.Equal(Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO, obj_Datos.Obtener_Modelo_Por_Id(lng_idSinLineas, false).estado);
         }
 
+        // The lines of an order and of a request read by their ids (the line screens' list of earlier lines with the same
+        // article) and then by an empty list give no lines; the same data class returned the earlier call's lines again.
+        [Fact]
+        public void PedidosCompras_SolicitudesOferta_LineasPorIds_ListaVacia_SinLineas()
+        {
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta) OUTPUT INSERTED.id VALUES ('A9481', 'Articulo', 1, 1, '2026-01-01')");
+            long lng_idPedido = Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id " +
+                "VALUES (9481, 1, 1, '2026-06-02', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1, 0)");
+            long lng_idLineaPedido = Insertar("INSERT INTO COM_PedidosComprasLineas (idPedidoCompraCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idPedido + ", 1, " + lng_idArticulo + ", 1, 1, 2, 1, 1, 1, 5, 1, 1, 5)");
+            long lng_idSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera) OUTPUT INSERTED.id " +
+                "VALUES (9481, 'Solicitud 9481', 1, 1, '2026-06-02', '" + Variables.G_STR_ESTADO_CONTABILIDAD_ABIERTO + "', 0, 1, 1, 1)");
+            long lng_idLineaSolicitud = Insertar("INSERT INTO COM_SolicitudesOfertaLineas (idSolicitudOfertaCabecera, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_idSolicitud + ", " + lng_idArticulo + ", 1, 1, 2, 1, 1, 1, 5, 1, 1, 5)");
+
+            COM_PedidosComprasLineas_Datos obj_Pedidos = new COM_PedidosComprasLineas_Datos();
+            Assert.Single(obj_Pedidos.Obtener_Listado_PorIds(new List<long>() { lng_idLineaPedido }));
+            Assert.Empty(obj_Pedidos.Obtener_Listado_PorIds(new List<long>()));
+            COM_SolicitudesOfertaLineas_Datos obj_Solicitudes = new COM_SolicitudesOfertaLineas_Datos();
+            Assert.Single(obj_Solicitudes.Obtener_Listado_PorIds(new List<long>() { lng_idLineaSolicitud }));
+            Assert.Empty(obj_Solicitudes.Obtener_Listado_PorIds(new List<long>()));
+        }
+
         private static object Propiedad(object _obj, string _str_Nombre)
         {
             return _obj.GetType().GetProperty(_str_Nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_obj);

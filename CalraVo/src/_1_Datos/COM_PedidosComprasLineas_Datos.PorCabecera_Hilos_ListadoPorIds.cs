@@ -147,8 +147,8 @@ namespace CalraVo._1_Datos
 
         /// <summary>
         /// Returns the non-deleted lines whose ids are in the list, with packaging, article and
-        /// purchase-type models attached. For a null or empty list no query runs and the field is
-        /// returned with whatever value it already holds.
+        /// purchase-type models attached. For a null or empty list no query runs and an empty list
+        /// is returned.
         /// </summary>
         public List<object> Obtener_Listado_PorIds(List<long> _lst_idPedidoCompraLinea)
         {
@@ -161,7 +161,8 @@ namespace CalraVo._1_Datos
                 db_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
 
                 List<System.Data.SqlClient.SqlParameter> lst_prm_Parametros = new List<System.Data.SqlClient.SqlParameter>();
-                
+                g_lst_INTERNO_COM_PedidosComprasLineas_Listado_Modelo_Porids = new List<object>();
+
                 if (_lst_idPedidoCompraLinea != null && _lst_idPedidoCompraLinea.Count > 0)
                 {
                     

@@ -18,7 +18,7 @@ namespace CalraVo._1_Datos
         /// Loads active lines by id with article and warehouse data, then fills packagings and
         /// articles from the master data library on two worker threads. Results live in shared
         /// fields, so concurrent calls on the same instance share state. An empty or null id list
-        /// runs no query and returns whatever the field already holds.
+        /// runs no query and returns an empty list.
         /// </summary>
         public List<Object> Obtener_Listado_PorIds(List<Int64> _lst_idSolicitudOfertaLinea)
         {
@@ -30,7 +30,8 @@ namespace CalraVo._1_Datos
             {
                 entidad_Bd = new Selsaro_Entities();
                 entidad_Bd.Configuration.LazyLoadingEnabled = false;
-                
+                g_lst_INTERNO_COM_SolicitudesOfertaLineas_Listado_Modelo_Porids = new List<dynamic>();
+
                 if (_lst_idSolicitudOfertaLinea != null && _lst_idSolicitudOfertaLinea.Count > 0)
                 {
                     // The ids are written into the IN list as text, so this query needs no SQL
