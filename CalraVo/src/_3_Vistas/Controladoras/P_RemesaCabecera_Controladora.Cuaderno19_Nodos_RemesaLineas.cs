@@ -195,7 +195,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     //--> Averiguamos la carta
                     //-------------------------------
                     String _str_Carta = "";
-                    if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CRUZADO_NIVELDESERVICIOACORDADO.Codigo))
+                    if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CARTA_NIVELDESERVICIOACORDADO.Codigo))
                     {
                         _str_Carta = "0";
                     }
@@ -203,7 +203,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     {
                         _str_Carta = "2";
                     }
-                    else if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CRUZADO_NOCRUZADO.Codigo))
+                    else if (_mdl_Nomina_RemesaLinea.carta.ToString().Equals(Variables_Compras.G_MDL_CARTA_SINCARTA.Codigo))
                     {
                         _str_Carta = "3";
                     }
