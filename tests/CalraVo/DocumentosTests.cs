@@ -989,6 +989,33 @@ namespace Tests.CalraVo
             // The lines come back to the grid only when the change succeeds.
             Assert.Single(((System.Windows.Forms.DataGridView)Propiedad(frm, "Selsaro_DataGridView_Lineas")).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow));
         }
+        // Another supplier chosen on a saved receipt with two lines, with its lines recalculated, where the second line's
+        // packaging has since been taken off its article (so its recalculated line cannot be stored), is refused and leaves
+        // the receipt as it was; the header had the new supplier, both old lines were deleted and only the first came back.
+        [Fact]
+        public void EntradasMercancia_CambioProveedor_LineaSinGrabar_ConservaEntrada()
+        {
+            global::CalraVo._3_Vistas.Controladoras.P_EntradaMercanciaCabecera_Controladora ctl = EntradaMercancia_Pantalla(9393, "", "");
+            long lng_id = ctl.g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.id;
+            Insertar("INSERT INTO MAE_Articulos_EmbalajesPrincipal_Precios (idArticulo_Embalaje, idNomenclaturaPrecio, precio) OUTPUT INSERTED.id VALUES (" +
+                Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal) OUTPUT INSERTED.id VALUES (" + ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo[0].idArticulo + ", 1, 1, 1)") + ", 1, 10)");
+            long lng_idArticulo = Insertar("INSERT INTO MAE_Articulos (codigo, descripcion, idImpuestoTipo, idEmpresa, fechaAlta, idNomenclaturaPrecio_Compra_PorDefecto) OUTPUT INSERTED.id VALUES ('B9393', 'Articulo', 1, 1, '2026-01-01', 1)");
+            Insertar("INSERT INTO MAE_Articulos_Embalajes (idArticulo, idEmbalajePrincipal, cantidadEmbalajePrincipal, esPrincipal, fechaBorrado) OUTPUT INSERTED.id VALUES (" + lng_idArticulo + ", 1, 1, 1, '2026-06-10')");
+            Insertar("INSERT INTO COM_EntradasMercanciaLineas (idEntradaMercanciaCabecera, idTipoCompraVenta, idArticulo, numeroLinea, idAlmacen, cantidad, idEmbalaje, relacion, idNomenclaturaPrecio, precio, importe, idImpuestoTipo, " +
+                "embalajePrincipalDelArticulo_idEmbalaje, embalajePrincipalDelArticulo_relacion, embalajePrincipalDelArticulo_precio) OUTPUT INSERTED.id VALUES (" + lng_id + ", 1, " + lng_idArticulo + ", 2, 1, 5, 1, 1, 1, 10, 50, 1, 1, 1, 10)");
+            ctl.g_lst_INTERNO_COM_EntradasMercanciasLineas_Listado_Modelo = new COM_EntradasMercanciaLineas_Datos().Obtener_EntradaMercanciaLinea_PorCabecera(lng_id);
+            Func<List<long>> Lineas = () => new Selsaro_Entities().Database.SqlQuery<long>("SELECT id FROM COM_EntradasMercanciaLineas WHERE fechaBorrado IS NULL AND idEntradaMercanciaCabecera = " + lng_id + " ORDER BY id").ToList();
+            List<long> lst_Lineas = Lineas();
+            long lng_idNuevo = Insertar("INSERT INTO MAE_Proveedores (codigo, razonSocial, idEmpresa, idFormaPago, idImpuestoCabecera, idMoneda) OUTPUT INSERTED.id VALUES ('P9393N', 'Proveedor nuevo', 1, 1, 1, 1)");
+
+            DoWorkEventArgs obj_Cambio = new DoWorkEventArgs(new List<object>() { Invocar(ctl, "Obtener_Proveedor", lng_idNuevo), global::CalraVo.General.Enumerados_Compras.G_ENUM_CAMBIOPROVEEDOR.SI_RECALCULARLINEAS });
+            Invocar(ctl, "TareaAsincrona_Cambio_Proveedor_DoWork", new BackgroundWorker() { WorkerReportsProgress = true }, obj_Cambio);
+
+            Assert.False(((INTERNO_ValorDevuelto_Modelo)obj_Cambio.Result).TodoCorrecto);
+            Assert.Equal(1L, new COM_EntradasMercanciaCabecera_Datos().Obtener(lng_id).idProveedor);
+            Assert.Equal(2, lst_Lineas.Count);
+            Assert.Equal(lst_Lineas, Lineas());
+        }
         // A new receipt line that its lots' Nueva saves (keeping it on screen) and Grabar then saves again keeps its number,
         // and the next line takes the following one (Grabar numbered it after the end again: 1, 3 and then 4).
         [Fact]

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Transactions;
 
 namespace CalraVo._3_Vistas.Controladoras
 {
@@ -110,6 +111,10 @@ namespace CalraVo._3_Vistas.Controladoras
                     }
                 }
 
+                // Header update, deletion and insertion share one scope. If Complete is not
+                // reached, disposing the scope rolls all of them back.
+                using (TransactionScope l_obj_TransactionScope = new TransactionScope(TransactionScopeOption.Required, TimeSpan.MaxValue))
+                {
                 try
                 {
                     // The total is set to 0 because the header update is a single step with no
@@ -406,10 +411,10 @@ namespace CalraVo._3_Vistas.Controladoras
                                         _mdl_ValorDevuelto_Procesado.TodoCorrecto = false;
                                         _mdl_ValorDevuelto_Procesado.Mensaje = _mdlInternoValorDevueltoBorrar.Mensaje;
 
-                                        // The loop stops at the first failed deletion. Lines
-                                        // handled earlier stay deleted with their movements
-                                        // reversed, the header has already been updated, and
-                                        // nothing is inserted.
+                                        // The loop stops at the first failed deletion and
+                                        // nothing is inserted. The scope is not completed, so the
+                                        // header update and the lines handled earlier are rolled
+                                        // back.
                                         break;
                                     }
                                 }
@@ -446,9 +451,12 @@ namespace CalraVo._3_Vistas.Controladoras
 
                                 if (_mdl_ValorDevuelto_Procesado.TodoCorrecto)
                                 {
+                                    l_obj_TransactionScope.Complete();
+                                    l_obj_TransactionScope.Dispose();
+
                                     // The in-memory header is updated only after the database
-                                    // steps succeed. Until then it must keep the old date and
-                                    // supplier that the reversals above rely on.
+                                    // steps are committed. Until then it must keep the old date
+                                    // and supplier that the reversals above rely on.
                                     g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idProveedor = _mdl_MAE_Proveedores_Seleccionado.id;
 
                                     g_mdl_INTERNO_COM_EntradasMercanciaCabecera_Modelo.idImpuestoCabecera = _mdl_MAE_Proveedores_Seleccionado.idImpuestoCabecera;
@@ -496,6 +504,7 @@ namespace CalraVo._3_Vistas.Controladoras
                     _mdl_ValorDevuelto_Procesado.Mensaje = Mensajes.G_STR_ERROR_GRABAR();
 
                     Control_Errores.Errores_Log("", _Exception, "P_EntradaMercanciaCabecera_Controladora/Actualizar_LineasRecalculadas");
+                }
                 }
             }
             catch (Control_Errores)
