@@ -1145,6 +1145,31 @@ namespace Tests.CalraVo
             Assert.Equal("1", lbl_Total.Text);
             Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
         }
+        // The payment returns' process screen opened on the bag counts the user's own bagged returns only (as the receipts':
+        // a return bagged by two users came twice, and the other user's returns came too).
+        [Fact]
+        public void DevolucionesPagos_Procesos_SoloSuBolsa()
+        {
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9393', 1, 1, 1, 1, 1, 1, '2026-06-10', '2026-06-10', 'A', 100, 100)");
+            long lng_idPago = Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " +
+                Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 100, '2026-07-10', 'A')") + ", '2026-07-10', 100, 'A')");
+            long lng_idPropia = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-07-11', 40, 'A')");
+            long lng_idAjena = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_idPago + ", '2026-07-12', 20, 'A')");
+            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
+            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idPropia + ")");
+            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idAjena + ")");
+            global::CalraVo._3_Vistas.P_DevolucionPago_Procesos frm = new global::CalraVo._3_Vistas.P_DevolucionPago_Procesos(Variables.G_STR_OPCION_COM_DEVOLUCIONPAGO,
+                new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 7, 11), new List<object>(), true);
+
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
+            frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            frm.Close();
+            Assert.Equal("1", lbl_Total.Text);
+            Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
+        }
         // The separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()

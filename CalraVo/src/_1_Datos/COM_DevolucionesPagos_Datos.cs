@@ -732,7 +732,7 @@ namespace CalraVo._1_Datos
             catch (Exception exc) { throw new Control_Errores("", exc, "COM_DevolucionesPagos_Datos/Agregar_Ejercicios_Bolsa", true); }
         }
         /// <summary>
-        /// With _bol_Bolsa the set is every return in any user's batch; otherwise the explicit ids.
+        /// With _bol_Bolsa the set is every return in the current user's batch; otherwise the explicit ids.
         /// INNER JOINs drop returns without a payment, due date or invoice.
         /// </summary>
         public List<INTERNO_AUX_Procesos_Modelo> Obtener_Procesos_LISTADO(List<long> _lst_id, bool _bol_Bolsa)
@@ -744,9 +744,11 @@ namespace CalraVo._1_Datos
                 OBJ_Selsaro_Entities.Configuration.LazyLoadingEnabled = false;
                 string strSQL = " SELECT Id=COM_DevolucionesPagos.id,IdEmpresa=COM_FacturasCabecera.idEmpresa,Estado=COM_DevolucionesPagos.estado,Codigo_Long=COM_DevolucionesPagos.codigo,Fecha=COM_DevolucionesPagos.fecha,Total_Consulta=COM_DevolucionesPagos.importe,IdPredefinidoCabecera=COM_DevolucionesPagos.idPredefinidoCabecera_DevolucionPago FROM COM_DevolucionesPagos" + " INNER JOIN COM_Pagos" + " ON COM_DevolucionesPagos.idPago=COM_Pagos.id" + " INNER JOIN COM_Vencimientos" + " ON COM_Pagos.idVencimiento=COM_Vencimientos.id" + " INNER JOIN COM_FacturasCabecera" + " ON COM_Vencimientos.idFacturaCabecera=COM_FacturasCabecera.id";
                 bool bol_Validado = false;
+                List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 if (_bol_Bolsa)
                 {
-                    strSQL += " INNER JOIN COM_DevolucionesPagos_Bolsa ON COM_DevolucionesPagos_Bolsa.idDevolucionPago=COM_DevolucionesPagos.id" + " WHERE  COM_DevolucionesPagos.fechaBorrado IS null ";
+                    strSQL += " INNER JOIN COM_DevolucionesPagos_Bolsa ON COM_DevolucionesPagos_Bolsa.idDevolucionPago=COM_DevolucionesPagos.id AND COM_DevolucionesPagos_Bolsa.idUsuario=@idUsuario" + " WHERE  COM_DevolucionesPagos.fechaBorrado IS null ";
+                    lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
                     bol_Validado = true;
                 }
                 else
@@ -760,7 +762,7 @@ namespace CalraVo._1_Datos
                 }
                 // When neither a batch nor ids were given no query runs and the previous result
                 // held in the field is returned, which may be null.
-                if (bol_Validado) { g_lst_INTERNO_AUX_Procesos_Modelo = OBJ_Selsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(strSQL).ToList(); }
+                if (bol_Validado) { g_lst_INTERNO_AUX_Procesos_Modelo = OBJ_Selsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(strSQL, lst_Parametros.ToArray()).ToList(); }
             }
             catch (Control_Errores) { throw; }
             catch (Exception exc) { throw new Control_Errores("", exc, "COM_DevolucionesPagos_Datos/Obtener_Procesos_LISTADO", true); }
