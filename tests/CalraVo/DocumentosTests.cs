@@ -1170,6 +1170,32 @@ namespace Tests.CalraVo
             Assert.Equal("1", lbl_Total.Text);
             Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
         }
+        // The bag's records for the processes of orders, invoices, payments and requests for quotation are the user's own only,
+        // once each (as the receipts': every user's bag rows were taken, a record bagged by two users twice).
+        [Fact]
+        public void Procesos_Bolsa_SoloSuBolsa()
+        {
+            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
+            // Own record in both users' bags, the other in the other user's bag only; the process listing gives the own one.
+            Func<string, string, long, long, long> Embolsar = (_str_Tabla, _str_Columna, _lng_idPropio, _lng_idAjeno) =>
+            {
+                foreach (long[] arr_Fila in new[] { new[] { Variables.G_MDL_USUARIOVALIDADO_MODELO.id, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idAjeno } })
+                    Insertar("INSERT INTO " + _str_Tabla + " (idUsuario, " + _str_Columna + ") OUTPUT INSERTED.id VALUES (" + arr_Fila[0] + ", " + arr_Fila[1] + ")");
+                return _lng_idPropio;
+            };
+            Func<int, long> Pedido = int_Numero => Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (" + int_Numero + ", 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+            Func<int, long> Factura = int_Numero => Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('" + int_Numero + "', 1, 1, 1, 1, 1, 1, '2026-06-10', '2026-06-10', 'A', 100, 100)");
+            Func<int, long> Pago = int_Numero => Insertar("INSERT INTO COM_Pagos (codigo, idVencimiento, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " +
+                Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + Factura(int_Numero) + ", 100, '2026-07-10', 'A')") + ", '2026-07-10', 100, 'A')");
+            Func<int, long> Solicitud = int_Numero => Insertar("INSERT INTO COM_SolicitudesOfertaCabecera (numeroDocumento, descripcion, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id " +
+                "VALUES (" + int_Numero + ", 'Solicitud', 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
+
+            Assert.Equal(new[] { Embolsar("COM_PedidosComprasCabecera_Bolsa", "idPedidoCompraCabecera", Pedido(9471), Pedido(9472)) }, new COM_PedidosComprasCabecera_Datos().Obtener_Procesos_LISTADO(null, true).Select(m => m.Id));
+            Assert.Equal(new[] { Embolsar("COM_FacturasCabecera_Bolsa", "idFacturaCabecera", Factura(9471), Factura(9472)) }, new COM_FacturasCabecera_Datos().Obtener_Procesos_LISTADO(null, true).Select(m => m.Id));
+            Assert.Equal(new[] { Embolsar("COM_Pagos_Bolsa", "idPago", Pago(9473), Pago(9474)) }, new COM_Pagos_Datos().Obtener_Procesos_LISTADO(null, true).Select(m => m.Id));
+            Assert.Equal(new[] { Embolsar("COM_SolicitudesOfertaCabecera_Bolsa", "idSolicitudOfertaCabecera", Solicitud(9471), Solicitud(9472)) }, new COM_SolicitudesOfertaCabecera_Datos().Obtener_Procesos_LISTADO(null, true).Select(m => m.Id));
+        }
         // The separate annex screen saving twice keeps one annex, the second save updating it (each save added one).
         [Fact]
         public void Facturas_AnexoAparte_DosGrabaciones_UnAnexo()

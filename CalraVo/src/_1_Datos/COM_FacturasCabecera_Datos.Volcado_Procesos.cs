@@ -295,9 +295,9 @@ namespace CalraVo._1_Datos
 
         /// <summary>
         /// Lists invoices for batch processes. With _bol_Bolsa true, it returns every live invoice
-        /// that has a row in COM_FacturasCabecera_Bolsa and ignores _lst_id. Otherwise it returns
-        /// the given ids. It then sets TieneLineasResumen on each row from one bulk summary-line
-        /// query.
+        /// that has a row of the current user in COM_FacturasCabecera_Bolsa and ignores _lst_id.
+        /// Otherwise it returns the given ids. It then sets TieneLineasResumen on each row from one
+        /// bulk summary-line query.
         /// </summary>
         public List<INTERNO_AUX_Procesos_Modelo> Obtener_Procesos_LISTADO(List<long> _lst_id, bool _bol_Bolsa)
         {
@@ -310,8 +310,10 @@ namespace CalraVo._1_Datos
                 str_Select = " SELECT Id=COM_FacturasCabecera.id,IdEmpresa=COM_FacturasCabecera.idEmpresa,Estado=COM_FacturasCabecera.estado,Codigo_String=COM_FacturasCabecera.numeroFactura,Fecha=COM_FacturasCabecera.fecha,Total_Consulta=COM_FacturasCabecera.total,IdPredefinidoCabecera=COM_FacturasCabecera.idPredefinidoCabecera,IdPredefinidoCabecera_Abono=COM_FacturasCabecera.idPredefinidoCabecera_Abono FROM COM_FacturasCabecera";
                 bool bol_Where;
                 bol_Where = false;
+                List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 if (_bol_Bolsa == true)                {
-                    str_Select += " INNER JOIN COM_FacturasCabecera_Bolsa ON COM_FacturasCabecera_Bolsa.idFacturaCabecera=COM_FacturasCabecera.id WHERE  COM_FacturasCabecera.fechaBorrado IS null ";
+                    str_Select += " INNER JOIN COM_FacturasCabecera_Bolsa ON COM_FacturasCabecera_Bolsa.idFacturaCabecera=COM_FacturasCabecera.id AND COM_FacturasCabecera_Bolsa.idUsuario=@idUsuario WHERE  COM_FacturasCabecera.fechaBorrado IS null ";
+                    lst_Parametros.Add(new SqlParameter("@idUsuario", Selsaro_Aplicacion.General.Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
                     bol_Where = true;
                 }else
                 {
@@ -334,7 +336,7 @@ namespace CalraVo._1_Datos
                     // The field is cleared first so that a failing query leaves no result from an
                     // earlier call in it.
                     g_lst_INTERNO_AUX_Procesos_Modelo = null;
-                    g_lst_INTERNO_AUX_Procesos_Modelo = objSelsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(str_Select).ToList();
+                    g_lst_INTERNO_AUX_Procesos_Modelo = objSelsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(str_Select, lst_Parametros.ToArray()).ToList();
                     if (g_lst_INTERNO_AUX_Procesos_Modelo != null)
                     {
                         if (g_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)

@@ -1775,12 +1775,14 @@ namespace CalraVo._1_Datos
                 " INNER JOIN COM_Vencimientos ON COM_Pagos.idVencimiento=COM_Vencimientos.id"+
                 " INNER JOIN COM_FacturasCabecera ON COM_Vencimientos.idFacturaCabecera=COM_FacturasCabecera.id";
                 bool bol_Hacer = false;
+                List<SqlParameter> lst_Parametros = new List<SqlParameter>();
                 if (_bol_Bolsa)
                 {
-                    // In basket mode the list of ids is ignored. Every payment with a basket row
-                    // is returned, whichever user it belongs to.
-                    str_SQL =str_SQL +" INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id WHERE " +
+                    // In basket mode the list of ids is ignored. Every payment in the current
+                    // user's basket is returned.
+                    str_SQL =str_SQL +" INNER JOIN COM_Pagos_Bolsa ON COM_Pagos_Bolsa.idPago=COM_Pagos.id AND COM_Pagos_Bolsa.idUsuario=@idUsuario WHERE " +
                     " COM_Pagos.fechaBorrado IS null ";
+                    lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
                     bol_Hacer = true;
                 }
                 else
@@ -1803,7 +1805,7 @@ namespace CalraVo._1_Datos
                 if (bol_Hacer==true)
                 {
                     g_lst_INTERNO_AUX_Procesos_Modelo =
-                        obj_Selsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(str_SQL).ToList();
+                        obj_Selsaro_Entities.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(str_SQL, lst_Parametros.ToArray()).ToList();
                     if (g_lst_INTERNO_AUX_Procesos_Modelo != null && g_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)
                     {
                         for (int int_i = 0; int_i < g_int_TotalHilos_Obtener_PROCESOS_LISTADO; int_i++)

@@ -179,13 +179,15 @@ namespace CalraVo._1_Datos
                 string strSQL = @" SELECT Id=COM_PedidosComprasCabecera.id,IdEmpresa=COM_PedidosComprasCabecera.idEmpresa,Estado=COM_PedidosComprasCabecera.estado,Codigo_Long=COM_PedidosComprasCabecera.numeroDocumento,Fecha=COM_PedidosComprasCabecera.fecha,Situacion=COM_PedidosComprasCabecera.situacion,Total_Consulta=COM_PedidosComprasCabecera.total FROM COM_PedidosComprasCabecera";
 
                 bool bol_ComprobacionSql = false;
+                List<SqlParameter> l_lstSqlParameters = new List<SqlParameter>();
 
                 // In batch mode, _lst_id is ignored. The rows come from the join with the
-                // COM_PedidosComprasCabecera_Bolsa table instead.
+                // current user's rows of the COM_PedidosComprasCabecera_Bolsa table instead.
                 if (_bol_Bolsa)
                 {
-                    strSQL += " INNER JOIN COM_PedidosComprasCabecera_Bolsa ON COM_PedidosComprasCabecera_Bolsa.idPedidoCompraCabecera=COM_PedidosComprasCabecera.id" +
+                    strSQL += " INNER JOIN COM_PedidosComprasCabecera_Bolsa ON COM_PedidosComprasCabecera_Bolsa.idPedidoCompraCabecera=COM_PedidosComprasCabecera.id AND COM_PedidosComprasCabecera_Bolsa.idUsuario=@idUsuario" +
                               " WHERE  COM_PedidosComprasCabecera.fechaBorrado IS null ";
+                    l_lstSqlParameters.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
 
                     bol_ComprobacionSql = true;
                 }
@@ -209,7 +211,7 @@ namespace CalraVo._1_Datos
                 {
                     // The list has to be stored in the field before the worker thread starts,
                     // because the worker reads its ids from it.
-                    g_lst_INTERNO_AUX_Procesos_Modelo = u_dbt_Aux.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(strSQL).ToList();
+                    g_lst_INTERNO_AUX_Procesos_Modelo = u_dbt_Aux.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(strSQL, l_lstSqlParameters.ToArray()).ToList();
 
                     if (g_lst_INTERNO_AUX_Procesos_Modelo != null && g_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)
                     {

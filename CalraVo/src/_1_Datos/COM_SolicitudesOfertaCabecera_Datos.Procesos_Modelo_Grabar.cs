@@ -20,7 +20,7 @@ namespace CalraVo._1_Datos
 
             /// <summary>
             /// Builds the listing rows and sets TieneLineas on each. When _bol_Bolsa is true the
-            /// ids are ignored and the rows come from the join with
+            /// ids are ignored and the rows come from the join with the current user's rows of
             /// COM_SolicitudesOfertaCabecera_Bolsa. When it is false and _lst_id is null or empty,
             /// no query runs and the field g_lst_INTERNO_AUX_Procesos_Modelo is returned as it
             /// already stood.
@@ -40,9 +40,11 @@ namespace CalraVo._1_Datos
                     // properties by name.
                     string l_str_SQL = " SELECT Id=COM_SolicitudesOfertaCabecera.id,IdEmpresa=COM_SolicitudesOfertaCabecera.idEmpresa,Estado=COM_SolicitudesOfertaCabecera.estado,Codigo_Long=COM_SolicitudesOfertaCabecera.numeroDocumento,Fecha=COM_SolicitudesOfertaCabecera.fecha,Situacion=COM_SolicitudesOfertaCabecera.situacion,Total_Consulta=COM_SolicitudesOfertaCabecera.total FROM COM_SolicitudesOfertaCabecera";
                     bool l_bol_Condiciones = false;
+                    List<SqlParameter> l_lst_Parametros = new List<SqlParameter>();
                     if (_bol_Bolsa)
                     {
-                        l_str_SQL += " INNER JOIN COM_SolicitudesOfertaCabecera_Bolsa ON COM_SolicitudesOfertaCabecera_Bolsa.idSolicitudOfertaCabecera=COM_SolicitudesOfertaCabecera.id WHERE  COM_SolicitudesOfertaCabecera.fechaBorrado IS null ";
+                        l_str_SQL += " INNER JOIN COM_SolicitudesOfertaCabecera_Bolsa ON COM_SolicitudesOfertaCabecera_Bolsa.idSolicitudOfertaCabecera=COM_SolicitudesOfertaCabecera.id AND COM_SolicitudesOfertaCabecera_Bolsa.idUsuario=@idUsuario WHERE  COM_SolicitudesOfertaCabecera.fechaBorrado IS null ";
+                        l_lst_Parametros.Add(new SqlParameter("@idUsuario", Variables.G_MDL_USUARIOVALIDADO_MODELO.id));
 
                         l_bol_Condiciones = true;
                     }
@@ -67,7 +69,7 @@ namespace CalraVo._1_Datos
                     {
                         // The result goes into a field, not a local, because the worker thread
                         // started below reads the header ids from this same field.
-                        g_lst_INTERNO_AUX_Procesos_Modelo = context.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(l_str_SQL).ToList();
+                        g_lst_INTERNO_AUX_Procesos_Modelo = context.Database.SqlQuery<INTERNO_AUX_Procesos_Modelo>(l_str_SQL, l_lst_Parametros.ToArray()).ToList();
                         if (g_lst_INTERNO_AUX_Procesos_Modelo != null && g_lst_INTERNO_AUX_Procesos_Modelo.Count > 0)
                         {
                             #region OBTENER MODELOS SECUNDARIOS
