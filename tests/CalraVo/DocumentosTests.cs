@@ -852,6 +852,41 @@ namespace Tests.CalraVo
                     "INNER JOIN CTA_VolcadoCabecera v ON v.id = c.idVolcadoCabecera WHERE l.importe = 150 AND v.idDocumentoRelacionado = " + lng_idPago + " AND v.idPredefinidoFichero = " + lng_idFichero + " ORDER BY l.debeHaber").ToArray());
             }
         }
+        // A new payment typed on its screen (an invoice's due date, the date and 60) is saved by the save's worker, with the
+        // form's thread pumping messages and WinForms checking that no control is touched from another thread: the row is stored
+        // and the save ends well, with the delete button on. The worker validated, read and enabled the screen's controls from
+        // its own thread: the row was stored, but enabling the button failed and the save ended as failed.
+        [Fact]
+        public void Pagos_Pantalla_Grabar_EnSuHilo()
+        {
+            Selsaro_Host.Sesion.Iniciar("ADMIN", "1", "2026", 8);
+            long lng_idFactura = Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
+                "OUTPUT INSERTED.id VALUES ('9541', 1, 1, 1, 1, 1, 1, '2026-06-11', '2026-06-11', 'C', 100, 100)");
+            long lng_idVencimiento = Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 100, '2026-07-11', 'C')");
+            global::CalraVo._3_Vistas.P_Pago frm = new global::CalraVo._3_Vistas.P_Pago((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 6, 11),
+                (PRV_OpcionesDetalle)Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_PAGO)) { P_Base_TipoAperturaPantalla = 0, Tag = Variables.G_STR_OPCION_COM_PAGO };
+            try
+            {
+                // Shown (raised once the screen shows) leaves the delete button off, as for a new payment.
+                System.Windows.Forms.Button btn_Borrar = (System.Windows.Forms.Button)Propiedad(frm, "Selsaro_Button_Borrar");
+                frm.Show();
+                for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); btn_Borrar.Enabled && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+                object ctl = frm.GetType().GetField("g_obj_Controladora", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                object usc_Factura = Propiedad(frm, "Selsaro_F3_SoloSeleccion_Simple_FacturaCabecera"), usc_Vencimiento = Propiedad(frm, "Selsaro_F3_SoloSeleccion_Vencimiento"), usc_Fecha = Propiedad(frm, "Selsaro_FechaSeleccion_FechaPago");
+                usc_Factura.GetType().GetProperty("Selsaro_F3_SoloSeleccion_Simple_Id").SetValue(usc_Factura, lng_idFactura);
+                usc_Factura.GetType().GetProperty("Selsaro_F3_SoloSeleccion_Simple_Codigo").SetValue(usc_Factura, "9541");
+                usc_Vencimiento.GetType().GetProperty("Selsaro_F3_SoloSeleccion_Id").SetValue(usc_Vencimiento, lng_idVencimiento);
+                usc_Vencimiento.GetType().GetProperty("Selsaro_F3_SoloSeleccion_Codigo").SetValue(usc_Vencimiento, "1");
+                usc_Fecha.GetType().GetProperty("Selsaro_FechaSeleccion_Fecha").SetValue(usc_Fecha, "11/06/2026");
+                ((System.Windows.Forms.TextBox)Propiedad(frm, "Selsaro_TextBox_Importe")).Text = "60";
+                ctl.GetType().GetField("g_bol_VolverAlListado", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ctl, false); // the save button's GrabarDatos(false) sets it before its worker starts
+                INTERNO_ValorDevuelto_Modelo mdl_Grabado = Tarea_EnSuHilo(ctl, "TareaAsincrona_GrabarDatos_DoWork", null);
+                Assert.True(mdl_Grabado.TodoCorrecto, mdl_Grabado.Mensaje);
+                Assert.True(btn_Borrar.Enabled);
+                Assert.Equal(60m, new Selsaro_Entities().Database.SqlQuery<decimal>("SELECT importe FROM COM_Pagos WHERE idVencimiento = " + lng_idVencimiento).Single());
+            }
+            finally { frm.Dispose(); }
+        }
         // The receipt header's lot grid is the selected line's: saving another line's lots leaves it alone (it showed
         // them under the selected line, and the side tree then failed looking them up in that line).
         [Fact]

@@ -306,8 +306,8 @@ namespace CalraVo._3_Vistas
             {
                 Repintar.Empezar(this);
 
-                // This lets code on other threads, such as the background save, set controls
-                // without raising a cross-thread exception.
+                // This lets code on other threads touch controls without raising a cross-thread
+                // exception.
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 this.P_Base_ValoresGenerales = _mdl_INTERNO_ValoresGenerales_Modelo;

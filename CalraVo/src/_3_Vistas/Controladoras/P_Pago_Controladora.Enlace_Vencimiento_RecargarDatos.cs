@@ -178,6 +178,13 @@ namespace CalraVo._3_Vistas.Controladoras
         //Método principal para cargar los datos del Vencimiento en asíncrono
         private void TareaAsincrona_RellenarDatos_Vencimiento_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The due date's amount and treasury are written to the form's controls, which only the
+            // form's thread may touch, so the work is re-sent there, as in TareaAsincrona_GrabarDatos_DoWork.
+            if (g_frm_P_Pago.InvokeRequired)
+            {
+                g_frm_P_Pago.Invoke(new MethodInvoker(delegate { TareaAsincrona_RellenarDatos_Vencimiento_DoWork(sender, e); }));
+                return;
+            }
             try
             {
                 // The argument is always the boxed long passed to RunWorkerAsync above.
@@ -399,6 +406,13 @@ namespace CalraVo._3_Vistas.Controladoras
         //Método principal para cargar los datos en asíncrono
         private void TareaAsincrona_CargarDatos_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The payment is loaded into the form's controls, which only the form's thread may
+            // touch, so the work is re-sent there, as in TareaAsincrona_GrabarDatos_DoWork.
+            if (g_frm_P_Pago.InvokeRequired)
+            {
+                g_frm_P_Pago.Invoke(new MethodInvoker(delegate { TareaAsincrona_CargarDatos_DoWork(sender, e); }));
+                return;
+            }
             // The result starts as correct, and every failure path sets it to false with the
             // generic load error message. The finally block makes sure Completed always gets a
             // result.

@@ -23,8 +23,8 @@ namespace CalraVo._3_Vistas.Controladoras
     {
         /// <summary>
         /// Entry point for saving. Soft warnings are asked about first, and the hard validation and
-        /// the save itself run on a background worker while a modal waiting dialog blocks the
-        /// screen.
+        /// the save itself run through a background worker, whose DoWork re-sends itself to the
+        /// form's thread, while a modal waiting dialog blocks the screen.
         /// </summary>
         public void GrabarDatos(bool _bol_VolverAlListado)
         {
@@ -97,11 +97,20 @@ namespace CalraVo._3_Vistas.Controladoras
         }
 
         /// <summary>
-        /// Runs off the UI thread. It always puts an INTERNO_ValorDevuelto_Modelo into e.Result,
-        /// because the completion handler casts the result without checking it.
+        /// Started on the worker's thread, it re-sends itself to the form's thread. It always puts an
+        /// INTERNO_ValorDevuelto_Modelo into e.Result, because the completion handler casts the
+        /// result without checking it.
         /// </summary>
         private void TareaAsincrona_GrabarDatos_DoWork(object sender, DoWorkEventArgs e)
         {
+            // DoWork runs on the worker's thread, but the validation and the save below read the
+            // form's controls and enable its delete button, which only the form's thread may touch,
+            // so it is re-sent there (as the purchase invoice's Crear_Resumen_Linea is).
+            if (g_frm_P_Pago.InvokeRequired)
+            {
+                g_frm_P_Pago.Invoke(new MethodInvoker(delegate { TareaAsincrona_GrabarDatos_DoWork(sender, e); }));
+                return;
+            }
             INTERNO_ValorDevuelto_Modelo l_mdl_ValorDevuelto = new INTERNO_ValorDevuelto_Modelo();
 
             try

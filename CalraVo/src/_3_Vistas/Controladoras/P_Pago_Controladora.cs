@@ -496,9 +496,16 @@ namespace CalraVo._3_Vistas.Controladoras
         /// </summary>
         private void TareaAsincrona_RellenarDatos_FacturaCabecera_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The invoice's fiscal year, supplier, branch and keys are written to the form's
+            // controls, which only the form's thread may touch, so the work is re-sent there, as in
+            // TareaAsincrona_GrabarDatos_DoWork.
+            if (g_frm_P_Pago.InvokeRequired)
+            {
+                g_frm_P_Pago.Invoke(new MethodInvoker(delegate { TareaAsincrona_RellenarDatos_FacturaCabecera_DoWork(sender, e); }));
+                return;
+            }
             try
             {
-                // This runs on a worker thread. Anything it touches must not be a form control.
                 long _lng_id_FacturaCabecera = (long)e.Argument;
                 e.Result = RellenarDatos_FacturaCabecera_Final(_lng_id_FacturaCabecera);
             }
