@@ -226,27 +226,36 @@ namespace Tests.CalraVo
             Assert.DoesNotContain(lng_idAjena, lst_Ids);
         }
 
-        // The remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
-        // the direct debits' pain.008, which no bank's schema accepts for a CstmrCdtTrfInitn).
-        [Fact]
-        public void Remesas_FicheroSEPA_EsquemaDeTransferencia()
+        // The SEPA file that the remittance screen's Generar writes for a new remittance of the company (in its 2026 fiscal
+        // year, on a treasury with IBAN and BIC), with those lines when given.
+        private static System.Xml.XmlDocument Remesa_FicheroSEPA(int _int_Codigo, long _lng_idEmpresa, List<INTERNO_COM_RemesasLinea_Listado_Modelo> _lst_Lineas)
         {
-            long lng_idEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, razonSocial, nif, noCargaMicro) OUTPUT INSERTED.id VALUES ('E95', 'Empresa SEPA', 'Empresa SEPA SL', 'B95000000', 0)");
-            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
-            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T95', 'Banco SEPA', " + lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
+            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + _lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
+            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T" + _int_Codigo + "', 'Banco', " + _lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
             long lng_id = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) " +
-                "OUTPUT INSERTED.id VALUES (95, " + lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
+                "OUTPUT INSERTED.id VALUES (" + _int_Codigo + ", " + _lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
             global::CalraVo._3_Vistas.P_RemesaCabecera frm = new global::CalraVo._3_Vistas.P_RemesaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 3),
                 (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASCABECERA));
             global::CalraVo._3_Vistas.Controladoras.P_RemesaCabecera_Controladora ctl = frm.g_obj_Controladora;
             ctl.g_mdl_INTERNO_COM_RemesasCabecera_Modelo = new COM_RemesasCabecera_Datos().Obtener(lng_id);
+            if (_lst_Lineas != null) ctl.g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = _lst_Lineas;
             Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_CUADERNO19, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Remesa_[NUMEROREMESA]" } };
             System.ComponentModel.DoWorkEventArgs obj_Generar = new System.ComponentModel.DoWorkEventArgs(null);
             ctl.GetType().GetMethod("TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Generar });
             Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).Mensaje);
 
             System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
-            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_95.xml"));
+            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_" + _int_Codigo + ".xml"));
+            return xml;
+        }
+
+        // The remittance's SEPA file is a credit transfer initiation in that message's namespace, pain.001.001.03 (it named
+        // the direct debits' pain.008, which no bank's schema accepts for a CstmrCdtTrfInitn).
+        [Fact]
+        public void Remesas_FicheroSEPA_EsquemaDeTransferencia()
+        {
+            long lng_idEmpresa = Insertar("INSERT INTO GEN_Empresas (codigo, descripcion, razonSocial, nif, noCargaMicro) OUTPUT INSERTED.id VALUES ('E95', 'Empresa SEPA', 'Empresa SEPA SL', 'B95000000', 0)");
+            System.Xml.XmlDocument xml = Remesa_FicheroSEPA(95, lng_idEmpresa, null);
             Assert.Equal("CstmrCdtTrfInitn", xml.DocumentElement.FirstChild.LocalName);
             Assert.Equal("urn:iso:std:iso:20022:tech:xsd:pain.001.001.03", xml.DocumentElement.NamespaceURI);
         }
@@ -262,26 +271,11 @@ namespace Tests.CalraVo
             long lng_idPais = Insertar("INSERT INTO GEN_Paises (codigo_ISO2D) OUTPUT INSERTED.id VALUES ('ES')");
             Insertar("INSERT INTO GEN_Direcciones (idEmpresa, idPais, idProvincia, nombreVia, codigoPostal, tipoDireccion) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", " + lng_idPais + ", " +
                 Insertar("INSERT INTO GEN_Provincias (codigo, idPais) OUTPUT INSERTED.id VALUES ('42', " + lng_idPais + ")") + ", 'Calle Mayor 1', '42001', '" + Variables.G_STR_TIPODIRECCION_FACTURACION + "')");
-            Insertar("INSERT INTO GEN_EjerciciosActivos_Empresa (idEmpresa, idPerfilFuncionalidad, anioControl, temporadaFechaInicio, temporadaFechaFin) OUTPUT INSERTED.id VALUES (" + lng_idEmpresa + ", 1, '2026', '2026-01-01', '2026-12-31')");
-            long lng_idTesoreria = Insertar("INSERT INTO MAE_Tesorerias (codigo, descripcion, idEmpresa, efectivo, IBAN, bicSwift) OUTPUT INSERTED.id VALUES ('T97', 'Banco cheque', " + lng_idEmpresa + ", 0, 'ES9121000418450200051332', 'CAIXESBBXXX')");
-            long lng_id = Insertar("INSERT INTO COM_RemesasCabecera (codigo, idEmpresa, idDelegacion, idTesoreria, fecha, importe, tipoCaptura, tipoCaptura_Negativos, tipoCaptura_Bolsa, resumen_Acumular, estado) " +
-                "OUTPUT INSERTED.id VALUES (97, " + lng_idEmpresa + ", 1, " + lng_idTesoreria + ", '2026-04-03', 0, 0, 0, 0, 0, 'A')");
-            global::CalraVo._3_Vistas.P_RemesaCabecera frm = new global::CalraVo._3_Vistas.P_RemesaCabecera((INTERNO_ValoresGenerales_Modelo)Variables.G_MDL_INTERNO_VALORESGENERALES_MODELO, new DateTime(2026, 4, 3),
-                (PRV_OpcionesDetalle)Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(Variables.G_STR_OPCION_COM_REMESASCABECERA));
-            global::CalraVo._3_Vistas.Controladoras.P_RemesaCabecera_Controladora ctl = frm.g_obj_Controladora;
-            ctl.g_mdl_INTERNO_COM_RemesasCabecera_Modelo = new COM_RemesasCabecera_Datos().Obtener(lng_id);
-            ctl.g_lst_INTERNO_COM_RemesasLinea_Listado_Modelo = new List<INTERNO_COM_RemesasLinea_Listado_Modelo>() { new INTERNO_COM_RemesasLinea_Listado_Modelo() {
+            System.Xml.XmlDocument xml = Remesa_FicheroSEPA(97, lng_idEmpresa, new List<INTERNO_COM_RemesasLinea_Listado_Modelo>() { new INTERNO_COM_RemesasLinea_Listado_Modelo() {
                 id = 1, importe = 150m, concepto = "Factura FC-97", FacturaCabecera_Proveedor_RazonSocial = "Proveedor cheque", FacturaCabecera_Proveedor_CIF = "B97000001", CuentaBancaria_BicSwift = "BSCHESMMXXX",
                 tipoPago = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOPAGO_EMISIONCHEQUE.Codigo), prioridad = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_PRIORIDAD_NORMAL.Codigo),
                 tipoCheque = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOCHEQUE_BANCARIO.Codigo), cruzado = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_CRUZADO_CRUZADO.Codigo),
-                carta = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_CARTA_CONCARTA.Codigo), tipoEntrega = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOENTREGA_RECOGERENOFICINA.Codigo) } };
-            Variables.G_LST_RUTAS = new List<dynamic>() { new INF_Rutas() { id = Variables.G_LNG_RUTA_GENERACION_CUADERNO19, rutaFichero = System.IO.Path.GetTempPath(), nombreFichero = "Remesa_[NUMEROREMESA]" } };
-            System.ComponentModel.DoWorkEventArgs obj_Generar = new System.ComponentModel.DoWorkEventArgs(null);
-            ctl.GetType().GetMethod("TareaAsincrona_Generar_AdeudosDirectos_Cuaderno19_DoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { null, obj_Generar });
-            Assert.True(((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).TodoCorrecto, ((INTERNO_ValorDevuelto_Modelo)obj_Generar.Result).Mensaje);
-
-            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
-            xml.Load(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Remesa_97.xml"));
+                carta = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_CARTA_CONCARTA.Codigo), tipoEntrega = int.Parse(global::CalraVo.General.Variables_Compras.G_MDL_TIPOENTREGA_RECOGERENOFICINA.Codigo) } });
             // Its elements in pain.001.001.03's names and order, with its delivery method inside it.
             Assert.Equal("ChqTp=BCHQ DlvryMtd=PUDB InstrPrty=NORM PrtLctn=112", string.Join(" ", xml.GetElementsByTagName("ChqInstr").Cast<System.Xml.XmlNode>().Single()
                 .ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.Name + "=" + n.InnerText)));

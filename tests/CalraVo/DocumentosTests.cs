@@ -1209,6 +1209,25 @@ namespace Tests.CalraVo
             for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); Total() != 181.5m && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
             Assert.Equal(181.5m, Total());
         }
+        // The own record in the bags of this test's user and of another user, the other record in the other user's bag only;
+        // a process listing of the bag gives the own one.
+        private static long Embolsar(string _str_Tabla, string _str_Columna, long _lng_idPropio, long _lng_idAjeno)
+        {
+            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
+            foreach (long[] arr_Fila in new[] { new[] { Variables.G_MDL_USUARIOVALIDADO_MODELO.id, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idAjeno } })
+                Insertar("INSERT INTO " + _str_Tabla + " (idUsuario, " + _str_Columna + ") OUTPUT INSERTED.id VALUES (" + arr_Fila[0] + ", " + arr_Fila[1] + ")");
+            return _lng_idPropio;
+        }
+
+        // A process screen shown until its first load has counted its records, then closed.
+        private static void Procesos_Mostrar(System.Windows.Forms.Form _frm)
+        {
+            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(_frm, "Selsaro_Label_SinColor_Registros_Total");
+            _frm.Show();
+            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
+            _frm.Close();
+        }
+
         // The receipts' process screen opened on the bag counts the user's own bagged receipts only (every user's
         // bag rows were taken: a receipt bagged by two users came twice, and the other user's receipts came too).
         [Fact]
@@ -1216,18 +1235,12 @@ namespace Tests.CalraVo
         {
             long lng_idPropia = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9391, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
             long lng_idAjena = Insertar("INSERT INTO COM_EntradasMercanciaCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (9392, 1, 1, '2026-06-10', 'A', 1, 1, 1, 0)");
-            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
-            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPropia + ")");
-            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idPropia + ")");
-            Insertar("INSERT INTO COM_EntradasMercanciaCabecera_Bolsa (idUsuario, idEntradaMercanciaCabecera) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idAjena + ")");
+            Embolsar("COM_EntradasMercanciaCabecera_Bolsa", "idEntradaMercanciaCabecera", lng_idPropia, lng_idAjena);
             global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos frm = new global::CalraVo._3_Vistas.P_EntradaMercanciaCabecera_Procesos(Variables.G_STR_OPCION_COM_ENTRADAMERCANCIACABECERA,
                 new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 6, 10), new List<object>(), true);
 
-            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
-            frm.Show();
-            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
-            frm.Close();
-            Assert.Equal("1", lbl_Total.Text);
+            Procesos_Mostrar(frm);
+            Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total")).Text);
             Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
         }
         // The payment returns' process screen opened on the bag counts the user's own bagged returns only (as the receipts':
@@ -1241,18 +1254,12 @@ namespace Tests.CalraVo
                 Insertar("INSERT INTO COM_Vencimientos (codigo, idFacturaCabecera, importe, fechaVencimiento, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idFactura + ", 100, '2026-07-10', 'A')") + ", '2026-07-10', 100, 'A')");
             long lng_idPropia = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (1, " + lng_idPago + ", '2026-07-11', 40, 'A')");
             long lng_idAjena = Insertar("INSERT INTO COM_DevolucionesPagos (codigo, idPago, fecha, importe, estado) OUTPUT INSERTED.id VALUES (2, " + lng_idPago + ", '2026-07-12', 20, 'A')");
-            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
-            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + Variables.G_MDL_USUARIOVALIDADO_MODELO.id + ", " + lng_idPropia + ")");
-            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idPropia + ")");
-            Insertar("INSERT INTO COM_DevolucionesPagos_Bolsa (idUsuario, idDevolucionPago) OUTPUT INSERTED.id VALUES (" + lng_idOtroUsuario + ", " + lng_idAjena + ")");
+            Embolsar("COM_DevolucionesPagos_Bolsa", "idDevolucionPago", lng_idPropia, lng_idAjena);
             global::CalraVo._3_Vistas.P_DevolucionPago_Procesos frm = new global::CalraVo._3_Vistas.P_DevolucionPago_Procesos(Variables.G_STR_OPCION_COM_DEVOLUCIONPAGO,
                 new INTERNO_ValoresGenerales_Modelo() { lng_idEmpresa = 1, str_Empresa_Codigo = "E1" }, new DateTime(2026, 7, 11), new List<object>(), true);
 
-            System.Windows.Forms.Label lbl_Total = (System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total");
-            frm.Show();
-            for (DateTime dtt_Limite = DateTime.Now.AddSeconds(20); lbl_Total.Text == "" && DateTime.Now < dtt_Limite; ) System.Windows.Forms.Application.DoEvents();
-            frm.Close();
-            Assert.Equal("1", lbl_Total.Text);
+            Procesos_Mostrar(frm);
+            Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Registros_Total")).Text);
             Assert.Equal("1", ((System.Windows.Forms.Label)Propiedad(frm, "Selsaro_Label_SinColor_Cerrar_Total_Abiertos")).Text);
         }
         // The bag's records for the processes of orders, invoices, payments and requests for quotation are the user's own only,
@@ -1260,14 +1267,6 @@ namespace Tests.CalraVo
         [Fact]
         public void Procesos_Bolsa_SoloSuBolsa()
         {
-            long lng_idOtroUsuario = Insertar("INSERT INTO USR_Usuarios (nombre, esSuperUsuario) OUTPUT INSERTED.id VALUES ('Otro usuario', 1)");
-            // Own record in both users' bags, the other in the other user's bag only; the process listing gives the own one.
-            Func<string, string, long, long, long> Embolsar = (_str_Tabla, _str_Columna, _lng_idPropio, _lng_idAjeno) =>
-            {
-                foreach (long[] arr_Fila in new[] { new[] { Variables.G_MDL_USUARIOVALIDADO_MODELO.id, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idPropio }, new[] { lng_idOtroUsuario, _lng_idAjeno } })
-                    Insertar("INSERT INTO " + _str_Tabla + " (idUsuario, " + _str_Columna + ") OUTPUT INSERTED.id VALUES (" + arr_Fila[0] + ", " + arr_Fila[1] + ")");
-                return _lng_idPropio;
-            };
             Func<int, long> Pedido = int_Numero => Insertar("INSERT INTO COM_PedidosComprasCabecera (numeroDocumento, idDelegacion, idEmpresa, fecha, estado, situacion, idProveedor, idMoneda, idImpuestoCabecera, total) OUTPUT INSERTED.id VALUES (" + int_Numero + ", 1, 1, '2026-06-10', 'A', 0, 1, 1, 1, 0)");
             Func<int, long> Factura = int_Numero => Insertar("INSERT INTO COM_FacturasCabecera (numeroFactura, idEmpresa, idDelegacion, idProveedor, idFormaPago, idImpuestoCabecera, idEmpleado, fecha, fechaIntroduccion, estado, total_sinRetencion, total) " +
                 "OUTPUT INSERTED.id VALUES ('" + int_Numero + "', 1, 1, 1, 1, 1, 1, '2026-06-10', '2026-06-10', 'A', 100, 100)");
